@@ -1,0 +1,23 @@
+namespace FINAConnector.ERacunPKI {
+    using System.Web.Services;
+    using System.Web.Services.Protocols;
+    using System;
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://fina.hr/eracun/b2b/invoicewebservicecomponents/v0.1")]
+    public enum AckStatusType {
+        
+        /// <remarks/>
+        ACCEPTED,
+        
+        /// <remarks/>
+        MSG_NOT_VALID,
+        
+        /// <remarks/>
+        SYSTEM_ERROR,
+    }
+}

@@ -1,0 +1,10 @@
+namespace lit.Module.BusinessObjects.AES
+{
+    /// <summary>
+    /// Adds no members; every field comes from AESEXTData.
+    /// </summary>
+    [DevExpress.ExpressApp.DC.DomainComponentAttribute()]
+    public class AESIE615_613Data : AESEXTData
+    {
+    }
+}

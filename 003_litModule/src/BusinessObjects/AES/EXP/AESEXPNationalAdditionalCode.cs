@@ -1,0 +1,49 @@
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.DC;
+using DevExpress.Persistent.Base;
+using DevExpress.Persistent.BaseImpl;
+using DevExpress.Persistent.Validation;
+using DevExpress.Xpo;
+using System.ComponentModel;
+
+namespace lit.Module.BusinessObjects.AES.EXP
+{
+  /// <summary>
+  /// National additional code attached to one goods shipment item.
+  /// </summary>
+  [DefaultProperty("DisplayName")]
+  [DefaultListViewOptions(MasterDetailMode.ListViewOnly, true, NewItemRowPosition.Bottom)]
+  [XafDisplayName("NationalAdditionalCode")]
+  public class AESEXPNationalAdditionalCode : BaseObject
+  {
+    private RDNationalAdditionalCode _Code;
+    private AESEXPGoodsShipmentItem _GoodsShipmentItem;
+
+    public AESEXPNationalAdditionalCode(Session session)
+		  : base(session)
+		{
+    }
+
+    [VisibleInListView(false)]
+    [VisibleInDetailView(false)]
+    [PersistentAlias("concat(Code,' - ')")]
+    public string DisplayName
+    {
+      get { return (string)EvaluateAlias("DisplayName"); }
+    }
+    [XafDisplayName("Code")]
+    [ToolTip("Code")]
+    [RuleRequiredField(DefaultContexts.Save)]
+    public RDNationalAdditionalCode Code
+    {
+      get { return _Code; }
+      set { SetPropertyValue(nameof(Code), ref _Code, value); }
+    }
+    [Association("AESEXPGoodsShipmentItem - AESEXPNationalAdditionalCode"),Browsable(false)]
+    public AESEXPGoodsShipmentItem GoodsShipmentItem
+    {
+      get { return _GoodsShipmentItem; }
+      set { SetPropertyValue(nameof(GoodsShipmentItem), ref _GoodsShipmentItem, value); }
+    }
+  }
+}

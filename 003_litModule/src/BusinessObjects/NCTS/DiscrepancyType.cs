@@ -1,0 +1,18 @@
+using DevExpress.Xpo;
+using lit.Module.BusinessObjects.Common;
+using lit.Module.BusinessObjects.Customs;
+using lit.Module.BusinessObjects.Interfaces;
+
+namespace lit.Module.BusinessObjects.NCTS
+{
+    /// <summary>
+    /// None is value 0, so a freshly created holder reports no discrepancy by default.
+    /// </summary>
+    public enum DiscrepancyType
+    {
+        None, 
+        Missing, 
+        Unexpected, 
+        Different
+    }
+}

@@ -1,0 +1,57 @@
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.DC;
+using DevExpress.ExpressApp.Model;
+using DevExpress.Persistent.Base;
+using DevExpress.Xpo;
+using System.ComponentModel;
+
+namespace lit.Module.BusinessObjects
+{
+    /// <summary>
+    /// An additional procedure entry: a keyed code with a description and free notes.
+    /// </summary>
+    [NavigationItem("CodeList")]
+    [XafDisplayName("AdditionalProcedure")]
+    public class RDAdditionalProcedure : TAXUDCodeList
+    {
+        public RDAdditionalProcedure(Session session) : base(session) { }
+
+        private string _Code;
+        private string _Description;
+        private string _Note;
+
+
+        public override void AfterConstruction()
+        {
+            base.AfterConstruction();
+        }
+
+        /// <summary>
+        /// Lookups show the code and description joined, for example "1A0 - text"; it is computed,
+        /// not stored.
+        /// </summary>
+        [VisibleInListView(false)]
+        [VisibleInDetailView(false)]
+        [VisibleInLookupListView(true)]
+        [PersistentAlias("concat(Code,' - ',Description)")]
+        public string DisplayName { get { return (string)EvaluateAlias("DisplayName"); } }
+
+        /// <summary>
+        /// Code is the key, entered by hand, up to three characters and unique.
+        /// </summary>
+        [XafDisplayName("Code"), ToolTip("Code")]
+        [Browsable(true)]
+        [NonCloneable]
+        [Size(3)]
+        [Key(AutoGenerate = false)]
+        public string Code { get => _Code; set => SetPropertyValue(nameof(Code), ref _Code, value); }
+
+        [XafDisplayName("Description"), ToolTip("Description of additional declaration type .")]
+        [Size(512), ModelDefault("RowCount", "2")]
+        public string Description { get => _Description; set => SetPropertyValue(nameof(Description), ref _Description, value); }
+
+        [XafDisplayName("Note"), ToolTip("Additional notes.")]
+        [Size(SizeAttribute.Unlimited)]
+        public string Note { get => _Note; set => SetPropertyValue(nameof(Note), ref _Note, value); }
+    }
+}

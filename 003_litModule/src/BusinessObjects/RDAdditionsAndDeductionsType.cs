@@ -1,0 +1,56 @@
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.DC;
+using DevExpress.ExpressApp.Model;
+using DevExpress.Xpo;
+using DevExpress.Persistent.Base;
+using System.ComponentModel;
+
+namespace lit.Module.BusinessObjects
+{
+    /// <summary>
+    /// Types of additions and deductions, each keyed by a short code.
+    /// </summary>
+    [NavigationItem("CodeList"), XafDisplayName("AdditionsAndDeductionsType")]
+    public class RDAdditionsAndDeductionsType : TAXUDCodeList
+    {
+        public RDAdditionsAndDeductionsType(Session session)
+            : base(session)
+        {
+        }
+        private string _Code;
+        private string _Description;
+        private string _Note;
+
+        public override void AfterConstruction()
+        {
+            base.AfterConstruction();
+        }
+
+        /// <summary>
+        /// Lookups show code and description together; the value is computed by XPO from the alias.
+        /// </summary>
+        [VisibleInListView(false)]
+        [VisibleInDetailView(false)]
+        [VisibleInLookupListView(true)]
+        [PersistentAlias("concat(Code,' - ',Description)")]
+        public string DisplayName { get { return (string)EvaluateAlias("DisplayName"); } }
+
+        /// <summary>
+        /// Code is the key, entered by hand, two characters at most, and must be unique.
+        /// </summary>
+        [XafDisplayName("Code"), ToolTip("Code")]
+        [Browsable(true)]
+        [NonCloneable]
+        [Size(2)]
+        [Key(AutoGenerate = false)]
+        public string Code { get => _Code; set => SetPropertyValue(nameof(Code), ref _Code, value); }
+
+        [XafDisplayName("Description"), ToolTip("Description of additional declaration type .")]
+        [Size(512), ModelDefault("RowCount", "2")]
+        public string Description { get => _Description; set => SetPropertyValue(nameof(Description), ref _Description, value); }
+
+        [XafDisplayName("Note"), ToolTip("Additional notes.")]
+        [Size(SizeAttribute.Unlimited)]
+        public string Note { get => _Note; set => SetPropertyValue(nameof(Note), ref _Note, value); }
+    }
+}

@@ -1,0 +1,4 @@
+namespace lit.Module.BusinessObjects
+{
+
+}

@@ -1,0 +1,211 @@
+using DevExpress.Data.Filtering;
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.Model;
+using DevExpress.ExpressApp.SystemModule;
+using DevExpress.Persistent.Base;
+using System;
+using System.Collections.Generic;
+
+namespace lit.Module.Controllers.AES
+{
+    /// <summary>
+    /// Links the re-export dashboard's header list to its consignment-item list and removes
+    /// navigation, new and delete actions from that list.
+    /// </summary>
+    public class REEDashView : ViewController<DashboardView>
+    {
+        private const string DashboardViewId = "REEDashView";
+        private DashboardViewItem SourceItem;
+        private DashboardViewItem TargetItem1;
+        private DashboardViewItem TargetItem2;
+        /// <summary>
+        /// Key for the header filter in the consignment-item criteria, replaced on every selection
+        /// change.
+        /// </summary>
+        private const string CriteriaName = "Test";
+
+        public REEDashView()
+        {
+            InitializeComponent();
+            HeaderViewID = "REEViewHeader1";
+            ConsignmentItemsViewId = "EXTConsignmentItem1";
+            // Empty id, so only the consignment-item list is filtered unless an item matches this
+            // id.
+            AttachedDocumentsViewId = "";
+        }
+
+        protected override void OnActivated()
+        {
+            base.OnActivated();
+
+            // Only the dashboard with this id is wired up.
+            if (View.Id == DashboardViewId)
+            {
+                SourceItem = (DashboardViewItem)View.FindItem(HeaderViewID);
+                if (SourceItem != null)
+                {
+                    SourceItem.ControlCreated += SourceItem_ControlCreated;
+                }
+
+                TargetItem1 = (DashboardViewItem)View.FindItem(ConsignmentItemsViewId);
+                if (TargetItem1 != null)
+                {
+                    // Actions are disabled now if the frame exists, otherwise once the item's
+                    // control is created.
+                    if (TargetItem1.Frame != null)
+                    {
+                        DisableNavigationActions(TargetItem1.Frame);
+                        DisableNewObjectActions(TargetItem1.Frame);
+                        DisableDeleteObjectActions(TargetItem1.Frame);
+                    }
+                    else
+                    {
+                        TargetItem1.ControlCreated += (s, e) =>
+                        {
+                            DisableNavigationActions(TargetItem1.Frame);
+                            DisableNewObjectActions(TargetItem1.Frame);
+                            DisableDeleteObjectActions(TargetItem1.Frame);
+                        };
+                    }
+                }
+
+                TargetItem2 = (DashboardViewItem)View.FindItem(AttachedDocumentsViewId);
+                if (TargetItem2 != null)
+                {
+                    if (TargetItem2.Frame != null)
+                    {
+                        DisableNavigationActions(TargetItem2.Frame);
+                        DisableNewObjectActions(TargetItem2.Frame);
+                        DisableDeleteObjectActions(TargetItem2.Frame);
+                    }
+                    else
+                    {
+                        TargetItem2.ControlCreated += (s, e) =>
+                        {
+                            DisableNavigationActions(TargetItem2.Frame);
+                            DisableNewObjectActions(TargetItem2.Frame);
+                            DisableDeleteObjectActions(TargetItem2.Frame);
+                        };
+                    }
+                }
+            }
+        }
+
+        protected override void OnViewControlsCreated()
+        {
+            base.OnViewControlsCreated();
+        }
+
+        /// <summary>
+        /// Unhooks the source item and clears references before the base deactivation runs.
+        /// </summary>
+        protected override void OnDeactivated()
+        {
+            if (SourceItem != null)
+            {
+                SourceItem.ControlCreated -= SourceItem_ControlCreated;
+                SourceItem = null;
+            }
+            TargetItem1 = null;
+            TargetItem2 = null;
+            base.OnDeactivated();
+        }
+
+        public string HeaderViewID { get; set; }
+        public string ConsignmentItemsViewId { get; set; }
+        public string AttachedDocumentsViewId { get; set; }
+
+        /// <summary>
+        /// Consignment items reach the header through their consignment. An empty selection yields
+        /// "header in (null)" rather than an unfiltered list.
+        /// </summary>
+        void FilterDetailListView(ListView masterListView, ListView detailListView)
+        {
+            List<object> keyValues = new List<object>();
+
+            foreach (object o in masterListView.SelectedObjects)
+                keyValues.Add(detailListView.ObjectSpace.GetKeyValue(o));
+
+            if (keyValues.Count > 0)
+                detailListView.CollectionSource.Criteria[CriteriaName] = new InOperator("Consignment.Header", keyValues);
+            else
+                detailListView.CollectionSource.Criteria[CriteriaName] = new InOperator("Consignment.Header", new List<object>() { null });
+        }
+
+        /// <summary>
+        /// Waits for the inner list view to exist; the handler is removed before being added so it
+        /// stays subscribed only once.
+        /// </summary>
+        void SourceItem_ControlCreated(object sender, EventArgs e)
+        {
+            ListView widgetListView = (((DashboardViewItem)sender).InnerView as ListView);
+            if (widgetListView != null)
+            {
+                widgetListView.SelectionChanged -= innerListView_SelectionChanged;
+                widgetListView.SelectionChanged += innerListView_SelectionChanged;
+            }
+        }
+
+        /// <summary>
+        /// Each selection change rebuilds the filter for every wired detail list.
+        /// </summary>
+        void innerListView_SelectionChanged(object sender, EventArgs e)
+        {
+            if (TargetItem1 != null)
+                FilterDetailListView((ListView)SourceItem.InnerView, (ListView)TargetItem1.InnerView);
+
+            if (TargetItem2 != null)
+                FilterDetailListView((ListView)SourceItem.InnerView, (ListView)TargetItem2.InnerView);
+        }
+
+        private void DisableNavigationActions(Frame frame)
+        {
+            if (frame == null) return;
+            RecordsNavigationController controller = frame.GetController<RecordsNavigationController>();
+            if (controller != null)
+            {
+                // Under the "DashboardFiltering" key, so other Active entries are unaffected.
+                controller.Active.SetItemValue("DashboardFiltering", false);
+            }
+        }
+
+        private void DisableNewObjectActions(Frame frame)
+        {
+            if (frame == null) return;
+            NewObjectViewController controller = frame.GetController<NewObjectViewController>();
+            if (controller != null)
+            {
+                controller.Active.SetItemValue("DashboardFiltering", false);
+            }
+        }
+
+        private void DisableDeleteObjectActions(Frame frame)
+        {
+            if (frame == null) return;
+            DeleteObjectsViewController controller = frame.GetController<DeleteObjectsViewController>();
+            if (controller != null)
+            {
+                controller.Active.SetItemValue("DashboardFiltering", false);
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+
+            base.Dispose(disposing);
+        }
+
+        private System.ComponentModel.IContainer components;
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using DevExpress.ExpressApp.Actions;
+
+namespace lit.Module.Controllers
+{
+    partial class Intrastat_ListView
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.TargetObjectType = typeof(lit.Module.BusinessObjects.INST.Intrastat);
+            this.TargetViewType = DevExpress.ExpressApp.ViewType.ListView;
+            this.TypeOfView = typeof(DevExpress.ExpressApp.ListView);
+
+        }
+
+        #endregion
+        void IntrastatGenerateForm1_Execute(object sender, SimpleActionExecuteEventArgs e)
+        {
+            
+        }
+    }
+}

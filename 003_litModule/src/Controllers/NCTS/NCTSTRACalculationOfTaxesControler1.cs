@@ -1,0 +1,69 @@
+using DevExpress.ExpressApp;
+using DevExpress.Data.Filtering;
+using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.Templates;
+using lit.Module.BusinessObjects.NCTS.TRA;
+using DevExpress.ExpressApp.SystemModule;
+using System;
+using DevExpress.ExpressApp.ReportsV2;
+using lit.Module.Misc;
+using lit.Module.BusinessObjects;
+using DevExpress.Xpo;
+
+namespace lit.Module.Controllers.NCTS
+{
+    /// <summary>
+    /// Detail-view controller for tax calculations; on frame assignment it sets the calculation
+    /// parameters of the current object.
+    /// </summary>
+    public class NCTSTRACalculationOfTaxesControler1 : ViewController<DetailView>
+    {
+        private NewObjectViewController controller;
+
+        protected override void OnActivated()
+        {
+            base.OnActivated();
+            // The target type and view type are set on activation, after the controller has
+            // already been activated for this view.
+            TargetObjectType = typeof(NCTSTRACalculationOfTaxes);
+            TargetViewType = ViewType.DetailView;
+            try
+            {
+                foreach (object selectedObject in View.SelectedObjects) { }
+            }
+            catch (Exception e)
+            {
+                string s = e.Message;
+            }
+        }
+        protected override void OnFrameAssigned()
+        {
+            base.OnFrameAssigned();
+            // The view can still be missing when the frame is assigned, so the parameters are only
+            // set when a current object exists.
+            if (View?.CurrentObject != null)
+            {
+                ((NCTSTRACalculationOfTaxes)View.CurrentObject).SetCalculationParameters();
+            }
+        }
+        /// <summary>
+        /// Marks a newly created tax calculation as opened in a detail view.
+        /// </summary>
+        private void controller_ObjectCreated(object sender, ObjectCreatedEventArgs e)
+        {
+            if (e.CreatedObject is NCTSTRACalculationOfTaxes)
+            {
+                ((NCTSTRACalculationOfTaxes)(e.CreatedObject)).inDetailView = true;
+                View.GetType();
+            }
+        }
+        protected override void OnDeactivated()
+        {
+            base.OnDeactivated();
+
+
+        }
+
+    }
+}

@@ -1,0 +1,14 @@
+using DevExpress.Persistent.Base;
+using lit.Module.BusinessObjects.Generic;
+using lit.Module.Services;
+
+namespace lit.Module.Generators.INST
+{
+    /// <summary>
+    /// Single member, so IR002A is 0 and also the default value.
+    /// </summary>
+    public enum INSTMessageType
+    {
+        IR002A
+    }
+}

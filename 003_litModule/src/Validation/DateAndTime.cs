@@ -1,0 +1,6 @@
+namespace lit.Module.Validation
+{
+    class DateAndTime
+    {
+    }
+}
