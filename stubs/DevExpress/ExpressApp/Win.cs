@@ -1,0 +1,406 @@
+// Stand-in for the DevExpress application framework (XAF), WinForms part: the Windows application,
+// a plain main window (navigation, list grid, detail editors, action buttons), modal popups with
+// OK/Cancel, message boxes, a logon window and the property/list editors.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.Model;
+using DevExpress.ExpressApp.Model.Core;
+using DevExpress.ExpressApp.SystemModule;
+using DevExpress.ExpressApp.Win.Editors;
+
+namespace DevExpress.ExpressApp.Win
+{
+    /// <summary>Set up, database update, logon, startup popups, main window.</summary>
+    public class WinApplication : XafApplication
+    {
+        public WinApplication() { ShowViewStrategy = new WinShowViewStrategy(this); }
+        /// <summary>Persistent class of the users that can log on.</summary>
+        public Type UserType { get; set; }
+        public Form MainForm { get; private set; }
+
+        public void Start()
+        {
+            Application.EnableVisualStyles();
+            try
+            {
+                Setup();
+                UpdateDatabase();
+                if (UserType != null && !LogonForm.Run(this)) return;
+                ShowStartupPopups();
+                MainForm = new MainForm(this, CreateMainWindow());
+                Application.Run(MainForm);
+            }
+            catch (Exception e) { MessageBox.Show(e.ToString(), ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error); }
+        }
+
+        /// <summary>Runs an action from a button: errors are shown, not thrown.</summary>
+        internal static void Run(Action run)
+        {
+            try { run(); }
+            catch (Exception e) { var inner = e is TargetInvocationException && e.InnerException != null ? e.InnerException : e; MessageBox.Show(inner.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+        }
+    }
+
+    public class WinShowViewStrategy : ShowViewStrategyBase
+    {
+        public WinShowViewStrategy(XafApplication app) : base(app) { }
+        protected override void ShowModal(Window window, ShowViewParameters p)
+        {
+            using (var f = new WindowForm(window)) { if (p.Size.Width > 0) f.Size = p.Size; if (p.Maximized) f.WindowState = FormWindowState.Maximized; f.ShowDialog(); }
+        }
+        protected override void ShowWindow(Window window) { new WindowForm(window).Show(); }
+        public override void ShowMessage(MessageOptions o) { base.ShowMessage(o); MessageBox.Show(o.Message, o.Win.Caption ?? o.Type.ToString(), MessageBoxButtons.OK, Icon(o.Type)); }
+        public override void ShowMessage(string text, InformationType type) { base.ShowMessage(text, type); MessageBox.Show(text, type.ToString(), MessageBoxButtons.OK, Icon(type)); }
+        public override bool Confirm(string text) => MessageBox.Show(text, "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+        static MessageBoxIcon Icon(InformationType t) => t == InformationType.Error ? MessageBoxIcon.Error : t == InformationType.Warning ? MessageBoxIcon.Warning : MessageBoxIcon.Information;
+    }
+
+    class LogonForm : Form
+    {
+        readonly TextBox user = new TextBox { Dock = DockStyle.Top }, password = new TextBox { Dock = DockStyle.Top, UseSystemPasswordChar = true };
+        LogonForm(string title)
+        {
+            Text = title + " - Logon"; Size = new Size(320, 170); StartPosition = FormStartPosition.CenterScreen;
+            var ok = new Button { Text = "Log On", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+            var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Dock = DockStyle.Bottom };
+            Controls.AddRange(new Control[] { password, new Label { Text = "Password", Dock = DockStyle.Top }, user, new Label { Text = "User Name", Dock = DockStyle.Top }, ok, cancel });
+            AcceptButton = ok; CancelButton = cancel;
+        }
+        internal static bool Run(WinApplication app)
+        {
+            while (true)
+                using (var f = new LogonForm(app.ApplicationName))
+                {
+                    if (f.ShowDialog() != DialogResult.OK) return false;
+                    if (app.Logon(app.UserType, f.user.Text, f.password.Text)) return true;
+                    MessageBox.Show("Wrong user name or password.", f.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
+        }
+    }
+
+    /// <summary>A window: the actions of its active controllers as buttons above its view; OK/Cancel below for dialogs.</summary>
+    class WindowForm : Form
+    {
+        protected readonly Window Window;
+        readonly ToolStrip bar = new ToolStrip { Dock = DockStyle.Top };
+        protected readonly Panel Body = new Panel { Dock = DockStyle.Fill };
+        bool closing;
+        internal WindowForm(Window window)
+        {
+            Window = window; window.Template = this;
+            Size = new Size(900, 650); StartPosition = FormStartPosition.CenterParent;
+            Controls.Add(Body); Controls.Add(bar);
+            var dc = window.GetController<DialogController>();
+            if (dc != null)
+            {
+                var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36 };
+                foreach (var a in new[] { dc.CancelAction, dc.AcceptAction }.Where(a => a.Active))
+                {
+                    var b = new Button { Text = a.Caption, AutoSize = true };
+                    b.Click += (s, e) => WinApplication.Run(a.DoExecute);
+                    buttons.Controls.Add(b);
+                }
+                Controls.Add(buttons);
+            }
+            window.ActionsChanged += (s, e) => ActionBar.Fill(bar, Window);
+            window.ViewChanged += (s, e) => ShowView();
+            window.Closed += (s, e) => { if (!closing) { closing = true; Close(); } };
+            ShowView();
+        }
+        protected void ShowView()
+        {
+            Body.Controls.Clear();
+            var v = Window.View;
+            if (v == null) return;
+            Text = v.Caption ?? Captions.Of(v);
+            v.CreateControls();
+            var c = (Control)v.Control; c.Dock = DockStyle.Fill;
+            Body.Controls.Add(c);
+            ActionBar.Fill(bar, Window);
+        }
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            if (!closing) { closing = true; var dc = Window.GetController<DialogController>(); if (dc != null) dc.Cancel(); else Window.Close(); }
+            (Window.Application as WinApplication)?.MainWindow?.View?.RefreshDataSource();
+        }
+    }
+
+    /// <summary>The main window: navigation to the business types on the left, the list of the chosen type on the right.</summary>
+    class MainForm : WindowForm
+    {
+        internal MainForm(XafApplication app, Window window) : base(window)
+        {
+            Text = app.ApplicationName; Size = new Size(1200, 800); StartPosition = FormStartPosition.CenterScreen;
+            var nav = new TreeView { Dock = DockStyle.Left, Width = 260 };
+            foreach (var g in app.NavigationItems.GroupBy(p => p.Key))
+            {
+                var gn = nav.Nodes.Add(g.Key);
+                foreach (var p in g) gn.Nodes.Add(new TreeNode(Captions.Of(p.Value)) { Tag = p.Value });
+            }
+            nav.AfterSelect += (s, e) => { if (e.Node.Tag is Type t) WinApplication.Run(() => window.SetView(app.CreateListView(t, true))); };
+            Controls.Add(nav);
+            nav.BringToFront(); Body.BringToFront();
+        }
+    }
+
+    static class Captions
+    {
+        internal static string Of(Type t) => t.GetCustomAttribute<System.ComponentModel.DisplayNameAttribute>()?.DisplayName ?? t.Name;
+        internal static string Of(View v) => v is ObjectView ov ? Of(ov.ObjectType) : v.Id;
+    }
+
+    static class ActionBar
+    {
+        /// <summary>Simple and popup actions as buttons, single-choice actions as drop-downs of their items.</summary>
+        internal static void Fill(ToolStrip bar, Frame frame)
+        {
+            bar.Items.Clear();
+            bars[frame] = bar;
+            foreach (var a in frame.ActiveActions.Where(a => !(a.Controller is DialogController)))
+            {
+                ToolStripItem item;
+                if (a is SingleChoiceAction sc)
+                {
+                    var dd = new ToolStripDropDownButton(a.Caption);
+                    AddItems(dd.DropDownItems, sc, sc.Items);
+                    if (sc.Items.Count == 0 && sc.EmptyItemsBehavior != EmptyItemsBehavior.None) continue;
+                    item = dd;
+                }
+                else
+                {
+                    item = new ToolStripButton(a.Caption);
+                    item.Click += (s, e) => { WinApplication.Run(() => { if (a is SimpleAction sa) sa.DoExecute(); else ((PopupWindowShowAction)a).DoExecute(); }); Refill(a); };
+                }
+                item.ToolTipText = a.ToolTip; item.Enabled = a.IsEnabled;
+                bar.Items.Add(item);
+            }
+        }
+        static readonly Dictionary<Frame, ToolStrip> bars = new Dictionary<Frame, ToolStrip>();
+        // After an action ran its BoolLists may have changed: redraw the bar once the click is over.
+        static void Refill(ActionBase a)
+        {
+            var f = a.Controller?.Frame;
+            if (f != null && bars.TryGetValue(f, out var bar) && bar.IsHandleCreated) bar.BeginInvoke(new Action(() => Fill(bar, f)));
+        }
+        static void AddItems(ToolStripItemCollection to, SingleChoiceAction a, IEnumerable<ChoiceActionItem> items)
+        {
+            foreach (var i in items)
+            {
+                if (i.BeginGroup && to.Count > 0) to.Add(new ToolStripSeparator());
+                var mi = new ToolStripMenuItem(i.Caption ?? i.Id);
+                if (i.Items.Count > 0) AddItems(mi.DropDownItems, a, i.Items);
+                else mi.Click += (s, e) => { WinApplication.Run(() => a.DoExecute(i)); Refill(a); };
+                to.Add(mi);
+            }
+        }
+    }
+
+    static class ViewControls
+    {
+        /// <summary>One row per editor (caption and control); nested lists and dashboard items below at full width.</summary>
+        internal static Control CreateDetail(CompositeView view)
+        {
+            var table = new TableLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, ColumnCount = 2 };
+            table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 220));
+            table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
+            foreach (var item in view.Items)
+            {
+                item.CreateControl();
+                if (!(item.Control is Control c)) continue;
+                if (item is ListPropertyEditor || item is DashboardViewItem)
+                {
+                    c.Height = 220; c.Dock = DockStyle.Fill;
+                    var box = new GroupBox { Text = (item as PropertyEditor)?.Caption ?? item.Id, Dock = DockStyle.Fill, Height = 250 };
+                    box.Controls.Add(c);
+                    table.Controls.Add(box); table.SetColumnSpan(box, 2);
+                }
+                else
+                {
+                    c.Dock = DockStyle.Fill;
+                    table.Controls.Add(new Label { Text = ((PropertyEditor)item).Caption, AutoSize = true, Anchor = AnchorStyles.Left });
+                    table.Controls.Add(c);
+                }
+            }
+            return table;
+        }
+        /// <summary>A nested frame: its actions above its view.</summary>
+        internal static Control CreateFrame(Frame frame)
+        {
+            var panel = new Panel();
+            var bar = new ToolStrip { Dock = DockStyle.Top };
+            var c = (Control)frame.View.Control; c.Dock = DockStyle.Fill;
+            panel.Controls.Add(c); panel.Controls.Add(bar);
+            ActionBar.Fill(bar, frame);
+            frame.ActionsChanged += (s, e) => ActionBar.Fill(bar, frame);
+            return panel;
+        }
+    }
+}
+
+namespace DevExpress.ExpressApp.Editors
+{
+    using DevExpress.ExpressApp.Win.Editors;
+
+    /// <summary>Chooses the editor of a member: a registered alias editor, a nested list for a collection, a lookup for a reference, else a plain editor.</summary>
+    static class EditorFactory
+    {
+        internal static ViewItem Create(Type objectType, PropertyInfo p)
+        {
+            var model = ModelNodes.Create<IModelMemberViewItem>(p.Name, null);
+            model.PropertyName = p.Name;
+            var alias = p.GetCustomAttribute<DevExpress.Persistent.Base.EditorAliasAttribute>(true)?.Alias;
+            var editor = alias == null ? null : AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).SelectMany(a => { try { return a.GetExportedTypes(); } catch { return new Type[0]; } })
+                .FirstOrDefault(t => typeof(PropertyEditor).IsAssignableFrom(t) && t.GetCustomAttributes<PropertyEditorAttribute>().Any(x => x.Alias == alias));
+            if (editor != null) return (ViewItem)Activator.CreateInstance(editor, objectType, model);
+            if (Members.IsCollection(p.PropertyType)) return new ListPropertyEditor(objectType, model);
+            var t = p.PropertyType;
+            if (t.IsClass && t != typeof(string) && t != typeof(byte[]) && t != typeof(Type)) return new LookupPropertyEditor(objectType, model);
+            return new DXPropertyEditor(objectType, model);
+        }
+    }
+}
+
+namespace DevExpress.ExpressApp.Win.Editors
+{
+    /// <summary>Plain editor: a check box for bool, a drop-down for enums, else a text box (values parsed on leave).</summary>
+    public class DXPropertyEditor : PropertyEditor
+    {
+        public DXPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) { }
+        Type ValueType => Nullable.GetUnderlyingType(MemberInfo.PropertyType) ?? MemberInfo.PropertyType;
+        protected override object CreateControlCore()
+        {
+            Control c;
+            if (ValueType == typeof(bool)) { var cb = new CheckBox(); cb.CheckedChanged += Changed; c = cb; }
+            else if (ValueType.IsEnum) { var combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }; combo.Items.AddRange(Enum.GetValues(ValueType).Cast<object>().ToArray()); combo.SelectedIndexChanged += Changed; c = combo; }
+            else { var tb = new TextBox(); tb.Validated += Changed; c = tb; }
+            c.Enabled = AllowEdit && ValueType != typeof(byte[]);
+            return c;
+        }
+        void Changed(object sender, EventArgs e) { if (IsValueReading) return; OnControlValueChanged(); WinApplication.Run(WriteValue); ReadValue(); }
+        protected override void OnControlCreated() { ReadValue(); base.OnControlCreated(); }
+        protected override void ReadValueCore()
+        {
+            var v = PropertyValue;
+            switch (Control)
+            {
+                case CheckBox cb: cb.Checked = v is bool b && b; break;
+                case ComboBox combo: combo.SelectedItem = v; break;
+                case TextBox tb: tb.Text = v is byte[] bytes ? bytes.Length + " bytes" : v is DateTime d ? d.ToString(d.TimeOfDay == TimeSpan.Zero ? "d" : "g") : Convert.ToString(v); break;
+            }
+        }
+        protected override object GetControlValueCore()
+        {
+            switch (Control)
+            {
+                case CheckBox cb: return cb.Checked;
+                case ComboBox combo: return combo.SelectedItem;
+                case TextBox tb:
+                    if (tb.Text.Length == 0 && (!ValueType.IsValueType || ValueType != MemberInfo.PropertyType)) return ValueType == typeof(string) ? "" : null;
+                    return ValueType == typeof(Guid) ? Guid.Parse(tb.Text) : Convert.ChangeType(tb.Text, ValueType);
+            }
+            return null;
+        }
+    }
+
+    /// <summary>The drop-down of a lookup property editor.</summary>
+    public class LookupEdit : ComboBox
+    {
+        public LookupEdit() { DropDownStyle = ComboBoxStyle.DropDownList; FormattingEnabled = true; Format += (s, e) => e.Value = ObjectSpaces.Text(e.ListItem is NullItem ? null : e.ListItem); }
+        internal sealed class NullItem { }
+        public object EditValue { get => SelectedItem is NullItem ? null : SelectedItem; set { if (value != null && !Items.Contains(value)) Items.Add(value); SelectedItem = value ?? (Items.Count > 0 ? Items[0] : null); } }
+    }
+
+    /// <summary>Reference member: choose one of the objects of the member's type in the view's object space.</summary>
+    public class LookupPropertyEditor : DXPropertyEditor
+    {
+        public LookupPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) { }
+        public new LookupEdit Control => (LookupEdit)base.Control;
+        protected override object CreateControlCore()
+        {
+            var c = new LookupEdit { Enabled = AllowEdit };
+            c.Items.Add(new LookupEdit.NullItem());
+            var os = View?.ObjectSpace;
+            if (os != null && AllowEdit) foreach (var o in os.GetObjects(MemberInfo.PropertyType)) c.Items.Add(o);
+            c.SelectedIndexChanged += (s, e) => { if (!IsValueReading) { OnControlValueChanged(); WinApplication.Run(WriteValue); } };
+            return c;
+        }
+        protected override void ReadValueCore() => Control.EditValue = PropertyValue;
+        protected override object GetControlValueCore() => Control.EditValue;
+    }
+
+    /// <summary>Collection member: a nested list view (with its own controllers) of the master object's collection.</summary>
+    public class ListPropertyEditor : PropertyEditor
+    {
+        public ListPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) { }
+        public NestedFrame Frame { get; private set; }
+        public ListView ListView => Frame?.View as ListView;
+        protected override object CreateControlCore()
+        {
+            var app = View.Application;
+            var source = new PropertyCollectionSource(View.ObjectSpace, Members.ElementType(MemberInfo.PropertyType), CurrentObject, MemberInfo);
+            Frame = app.CreateNestedFrame(this, TemplateContext.View);
+            var lv = new ListView(source, false) { Application = app };
+            Frame.SetView(lv);
+            lv.CreateControls();
+            return Win.ViewControls.CreateFrame(Frame);
+        }
+        protected override void ReadValueCore() { if (ListView?.CollectionSource is PropertyCollectionSource s) { s.MasterObject = CurrentObject; s.Reload(); } }
+        protected override void OnControlCreated() { ReadValue(); base.OnControlCreated(); }
+    }
+
+    /// <summary>The list as a grid: one column per displayable property; double-click opens the object.</summary>
+    public class GridListEditor : ListEditor
+    {
+        DataGridView grid;
+        public GridListEditor(ListView view) : base(view) { }
+        string[] Columns => (View.CollectionSource.DisplayableProperties ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Distinct().ToArray();
+        public override object CreateControl()
+        {
+            grid = new DataGridView { ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells, RowHeadersVisible = false };
+            grid.SelectionChanged += (s, e) => View.SetSelection(grid.CurrentRow?.Tag, grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Tag).ToList());
+            grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) WinApplication.Run(() => Open(grid.Rows[e.RowIndex].Tag)); };
+            Control = grid;
+            Refresh();
+            return grid;
+        }
+        void Open(object obj)
+        {
+            var app = View.Application;
+            var svp = new ShowViewParameters();
+            if (View.IsRoot) { var os = app.CreateObjectSpace(obj.GetType()); svp.CreatedView = app.CreateDetailView(os, os.GetObject(obj), true); }
+            else
+            {
+                svp.CreatedView = app.CreateDetailView(View.ObjectSpace, obj, false); svp.TargetWindow = TargetWindow.NewModalWindow;
+                var dc = app.CreateController<DialogController>(); dc.SaveOnAccept = false; dc.CancelAction.Active["Nested"] = false; svp.Controllers.Add(dc);
+            }
+            app.ShowViewStrategy.ShowView(svp, new ShowViewSource(View.Frame, null));
+            if (!View.IsRoot) View.RefreshDataSource();
+        }
+        public override void Refresh()
+        {
+            if (grid == null) return;
+            var cols = Columns;
+            grid.Columns.Clear(); grid.Rows.Clear();
+            foreach (var c in cols) grid.Columns.Add(c, Attr.Caption(Members.Find(View.ObjectType, c)) ?? c);
+            foreach (var o in View.CollectionSource.List)
+            {
+                var row = grid.Rows[grid.Rows.Add(cols.Select(c => (object)Text(Members.GetPath(o, c))).ToArray())];
+                row.Tag = o;
+            }
+        }
+        static string Text(object v) => v == null ? "" : v is string || v.GetType().IsPrimitive || v is decimal || v is DateTime || v is Enum || v is Guid ? Convert.ToString(v) : v is byte[] b ? b.Length + " bytes" : ObjectSpaces.Text(v);
+        public override void Focus(object obj)
+        {
+            if (grid == null) return;
+            foreach (DataGridViewRow r in grid.Rows) if (Equals(r.Tag, obj)) { grid.CurrentCell = r.Cells.Count > 0 ? r.Cells[0] : null; r.Selected = true; }
+        }
+    }
+}
