@@ -1,4 +1,4 @@
-namespace FINAConnector.ERacunPKI {
+namespace Fina.B2B.PKI {
     using System.Xml.Serialization;
     
     

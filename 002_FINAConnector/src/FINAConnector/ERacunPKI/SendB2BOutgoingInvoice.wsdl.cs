@@ -1,4 +1,4 @@
-namespace FINAConnector.ERacunPKI {
+namespace Fina.B2B.PKI {
     using System.Web.Services;
     using System.Web.Services.Protocols;
     using System;
@@ -13,6 +13,9 @@ namespace FINAConnector.ERacunPKI {
 
             /// <remarks/>
             RECEIVED,
+
+            /// <remarks/>
+            DELIVERY_CONFIRMED,
         
             /// <remarks/>
             RECEIVING_CONFIRMED,

@@ -36,7 +36,7 @@ namespace FINAConnector.Helpers.Operations.WEB
                             PayedDate = payedDate,
                             PaymentMeansCode = paymentMeansCode
                         },
-                        Item = new ChangeB2BOutgoingInvoiceStatusMsgDataB2BOutgoingInvoiceStatusSupplierInvoice()
+                        Item = invoiceID
                     }
                 }
             };
