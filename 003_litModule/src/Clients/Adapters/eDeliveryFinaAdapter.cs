@@ -769,13 +769,12 @@ namespace lit.Module.Clients.Adapters
         public Tuple<HttpStatusCode,DocumentChangeStatusResponse,ErrorResponse> SetDocumentStatus(string direction, DocumentStatusEnum status, DateTime date, string id, string supplierId = "", string buyerId = "")
         {
 
-            // This dispatcher uses "I" and "O", unlike the other dispatchers, which use "INCOMING"
-            // and "OUTGOING". Any other value returns null.
+            // Direction must be exactly "INCOMING" or "OUTGOING". Any other value returns null.
             switch (direction)
             {
-                case "I":
+                case "INCOMING":
                     return SetIncomingDocumentStatus(status, date, id, supplierId, buyerId);                    
-                case "O":
+                case "OUTGOING":
                     return SetOutgiongDocumentStatus(status, date, id, supplierId, buyerId);                    
                 default:
                     return null;
@@ -833,7 +832,7 @@ namespace lit.Module.Clients.Adapters
 
             // The amount is fixed at zero and the date at DateTime.MinValue, so no payment amount
             // or date is passed on.
-            Fina.B2B.Invoice.ChangeB2BOutgoingInvoiceStatusAckMsg webResponse = connector.WEBchangeB2BOutgoingInvoiceStatus(receiver, id, invoiceStatus, decimal.Zero, DateTime.MinValue);
+            Fina.B2B.Invoice.ChangeB2BOutgoingInvoiceStatusAckMsg webResponse = connector.WEBchangeB2BOutgoingInvoiceStatus(sender, id, invoiceStatus, decimal.Zero, DateTime.MinValue);
             XmlSerializerNamespaces xmlns = FinaNs.For<Fina.B2B.Invoice.ChangeB2BOutgoingInvoiceStatusAckMsg>();
             var xml = XmlSerializerHelper.Serialize(webResponse, xmlns);
             switch (webResponse.MessageAck.AckStatusCode)
@@ -847,6 +846,7 @@ namespace lit.Module.Clients.Adapters
                         // timestamp returned by the service.
                         response.changedOn = DateTime.UtcNow.ToString("O");
                         response.status = status;
+                        response.id = int.Parse(id);
                     } catch(Exception ex)
                     {
                         Tracing.Tracer.LogError(string.Format("SetOutgiongDocumentStatus {0}", ex));
@@ -922,7 +922,7 @@ namespace lit.Module.Clients.Adapters
 
             // The reason code is always "OTHER_REASON" with an empty description, whatever the
             // status is.
-            var webResponse = connector.WEBchangeB2BIncomingInvoiceStatus(receiver, id, invoiceStatus, "OTHER_REASON", "");
+            var webResponse = connector.WEBchangeB2BIncomingInvoiceStatus(sender, id, invoiceStatus, "OTHER_REASON", "");
             XmlSerializerNamespaces xmlns = FinaNs.For<Fina.B2B.Invoice.ChangeB2BIncomingInvoiceStatusAckMsg>();
             var xml = XmlSerializerHelper.Serialize(webResponse, xmlns);
             switch (webResponse.MessageAck.AckStatusCode)
@@ -936,6 +936,7 @@ namespace lit.Module.Clients.Adapters
                         // timestamp returned by the service.
                         response.changedOn = DateTime.UtcNow.ToString("O");
                         response.status = status;
+                        response.id = int.Parse(id);
                     }
                     catch (Exception ex)
                     {
