@@ -72,7 +72,7 @@ namespace lit.Tests
         {
             var ci = Cis();
             var rn = Receipt();
-            if (code == "s001") rn.ZastKod = "not-a-zki";
+            if (fault.StartsWith("ZKI")) rn.ZastKod = "not-a-zki";
             else ci.SoapMessageSending += (s, e) => e.SoapMessage.GetElementsByTagName("IznosUkupno", F73)[0].InnerText = "1.00";
             var reply = ci.PosaljiRacun(rn, cert);
 
