@@ -26,8 +26,8 @@ namespace FINAConnector
         private X509Certificate2 certificate;
         private bool testMode;
 
-        /// <summary>ERP id sent in the PKI headers; the last one a call was given.</summary>
-        public string ERPID;
+        // ERP id sent in the PKI headers: the last one a call was given.
+        private string erpID;
 
         private static string Setting(string key, string value) => ConfigurationManager.AppSettings[key] ?? value;
 
@@ -58,7 +58,7 @@ namespace FINAConnector
 
         public Fina.B2B.PKI.EchoAckMsg PKIEcho(string supplierID, string echo, string erpID)
         {
-            ERPID = erpID;
+            this.erpID = erpID;
             return PKI(client => client.echo(new Fina.B2B.PKI.EchoMsg
             {
                 HeaderSupplier = SendInvoiceOperation.GetHeader(supplierID, "9999", erpID),
@@ -68,7 +68,7 @@ namespace FINAConnector
 
         public Fina.B2B.PKI.GetB2BOutgoingInvoiceStatusAckMsg PKIGetOutgoingInvoiceStatus(string supplierID, string supplierInvoiceID, string invoiceYear, string erpID)
         {
-            ERPID = erpID;
+            this.erpID = erpID;
             return PKI(client => client.getB2BOutgoingInvoiceStatus(new Fina.B2B.PKI.GetB2BOutgoingInvoiceStatusMsg
             {
                 HeaderSupplier = SendInvoiceOperation.GetHeader(supplierID, "9105", erpID),
@@ -80,13 +80,16 @@ namespace FINAConnector
         }
 
         public Fina.B2B.PKI.SendB2BOutgoingInvoiceAckMsg SendInvoice(string supplierID, string buyerID, string supplierInvoiceID, byte[] signedInvoice) =>
-            PKI(client => client.sendB2BOutgoingInvoice(SendInvoiceOperation.GetSendInvoiceMsg(supplierID, buyerID, supplierInvoiceID, signedInvoice, ERPID)));
+            PKI(client => client.sendB2BOutgoingInvoice(SendInvoiceOperation.GetSendInvoiceMsg(supplierID, buyerID, supplierInvoiceID, signedInvoice, erpID)));
 
         public Fina.B2B.PKI.SendB2BOutgoingInvoiceReportingAckMsg SendInvoiceReporting(string supplierID, string buyerID, string supplierInvoiceID, byte[] signedInvoice) =>
-            PKI(client => client.sendB2BOutgoingInvoiceReporting(SendInvoiceOperation.GetSendInvoiceReportingMsg(supplierID, buyerID, supplierInvoiceID, signedInvoice, ERPID)));
+            PKI(client => client.sendB2BOutgoingInvoiceReporting(SendInvoiceOperation.GetSendInvoiceReportingMsg(supplierID, buyerID, supplierInvoiceID, signedInvoice, erpID)));
 
-        public Fina.B2B.Invoice.EchoBuyerAckMsg WEBEcho(string buyerID, string echo, string erpID) =>
-            WEB(client => client.echo(EchoOperation.GetEchoMsg(buyerID, echo)));
+        public Fina.B2B.Invoice.EchoBuyerAckMsg WEBEcho(string buyerID, string echo, string erpID)
+        {
+            this.erpID = erpID;
+            return WEB(client => client.echo(EchoOperation.GetEchoMsg(buyerID, echo)));
+        }
 
         /// <summary>The incoming invoice with this id, as a one-entry list with its status.</summary>
         public Fina.B2B.Invoice.GetB2BIncomingInvoiceListAckMsg WEBgetB2BIncomingInvoiceStatus(string buyerID, string invoiceID) =>

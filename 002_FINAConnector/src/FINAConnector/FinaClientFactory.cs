@@ -11,10 +11,10 @@ namespace FINAConnector
     /// </summary>
     public class ClientSetup
     {
-        public string Endpoint { get; }
-        public X509Certificate2 ClientCertificate { get; }
-        public X509Certificate2 ServerCertificate { get; }
-        public string DnsIdentity { get; }
+        private readonly string Endpoint;
+        private readonly X509Certificate2 ClientCertificate;
+        private readonly X509Certificate2 ServerCertificate;
+        private readonly string DnsIdentity;
 
         public ClientSetup(string endpoint, X509Certificate2 clientCertificate, X509Certificate2 serverCertificate, string dnsIdentity)
         {

@@ -12,6 +12,7 @@ namespace Fina.B2B.Invoice {
         echoResponse echo(echoRequest request);
 
         [OperationContract(Action = "echo", ReplyAction = "*")]
+        [XmlSerializerFormat(SupportFaults = true)]
         Task<echoResponse> echoAsync(echoRequest request);
 
         [OperationContract(Action = "changeB2BIncomingInvoiceStatus", ReplyAction = "*")]
@@ -19,6 +20,7 @@ namespace Fina.B2B.Invoice {
         changeB2BIncomingInvoiceStatusResponse changeB2BIncomingInvoiceStatus(changeB2BIncomingInvoiceStatusRequest request);
 
         [OperationContract(Action = "changeB2BIncomingInvoiceStatus", ReplyAction = "*")]
+        [XmlSerializerFormat(SupportFaults = true)]
         Task<changeB2BIncomingInvoiceStatusResponse> changeB2BIncomingInvoiceStatusAsync(changeB2BIncomingInvoiceStatusRequest request);
 
         [OperationContract(Action = "changeB2BOutgoingInvoiceStatus", ReplyAction = "*")]
@@ -26,6 +28,7 @@ namespace Fina.B2B.Invoice {
         changeB2BOutgoingInvoiceStatusResponse changeB2BOutgoingInvoiceStatus(changeB2BOutgoingInvoiceStatusRequest request);
 
         [OperationContract(Action = "changeB2BOutgoingInvoiceStatus", ReplyAction = "*")]
+        [XmlSerializerFormat(SupportFaults = true)]
         Task<changeB2BOutgoingInvoiceStatusResponse> changeB2BOutgoingInvoiceStatusAsync(changeB2BOutgoingInvoiceStatusRequest request);
 
         [OperationContract(Action = "getB2BIncomingInvoiceList", ReplyAction = "*")]
@@ -33,6 +36,7 @@ namespace Fina.B2B.Invoice {
         getB2BIncomingInvoiceListResponse getB2BIncomingInvoiceList(getB2BIncomingInvoiceListRequest request);
 
         [OperationContract(Action = "getB2BIncomingInvoiceList", ReplyAction = "*")]
+        [XmlSerializerFormat(SupportFaults = true)]
         Task<getB2BIncomingInvoiceListResponse> getB2BIncomingInvoiceListAsync(getB2BIncomingInvoiceListRequest request);
 
         [OperationContract(Action = "getB2BIncomingInvoice", ReplyAction = "*")]
@@ -40,6 +44,7 @@ namespace Fina.B2B.Invoice {
         getB2BIncomingInvoiceResponse getB2BIncomingInvoice(getB2BIncomingInvoiceRequest request);
 
         [OperationContract(Action = "getB2BIncomingInvoice", ReplyAction = "*")]
+        [XmlSerializerFormat(SupportFaults = true)]
         Task<getB2BIncomingInvoiceResponse> getB2BIncomingInvoiceAsync(getB2BIncomingInvoiceRequest request);
 
         [OperationContract(Action = "getB2BOutgoingInvoiceList", ReplyAction = "*")]
@@ -47,6 +52,7 @@ namespace Fina.B2B.Invoice {
         getB2BOutgoingInvoiceListResponse getB2BOutgoingInvoiceList(getB2BOutgoingInvoiceListRequest request);
 
         [OperationContract(Action = "getB2BOutgoingInvoiceList", ReplyAction = "*")]
+        [XmlSerializerFormat(SupportFaults = true)]
         Task<getB2BOutgoingInvoiceListResponse> getB2BOutgoingInvoiceListAsync(getB2BOutgoingInvoiceListRequest request);
 
         [OperationContract(Action = "getB2BOutgoingInvoice", ReplyAction = "*")]
@@ -54,6 +60,7 @@ namespace Fina.B2B.Invoice {
         getB2BOutgoingInvoiceResponse getB2BOutgoingInvoice(getB2BOutgoingInvoiceRequest request);
 
         [OperationContract(Action = "getB2BOutgoingInvoice", ReplyAction = "*")]
+        [XmlSerializerFormat(SupportFaults = true)]
         Task<getB2BOutgoingInvoiceResponse> getB2BOutgoingInvoiceAsync(getB2BOutgoingInvoiceRequest request);
 
         [OperationContract(Action = "getReceiverList", ReplyAction = "*")]
@@ -61,6 +68,7 @@ namespace Fina.B2B.Invoice {
         getReceiverListResponse getReceiverList(getReceiverListRequest request);
 
         [OperationContract(Action = "getReceiverList", ReplyAction = "*")]
+        [XmlSerializerFormat(SupportFaults = true)]
         Task<getReceiverListResponse> getReceiverListAsync(getReceiverListRequest request);
 
         [OperationContract(Action = "getReceiverListJT", ReplyAction = "*")]
@@ -68,6 +76,7 @@ namespace Fina.B2B.Invoice {
         getReceiverListJTResponse getReceiverListJT(getReceiverListJTRequest request);
 
         [OperationContract(Action = "getReceiverListJT", ReplyAction = "*")]
+        [XmlSerializerFormat(SupportFaults = true)]
         Task<getReceiverListJTResponse> getReceiverListJTAsync(getReceiverListJTRequest request);
 
         [OperationContract(Action = "getReceiverListOIB", ReplyAction = "*")]
@@ -75,6 +84,7 @@ namespace Fina.B2B.Invoice {
         getReceiverListOIBResponse getReceiverListOIB(getReceiverListOIBRequest request);
 
         [OperationContract(Action = "getReceiverListOIB", ReplyAction = "*")]
+        [XmlSerializerFormat(SupportFaults = true)]
         Task<getReceiverListOIBResponse> getReceiverListOIBAsync(getReceiverListOIBRequest request);
 
         [OperationContract(Action = "getB2BOutgoingInvoiceFiskStatus", ReplyAction = "*")]
@@ -82,6 +92,7 @@ namespace Fina.B2B.Invoice {
         getB2BOutgoingInvoiceFiskStatusResponse getB2BOutgoingInvoiceFiskStatus(getB2BOutgoingInvoiceFiskStatusRequest request);
 
         [OperationContract(Action = "getB2BOutgoingInvoiceFiskStatus", ReplyAction = "*")]
+        [XmlSerializerFormat(SupportFaults = true)]
         Task<getB2BOutgoingInvoiceFiskStatusResponse> getB2BOutgoingInvoiceFiskStatusAsync(getB2BOutgoingInvoiceFiskStatusRequest request);
 
         [OperationContract(Action = "getB2BIncomingInvoiceFiskStatus", ReplyAction = "*")]
@@ -89,6 +100,7 @@ namespace Fina.B2B.Invoice {
         getB2BIncomingInvoiceFiskStatusResponse getB2BIncomingInvoiceFiskStatus(getB2BIncomingInvoiceFiskStatusRequest request);
 
         [OperationContract(Action = "getB2BIncomingInvoiceFiskStatus", ReplyAction = "*")]
+        [XmlSerializerFormat(SupportFaults = true)]
         Task<getB2BIncomingInvoiceFiskStatusResponse> getB2BIncomingInvoiceFiskStatusAsync(getB2BIncomingInvoiceFiskStatusRequest request);
     }
 
