@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using System.ComponentModel.DataAnnotations;
 
 using DevExpress.Xpo;
 using DevExpress.ExpressApp;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Xml.Serialization;
-using System.ComponentModel.DataAnnotations;
 using System.Windows.Forms;
 
 using DevExpress.Xpo;

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using Renci.SshNet;
 using Renci.SshNet.Common;
-using DevExpress.Persistent.Base.Tracing;
+using DevExpress.Persistent.Base;
 using System.Linq;
 using System.Reflection;
 

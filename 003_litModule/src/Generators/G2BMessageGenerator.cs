@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using DevExpress.Persistent.Base.Tracing;
+using DevExpress.Persistent.Base;
 using Newtonsoft.Json;
 
 namespace lit.Module.Generators

@@ -10,7 +10,6 @@ using System.Globalization;
 using lit.Module.BusinessObjects.ICS;
 using lit.Module.utils;
 using DevExpress.Persistent.Base;
-using DevExpress.Persistent.Base.Tracing;
 
 
 namespace lit.Module.Processors

@@ -9,7 +9,6 @@ using DevExpress.ExpressApp;
 using lit.Module.BusinessObjects.ICS;
 using lit.Module.utils;
 using DevExpress.Persistent.Base;
-using DevExpress.Persistent.Base.Tracing;
 
 
 namespace lit.Module.Processors

@@ -6,7 +6,7 @@ using System.Text;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
-using DevExpress.Persistent.Base.Tracing;
+using DevExpress.Persistent.Base;
 
 namespace lit.Module.Win.Editors
 {

@@ -21,7 +21,7 @@ namespace DevExpress.Persistent.Base
     public class VisibleInDetailViewAttribute : Attribute { public VisibleInDetailViewAttribute(bool isVisible) { Value = isVisible; } public bool Value { get; } }
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
     public class VisibleInLookupListViewAttribute : Attribute { public VisibleInLookupListViewAttribute(bool isVisible) { Value = isVisible; } public bool Value { get; } }
-    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
+    [AttributeUsage(AttributeTargets.All)]
     public class VisibleInDashboardsAttribute : Attribute { public VisibleInDashboardsAttribute(bool isVisible) { Value = isVisible; } public bool Value { get; } }
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
     public class IndexAttribute : Attribute { public IndexAttribute(int value) { Value = value; } public int Value { get; } }
@@ -129,6 +129,8 @@ namespace DevExpress.Persistent.Base
 namespace DevExpress.Persistent.Base.General { internal static class GeneralNamespace { } }
 namespace DevExpress.Persistent.AuditTrail { internal static class AuditTrailNamespace { } }
 namespace DevExpress.Persistent.ValueConverters { internal static class ValueConvertersNamespace { } }
+namespace DevExpress.Persistent.Base.Security { internal static class BaseSecurityNamespace { } }
+namespace DevExpress.ExpressApp.Data.Filtering { internal static class DataFilteringNamespace { } }
 
 namespace DevExpress.ExpressApp.DC
 {

@@ -466,6 +466,9 @@ namespace DevExpress.Persistent.Validation
     }
 }
 
+namespace DevExpress.Persistent.Validation.Import { internal static class ImportNamespace { } }
+namespace DevExpress.Persistent.Validation.Importers { internal static class ImportersNamespace { } }
+
 namespace DevExpress.ExpressApp.Validation
 {
     public static class ValidationRulesRegistrator

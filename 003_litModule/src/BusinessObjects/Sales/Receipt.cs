@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.DC;

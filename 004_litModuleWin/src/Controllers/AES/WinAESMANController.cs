@@ -10,7 +10,7 @@ using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.Utils;
 using DevExpress.ExpressApp.Win.SystemModule;
 using DevExpress.LookAndFeel;
-using DevExpress.Persistent.Base.Tracing;
+using DevExpress.Persistent.Base;
 using DevExpress.XtraEditors;
 using lit.Module.BusinessObjects;
 using lit.Module.BusinessObjects.AES;

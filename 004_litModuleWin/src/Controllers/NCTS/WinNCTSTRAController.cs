@@ -6,7 +6,6 @@ using DevExpress.ExpressApp.Actions;
 using DevExpress.Xpo;
 using DevExpress.ExpressApp.SystemModule;
 using DevExpress.Persistent.Base;
-using DevExpress.Persistent.Base.Tracing;
 using DevExpress.ExpressApp.CloneObject;
 using DevExpress.ExpressApp.Utils;
 using DevExpress.Data.Filtering;

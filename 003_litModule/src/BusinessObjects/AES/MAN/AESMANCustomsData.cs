@@ -10,7 +10,6 @@ using DevExpress.Persistent.BaseImpl;
 using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.DC;
 using DevExpress.Persistent.Validation;
-using System.ComponentModel.DataAnnotations;
 using DevExpress.ExpressApp.ConditionalAppearance;
 using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Security.Strategy;

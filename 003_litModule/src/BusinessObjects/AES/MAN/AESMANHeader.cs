@@ -13,7 +13,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using DevExpress.ExpressApp.ConditionalAppearance;
 using lit.Module.Generators;
 using DevExpress.Data.Filtering;
-using System.ComponentModel.DataAnnotations;
 using lit.Module.Components.QQueries;
 using lit.Module.BusinessObjects.Sales;
 

@@ -6,7 +6,7 @@ namespace lit.Module.BusinessObjects.ICS2.PRE
     using DevExpress.Xpo.DB;
     using DevExpress.Persistent.Base;
     using DevExpress.ExpressApp.DC;
-    using System.ComponentModel.DataAnnotations;
+    using DevExpress.ExpressApp.Model;
     using DevExpress.Persistent.Validation;
     using DevExpress.Persistent.BaseImpl;
     using System.ComponentModel;

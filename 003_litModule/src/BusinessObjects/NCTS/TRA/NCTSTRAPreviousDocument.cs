@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System;
 using DevExpress.Xpo;
 using DevExpress.Persistent.Base;
