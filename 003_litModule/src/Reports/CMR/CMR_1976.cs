@@ -2,6 +2,9 @@ using DevExpress.XtraReports.UI;
 
 namespace lit.Module.Reports.CMR {
     public partial class CMR_1976 : DevExpress.XtraReports.UI.XtraReport {
+        public CMR_1976() {
+            InitializeComponent();
+        }
         /// <summary>
         /// Container for the report's non-visual components. It has no initializer, so it stays
         /// null until something creates it.
