@@ -21,10 +21,10 @@ using DevExpress.XtraPrinting.Drawing;
 
 namespace DevExpress.XtraReports.UI
 {
-    /// <summary>One printed text: position and size in report units (1/100 inch) on its page.</summary>
+    /// <summary>One printed line of text: its top left corner in report units (1/100 inch) on its page.</summary>
     internal class Brick
     {
-        public float X, Y, W, H; public string Text; public Font Font; public XRControl Control;
+        public float X, Y; public string Text; public Font Font; public XRControl Control;
         public Brick Offset(float dx, float dy) { var b = (Brick)MemberwiseClone(); b.X += dx; b.Y += dy; return b; }
     }
     /// <summary>One printed band: its texts relative to the band top, and its height.</summary>
@@ -166,10 +166,34 @@ namespace DevExpress.XtraReports.UI
             foreach (var child in c.Controls) RenderControl(child, x, y, block);
         }
 
+        static readonly Graphics Measure = Graphics.FromImage(new Bitmap(1, 1));
+        static float Width(string text, Font font) => Measure.MeasureString(text, font, PointF.Empty, StringFormat.GenericTypographic).Width * 100 / Measure.DpiX;
+
+        /// <summary>Adds a control's text as lines, wrapped to its width and placed by its TextAlignment.</summary>
         static void Add(Block block, XRControl c, float x, float y, string text)
         {
-            if (!string.IsNullOrEmpty(text))
-                block.Bricks.Add(new Brick { X = x + c.Padding.Left, Y = y, W = c.WidthF, H = c.HeightF, Text = text, Font = c.EffectiveFont, Control = c });
+            if (string.IsNullOrEmpty(text)) return;
+            var font = c.EffectiveFont;
+            float width = c.WidthF - c.Padding.Left - c.Padding.Right, lineHeight = font.SizeInPoints * 1.15f / 0.72f;
+            var lines = new List<string>();
+            foreach (var paragraph in text.Replace("\r", "").Split('\n'))
+            {
+                var line = "";
+                foreach (var word in paragraph.Split(' '))
+                {
+                    var longer = line.Length == 0 ? word : line + " " + word;
+                    if (line.Length > 0 && (c as XRLabel)?.WordWrap != false && Width(longer, font) > width) { lines.Add(line); line = word; }
+                    else line = longer;
+                }
+                lines.Add(line);
+            }
+            int a = (int)c.TextAlignment; // rows top/middle/bottom, columns left/center/right
+            float ty = y + c.Padding.Top + a / 3 * Math.Max(0, c.HeightF - lines.Count * lineHeight) / 2;
+            foreach (var l in lines)
+            {
+                block.Bricks.Add(new Brick { X = x + c.Padding.Left + a % 3 * Math.Max(0, width - Width(l, font)) / 2, Y = ty, Text = l, Font = font, Control = c });
+                ty += lineHeight;
+            }
         }
 
         /// <summary>Evaluates the control's expression bindings against the row of its band.</summary>
@@ -239,33 +263,23 @@ namespace DevExpress.XtraReports.UI
         /// <summary>Writes the printed texts as a PDF with one page a report page (Helvetica, text only).</summary>
         public void ExportToPdf(Stream stream)
         {
-            var enc = Encoding.GetEncoding(1252);
-            var objects = new List<string> { null, null, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding << /Type /Encoding /BaseEncoding /WinAnsiEncoding /Differences [129 /ccaron /cacute /dcroat /Ccaron /Cacute /Dcroat] >> >>" };
+            var objects = new List<string> { null, null, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding << /Type /Encoding /BaseEncoding /WinAnsiEncoding /Differences [127 /Dcroat 129 /ccaron 141 /cacute 143 /dcroat 144 /Ccaron 157 /Cacute] >> >>" };
             var kids = new List<int>();
-            float w = PageWidth * 0.72f, h = PageHeight * 0.72f;
+            string N(float v) => v.ToString("0.##", CultureInfo.InvariantCulture);
             foreach (var p in Document)
             {
-                var sb = new StringBuilder("BT /F1 9 Tf\n");
+                var sb = new StringBuilder("BT\n");
                 foreach (var k in p)
-                {
-                    float size = k.Font.SizeInPoints, line = size * 1.15f, ty = h - k.Y * 0.72f - size;
-                    sb.AppendFormat(CultureInfo.InvariantCulture, "/F1 {0:0.##} Tf\n", size);
-                    foreach (var text in k.Text.Replace("\r", "").Split('\n'))
-                    {
-                        sb.AppendFormat(CultureInfo.InvariantCulture, "1 0 0 1 {0:0.##} {1:0.##} Tm ({2}) Tj\n", k.X * 0.72f, ty, PdfString(text));
-                        ty -= line;
-                    }
-                }
+                    sb.Append($"/F1 {N(k.Font.SizeInPoints)} Tf 1 0 0 1 {N(k.X * 0.72f)} {N((PageHeight - k.Y) * 0.72f - k.Font.SizeInPoints * 0.8f)} Tm ({k.Text.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)")}) Tj\n");
                 sb.Append("ET");
-                var content = sb.ToString();
-                objects.Add($"<< /Length {enc.GetByteCount(content)} >>\nstream\n{content}\nendstream");
-                objects.Add($"<< /Type /Page /Parent 2 0 R /MediaBox [0 0 {w.ToString("0.##", CultureInfo.InvariantCulture)} {h.ToString("0.##", CultureInfo.InvariantCulture)}] /Resources << /Font << /F1 3 0 R >> >> /Contents {objects.Count} 0 R >>");
+                objects.Add($"<< /Length {PdfBytes(sb.ToString()).Length} >>\nstream\n{sb}\nendstream");
+                objects.Add($"<< /Type /Page /Parent 2 0 R /MediaBox [0 0 {N(PageWidth * 0.72f)} {N(PageHeight * 0.72f)}] /Resources << /Font << /F1 3 0 R >> >> /Contents {objects.Count} 0 R >>");
                 kids.Add(objects.Count);
             }
             objects[0] = "<< /Type /Catalog /Pages 2 0 R >>";
             objects[1] = $"<< /Type /Pages /Kids [{string.Join(" ", kids.Select(k => k + " 0 R"))}] /Count {kids.Count} >>";
             var output = new MemoryStream();
-            void Write(string s) { var bytes = enc.GetBytes(s); output.Write(bytes, 0, bytes.Length); }
+            void Write(string s) { var bytes = PdfBytes(s); output.Write(bytes, 0, bytes.Length); }
             Write("%PDF-1.4\n");
             var offsets = new List<long>();
             for (int i = 0; i < objects.Count; i++) { offsets.Add(output.Length); Write($"{i + 1} 0 obj\n{objects[i]}\nendobj\n"); }
@@ -276,18 +290,11 @@ namespace DevExpress.XtraReports.UI
             output.WriteTo(stream);
         }
 
-        /// <summary>A PDF literal string in the font's encoding (WinAnsi, with the Croatian letters it lacks mapped).</summary>
-        static string PdfString(string text)
+        /// <summary>Text in the font's encoding: WinAnsi, with the Croatian letters it lacks on its unused codes.</summary>
+        static byte[] PdfBytes(string text)
         {
-            var sb = new StringBuilder();
-            foreach (var ch in text)
-            {
-                int i = "čćđČĆĐ".IndexOf(ch);
-                if (i >= 0) sb.Append((char)(129 + i));
-                else if (ch == '(' || ch == ')' || ch == '\\') sb.Append('\\').Append(ch);
-                else sb.Append(ch);
-            }
-            return sb.ToString();
+            var enc = Encoding.GetEncoding(1252);
+            return text.SelectMany(ch => { int i = "ĐčćđČĆ".IndexOf(ch); return i >= 0 ? new[] { (byte)new[] { 127, 129, 141, 143, 144, 157 }[i] } : enc.GetBytes(ch.ToString()); }).ToArray();
         }
 
         public void SaveLayoutToXml(Stream stream) => new XDocument(LayoutOf(this)).Save(stream);
@@ -353,8 +360,7 @@ namespace DevExpress.XtraReports.UI
                 var panel = new Panel { Left = 10, Top = (int)top, Width = (int)(report.PageWidth * 0.96f), Height = (int)(report.PageHeight * 0.96f), BackColor = Color.White, BorderStyle = BorderStyle.FixedSingle };
                 panel.Paint += (s, e) =>
                 {
-                    foreach (var k in page)
-                        e.Graphics.DrawString(k.Text, k.Font, Brushes.Black, new RectangleF(k.X * 0.96f, k.Y * 0.96f, Math.Max(k.W, 1) * 0.96f + 400, Math.Max(k.H, 1) * 0.96f + 100));
+                    foreach (var k in page) e.Graphics.DrawString(k.Text, k.Font, Brushes.Black, k.X * 0.96f, k.Y * 0.96f);
                 };
                 form.Controls.Add(panel);
                 top += panel.Height + 10;

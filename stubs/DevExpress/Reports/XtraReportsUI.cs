@@ -202,8 +202,10 @@ namespace DevExpress.XtraReports.UI
     public class VerticalDetailBand : Band { }
 
     /// <summary>A band with its own data: the report itself, or a detail report over a collection member.</summary>
-    public class XtraReportBase : Band
+    public class XtraReportBase : Band, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public XtraReportBase() { Bands = new BandCollection(this); }
         public BandCollection Bands { get; }
         public object DataSource { get; set; }
