@@ -183,12 +183,12 @@ namespace lit.Servers
                 {
                     XNamespace e = "http://apisit.hr/b28/inst/ed/2011/ir906a";
                     replyType = "IR906A-MSG.INST";
-                    return new XElement(e + "IR906A", new XElement(e + "ErrorList", new XElement(e + "Error", new XElement(e + "ErrorCode", "IR001"),
+                    return new XElement(e + "IR906A", new XElement(e + "ReferencePeriod", period), new XElement(e + "ProcessingTimestamp", time), new XElement(e + "ErrorList", new XElement(e + "Error", new XElement(e + "ErrorCode", "IR001"),
                         new XElement(e + "Description", "ReferencePeriod and ReportType are required."), new XElement(e + "ElementRefName", string.IsNullOrWhiteSpace(period) ? "ReferencePeriod" : "ReportType"))));
                 }
                 XNamespace a = "http://apisit.hr/b28/inst/ed/2011/ir905a";
                 replyType = "IR905A-MSG.INST";
-                return new XElement(a + "IR905A", new XElement(a + "ReferencePeriod", period), new XElement(a + "ReportType", reportType),
+                return new XElement(a + "IR905A", new XElement(a + "FlowOfGoods", find("FlowOfGoods")), new XElement(a + "ReferencePeriod", period), new XElement(a + "ReportType", reportType),
                     new XElement(a + "ProcessingTimestamp", time), new XElement(a + "StatusCode", 1), new XElement(a + "StatusMessage", "Accepted"),
                     new XElement(a + "RegistrationNumber", NewReferenceNumber(now)));
             }
@@ -260,7 +260,7 @@ namespace lit.Servers
         static void Mtom(HttpListenerContext ctx, XElement content)
         {
             string boundary = "uuid:" + Guid.NewGuid(), start = "<root.message@g2b>";
-            string envelope = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap), new XElement(Soap + "Body", content)).ToString(SaveOptions.DisableFormatting);
+            string envelope = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap), new XElement(Soap + "Header"), new XElement(Soap + "Body", content)).ToString(SaveOptions.DisableFormatting);
             string body = "\r\n--" + boundary + "\r\nContent-Id: " + start + "\r\nContent-Type: application/xop+xml;charset=utf-8;type=\"application/soap+xml\"\r\nContent-Transfer-Encoding: binary\r\n\r\n"
                 + "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" + envelope + "\r\n--" + boundary + "--\r\n";
             Reply(ctx, 200, "multipart/related; type=\"application/xop+xml\"; boundary=\"" + boundary + "\"; start=\"" + start + "\"; start-info=\"application/soap+xml\"", Encoding.UTF8.GetBytes(body));

@@ -537,7 +537,7 @@ namespace lit.Module.Controllers
                             {
                                 if (hdr.Contains(":"))
                                 {
-                                    sb.AppendLine(hdr);
+                                    sb.Append(hdr).Append("\r\n");
                                 }
                             }
 
