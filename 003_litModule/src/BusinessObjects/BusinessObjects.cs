@@ -10,7 +10,6 @@ using DevExpress.Persistent.BaseImpl;
 using DevExpress.Persistent.Validation;
 using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.Utils;
-using lit.Module.Util;
 using DevExpress.Xpo.Metadata;
 
 namespace lit.Module.BusinessObjects

@@ -4,7 +4,6 @@ using DevExpress.ExpressApp.Model;
 using DevExpress.Persistent.Base;
 using DevExpress.Persistent.BaseImpl;
 using DevExpress.Xpo;
-using lit.Module.Helpers;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
-using Solution1.Module.BusinessObjects;
 using lit.Module.BusinessObjects;
 using DevExpress.ExpressApp.Validation;
 using DevExpress.ExpressApp.Model;

@@ -8,7 +8,6 @@ using DevExpress.Persistent.BaseImpl;
 using DevExpress.Persistent.Validation;
 using DevExpress.Xpo;
 
-using lit.StrukovniPodaci.BusinessObjects;
 
 namespace lit.Module.BusinessObjects
 {

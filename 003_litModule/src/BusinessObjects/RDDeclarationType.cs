@@ -8,7 +8,6 @@ using DevExpress.Data.Filtering;
 using DevExpress.Persistent.Base;
 using DevExpress.Persistent.BaseImpl;
 using DevExpress.Xpo;
-using lit.Module.BusinessObjects.External;
 using DevExpress.Persistent.Validation;
 
 

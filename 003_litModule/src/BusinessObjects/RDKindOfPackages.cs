@@ -8,7 +8,6 @@ using DevExpress.Persistent.Base;
 using DevExpress.Persistent.BaseImpl;
 using DevExpress.Xpo;
 using DevExpress.Persistent.Validation;
-using lit.Module.BusinessObjects.External;
 
 namespace lit.Module.BusinessObjects
 {

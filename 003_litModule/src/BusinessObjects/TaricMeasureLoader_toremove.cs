@@ -1,4 +1,3 @@
-using lit.Module.BusinessObjects.ImportWizard;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using System;
@@ -27,7 +26,6 @@ using Newtonsoft.Json.Linq;
 using System.Security.Cryptography.Xml;
 using System.Xml;
 using Raverus;
-using Signer;
 using DevExpress.ExpressApp.Actions;
 
 using System.Reflection;

@@ -7,8 +7,6 @@ using DevExpress.Persistent.Base;
 using DevExpress.Persistent.BaseImpl;
 using DevExpress.Xpo;
 using DevExpress.ExpressApp.Xpo;
-using lit.Module.BusinessObjects.Generic;
-using lit.Module.BusinessObjects.Partners;
 
 
 namespace lit.Module.Clients

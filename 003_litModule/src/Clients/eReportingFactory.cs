@@ -1,5 +1,4 @@
 using lit.Module.BusinessObjects.Sales;
-using lit.Module.BusinessObjects.Setting;
 using Newtonsoft.Json;
 using RestSharp;
 using System.Net.Http;

@@ -20,11 +20,9 @@ using DevExpress.ExpressApp.Core;
 using DevExpress.ExpressApp.Security.ClientServer;
 using System.Security.Principal;
 
-using lit.Module.Controllers.ServiceModel;
 using lit.Module.Generators;
 using System.Security.Policy;
 using DevExpress.ExpressApp.Validation;
-using AIS = lit.Module.Generators.HRAIS2I2.HRAIS2I2Exchange;
 
 
 namespace lit.Module.Controllers

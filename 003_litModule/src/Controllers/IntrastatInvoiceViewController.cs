@@ -8,14 +8,8 @@ using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp.Editors;
 using lit.Module.BusinessObjects;
 using lit.Module.BusinessObjects.INST;
-using lit.Module.BusinessObjects.HR;
-using lit.Module.BusinessObjects.INST.Document;
 using lit.Module.BusinessObjects.Sales;
-using lit.Module.BusinessObjects.Accounting;
-using litConnect;
-using litConnect.BaseReg;
 using System.Xml.XPath;
-using HtmlHelper = litConnect.HtmlHelper;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.Xpo;
 

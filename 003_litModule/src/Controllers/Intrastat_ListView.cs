@@ -1,7 +1,6 @@
 using DevExpress.ExpressApp;
 using DevExpress.Xpo;
 using lit.Module.BusinessObjects.INST;
-using litConnect;
 using DevExpress.Xpo.DB;
 using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp.Security;

@@ -7,11 +7,6 @@ using DevExpress.ExpressApp.Security.Strategy;
 using DevExpress.Persistent.BaseImpl.PermissionPolicy;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
-using lit.Module.BusinessObjects.Base;
-using lit.Module.BusinessObjects.Base.Components;
-using lit.Module.BusinessObjects.Base.Intrastat;
-using lit.Module.BusinessObjects.Finance;
-using lit.Module.BusinessObjects.Invoice;
 using System.Globalization;
 
 namespace lit.Module.DatabaseUpdate

@@ -12,7 +12,6 @@ using DevExpress.ExpressApp.Security;
 using DevExpress.Persistent.Base;
 using lit.Module.BusinessObjects;
 using System.IO;
-using lit.Module.HelperUtils;
 using DevExpress.Xpo.DB.Helpers;
 using lit.Module.BusinessObjects.Sales;
 

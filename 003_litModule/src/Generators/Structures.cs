@@ -1,14 +1,7 @@
-using lit.Module.BusinessObjects.GL;
-using lit.Module.BusinessObjects.Partners;
-using lit.Module.BusinessObjects.Purchase;
-using lit.Module.BusinessObjects.Warehouse;
-using lit.Module.BusinessObjects.Generic;
 using System;
 using DevExpress.Persistent.Base;
 using DevExpress.Xpo;
-using lit.Module.BusinessObjects.General;
 using lit.Module.BusinessObjects.NCTS;
-using lit.Module.Services;
 
 namespace lit.Module.Generators
 {

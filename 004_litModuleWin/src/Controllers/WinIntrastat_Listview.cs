@@ -28,7 +28,6 @@ using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraPivotGrid;
 using ExcelDataReader;
 using DevExpress.ExpressApp.CloneObject;
-using lit.Module.Rules.Import;
 using DevExpress.Dashboard.Win;
 
 using DevExpress.ExpressApp.DC;
@@ -36,8 +35,6 @@ using DevExpress.Xpo.Metadata;
 using DevExpress.Persistent.Base.General;
 using DevExpress.XtraBars;
 using DevExpress.Utils;
-using lit.Module.Win.Controllers_Import;
-using lit.Module.BusinessObjects.Base.Rules;
 
 namespace lit.Module.Win.Controllers
 {

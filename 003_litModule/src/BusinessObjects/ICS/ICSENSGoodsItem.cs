@@ -10,10 +10,8 @@ using DevExpress.Persistent.Base;
 using DevExpress.Persistent.BaseImpl;
 using DevExpress.Persistent.Validation;
 using DevExpress.Xpo;
-using lit.Module.BusinessObjects.FISCreation;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.DataAccess.Native.Sql.QueryBuilder.SqlGeneration;
-using static FINAConnector.Service.UnosRobaNaNivouStavkeService;
 using DevExpress.XtraReports.Native.Data;
 
 namespace lit.Module.BusinessObjects.ICS {

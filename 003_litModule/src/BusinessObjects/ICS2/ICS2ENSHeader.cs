@@ -9,7 +9,6 @@ using DevExpress.Xpo;
 using DevExpress.Xpo.Metadata;
 using lit.Module.BusinessObjects.Sales;
 using lit.Module.Generators;
-using lit.Module.Helpers;
 using System;
 using System.ComponentModel;
 using System.Linq;

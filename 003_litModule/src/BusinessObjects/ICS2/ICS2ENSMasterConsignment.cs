@@ -9,7 +9,6 @@ using DevExpress.Persistent.BaseImpl;
 using DevExpress.Persistent.Validation;
 using DevExpress.Xpo;
 using lit.Module.BusinessObjects.ICS2;
-using lit.Module.Common;
 using System.Linq;
 using System.Drawing;
 using DevExpress.Xpo.DB;

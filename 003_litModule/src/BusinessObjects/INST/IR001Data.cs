@@ -6,7 +6,6 @@ using DevExpress.ExpressApp.Utils;
 using DevExpress.Persistent.Base;
 using DevExpress.Persistent.BaseImpl;
 using DevExpress.Xpo;
-using lit.Module.BusinessObjects.DSPL;
 
 namespace lit.Module.BusinessObjects.INST;
 

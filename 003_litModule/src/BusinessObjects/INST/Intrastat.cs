@@ -17,10 +17,6 @@ using lit.Module.Generators;
 using static DevExpress.Data.Filtering.GroupOperatorType;
 using static DevExpress.Xpo.SortDirection;
 using BaseObject = DevExpress.Persistent.BaseImpl.BaseObject;
-using OurOrganisationalUnit = lit.Module.BusinessObjects.Organisation.OurOrganisationalUnit;
-using OurEmployee = lit.Module.BusinessObjects.Organisation.OurEmployee;
-using OurCompany = lit.Module.BusinessObjects.Organisation.OurCompany;
-using OurVatExemption = lit.Module.BusinessObjects.Organisation.OurVatExemption;
 
 namespace lit.Module.BusinessObjects.INST
 {

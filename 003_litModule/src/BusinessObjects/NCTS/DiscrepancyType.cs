@@ -1,7 +1,5 @@
 using DevExpress.Xpo;
-using lit.Module.BusinessObjects.Common;
 using lit.Module.BusinessObjects.Customs;
-using lit.Module.BusinessObjects.Interfaces;
 
 namespace lit.Module.BusinessObjects.NCTS
 {

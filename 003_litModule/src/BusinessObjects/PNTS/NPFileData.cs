@@ -18,16 +18,11 @@ using System.Dynamic;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.Data.Filtering;
 using DevExpress.Persistent.Base.Security;
-using lit.Module.BusinessObjects.Common;
-using lit.Module.BusinessObjects.HR;
-using lit.Module.BusinessObjects.MA;
-using lit.Module.BusinessObjects.MA.Gradjani;
 using DevExpress.XtraReports.UI;
 using DevExpress.ExpressApp.Chart;
 using DevExpress.XtraEditors;
 using DevExpress.Persistent.Validation.Import;
 using Microsoft.CSharp.RuntimeBinder;
-using lit.Module.Linq;
 
 
 

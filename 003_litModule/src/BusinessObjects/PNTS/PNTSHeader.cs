@@ -8,7 +8,6 @@ using DevExpress.Persistent.Base;
 using DevExpress.Persistent.BaseImpl;
 using DevExpress.Persistent.Validation;
 using DevExpress.Xpo;
-using lit.Module.BusinessObjects.Docs;
 using lit.Module.Generators;
 using System;
 using System.Collections.Generic;

@@ -12,7 +12,6 @@ using DevExpress.Persistent.Validation;
 using DevExpress.Xpo;
 using DevExpress.ExpressApp.Utils;
 using DevExpress.Xpo.DB.Helpers;
-using lit.Module.Common;
 using DevExpress.Xpo.DB;
 using DevExpress.Xpo.Metadata.Helpers;
 using DevExpress.Xpo.Metadata;

@@ -16,9 +16,6 @@ using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.ConditionalAppearance;
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Editors;
-using lit.Module.BusinessObjects.Generic;
-using lit.Module.BusinessObjects.Pdv;
-using lit.Module.BusinessObjects.Reports;
 using lit.Module.Generators;
 using lit.Module.Utils;
 

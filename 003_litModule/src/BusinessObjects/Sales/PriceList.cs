@@ -11,7 +11,6 @@ using DevExpress.ExpressApp.Security.Strategy;
 using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.ExpressApp.ConditionalAppearance;
-using lit.Module.BusinessObjects.Common;
 using DevExpress.Persistent.Base;
 using DevExpress.Persistent.BaseImpl;
 using DevExpress.Persistent.Validation;

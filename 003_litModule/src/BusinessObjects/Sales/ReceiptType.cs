@@ -15,7 +15,6 @@ using DevExpress.Persistent.Base.ReportsV2;
 using DevExpress.Persistent.Validation;
 using DevExpress.Xpo;
 using lit.Module.Controllers;
-using lit.Module.BusinessObjects.Base;
 using System.Drawing.Design;
 
 namespace lit.Module.BusinessObjects.Sales

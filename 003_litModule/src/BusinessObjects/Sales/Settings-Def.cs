@@ -6,8 +6,6 @@ using DevExpress.Persistent.Base;
 using DevExpress.Persistent.BaseImpl;
 using DevExpress.ExpressApp;
 using DevExpress.Xpo;
-using lit.Module.BusinessObjects.Generic;
-using lit.Module.BusinessObjects.Partners;
 
 namespace lit.Module.BusinessObjects.Sales
 {

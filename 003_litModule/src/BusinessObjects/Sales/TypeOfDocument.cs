@@ -9,9 +9,6 @@ using System.ComponentModel;
 using System.Drawing;
 //Additional filters
 using DevExpress.Data.Filtering;
-using lit.Module.BusinessObjects.CBS;
-using lit.Module.BusinessObjects.Projects;
-using lit.Module.BusinessObjects.HR.Timesheet;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Xpo;
 using System.Windows.Forms;

@@ -1,12 +1,8 @@
 using DevExpress.Xpo;
-using lit.Module.BusinessObjects.Generic;
-using lit.Module.BusinessObjects.GL;
-using lit.Module.BusinessObjects.Partners;
 using DevExpress.Persistent.Base;
 using DevExpress.ExpressApp.Model;
 using DevExpress.Data.Filtering;
 using DevExpress.Persistent.BaseImpl;
-using lit.Module.BusinessObjects.Wms;
 using DevExpress.ExpressApp;
 
 namespace lit.Module.BusinessObjects.Sales

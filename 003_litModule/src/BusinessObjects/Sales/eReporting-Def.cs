@@ -1,8 +1,6 @@
 using lit.Module.Clients;
 using lit.Module.Generators;
 using lit.Module.Generators.Sales;
-using lit.Module.BusinessObjects.Generic;
-using lit.Module.BusinessObjects.Partners;
 
 namespace lit.Module.BusinessObjects.Sales
 {

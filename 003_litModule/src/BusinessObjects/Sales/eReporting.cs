@@ -11,7 +11,6 @@ using System.Drawing;
 using System.Windows.Forms;
 //Additional filters
 using DevExpress.Data.Filtering;
-using lit.Module.BusinessObjects.Purchase;
 using DevExpress.ExpressApp.Editors;
 using lit.Module.BusinessObjects.Sales;
 using DevExpress.ExpressApp;
@@ -22,7 +21,6 @@ using customsg2bclient;
 using static customsg2bclient.CustWs;
 using DevExpress.Xpo.DB;
 using DevExpress.Xpo.Exceptions;
-using lit.Module.BusinessObjects.HR.Timesheet;
 
 namespace lit.Module.BusinessObjects.Sales
 {

@@ -12,7 +12,6 @@ using SecureBlackbox.PKI;
 using RestSharp;
 using RestSharp.Serializers;
 using DevExpress.Xpo;
-using lit.Module.Clients.Serializers;
 using Raverus.FiskalizacijaDEV;
 using System.Net.Http;
 using Fina.B2B;

@@ -5,7 +5,6 @@ using System.Net;
 using Newtonsoft.Json;
 using System.Linq;
 using lit;
-using lit.Module.BusinessObjects.Base;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 using RestSharp;

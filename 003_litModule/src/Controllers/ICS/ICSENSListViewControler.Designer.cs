@@ -7,9 +7,7 @@ using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Actions;
 using lit.Module.BusinessObjects;
 using lit.Module;
-using lit.Module.Generator;
 using lit.Module.Actions;
-using lit.Module.G2B;
 using System.Data.SqlClient;
 
 

@@ -10,9 +10,7 @@ using DevExpress.ExpressApp.Actions;
 using lit.Module.BusinessObjects;
 using lit.Module.BusinessObjects.ICS;
 using lit.Module;
-using lit.Module.Generator;
 using lit.Module.Actions;
-using lit.Module.G2B;
 using Raverus;
 
 

@@ -6,10 +6,8 @@ using DevExpress.ExpressApp.Xpo;
 using DevExpress.Xpo;
 
 using lit.Module.BusinessObjects;
-using lit.Module.BusinessObjects.G2BITS;
 using lit.Module.BusinessObjects.Sales;
 using lit.Module.BusinessObjects.GSI;
-using lit.Module.BusinessObjects.FINA;
 using lit.Module.BusinessObjects.ICS2.PRE;
 using lit.Module.BusinessObjects.HRAIS2;
 using lit.Module.Actions;

@@ -7,7 +7,6 @@ using lit.Module.BusinessObjects.NCTS.TRA;
 using DevExpress.ExpressApp.SystemModule;
 using System;
 using DevExpress.ExpressApp.ReportsV2;
-using lit.Module.Misc;
 using lit.Module.BusinessObjects;
 using DevExpress.Xpo;
 

@@ -1,5 +1,4 @@
 using DevExpress.ExpressApp.Actions;
-using lit.Module.Misc;
 using System.Linq;
 
 using DevExpress.ExpressApp;
@@ -11,7 +10,6 @@ using lit.Module.BusinessObjects.Sales;
 using lit.Module.BusinessObjects.NCTS.TRA;
 using lit.Module.BusinessObjects.AES.EXP;
 using lit.Module.BusinessObjects.AES.EXT;
-using lit.Module.BusinessObjects.HR;
 using DevExpress.Xpo.Metadata.Helpers;
 using System.Windows.Forms;
 using lit.Module.Actions;

@@ -15,7 +15,6 @@ using DevExpress.ExpressApp.SystemModule;
 using DevExpress.ExpressApp.Editors;
 using DevExpress.Persistent.BaseImpl;
 using DevExpress.Persistent.Base;
-using litConnect;
 
 namespace lit.Module.Controllers.Sales
 {

@@ -10,8 +10,6 @@ using System.ComponentModel;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors;
-using lit.Module.BusinessObjects.BusinessComponents.Reporting;
-using lit.Module.BusinessObjects.Documents.Common;
 using lit.Module.BusinessObjects.Sales;
 using lit.Module.Generators.Sales;
 using System.Globalization;

@@ -7,8 +7,6 @@ using System.Globalization;
 using System.Xml;
 using lit.Module.Controllers.AES;
 using DevExpress.ExpressApp;
-using lit.Module.BusinessObjects.Address;
-using lit.Module.BusinessObjects.Settings;
 
 namespace lit.Module.Generators.AES
 {

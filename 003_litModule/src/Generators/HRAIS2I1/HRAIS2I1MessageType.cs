@@ -1,15 +1,9 @@
 using DevExpress.Data.Filtering;
 using DevExpress.Persistent.Base;
 using DevExpress.Xpo;
-using lit.Module.BusinessObjects.Generic;
 using lit.Module.BusinessObjects.Customs;
-using lit.Module.BusinessObjects.General;
 using lit.Module.BusinessObjects.NCTS;
-using lit.Module.BusinessObjects.Partners;
 using lit.Module.Generators;
-using lit.Module.Generators.HRAIS2I1.Complex;
-using lit.Module.Generators.HRAIS2I1.Simple;
-using lit.Module.Services;
 
 namespace lit.Module.Generators.HRAIS2I1
 {

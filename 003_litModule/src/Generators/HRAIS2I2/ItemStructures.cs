@@ -1,18 +1,9 @@
-using lit.Module.BusinessObjects.Generic;
 using lit.Module.BusinessObjects.Customs;
-using lit.Module.BusinessObjects.General;
 using lit.Module.BusinessObjects.NCTS;
-using lit.Module.BusinessObjects.Partners;
-using lit.Module.BusinessObjects.GL;
-using lit.Module.BusinessObjects.Purchase;
-using lit.Module.BusinessObjects.Warehouse;
 using lit.Module.Generators;
-using lit.Module.Generators.HRAIS2I2.Complex;
-using lit.Module.Generators.HRAIS2I2.Simple;
 using DevExpress.Data.Filtering;
 using DevExpress.Persistent.Base;
 using DevExpress.Xpo;
-using lit.Module.Services;
 
 namespace lit.Module.Generators.HRAIS2I2
 {

@@ -1,11 +1,6 @@
-using lit.Module.BusinessObjects.Partners;
-using lit.Module.BusinessObjects.Warehouse;
-using lit.Module.BusinessObjects.Generic;
-using lit.Module.BusinessObjects.GL;
 using DevExpress.Persistent.Base;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
-using lit.Module.Services;
 using lit.Module.BusinessObjects.NCTS;
 
 namespace lit.Module.Generators.ICS

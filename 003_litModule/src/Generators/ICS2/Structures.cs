@@ -1,13 +1,8 @@
-using lit.Module.BusinessObjects.Generic;
 using DevExpress.Xpo;
-using lit.Module.BusinessObjects.GL;
 using lit.Module.BusinessObjects.NCTS;
-using lit.Module.BusinessObjects.Partners;
-using lit.Module.BusinessObjects.Warehouse;
 using DevExpress.Persistent.Base;
 using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp;
-using lit.Module.Services;
 
 namespace lit.Module.Generators.ICS2
 {

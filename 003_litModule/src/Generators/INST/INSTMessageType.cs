@@ -1,6 +1,4 @@
 using DevExpress.Persistent.Base;
-using lit.Module.BusinessObjects.Generic;
-using lit.Module.Services;
 
 namespace lit.Module.Generators.INST
 {

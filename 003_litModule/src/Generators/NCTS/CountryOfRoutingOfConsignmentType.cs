@@ -1,6 +1,4 @@
 using lit.Module.BusinessObjects;
-using lit.Module.BusinessObjects.Transport;
-using lit.Module.BusinessObjects.Transport.Departure;
 using DevExpress.Persistent.Base;
 
 namespace lit.Module.Generators.NCTS

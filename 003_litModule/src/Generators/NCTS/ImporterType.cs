@@ -1,7 +1,4 @@
 using lit.Module.BusinessObjects;
-using lit.Module.BusinessObjects.ControlDocs;
-using lit.Module.BusinessObjects.Transport;
-using lit.Module.BusinessObjects.Transport.Departure;
 
 namespace lit.Module.Generators.NCTS
 {

@@ -1,5 +1,3 @@
-using lit.Module.BusinessObjects.Transport;
-using lit.Module.BusinessObjects.Transport.Departure;
 
 namespace lit.Module.Generators.NCTS
 {

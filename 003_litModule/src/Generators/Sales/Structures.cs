@@ -8,7 +8,6 @@ using lit.Module.BusinessObjects.Partners;
 using lit.Module.BusinessObjects.Purchase;
 using lit.Module.BusinessObjects.Warehouse;
 using lit.Module.Generators;
-using lit.Module.Services;
 
 namespace lit.Module.Generators.Sales
 {

@@ -1,6 +1,4 @@
 using System.Xml.Serialization;
-using lit.Module.Services;
-using lit.Module.Extensions;
 using DevExpress.Xpo;
 using DevExpress.ExpressApp;
 using DevExpress.Utils;
@@ -19,9 +17,7 @@ using DevExpress.XtraPrinting.BarCode.DataMatrix.Internal;
 using System.Drawing;
 using System.ComponentModel;
 using System.Collections.Generic;
-using lit.Module.BusinessObjects.Base;
 using lit.Module.BusinessObjects.CMR;
-using lit.Module.BusinessObjects.Vehicles;
 
 namespace lit.Module.Reports.CMR {
     partial class CMR_1976 {

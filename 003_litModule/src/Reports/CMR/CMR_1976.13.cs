@@ -8,7 +8,6 @@ using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DevExpress.ExpressApp.Xpo;
 using lit.Module.BusinessObjects;
-using lit.Module.BusinessObjects.Services;
 
 namespace lit.Module.Reports.CMR
 {

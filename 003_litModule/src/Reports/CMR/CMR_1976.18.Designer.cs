@@ -9,8 +9,6 @@ using System.Collections.Generic;
 using DevExpress.Xpo;
 using System.Windows.Forms;
 using lit.Module.BusinessObjects;
-using FINASR.FINA.Web.Services;
-using FINASR;
 using DevExpress.Data.Filtering;
 using System.Security.Cryptography;
 using System.Net.Http;
@@ -20,14 +18,11 @@ using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using DevExpress.XtraReports.Expressions;
 using DevExpress.XtraReports.UI.CrossBandControls;
-using xx;
 using SecureBlackbox.Authenticode;
 using SecureBlackbox;
 using SecureBlackbox.PKI;
-using ServiceReference_9093;
 using DevExpress.XtraReports.Serialization;
 using DevExpress.Xpo.DB;
-using lit.Module.Export;
 
 namespace lit.Module.Reports.CMR
 {

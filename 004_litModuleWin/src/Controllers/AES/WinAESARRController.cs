@@ -22,7 +22,6 @@ using lit.Module.BusinessObjects.AES;
 using lit.Module.BusinessObjects.AES.ARR;
 using System.Xml;
 using lit.Module.Generators.AES;
-using lit.Module.BusinessObjects.CUS;
 using lit.Module.Win.Utils;
 
 namespace lit.Module.Win.Controllers.AES

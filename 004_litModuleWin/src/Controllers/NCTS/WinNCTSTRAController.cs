@@ -28,7 +28,6 @@ using DevExpress.XtraEditors;
 using lit.Module.Generators.NCTS;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
-using lit.Common.Win.NCTS;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using CC029AVisualiser;

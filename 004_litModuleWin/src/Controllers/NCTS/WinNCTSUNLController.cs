@@ -7,7 +7,6 @@ using DevExpress.ExpressApp.Actions;
 using DevExpress.Persistent.Base;
 using DevExpress.Persistent.Validation;
 using lit.Module.BusinessObjects;
-using lit.Module.BusinessObjects.Memdocs;
 using DevExpress.Persistent.Base.General;
 using DevExpress.ExpressApp.Utils;
 using DevExpress.LookAndFeel;

@@ -10,7 +10,6 @@ using DevExpress.Persistent.BaseImpl;
 using DevExpress.Persistent.Validation;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB.Helpers;
-using lit.Module.BusinessObjects.Customs.NCTS;
 using lit.Module.BusinessObjects.NCTS;
 using lit.Module.BusinessObjects.Sales;
 using lit.Module.Generators;

@@ -4,7 +4,6 @@ using DevExpress.Persistent.BaseImpl;
 using DevExpress.Persistent.Base;
 using DevExpress.Persistent.Validation;
 using DevExpress.Xpo;
-using lit.Module.BusinessObjects.RD;
 using System;
 using System.ComponentModel;
 

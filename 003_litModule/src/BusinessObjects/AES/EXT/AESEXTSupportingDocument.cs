@@ -5,7 +5,6 @@ using DevExpress.Persistent.Base;
 using DevExpress.Persistent.Validation;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
-using lit.Module.BusinessObjects.RD;
 using System;
 using System.ComponentModel;
 using System.Text.RegularExpressions;

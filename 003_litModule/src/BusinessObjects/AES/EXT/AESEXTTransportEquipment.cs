@@ -3,7 +3,6 @@ using DevExpress.Persistent.BaseImpl;
 using DevExpress.Persistent.Base;
 using DevExpress.Persistent.Validation;
 using DevExpress.Xpo;
-using lit.Module.BusinessObjects.RD;
 using System.ComponentModel;
 
 namespace lit.Module.BusinessObjects.AES.EXT

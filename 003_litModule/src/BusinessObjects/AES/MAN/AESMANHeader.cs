@@ -14,7 +14,6 @@ using DevExpress.ExpressApp.ConditionalAppearance;
 using lit.Module.Generators;
 using DevExpress.Data.Filtering;
 using System.ComponentModel.DataAnnotations;
-using lit.Module.Components.QQueries;
 using lit.Module.BusinessObjects.Sales;
 
 namespace lit.Module.BusinessObjects.AES.MAN {

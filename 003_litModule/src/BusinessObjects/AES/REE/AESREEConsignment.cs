@@ -10,10 +10,7 @@ using DevExpress.ExpressApp.Model;
 using System;
 using System.Reflection;
 using DevExpress.ExpressApp.Xpo;
-using lit.Module.BusinessObjects.AES.CustomsOffice;
 using System.Security.Cryptography;
-using lit.Module.BusinessObjects.AES.CommonJRU;
-using lit.Module.BusinessObjects.Base;
 namespace lit.Module.BusinessObjects.AES.REE
 {
     /// <summary>

@@ -11,34 +11,12 @@ using DevExpress.Persistent.Validation;
 using DevExpress.ExpressApp.Model;
 using DevExpress.Xpo;
 using DevExpress.Persistent.BaseImpl;
-using lit.Core.Module.BusinessObjects;
 
 
 
-using AW = lit.Core.Module.BusinessObjects;
-using BPMNOS = lit.Core.Module.BusinessObjects.BPMNOS;
-using Accounting = lit.Core.Module.BusinessObjects.Accounting;
-using Activities = lit.Core.Module.BusinessObjects.Activities;
-using Analytics = lit.Core.Module.BusinessObjects.Analytics;
-using Contacts = lit.Core.Module.BusinessObjects.Contacts;
-using CRP = lit.Core.Module.BusinessObjects.CRP;
-using Products = lit.Core.Module.BusinessObjects.Products;
-using Glossary = lit.Core.Module.BusinessObjects.Glossary;
-using CRM = lit.Core.Module.BusinessObjects.CRM;
-using HumanResources = lit.Core.Module.BusinessObjects.HumanResources;
-using HRM = lit.Core.Module.BusinessObjects.HRM;
-using Kanban = lit.Core.Module.BusinessObjects.Kanban;
-using MATData = lit.Core.Module.BusinessObjects.MATData;
-using ProjectManagement = lit.Core.Module.BusinessObjects.ProjectManagement;
-using Purchasing = lit.Core.Module.BusinessObjects.Purchasing;
-using Logistics = lit.Core.Module.BusinessObjects.Logistics;
-using LIT.Scheduler;
-using LIT.Data;
 using DevExpress.Xpo.DB;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.Xpo.Exceptions;
-using MiscData = lit.Core.Module.BusinessObjects.MiscData;
-using ICS2MASTER = lit.Module.BusinessObjects.ICS2.Master;
 using DevExpress.ExpressApp.Editors;
 using System.Data.SqlClient;
 

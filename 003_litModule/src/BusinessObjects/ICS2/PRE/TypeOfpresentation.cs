@@ -1,6 +1,5 @@
 using DevExpress.ExpressApp.DC;
 using DevExpress.Xpo;
-using lit.Module.BusinessObjects.Generic;
 using lit.Module.BusinessObjects.GSI;
 using DevExpress.Xpo.DB;
 using DevExpress.Data.Filtering;

@@ -18,10 +18,6 @@ using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.Utils;
-using lit.Module.BusinessObjects.Base.Intrastat;
-using NCTS.ARR;
-using lit.Module.BusinessObjects.NCTS.TIR;
-using lit.Module.BusinessObjects.NCTS.CR;
 
 namespace lit.Module.BusinessObjects.NCTS.ARR
 {

@@ -15,7 +15,6 @@ using DevExpress.ExpressApp.Utils;
 using DevExpress.Data.Filtering;
 using DevExpress.Persistent.Base.General;
 using lit.Module.BusinessObjects;
-using lit.Module.BusinessObjects.General;
 using System.Linq.Expressions;
 
 namespace lit.Module.BusinessObjects.NCTS.TRA

@@ -14,7 +14,6 @@ using DevExpress.Persistent.Validation;
 using DevExpress.ExpressApp.Model;
 using DevExpress.Persistent.Base.General;
 using lit.Module.BusinessObjects;
-using lit.Module.BusinessObjects.General;
 using DevExpress.ExpressApp.SystemModule;
 using DevExpress.Data.Filtering;
 

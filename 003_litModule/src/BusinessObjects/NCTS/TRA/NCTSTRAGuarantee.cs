@@ -10,7 +10,6 @@ using DevExpress.Persistent.Validation;
 using DevExpress.ExpressApp.Model;
 using DevExpress.Persistent.Base.General;
 using lit.Module.BusinessObjects;
-using lit.Module.BusinessObjects.General;
 using DevExpress.Xpo.DB;
 using DevExpress.ExpressApp.Security;
 using DevExpress.Xpo.Metadata;

@@ -8,7 +8,6 @@ using DevExpress.ExpressApp;
 using DevExpress.Persistent.Validation;
 using DevExpress.ExpressApp.Model;
 using lit.Module.BusinessObjects;
-using lit.Module.BusinessObjects.General;
 
 namespace lit.Module.BusinessObjects.NCTS.TRA
 {
