@@ -1,0 +1,9 @@
+namespace lit.Module.BusinessObjects
+{
+    /// <summary>
+    /// Marks the documents that draw their LRN from a sequence (AssignLRN, LRNGenerator).
+    /// </summary>
+    public interface ILRN
+    {
+    }
+}

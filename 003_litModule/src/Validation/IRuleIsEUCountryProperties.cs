@@ -1,0 +1,10 @@
+using DevExpress.Persistent.Validation;
+
+namespace lit.Module.Validation {
+    /// <summary>
+    /// Settings of IsEUCountryRule (see IsEUCountryRuleProperties).
+    /// </summary>
+    public interface IRuleIsEUCountryProperties : IRuleBaseProperties {
+        string AdditionalProperty { get; set; }
+    }
+}
