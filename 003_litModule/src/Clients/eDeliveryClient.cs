@@ -272,7 +272,7 @@ namespace lit.Module.Clients
                 string base64content = Encoding.UTF8.GetString(doc.Content.Content, 0, doc.Content.Content.Length);
 
 
-                (responseStatusCode, responseContent, errorResponse) = Adapter.SendDocument(base64content, supplierId: doc.Company?.BasicData?.NatId ?? "", buyerId: doc.Party?.NatId ?? "", docExtId: doc.DocumentId);
+                (responseStatusCode, responseContent, errorResponse) = Adapter.SendDocument(base64content, supplierId: doc.Company?.BasicData?.NatId ?? "", buyerId: doc.Party?.NatId ?? "", InvoiceId: doc.DocumentId);
 
                 switch (responseStatusCode)
                 {

@@ -819,7 +819,7 @@ namespace lit.Module.Generators
             }
         }
 
-        private static void SerializeSequence<T>(XmlWriter writer, T[] items, string tagName, Action<XmlWriter, T, int> f1)
+        protected static void SerializeSequence<T>(XmlWriter writer, T[] items, string tagName, Action<XmlWriter, T, int> f1)
         {
             int number = 1;
             foreach (T item in items)

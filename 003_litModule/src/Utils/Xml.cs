@@ -61,7 +61,7 @@ namespace lit.Module.utils
         /// Follows a slash-separated path of "prefix:name" or "name" steps one child level at a
         /// time, collecting every match at each level. Returns null if any step matches nothing.
         /// </summary>
-        public static System.Collections.Generic.List<System.Xml.XmlNode> SelectChildNodes(System.Xml.XmlNode toNode, string tcPath, bool tlIgnoreNameSpace)
+        public static System.Collections.Generic.List<System.Xml.XmlNode> SelectChildNodes(this System.Xml.XmlNode toNode, string tcPath, bool tlIgnoreNameSpace = false)
         {
             System.Collections.Generic.List<System.Xml.XmlNode> loRetVal;
             System.Collections.Generic.List<System.Xml.XmlNode> loLoopNodeList;
@@ -144,7 +144,7 @@ namespace lit.Module.utils
         /// Same path walk, but it takes the first matching child at each step, so it can miss a
         /// deeper match under a later sibling.
         /// </summary>
-        public static System.Xml.XmlNode SelectSingleChildNode(System.Xml.XmlNode toNode, string tcPath, bool tlIgnoreNameSpace)
+        public static System.Xml.XmlNode SelectSingleChildNode(this System.Xml.XmlNode toNode, string tcPath, bool tlIgnoreNameSpace = false)
         {
             System.Xml.XmlNode loRetVal;
             string lcNodeName;

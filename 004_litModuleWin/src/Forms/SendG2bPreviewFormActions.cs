@@ -20,5 +20,6 @@ namespace lit.Module.Win.Forms
         Edit,
         Save,
         Send,
+        Cancel,
     }
 }

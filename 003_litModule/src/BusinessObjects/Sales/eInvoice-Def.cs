@@ -13,6 +13,7 @@ namespace lit.Module.BusinessObjects.Sales
     /// </summary>
     public enum PriceCalculationBase
     {
+        SimpleExpression = 0,
         VAT = 1,
         Duty = 2,
         VatAndDuty = 3,

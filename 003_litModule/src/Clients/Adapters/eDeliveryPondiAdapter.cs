@@ -418,7 +418,7 @@ namespace lit.Module.Clients.Adapters
             System.DateTimeOffset timeOffset= System.DateTimeOffset.Now;
             // The "o" round-trip format keeps the local offset, for example
             // 2024-05-01T10:00:00.0000000+02:00.
-            var data = new DocumentChangeStatusRequest(changedOn: timeOffset.ToString("o"), status: status, comment: "", amount: 0);
+            var data = new DocumentChangeStatusRequest(changedOn: timeOffset.ToString("o"), status: status, note: "", partialPaymentAmount: 0);
             string json = Newtonsoft.Json.JsonConvert.SerializeObject(data, Newtonsoft.Json.Formatting.Indented);
             if (UseRestSharp)
             {

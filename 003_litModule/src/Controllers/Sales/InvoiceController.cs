@@ -143,7 +143,7 @@ namespace lit.Module.Controllers.Sales
                         company.eDeliveryProviderApiKey,
                         company.eDeliveryModeIsTest);
 
-                if (_edeliveryProvider != lit.Module.BusinessObjects.Sales.eDeliveryProvider.No)
+                if (_edeliveryProvider != lit.Module.BusinessObjects.Sales.eDeliveryProvider.None)
                 {
                     Client = new lit.Module.Clients.eDeliveryFactory().Create(_setup);
                 }

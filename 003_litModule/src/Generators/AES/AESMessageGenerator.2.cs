@@ -38,7 +38,7 @@ namespace lit.Module.Generators.AES
             SerializeSequence(writer, data.PreviousDocument.Select(x => new PreviousDocumentType(x.Type?.Code ?? "", x.ReferenceNumber ?? "")).ToArray(), "PreviousDocument", SerializePreviousDocumentType);
             SerializeSequence(writer, data.SupportingDocument.Select(x => new SupportingDocumentType(x.Type?.Code ?? "", x.ReferenceNumber ?? "", x.IssuingAuthorityName ?? "", x.DateOfValidity, x.DocumentLineItemNumber)).ToArray(), "SupportingDocument", SerializeSupportingDocumentType);
             SerializeSequence(writer, data.AdditionalReference.Select(x => new AdditionalReferenceType(x.Code?.Code ?? "", x.ReferenceNumber ?? "")).ToArray(), "AdditionalReference", SerializeAdditionalReferenceType);
-            SerializeSequence(writer, data.AdditionalInformation.Select(x => new AdditionalInformationType(x.Code?.Code ?? "", x.Text ?? "")).ToArray(), "AdditionalInformation", SerializeAdditionalInformationType);
+            SerializeSequence(writer, data.AdditionalInformation.Select(x => new AdditionalInformationType(x.Code?.Code ?? "", "", x.Text ?? "")).ToArray(), "AdditionalInformation", SerializeAdditionalInformationType);
 
             try
             {
@@ -111,7 +111,7 @@ namespace lit.Module.Generators.AES
             SerializeSequence(writer, data.PreviousDocument.Select(x => new PreviousDocumentType(x.Type?.Code ?? "", x.ReferenceNumber ?? "")).ToArray(), "PreviousDocument", SerializePreviousDocumentType);
             SerializeSequence(writer, data.SupportingDocument.Select(x => new SupportingDocumentType(x.Type?.Code ?? "", x.ReferenceNumber ?? "", x.IssuingAuthorityName ?? "", x.DateOfValidity, x.DocumentLineItemNumber)).ToArray(), "SupportingDocument", SerializeSupportingDocumentType);
             SerializeSequence(writer, data.AdditionalReference.Select(x => new AdditionalReferenceType(x.Code?.Code ?? "", x.ReferenceNumber ?? "")).ToArray(), "AdditionalReference", SerializeAdditionalReferenceType);
-            SerializeSequence(writer, data.AdditionalInformation.Select(x => new AdditionalInformationType(x.Code?.Code ?? "", x.Text ?? "")).ToArray(), "AdditionalInformation", SerializeAdditionalInformationType);
+            SerializeSequence(writer, data.AdditionalInformation.Select(x => new AdditionalInformationType(x.Code?.Code ?? "", "", x.Text ?? "")).ToArray(), "AdditionalInformation", SerializeAdditionalInformationType);
 
             try
             {

@@ -83,9 +83,9 @@ namespace lit.Module.Win.Controllers.ICS2
                 return false;
             }
             var tcbe = litModule.CurrentUserBusinessEnvironmentObject;
-            // MessageSenderIsEORI is false, so sender_eori is always empty and the VAT branch is
+            // MessageSenderIsEORI is false, so sender_eori is always empty and the NatId branch is
             // never taken.
-            string sender_eori = MessageSenderIsEORI ? "HR" + tcbe.Company.BasicData.VAT : "";
+            string sender_eori = MessageSenderIsEORI ? "HR" + tcbe.Company.BasicData.NatId : "";
 
             using (MemoryStream mm = InteractiveXafCustomsG2BClient.serialize_msg<ICS2IE3F50_A50Data>("IE3A50", sender_eori, ((ICS2FXXData)data).declaration.Oid.ToString(), data, ICS2MessageGenerator.SerializeToIE3F50_A50))
             {
@@ -184,7 +184,7 @@ namespace lit.Module.Win.Controllers.ICS2
                 return false;
             }
             var tcbe = litModule.CurrentUserBusinessEnvironmentObject;
-            string sender_eori = MessageSenderIsEORI ? "HR" + tcbe.Company.BasicData.VAT : "";
+            string sender_eori = MessageSenderIsEORI ? "HR" + tcbe.Company.BasicData.NatId : "";
 
             using (MemoryStream mm = InteractiveXafCustomsG2BClient.serialize_msg<ICS2IE3F50_A50Data>("IE3F50", sender_eori, ((ICS2FXXData)data).declaration.Oid.ToString(), data, ICS2MessageGenerator.SerializeToIE3F50_A50))
             {
