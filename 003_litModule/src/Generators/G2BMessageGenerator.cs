@@ -678,7 +678,7 @@ namespace lit.Module.Generators
         {
             // The item must implement IStructEmpty, or this cast throws InvalidCastException. A
             // null item passes the cast and then throws on the IsEmpty call.
-            if (!((Module.WB.IStructEmpty)item).IsEmpty())
+            if (!((IStructEmpty)item).IsEmpty())
             {
                 SerializeComplexType(writer, item, prefix, tagName, ns, serialize);
             }
@@ -689,7 +689,7 @@ namespace lit.Module.Generators
         /// The constraint checks IStructEmpty at compile time. The other overload has no
         /// constraint, so it only finds out at run time.
         /// </summary>
-        public static void SerializeNonEmptyComplexType<T>(XmlWriter writer, T item, string tagName, Action<XmlWriter, T> serialize) where T : Module.WB.IStructEmpty
+        public static void SerializeNonEmptyComplexType<T>(XmlWriter writer, T item, string tagName, Action<XmlWriter, T> serialize) where T : IStructEmpty
         {
             if (!item.IsEmpty())
             {
