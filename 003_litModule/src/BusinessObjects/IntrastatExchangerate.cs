@@ -141,6 +141,7 @@ namespace lit.Module.BusinessObjects
         /// fills it.
         /// </summary>
         static List<ExchgrateRecord> exrates;
+        internal static List<ExchgrateRecord> ExchangeRates { get { if (exrates == null) BuildExRates(); return exrates; } }
         private static void Buildexrates()
             {
             exrates = new List<ExchgrateRecord>();
