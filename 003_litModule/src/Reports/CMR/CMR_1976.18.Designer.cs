@@ -18,6 +18,7 @@ using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using DevExpress.XtraReports.Expressions;
 using DevExpress.XtraReports.UI.CrossBandControls;
+using SecureBlackbox.Authenticode;
 using SecureBlackbox;
 using SecureBlackbox.PKI;
 using DevExpress.XtraReports.Serialization;

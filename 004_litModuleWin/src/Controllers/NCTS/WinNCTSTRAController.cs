@@ -27,7 +27,6 @@ using DevExpress.XtraEditors;
 using lit.Module.Generators.NCTS;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
-using lit.Common.Win.NCTS;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using CC029AVisualiser;
