@@ -195,7 +195,7 @@ namespace DevExpress.ExpressApp.Actions
         public ChoiceActionItemCollection Items { get; } = new ChoiceActionItemCollection();
         public SingleChoiceActionItemType ItemType { get; set; }
         public bool ShowItemsOnClick { get; set; }
-        public EmptyItemsBehavior EmptyItemsBehavior { get; set; }
+        public EmptyItemsBehavior EmptyItemsBehavior { get; set; } = EmptyItemsBehavior.Deactivate;
         public event EventHandler<ItemsChangedEventArgs> ItemsChanged;
     }
 

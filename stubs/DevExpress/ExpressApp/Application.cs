@@ -120,7 +120,7 @@ namespace DevExpress.ExpressApp
             foreach (var m in modules) { m.ExtendModelInterfaces(extenders); m.AddGeneratorUpdaters(updaters); }
             Model = ModelNodes.CreateApplication(extenders, updaters, ModelDifferencesFile);
             var types = ModuleAssemblies.Append(typeof(XafApplication).Assembly).Distinct().SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
-                .Where(t => typeof(Controller).IsAssignableFrom(t) && !t.IsAbstract && !t.ContainsGenericParameters && t.GetConstructor(Type.EmptyTypes) != null && !typeof(DialogController).IsAssignableFrom(t)).ToList();
+                .Where(t => typeof(Controller).IsAssignableFrom(t) && !t.IsAbstract && !t.ContainsGenericParameters && t.GetConstructor(Type.EmptyTypes) != null && !typeof(DialogController).IsAssignableFrom(t) && t != typeof(Controller) && t != typeof(ViewController) && t != typeof(WindowController)).ToList();
             // A controller class that another one derives from is replaced by the derived one.
             controllerTypes = types.Where(t => !types.Any(o => o != t && t.IsAssignableFrom(o))).ToList();
             foreach (var m in modules) m.Setup(this);

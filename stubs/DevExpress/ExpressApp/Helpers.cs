@@ -31,8 +31,8 @@ namespace DevExpress.ExpressApp
 
     static class ObjectSpaces
     {
-        internal static bool IsPersistent(Type t) => XafTypesInfo.Instance.FindTypeInfo(t)?.IsPersistent == true
-            || t.IsAbstract && typeof(DevExpress.Xpo.PersistentBase).IsAssignableFrom(t);
+        /// <summary>An XPO class; [NonPersistent] on a base class does not make its descendants non-persistent.</summary>
+        internal static bool IsPersistent(Type t) => typeof(DevExpress.Xpo.PersistentBase).IsAssignableFrom(t) && (t.IsAbstract || !t.IsDefined(typeof(DevExpress.Xpo.NonPersistentAttribute), false));
         internal static bool Fits(object o, string criteria) => Fits(o, CriteriaOperator.Parse(criteria));
         internal static bool Fits(object o, CriteriaOperator criteria) => new ExpressionEvaluator(criteria).Fit(o);
         internal static object Evaluate(object o, string expression) => new ExpressionEvaluator(CriteriaOperator.Parse(expression)).Evaluate(o);

@@ -253,7 +253,7 @@ namespace DevExpress.ExpressApp.Editors
         public bool IsValueReading { get; private set; }
         public event EventHandler ControlValueChanged;
         public override object CurrentObject { get => base.CurrentObject; set { base.CurrentObject = value; if (Control != null) ReadValue(); } }
-        public void ReadValue() { IsValueReading = true; try { ReadValueCore(); } finally { IsValueReading = false; } }
+        public void ReadValue() { if (Control == null) return; IsValueReading = true; try { ReadValueCore(); } finally { IsValueReading = false; } }
         protected virtual void ReadValueCore() { }
         protected virtual object GetControlValueCore() => null;
         public void WriteValue() => WriteValueCore();
