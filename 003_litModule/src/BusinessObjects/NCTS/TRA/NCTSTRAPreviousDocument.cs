@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System;
 using DevExpress.Xpo;
 using DevExpress.Persistent.Base;
@@ -8,7 +9,6 @@ using DevExpress.ExpressApp;
 using DevExpress.Persistent.Validation;
 using DevExpress.ExpressApp.Model;
 using lit.Module.BusinessObjects;
-using lit.Module.BusinessObjects.General;
 
 namespace lit.Module.BusinessObjects.NCTS.TRA
 {
