@@ -40,7 +40,7 @@ namespace DevExpress.ExpressApp
 
     public class Controller : Component
     {
-        public Controller() { Actions = new ActionList(this); }
+        public Controller() { Actions = new ActionList(this); Active.Changed += (s, e) => { if (Frame != null) UpdateActive(); }; }
         public XafApplication Application { get; internal set; }
         public Frame Frame { get; private set; }
         public BoolList Active { get; } = new BoolList();
@@ -51,7 +51,7 @@ namespace DevExpress.ExpressApp
         protected virtual void OnActivated() { }
         protected virtual void OnDeactivated() { }
         internal void SetFrame(Frame frame) { Frame = frame; Application = frame.Application; OnFrameAssigned(); }
-        internal virtual bool Fits(Frame frame) => Active;
+        internal virtual bool Fits(Frame frame) => Active && !frame.ViewChanging;
         internal void UpdateActive()
         {
             bool fit = Frame != null && Fits(Frame);
@@ -119,6 +119,7 @@ namespace DevExpress.ExpressApp
         public XafApplication Application { get; }
         public TemplateContext Context { get; }
         public View View { get; private set; }
+        internal bool ViewChanging;
         public IEnumerable<Controller> Controllers => controllers;
         public event EventHandler ViewChanged;
         public T GetController<T>() where T : Controller => controllers.OfType<T>().FirstOrDefault();
@@ -128,7 +129,7 @@ namespace DevExpress.ExpressApp
         }
         public virtual void SetView(View view)
         {
-            if (View != null) { foreach (var c in controllers) if (c.IsActive) { c.Active.SetItemValue("View", false); c.UpdateActive(); c.Active.RemoveItem("View"); } View.Frame = null; }
+            if (View != null) { ViewChanging = true; UpdateControllers(); ViewChanging = false; View.Frame = null; }
             View = view;
             if (view != null) { view.Frame = this; UpdateControllers(); }
             ViewChanged?.Invoke(this, EventArgs.Empty);

@@ -119,7 +119,7 @@ namespace DevExpress.ExpressApp.Model.Core
             {
                 var p = Interfaces.SelectMany(i => i.GetProperties()).FirstOrDefault(x => x.Name == a.Name.LocalName);
                 var t = p == null ? typeof(string) : Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
-                values[a.Name.LocalName] = t.IsEnum ? Enum.Parse(t, a.Value) : typeof(IModelNode).IsAssignableFrom(t) ? (object)ParentNode?.GetNode(a.Value) ?? a.Value : Convert.ChangeType(a.Value, t, System.Globalization.CultureInfo.InvariantCulture);
+                values[a.Name.LocalName] = t.IsEnum ? Enum.Parse(t, a.Value) : typeof(IModelNode).IsAssignableFrom(t) ? (object)GetNode(a.Value) ?? ParentNode?.GetNode(a.Value) : Convert.ChangeType(a.Value, t, System.Globalization.CultureInfo.InvariantCulture);
             }
             foreach (var c in e.Elements())
             {
