@@ -18,7 +18,7 @@ namespace lit.Module.BusinessObjects {
     [NavigationItem(false)]
     [XafDisplayName("Items")]
     [DefaultProperty("Nr")]
-    [DefaultListViewOptions(DevExpress.ExpressApp.MasterDetailMode.ListViewOnly, true, DevExpress.ExpressApp.NewItemRowPosition.Bottom)]
+    [DevExpress.ExpressApp.DefaultListViewOptions(DevExpress.ExpressApp.MasterDetailMode.ListViewOnly, true, DevExpress.ExpressApp.NewItemRowPosition.Bottom)]
     public class HRAIS2I2InvoiceItem : BaseObject {
         /// <summary>
         /// Line number within the invoice. It is set automatically when the line is attached to an

@@ -308,6 +308,8 @@ namespace DevExpress.ExpressApp.Model
         public int GroupIndex { get; }
         public int Index { get; set; } = -1;
     }
+    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Property | AttributeTargets.Interface)]
+    public class DisplayPropertyAttribute : Attribute { public DisplayPropertyAttribute(string memberName) { MemberName = memberName; } public string MemberName { get; } }
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Interface, AllowMultiple = true)]
     public class ModelDefaultAttribute : Attribute
     {
@@ -362,4 +364,13 @@ namespace DevExpress.ExpressApp.Data
 namespace DevExpress.ExpressApp
 {
     public enum NewItemRowPosition { None, Top, Bottom }
+    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Property)]
+    public class DefaultListViewOptionsAttribute : Attribute
+    {
+        public DefaultListViewOptionsAttribute(MasterDetailMode masterDetailMode, bool allowLinkUnlink, NewItemRowPosition newItemRowPosition) : this(allowLinkUnlink, newItemRowPosition) { MasterDetailMode = masterDetailMode; }
+        public DefaultListViewOptionsAttribute(bool allowLinkUnlink, NewItemRowPosition newItemRowPosition) { AllowLinkUnlink = allowLinkUnlink; NewItemRowPosition = newItemRowPosition; }
+        public MasterDetailMode MasterDetailMode { get; }
+        public bool AllowLinkUnlink { get; }
+        public NewItemRowPosition NewItemRowPosition { get; }
+    }
 }

@@ -340,11 +340,7 @@ namespace DevExpress.Xpo
                         else if (!m.IsManyToMany && m.Partner != null && m.Partner.GetValue(child) == o) m.Partner.SetValue(child, null);
                     }
                 }
-                else if (m.GetValue(o) is XPBaseObject owner)
-                {
-                    if (m.IsAggregated) Delete(owner);
-                    else if (m.Partner != null) owner.LoadedCollection(m.Partner.Name)?.RemoveLinked(o);
-                }
+                else if (m.GetValue(o) is XPBaseObject owner && m.Partner != null) owner.LoadedCollection(m.Partner.Name)?.RemoveLinked(o);
             }
             foreach (var m in ci.Members.Where(x => x.IsAggregated && !x.IsAssociation && !x.IsCollection))
                 if (m.GetValue(o) is PersistentBase part) Delete(part);
@@ -737,3 +733,6 @@ namespace DevExpress.Xpo.DB.Helpers { internal static class DbHelpersNamespace {
 namespace DevExpress.Xpo.Helpers { internal static class XpoHelpersNamespace { } }
 namespace DevExpress.Xpo.Exceptions { internal static class XpoExceptionsNamespace { } }
 namespace DevExpress.Xpo.Metadata.Helpers { internal static class MetadataHelpersNamespace { } }
+namespace DevExpress.Xpo.Logger { internal static class LoggerNamespace { } }
+namespace DevExpress.Xpo.Providers { internal static class ProvidersNamespace { } }
+namespace DevExpress.Persistent.BaseImpl.Xpo { internal static class BaseImplXpoNamespace { } }

@@ -14,7 +14,7 @@ namespace lit.Module.BusinessObjects.AES.ARR
     /// association.
     /// </summary>
     [DefaultProperty(nameof(DisplayName))]
-    [DefaultListViewOptions(DevExpress.ExpressApp.MasterDetailMode.ListViewOnly, true, DevExpress.ExpressApp.NewItemRowPosition.Bottom)]
+    [DevExpress.ExpressApp.DefaultListViewOptions(DevExpress.ExpressApp.MasterDetailMode.ListViewOnly, true, DevExpress.ExpressApp.NewItemRowPosition.Bottom)]
     [XafDisplayName("GoodsReference")]
     public class AESARRGoodsReference : BaseObject, IDiscrepancyType
     {

@@ -13,7 +13,7 @@ namespace lit.Module.BusinessObjects.AES.ARR
     /// Seal on a container; owned by AESARRTransportEquipment through an aggregated association.
     /// </summary>
     [DefaultProperty(nameof(DisplayName))]
-    [DefaultListViewOptions(DevExpress.ExpressApp.MasterDetailMode.ListViewOnly, true, DevExpress.ExpressApp.NewItemRowPosition.Bottom)]
+    [DevExpress.ExpressApp.DefaultListViewOptions(DevExpress.ExpressApp.MasterDetailMode.ListViewOnly, true, DevExpress.ExpressApp.NewItemRowPosition.Bottom)]
     [XafDisplayName("Seal")]
     public class AESARRSeal : BaseObject, IDiscrepancyType
     {

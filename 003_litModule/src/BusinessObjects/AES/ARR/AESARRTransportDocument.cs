@@ -14,7 +14,7 @@ namespace lit.Module.BusinessObjects.AES.ARR
     /// or both, since each association is set independently.
     /// </summary>
     [DefaultProperty(nameof(DisplayName))]
-    [DefaultListViewOptions(DevExpress.ExpressApp.MasterDetailMode.ListViewOnly, true, DevExpress.ExpressApp.NewItemRowPosition.Bottom)]
+    [DevExpress.ExpressApp.DefaultListViewOptions(DevExpress.ExpressApp.MasterDetailMode.ListViewOnly, true, DevExpress.ExpressApp.NewItemRowPosition.Bottom)]
     [XafDisplayName("TransportDocument")]
     public class AESARRTransportDocument : BaseObject, IDiscrepancyType
     {
