@@ -12,13 +12,6 @@ namespace DevExpress.Utils
     public enum VertAlignment { Default, Top, Center, Bottom }
     public enum ToolTipIconType { None, Application, Error, Exclamation, Hand, Information, Question, Warning, Asterisk }
 
-    public struct PointFloat
-    {
-        public PointFloat(float x, float y) { X = x; Y = y; }
-        public float X { get; set; }
-        public float Y { get; set; }
-    }
-
     /// <summary>Colours and font of a visual element; unset values are empty/null.</summary>
     public class AppearanceObject
     {
