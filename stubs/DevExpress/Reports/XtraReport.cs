@@ -299,14 +299,11 @@ namespace DevExpress.XtraReports.UI
 
         public void SaveLayoutToXml(Stream stream) => new XDocument(LayoutOf(this)).Save(stream);
 
-        public void LoadLayoutFromXml(Stream stream)
-        {
-            var root = XDocument.Load(stream).Root;
-            LoadProperties(this, root);
-            foreach (var e in root.Elements()) Bands.Add((Band)LoadControl(e));
-        }
+        public void LoadLayoutFromXml(Stream stream) => LoadInto(this, XDocument.Load(stream).Root);
 
-        static readonly string[] LayoutProperties = { "Name", "Text", "TextFormatString", "LocationFloat", "SizeF", "Font", "DataMember", "Margins", "PageWidth", "PageHeight" };
+        static readonly string[] LayoutProperties = { "Name", "Text", "TextFormatString", "LocationFloat", "SizeF", "Font", "DataMember", "Margins", "PageWidth", "PageHeight", "Weight", "TextAlignment" };
+
+        static IEnumerable<XRControl> Children(XRControl c) => c is XtraReportBase r ? r.Bands : c is XRTable t ? t.Rows : c is XRTableRow w ? w.Cells : (IEnumerable<XRControl>)c.Controls;
 
         static XElement LayoutOf(XRControl c)
         {
@@ -318,11 +315,11 @@ namespace DevExpress.XtraReports.UI
                 else if (v != null) e.SetAttributeValue(name, TypeDescriptor.GetConverter(p.PropertyType).ConvertToInvariantString(v));
             }
             foreach (var b in c.ExpressionBindings) e.Add(new XElement("Binding", new XAttribute("Property", b.PropertyName), new XAttribute("Expression", b.Expression)));
-            foreach (var child in (c as XtraReportBase)?.Bands.Cast<XRControl>() ?? c.Controls) e.Add(LayoutOf(child));
+            foreach (var child in Children(c)) e.Add(LayoutOf(child));
             return e;
         }
 
-        static void LoadProperties(XRControl c, XElement e)
+        static XRControl LoadInto(XRControl c, XElement e)
         {
             foreach (var a in e.Attributes())
             {
@@ -330,18 +327,19 @@ namespace DevExpress.XtraReports.UI
                 p.SetValue(c, p.PropertyType == typeof(PointFloat) ? new PointFloat(float.Parse(xy[0], CultureInfo.InvariantCulture), float.Parse(xy[1], CultureInfo.InvariantCulture))
                     : TypeDescriptor.GetConverter(p.PropertyType).ConvertFromInvariantString(a.Value));
             }
-        }
-
-        static XRControl LoadControl(XElement e)
-        {
-            var c = (XRControl)Activator.CreateInstance(typeof(XRControl).Assembly.GetType("DevExpress.XtraReports.UI." + e.Name.LocalName));
-            LoadProperties(c, e);
             foreach (var child in e.Elements())
                 if (child.Name == "Binding") c.ExpressionBindings.Add(new ExpressionBinding("BeforePrint", (string)child.Attribute("Property"), (string)child.Attribute("Expression")));
-                else if (c is XtraReportBase r) r.Bands.Add((Band)LoadControl(child));
-                else c.Controls.Add(LoadControl(child));
+                else
+                {
+                    var part = LoadInto((XRControl)Activator.CreateInstance(typeof(XRControl).Assembly.GetType("DevExpress.XtraReports.UI." + child.Name.LocalName)), child);
+                    if (c is XtraReportBase r) r.Bands.Add((Band)part);
+                    else if (c is XRTable t) t.Rows.Add((XRTableRow)part);
+                    else if (c is XRTableRow w) w.Cells.Add((XRTableCell)part);
+                    else c.Controls.Add(part);
+                }
             return c;
         }
+
     }
 
     /// <summary>Shows a report's printed pages in a plain window.</summary>

@@ -102,9 +102,11 @@ namespace DevExpress.XtraReports.UI
         public int DetailCountOnEmptyDataSource { get; set; } = 1;
     }
 
-    public class XRControl : Component
+    public class XRControl : Component, ISupportInitialize
     {
         public XRControl() { Controls = new XRControlCollection(this); }
+        public void BeginInit() { }
+        public void EndInit() { }
         public string Name { get; set; }
         public virtual string Text { get; set; }
         public bool Visible { get; set; } = true;
@@ -202,10 +204,8 @@ namespace DevExpress.XtraReports.UI
     public class VerticalDetailBand : Band { }
 
     /// <summary>A band with its own data: the report itself, or a detail report over a collection member.</summary>
-    public class XtraReportBase : Band, ISupportInitialize
+    public class XtraReportBase : Band
     {
-        public void BeginInit() { }
-        public void EndInit() { }
         public XtraReportBase() { Bands = new BandCollection(this); }
         public BandCollection Bands { get; }
         public object DataSource { get; set; }
