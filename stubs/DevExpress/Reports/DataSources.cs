@@ -39,3 +39,4 @@ namespace DevExpress.XtraReports.Serialization { internal static class Namespace
 namespace DevExpress.XtraReports.UI.CrossBandControls { internal static class NamespacePlaceholder { } }
 namespace DevExpress.XtraReports.UserDesigner { internal static class NamespacePlaceholder { } }
 namespace DevExpress.XtraReports.Utils { internal static class NamespacePlaceholder { } }
+namespace DevExpress.Xpo.Providers { internal static class ReportsXpoProvidersNamespace { } }

@@ -9,3 +9,4 @@ namespace DevExpress.Utils
         public float Y { get; set; }
     }
 }
+namespace DevExpress.XtraEditors { internal static class ReportsXtraEditorsNamespace { } }
