@@ -50,7 +50,7 @@ namespace DevExpress.XtraReports.UI
 
         public void CreateDocument()
         {
-            var rows = RowsOf(DataSource, null);
+            var rows = RowsOf(DataSource);
             CurrentRow = rows.FirstOrDefault();
             var blocks = new List<Block>();
             if (RaiseBeforePrint())
@@ -63,7 +63,7 @@ namespace DevExpress.XtraReports.UI
         }
 
         /// <summary>The rows of a data source: a list, a single object, or none.</summary>
-        static List<object> RowsOf(object ds, XtraReport report)
+        static List<object> RowsOf(object ds)
         {
             if (ds is ObjectDataSource ods) ds = ods.DataSource is Type ? null : ods.DataSource;
             if (ds is DataSourceBase) ds = null;
@@ -101,7 +101,7 @@ namespace DevExpress.XtraReports.UI
                     if (col != null) { across.Bricks.AddRange(col.Bricks.Select(k => k.Offset(x, 0))); across.Height = Math.Max(across.Height, col.Height); }
                 }
                 foreach (var d in r.Bands.OfType<DetailReportBand>().OrderBy(d => d.Level))
-                    Walk(d, d.DataMember != null ? RowsOf(Evaluate("[" + d.DataMember.Replace(".", "].[") + "]", row), this) : RowsOf(d.DataSource, this), output);
+                    Walk(d, d.DataMember != null ? RowsOf(Evaluate("[" + d.DataMember.Replace(".", "].[") + "]", row)) : RowsOf(d.DataSource), output);
             }
             if (across != null) output.Add(across);
             if (rows.Count > 0) r.CurrentRow = rows[rows.Count - 1];
@@ -130,7 +130,7 @@ namespace DevExpress.XtraReports.UI
                 case XRSubreport s when s.ReportSource != null:
                     var sub = s.ReportSource;
                     var blocks = new List<Block>();
-                    var rows = RowsOf(sub.DataSource, sub);
+                    var rows = RowsOf(sub.DataSource);
                     sub.CurrentRow = rows.FirstOrDefault();
                     if (sub.RaiseBeforePrint()) sub.Walk(sub, rows, blocks);
                     foreach (var b in blocks) { block.Bricks.AddRange(b.Bricks.Select(k => k.Offset(x, y))); y += b.Height; }
@@ -347,7 +347,7 @@ namespace DevExpress.XtraReports.UI
     {
         readonly XtraReport report;
         public ReportPrintTool(XtraReport report) { this.report = report; }
-        public ReportPrintTool(XtraReport report, bool createDocument) { this.report = report; if (createDocument) report.CreateDocument(); }
+        public ReportPrintTool(XtraReport report, bool createDocument) : this(report) { }
 
         public void ShowPreview()
         {
