@@ -7,6 +7,7 @@ using System.Globalization;
 using System.Xml;
 using lit.Module.Controllers.AES;
 using DevExpress.ExpressApp;
+using lit.Module.BusinessObjects.NCTS;
 
 namespace lit.Module.Generators.AES
 {

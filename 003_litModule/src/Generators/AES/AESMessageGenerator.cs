@@ -6,7 +6,6 @@ using System.IO;
 using System.Xml;
 using DevExpress.Xpo;
 using lit.Module.BusinessObjects.AES;
-using lit.Module.BusinessObjects.Web.Generator.AES;
 
 namespace lit.Module.Generators.AES
 {

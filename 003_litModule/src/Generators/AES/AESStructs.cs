@@ -1,5 +1,6 @@
 using lit.Module.BusinessObjects.AES;
 using System.ComponentModel.Design;
+using lit.Module.BusinessObjects.NCTS;
 
 namespace lit.Module.Generators.AES
 {

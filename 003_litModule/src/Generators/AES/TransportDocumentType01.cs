@@ -6,21 +6,21 @@ namespace lit.Module.Generators.AES
     /// A transport document that also carries a discrepancy type, a sequence number and a DE flag
     /// for each field.
     /// </summary>
-    internal struct TransportDocumentType01 : IStructEmpty, IStructSequenceNumber, BusinessObjects.AES.IDiscrepancyType
+    internal struct TransportDocumentType01 : IStructEmpty, IStructSequenceNumber, BusinessObjects.NCTS.IDiscrepancyType
     {
         public string Type;
         public string ReferenceNumber;
 
         public bool TypeDE;
         public bool ReferenceNumberDE;
-        public BusinessObjects.AES.DiscrepancyType DiscrepancyType { get; set; }
+        public BusinessObjects.NCTS.DiscrepancyType DiscrepancyType { get; set; }
         public int SequenceNumber { get; set; }
 
         /// <summary>
         /// The constructor pairs each value with its DE flag: type with typeDE, then reference
         /// number with referenceNumberDE.
         /// </summary>
-        public TransportDocumentType01(BusinessObjects.AES.DiscrepancyType discrepancyType, int sequenceNumber, string type, bool typeDE, string referenceNumber, bool referenceNumberDE)
+        public TransportDocumentType01(BusinessObjects.NCTS.DiscrepancyType discrepancyType, int sequenceNumber, string type, bool typeDE, string referenceNumber, bool referenceNumberDE)
         {
             DiscrepancyType = discrepancyType;
             SequenceNumber = sequenceNumber;

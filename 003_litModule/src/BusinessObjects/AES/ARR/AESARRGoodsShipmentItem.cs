@@ -10,6 +10,7 @@ using DevExpress.Persistent.Base.General;
 using DevExpress.Persistent.Validation;
 using DevExpress.Persistent.BaseImpl;
 using DevExpress.ExpressApp.Model;
+using lit.Module.BusinessObjects.NCTS;
 
 namespace lit.Module.BusinessObjects.AES.ARR {
     [DefaultProperty("DeclarationGoodsShipmentNumber")]

@@ -1,3 +1,4 @@
+using lit.Module.BusinessObjects.NCTS;
 namespace lit.Module.BusinessObjects.AES.ARR
 {
     using System;

@@ -6,6 +6,7 @@ using DevExpress.Persistent.Validation;
 using DevExpress.Xpo;
 using System;
 using System.ComponentModel;
+using lit.Module.BusinessObjects.NCTS;
 
 namespace lit.Module.BusinessObjects.AES.ARR
 {

@@ -11,6 +11,7 @@ using DevExpress.Persistent.Validation;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB.Helpers;
 using lit.Module.BusinessObjects.NCTS;
+using TRA = lit.Module.BusinessObjects.NCTS.TRA;
 using lit.Module.BusinessObjects.Sales;
 using lit.Module.Generators;
 using System;

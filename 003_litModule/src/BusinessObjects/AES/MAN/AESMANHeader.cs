@@ -5,6 +5,7 @@ using DevExpress.ExpressApp;
 using DevExpress.Persistent.Base;
 using DevExpress.Xpo;
 using DevExpress.ExpressApp.Model;
+using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.DC;
 using DevExpress.Persistent.Validation;
 using DevExpress.Persistent.BaseImpl;
