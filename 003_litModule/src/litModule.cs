@@ -5,6 +5,7 @@ using DevExpress.ExpressApp;
 using DevExpress.Persistent.Base;
 using DevExpress.Persistent.BaseImpl;
 using DevExpress.ExpressApp.Validation;
+using DevExpress.Persistent.Validation;
 using lit.Module.Validation;
 using DevExpress.ExpressApp.DC;
 using System.Collections.Generic;
