@@ -1,3 +1,5 @@
+using lit.Module.BusinessObjects.G2B.HRAIS2.Common;
+
 namespace CC493I1AVisualiser {
 
     [System.Serializable()]

@@ -1,6 +1,7 @@
 using DevExpress.Xpo;
 using lit.Module.BusinessObjects;
 using System.Linq;
+using lit.Module.BusinessObjects.G2B.HRAIS2.Common;
 
 namespace lit.Module.Generators
 {

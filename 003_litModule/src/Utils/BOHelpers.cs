@@ -11,6 +11,7 @@ using DevExpress.Persistent.BaseImpl;
 using lit.Module.utils;
 using System.Xml.Serialization;
 using cc429Visualiser;
+using CC429H15A = lit.Module.BusinessObjects.G2B.HRAIS2.CC429H15A.CC429H15A;
 
 namespace lit.Module.Utils
 {

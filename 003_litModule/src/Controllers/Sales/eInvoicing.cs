@@ -24,6 +24,7 @@ using DevExpress.XtraReports.Utils;
 using DevExpress.Utils.Diagnostics;
 using DevExpress.Persistent.BaseImpl;
 using cc429Visualiser;
+using CC429H15A = lit.Module.BusinessObjects.G2B.HRAIS2.CC429H15A.CC429H15A;
 using CC529AVisualiser;
 using lit.Module.BusinessObjects.AES.EXP;
 using CC029AVisualiser;

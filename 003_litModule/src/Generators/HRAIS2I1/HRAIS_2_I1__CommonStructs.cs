@@ -1,4 +1,5 @@
 using System.Linq;
+using lit.Module.BusinessObjects.G2B.HRAIS2.Common;
 
 namespace lit.Module.Generators.HRAIS2I1 {
 

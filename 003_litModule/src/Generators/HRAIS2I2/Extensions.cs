@@ -1,3 +1,4 @@
+using lit.Module.BusinessObjects.G2B.HRAIS2.Common;
 namespace lit.Module.Generators.HRAIS2I2
 {
     /// <summary>
