@@ -42,6 +42,24 @@ namespace lit.Module.BusinessObjects
         private string _DeliveryTermsLocation;
         [XafDisplayName("DeliveryTermsLocation")]
         public string DeliveryTermsLocation { get => _DeliveryTermsLocation; set => SetPropertyValue(nameof(DeliveryTermsLocation), ref _DeliveryTermsLocation, value); }
+        private string _DeliveryTermsUN_LOCODE;
+        [XafDisplayName("DeliveryTermsUN_LOCODE"), Size(17)]
+        public string DeliveryTermsUN_LOCODE { get => _DeliveryTermsUN_LOCODE; set => SetPropertyValue(nameof(DeliveryTermsUN_LOCODE), ref _DeliveryTermsUN_LOCODE, value); }
+        private Country _DeliveryTermsCountry;
+        [XafDisplayName("DeliveryTermsCountry")]
+        public Country DeliveryTermsCountry { get => _DeliveryTermsCountry; set => SetPropertyValue(nameof(DeliveryTermsCountry), ref _DeliveryTermsCountry, value); }
+        private RDTransportMode _InlandModeOfTransport;
+        [XafDisplayName("InlandModeOfTransport")]
+        public RDTransportMode InlandModeOfTransport { get => _InlandModeOfTransport; set => SetPropertyValue(nameof(InlandModeOfTransport), ref _InlandModeOfTransport, value); }
+        private RDTypeOfIdentificationOfMeansOfTransport _ArrivalTransportMeansTypeOfIdentification;
+        [XafDisplayName("ArrivalTransportMeansTypeOfIdentification")]
+        public RDTypeOfIdentificationOfMeansOfTransport ArrivalTransportMeansTypeOfIdentification { get => _ArrivalTransportMeansTypeOfIdentification; set => SetPropertyValue(nameof(ArrivalTransportMeansTypeOfIdentification), ref _ArrivalTransportMeansTypeOfIdentification, value); }
+        private string _ArrivalTransportMeansIdentificationNumber;
+        [XafDisplayName("ArrivalTransportMeansIdentificationNumber"), Size(35)]
+        public string ArrivalTransportMeansIdentificationNumber { get => _ArrivalTransportMeansIdentificationNumber; set => SetPropertyValue(nameof(ArrivalTransportMeansIdentificationNumber), ref _ArrivalTransportMeansIdentificationNumber, value); }
+        private Country _ActiveBorderTransportMeansNationality;
+        [XafDisplayName("ActiveBorderTransportMeansNationality")]
+        public Country ActiveBorderTransportMeansNationality { get => _ActiveBorderTransportMeansNationality; set => SetPropertyValue(nameof(ActiveBorderTransportMeansNationality), ref _ActiveBorderTransportMeansNationality, value); }
         private Currency _InvoiceCurrency;
         [XafDisplayName("InvoiceCurrency")]
         public Currency InvoiceCurrency { get => _InvoiceCurrency; set => SetPropertyValue(nameof(InvoiceCurrency), ref _InvoiceCurrency, value); }

@@ -23,7 +23,7 @@ namespace lit.Module.Generators
         public static MemoryStream SerializeToCC415_413H15A(string msgtypetxt, IE413_415Data data, string DelegatorId, string TraderMsgId)
         {
             var d = data.declaration;
-            return Envelope(msgtypetxt, d, DelegatorId, TraderMsgId, data.MessageSender, w =>
+            return Envelope("h15", msgtypetxt, d.LRN, d.Oid, DelegatorId, TraderMsgId, data.MessageSender, w =>
             {
                 BusinessHeader(w, d, () =>
                 {
@@ -49,7 +49,7 @@ namespace lit.Module.Generators
         public static MemoryStream SerializeToCC414H15A(string msgtypetxt, IE414Data data, string DelegatorId, string TraderMsgId)
         {
             var d = data.declaration;
-            return Envelope(msgtypetxt, d, DelegatorId, TraderMsgId, data.MessageSender, w =>
+            return Envelope("h15", msgtypetxt, d.LRN, d.Oid, DelegatorId, TraderMsgId, data.MessageSender, w =>
             {
                 w.WriteStartElement("ImportOperation");
                 WriteNonEmptyTag(w, "LRN", d.LRN);
@@ -68,7 +68,7 @@ namespace lit.Module.Generators
         public static MemoryStream SerializeToCC423H15A(string msgtypetxt, IE423Data data, string DelegatorId, string TraderMsgId)
         {
             var d = data.declaration;
-            return Envelope(msgtypetxt, d, DelegatorId, TraderMsgId, data.MessageSender, w =>
+            return Envelope("h15", msgtypetxt, d.LRN, d.Oid, DelegatorId, TraderMsgId, data.MessageSender, w =>
             {
                 w.WriteStartElement("ImportOperation");
                 WriteNonEmptyTag(w, "MRN", data.MRN ?? d.MRN);
@@ -85,7 +85,7 @@ namespace lit.Module.Generators
         public static MemoryStream SerializeToCC432H15A(string msgtypetxt, IE432Data data, string DelegatorId, string TraderMsgId)
         {
             var d = data.declaration;
-            return Envelope(msgtypetxt, d, DelegatorId, TraderMsgId, data.MessageSender, w =>
+            return Envelope("h15", msgtypetxt, d.LRN, d.Oid, DelegatorId, TraderMsgId, data.MessageSender, w =>
             {
                 SerializeComplexType(w, data.LRN ?? d.LRN, "ImportOperation", (x, v) => WriteNonEmptyTag(x, "LRN", v));
                 Party(w, "Declarant", d.Declarant);
@@ -100,7 +100,7 @@ namespace lit.Module.Generators
         public static MemoryStream SerializeToCC446H15A_bare(string msgtypetxt, IE446Data data, string DelegatorId, string TraderMsgId)
         {
             var d = data.declaration;
-            return Write(w => Message(w, "CC446H15A", data.MessageSender, TraderMsgId, () =>
+            return Write(w => Message(w, "h15", "CC446H15A", data.MessageSender, TraderMsgId, () =>
             {
                 w.WriteStartElement("ImportOperation");
                 WriteNonEmptyTag(w, "LRN", data.LRN ?? d.LRN);
@@ -133,7 +133,7 @@ namespace lit.Module.Generators
         {
             var d = data.declaration;
             string hdr(string k) => data.xhdr != null && data.xhdr.TryGetValue(k, out var v) ? v : null;
-            return Envelope(msgtypetxt, d, DelegatorId, TraderMsgId, null, w =>
+            return Envelope("h15", msgtypetxt, d.LRN, d.Oid, DelegatorId, TraderMsgId, null, w =>
             {
                 WriteNonEmptyTag(w, "DocumentType", hdr("X-CURH-G2B-DocumentType"));
                 WriteNonEmptyTag(w, "TraderMsgId", hdr("X-CURH-G2B-TraderMsgId") ?? TraderMsgId);
@@ -144,7 +144,7 @@ namespace lit.Module.Generators
         }
 
         #region envelope and parts
-        static MemoryStream Write(Action<XmlWriter> body)
+        internal static MemoryStream Write(Action<XmlWriter> body)
         {
             var ms = new MemoryStream();
             var settings = new XmlWriterSettings { Indent = true, Encoding = new UTF8Encoding(false) };
@@ -154,24 +154,28 @@ namespace lit.Module.Generators
             return ms;
         }
 
-        static MemoryStream Envelope(string msgtype, HRAIS2H1H5Header d, string DelegatorId, string TraderMsgId, string sender, Action<XmlWriter> body)
+        /// <summary>
+        /// The message in the G2B envelope of the current company; the envelope content names the
+        /// LRN, or the declaration Oid while it has none. Shared by the I1 and I2 generators.
+        /// </summary>
+        internal static MemoryStream Envelope(string family, string msgtype, string lrn, Guid oid, string DelegatorId, string TraderMsgId, string sender, Action<XmlWriter> body)
         {
             string envelopId = litModule.CurrentUserBusinessEnvironmentObject.Company.BasicData.NatId;
-            string content = string.IsNullOrEmpty(d.LRN) ? d.Oid.ToString() : d.LRN;
+            string content = string.IsNullOrEmpty(lrn) ? oid.ToString() : lrn;
             return Write(w =>
             {
                 SerializeG2BMessageHeader(b2gns, dsns, "b2g", comment, envelopId, DelegatorId, TraderMsgId, recipient,
                     msgtype + "-MSG.HRAIS2", "application/xml", content, w);
-                Message(w, msgtype, sender, TraderMsgId, () => body(w));
+                Message(w, family, msgtype, sender, TraderMsgId, () => body(w));
                 SerializeG2BMessageFooter(w);
             });
         }
 
         /// <summary>The message element (namespace named after the message) with its technical header.</summary>
-        static void Message(XmlWriter w, string msgtype, string sender, string TraderMsgId, Action body)
+        internal static void Message(XmlWriter w, string family, string msgtype, string sender, string TraderMsgId, Action body)
         {
             DateTime now = DateTime.Now;
-            w.WriteStartElement(msgtype, "http://apisit.hr/b46/hrais2/h15/" + msgtype.ToLowerInvariant());
+            w.WriteStartElement(msgtype, "http://apisit.hr/b46/hrais2/" + family + "/" + msgtype.ToLowerInvariant());
             w.WriteStartElement("TechnicalHeader");
             WriteNonEmptyTag(w, "MessageSender", sender);
             WriteTag(w, "MessageRecipient", recipient);
@@ -227,7 +231,7 @@ namespace lit.Module.Generators
                 });
         }
 
-        static void Party(XmlWriter w, string tag, Party p)
+        internal static void Party(XmlWriter w, string tag, Party p)
         {
             if (p == null) return;
             SerializeComplexType(w, p, tag, (x, v) =>
@@ -243,8 +247,8 @@ namespace lit.Module.Generators
             });
         }
 
-        static string Amount(decimal v) => v.ToString("0.00", CultureInfo.InvariantCulture);
-        static string Mass(double v) => v.ToString("0.###", CultureInfo.InvariantCulture);
+        internal static string Amount(decimal v) => v.ToString("0.00", CultureInfo.InvariantCulture);
+        internal static string Mass(double v) => v.ToString("0.###", CultureInfo.InvariantCulture);
 
         static void SerializeGoodsShipment(XmlWriter w, HRAIS2H1H5GoodsShipment gs)
         {

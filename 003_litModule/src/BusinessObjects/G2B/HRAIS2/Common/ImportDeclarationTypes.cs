@@ -137,10 +137,11 @@ namespace lit.Module.BusinessObjects.G2B.HRAIS2.Common {
         [XmlIgnore] public bool TaxAmountSpecified { get; set; }
     }
 
+    /// <summary>The message type code of a technical header, as text (CC429H15A, CC428I1A, ...).</summary>
     [XmlType(Namespace = "http://apisit.hr/b46/hrais2/h15/a/complexTypes")]
-    public enum MessageType {
-        CC400H15A, CC404H15A, CC410H15A, CC413H15A, CC414H15A, CC415H15A, CC420H15A, CC423H15A, CC426H15A, CC428H15A,
-        CC429H15A, CC432H15A, CC438H15A, CC446H15A, CC451H15A, CC456H15A, CC460H15A, CC490H15A, CC493H15A,
+    public class MessageType {
+        [XmlText] public string Value { get; set; }
+        public override string ToString() => Value;
     }
 }
 
@@ -149,5 +150,6 @@ namespace lit.Module.BusinessObjects.G2B.HRAIS2.Common {
     public partial class CustomsOfficeType {
         public CustomsOfficeType() { }
         public CustomsOfficeType(string referenceNumber) { ReferenceNumber = referenceNumber; }
+        public bool IsEmpty() => string.IsNullOrWhiteSpace(ReferenceNumber);
     }
 }
