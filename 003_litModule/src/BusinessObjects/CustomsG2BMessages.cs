@@ -69,16 +69,15 @@ namespace lit.Module.BusinessObjects
         {
             using (MemoryStream ms = new MemoryStream())
             {
-                // Splitting on Environment.NewLine only matches stored headers whose line breaks
-                // equal the platform's; lines without a colon, such as the HTTP status line, are
-                // dropped here so only name/value headers go into the stream.
-                string[] headers = ResponseHeaders.Split(new[] { Environment.NewLine }, StringSplitOptions.None).Where(x => x.Contains(":")).ToArray();
+                // Lines without a colon, such as the HTTP status line, are dropped here so only
+                // name/value headers go into the stream.
+                string[] headers = ResponseHeaders.Split(new[] { "\r\n", "\r", "\n" }, StringSplitOptions.None).Where(x => x.Contains(":")).ToArray();
                 StringBuilder sbHeaders = new StringBuilder();
                 byte[] buffer;
                 foreach(string header in headers)
                 {
                     if (header.Contains(":"))
-                        sbHeaders.AppendLine(header);
+                        sbHeaders.Append(header).Append("\r\n");
                 }
                 
                 // Headers are written first and the body is appended directly after them, with no

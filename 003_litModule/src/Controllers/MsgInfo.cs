@@ -2,18 +2,21 @@ using System;
 
 namespace lit.Module.Controllers
 {
-    /// <summary>
-    /// Identifiers and receive time of one exchanged customs message.
-    /// </summary>
-    public class MsgInfo
+    public static partial class InteractiveXafCustomsG2BClient
     {
-        public Guid DocUuid;
-        public Guid CorId;
-        public string DocType;
-        public DateTime ReceiveTimestamp;
-
-        public MsgInfo()
+        /// <summary>
+        /// Identifiers and receive time of one exchanged customs message.
+        /// </summary>
+        public class MsgInfo
         {
+            public Guid DocUuid;
+            public Guid CorId;
+            public string DocType;
+            public DateTime ReceiveTimestamp;
+
+            public MsgInfo()
+            {
+            }
         }
     }
 }

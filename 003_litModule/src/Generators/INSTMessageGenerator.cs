@@ -9,8 +9,9 @@ using System.Xml;
 using DevExpress.Persistent.Base;
 
 using lit.Module.BusinessObjects;
+using lit.Module.BusinessObjects.INST;
 
-namespace lit.Module.Generators
+namespace lit.Module.Generators.INST
 {
     /// <summary>
     /// Message generator for INST messages (IR001A declaration)
@@ -27,10 +28,11 @@ namespace lit.Module.Generators
         /// </summary>
         /// <param name="msgtypetxt">message type code</param>
         /// <param name="data">message data object</param>
+        /// <param name="DelegatorId">delegator identifier (not used by INST messages)</param>
         /// <param name="TraderMsgId">unique Trader message Identifier</param>
         /// <returns>MemoryStream with message data</returns>
         /// <exception cref="ArgumentOutOfRangeException"></exception>
-        public static MemoryStream SerializeToIR002(string msgtypetxt, IR002Data data, string TraderMsgId)
+        public static MemoryStream SerializeToIR002(string msgtypetxt, IR002Data data, string DelegatorId, string TraderMsgId)
         {
             INSTMessageType msgtype;
 

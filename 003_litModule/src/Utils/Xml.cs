@@ -7,6 +7,14 @@ namespace lit.Module.utils
     public static class Xml
     {
         /// <summary>
+        /// Drops a leading UTF-8 byte order mark, which an XmlReader over a string rejects.
+        /// </summary>
+        public static string RemoveUtf8BOM(this string text)
+        {
+            return text.TrimStart('\uFEFF');
+        }
+
+        /// <summary>
         /// Copies the current reader node only, without descending. It is meant to be called once
         /// per Read() so that start and end tags pair up.
         /// </summary>

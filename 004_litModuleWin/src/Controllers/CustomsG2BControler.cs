@@ -19,8 +19,7 @@ using System.Xml.Schema;
 namespace lit.Module.Win.Controllers
 {
     /// <summary>
-    /// Adds the read and acknowledge actions for CustomsG2BMessages views; both Execute handlers
-    /// are empty, so clicking either changes nothing.
+    /// Adds the read and acknowledge actions for CustomsG2BMessages views.
     /// </summary>
     public class CustomsG2BControler : ViewController
     {
@@ -45,13 +44,28 @@ namespace lit.Module.Win.Controllers
         {
             base.OnDeactivated();
         }
+        /// <summary>
+        /// Receives the new messages of the message box for each customs subsystem.
+        /// </summary>
         private void readMessages_Execute(object sender, SimpleActionExecuteEventArgs e)
         {
-
+            foreach (CustomsG2BSubsystems subsystem in View.ObjectSpace.GetObjects<CustomsG2BSubsystems>())
+            {
+                lit.Module.Controllers.InteractiveXafCustomsG2BClient.recv_all(subsystem.Code, View, Application, new lit.Module.Win.Utils.ProgressNotifier());
+            }
+            View.ObjectSpace.Refresh();
+            View.RefreshDataSource();
         }
+        /// <summary>
+        /// Acknowledges the selected received messages to the service and marks them read.
+        /// </summary>
         private void acknowledge_Execute(object sender, SimpleActionExecuteEventArgs e)
         {
-
+            foreach (CustomsG2BMessages msg in e.SelectedObjects)
+            {
+                lit.Module.Controllers.InteractiveXafCustomsG2BClient.acknowledge_msg(msg, Application);
+            }
+            View.ObjectSpace.CommitChanges();
         }
         protected override void Dispose(bool disposing)
         {
