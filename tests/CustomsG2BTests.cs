@@ -19,7 +19,7 @@ namespace lit.Tests
 
         public CustomsG2BTests()
         {
-            server.Start();
+            server.Start(LocalServer.FreePort());
             client.Init();
             var storage = client.certificateManager;
             storage.SetPKCS11Dll(TestCertificate.PfxPath);

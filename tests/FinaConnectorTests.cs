@@ -23,7 +23,7 @@ namespace lit.Tests
 
         public FinaConnectorTests()
         {
-            server.Start();
+            server.Start(LocalServer.FreePort());
             Connector.PKITestUrl = server.BaseUrl + "SendB2BOutgoingInvoicePKIWebService";
             Connector.WEBTestUrl = server.BaseUrl + "B2BFinaInvoiceWebService";
             connector.Setup(pfx, TestCertificate.Password, true);

@@ -19,6 +19,16 @@ namespace lit.Servers
         public int Port { get; private set; }
         public string BaseUrl => "http://127.0.0.1:" + Port + "/";
 
+        /// <summary>A free port on 127.0.0.1, so that test runs side by side don't collide.</summary>
+        public static int FreePort()
+        {
+            var l = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
         public void Start(int port = 0)
         {
             Port = port == 0 ? DefaultPort : port;
