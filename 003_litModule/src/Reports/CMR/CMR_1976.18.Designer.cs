@@ -18,7 +18,6 @@ using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using DevExpress.XtraReports.Expressions;
 using DevExpress.XtraReports.UI.CrossBandControls;
-using SecureBlackbox.Authenticode;
 using SecureBlackbox;
 using SecureBlackbox.PKI;
 using DevExpress.XtraReports.Serialization;
