@@ -270,17 +270,22 @@ namespace DevExpress.ExpressApp.Editors
 
 namespace DevExpress.ExpressApp.Win.Editors
 {
-    /// <summary>Plain editor: a check box for bool, a drop-down for enums, else a text box (values parsed on leave).</summary>
+    using DevExpress.XtraEditors;
+    using DevExpress.XtraGrid;
+    using DevExpress.XtraGrid.Views.Grid;
+
+    /// <summary>Plain editor: a check box for bool, a drop-down for enums, a spin edit for numbers, else a button edit (values parsed on leave).</summary>
     public class DXPropertyEditor : PropertyEditor
     {
         public DXPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) { }
         Type ValueType => Nullable.GetUnderlyingType(MemberInfo.PropertyType) ?? MemberInfo.PropertyType;
+        static bool IsNumber(Type t) => t == typeof(decimal) || t == typeof(double) || t == typeof(float) || t == typeof(int) || t == typeof(long) || t == typeof(short) || t == typeof(byte);
         protected override object CreateControlCore()
         {
-            Control c;
-            if (ValueType == typeof(bool)) { var cb = new CheckBox(); cb.CheckedChanged += Changed; c = cb; }
-            else if (ValueType.IsEnum) { var combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }; combo.Items.AddRange(Enum.GetValues(ValueType).Cast<object>().ToArray()); combo.SelectedIndexChanged += Changed; c = combo; }
-            else { var tb = new TextBox(); tb.Validated += Changed; c = tb; }
+            BaseEdit c;
+            if (ValueType == typeof(bool)) { c = new CheckEdit(); c.EditValueChanged += Changed; }
+            else if (ValueType.IsEnum) { var combo = new ComboBoxEdit(); combo.Properties.Items.AddRange(Enum.GetValues(ValueType).Cast<object>().ToArray()); combo.SelectedIndexChanged += Changed; c = combo; }
+            else { c = IsNumber(ValueType) ? new SpinEdit() : new ButtonEdit(); c.Validated += Changed; }
             c.Enabled = AllowEdit && ValueType != typeof(byte[]);
             return c;
         }
@@ -289,33 +294,42 @@ namespace DevExpress.ExpressApp.Win.Editors
         protected override void ReadValueCore()
         {
             var v = PropertyValue;
-            switch (Control)
-            {
-                case CheckBox cb: cb.Checked = v is bool b && b; break;
-                case ComboBox combo: combo.SelectedItem = v; break;
-                case TextBox tb: tb.Text = v is byte[] bytes ? bytes.Length + " bytes" : v is DateTime d ? d.ToString(d.TimeOfDay == TimeSpan.Zero ? "d" : "g") : Convert.ToString(v); break;
-            }
+            var c = (BaseEdit)Control;
+            if (c is CheckEdit || c is ComboBoxEdit) c.EditValue = v;
+            else c.EditValue = v is byte[] bytes ? bytes.Length + " bytes" : v is DateTime d ? d.ToString(d.TimeOfDay == TimeSpan.Zero ? "d" : "g") : Convert.ToString(v);
         }
         protected override object GetControlValueCore()
         {
-            switch (Control)
-            {
-                case CheckBox cb: return cb.Checked;
-                case ComboBox combo: return combo.SelectedItem;
-                case TextBox tb:
-                    if (tb.Text.Length == 0 && (!ValueType.IsValueType || ValueType != MemberInfo.PropertyType)) return ValueType == typeof(string) ? "" : null;
-                    return ValueType == typeof(Guid) ? Guid.Parse(tb.Text) : Convert.ChangeType(tb.Text, ValueType);
-            }
-            return null;
+            var c = (BaseEdit)Control;
+            if (c is CheckEdit || c is ComboBoxEdit) return c.EditValue;
+            var text = c.Text;
+            if (text.Length == 0 && (!ValueType.IsValueType || ValueType != MemberInfo.PropertyType)) return ValueType == typeof(string) ? "" : null;
+            return ValueType == typeof(Guid) ? Guid.Parse(text) : Convert.ChangeType(text, ValueType);
         }
     }
 
-    /// <summary>The drop-down of a lookup property editor.</summary>
-    public class LookupEdit : ComboBox
+    /// <summary>The control of a lookup property editor: a drop-down of objects (plus none) with the editor buttons.</summary>
+    public class LookupEdit : PopupBaseEdit
     {
-        public LookupEdit() { DropDownStyle = ComboBoxStyle.DropDownList; FormattingEnabled = true; Format += (s, e) => e.Value = ObjectSpaces.Text(e.ListItem is NullItem ? null : e.ListItem); }
-        internal sealed class NullItem { }
-        public object EditValue { get => SelectedItem is NullItem ? null : SelectedItem; set { if (value != null && !Items.Contains(value)) Items.Add(value); SelectedItem = value ?? (Items.Count > 0 ? Items[0] : null); } }
+        List<object> items = new List<object> { null };
+        ComboBox Combo => (ComboBox)Inner;
+        public LookupEdit() { Combo.SelectedIndexChanged += (s, e) => { if (!Syncing && Combo.SelectedIndex >= 0) SetValueFromControl(items[Combo.SelectedIndex]); }; }
+        protected override Control CreateInner() => new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+        internal void SetItems(IEnumerable objects)
+        {
+            items = new List<object> { null };
+            items.AddRange(objects.Cast<object>());
+            Syncing = true;
+            try { Combo.Items.Clear(); Combo.Items.AddRange(items.Select(o => (object)ObjectSpaces.Text(o)).ToArray()); } finally { Syncing = false; }
+            ShowValue();
+        }
+        protected override void ShowValue()
+        {
+            var v = EditValue;
+            if (!items.Contains(v)) { items.Add(v); Combo.Items.Add(ObjectSpaces.Text(v)); }
+            Combo.SelectedIndex = items.IndexOf(v);
+        }
+        protected override void ValueFromInner() { }
     }
 
     /// <summary>Reference member: choose one of the objects of the member's type in the view's object space.</summary>
@@ -326,10 +340,9 @@ namespace DevExpress.ExpressApp.Win.Editors
         protected override object CreateControlCore()
         {
             var c = new LookupEdit { Enabled = AllowEdit };
-            c.Items.Add(new LookupEdit.NullItem());
             var os = View?.ObjectSpace;
-            if (os != null && AllowEdit) foreach (var o in os.GetObjects(MemberInfo.PropertyType)) c.Items.Add(o);
-            c.SelectedIndexChanged += (s, e) => { if (!IsValueReading) { OnControlValueChanged(); WinApplication.Run(WriteValue); } };
+            if (os != null && AllowEdit) c.SetItems(os.GetObjects(MemberInfo.PropertyType));
+            c.EditValueChanged += (s, e) => { if (!IsValueReading) { OnControlValueChanged(); WinApplication.Run(WriteValue); } };
             return c;
         }
         protected override void ReadValueCore() => Control.EditValue = PropertyValue;
@@ -359,14 +372,17 @@ namespace DevExpress.ExpressApp.Win.Editors
     /// <summary>The list as a grid: one column per displayable property; double-click opens the object.</summary>
     public class GridListEditor : ListEditor
     {
-        DataGridView grid;
+        GridControl grid;
         public GridListEditor(ListView view) : base(view) { }
-        string[] Columns => (View.CollectionSource.DisplayableProperties ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Distinct().ToArray();
+        public GridView GridView => (GridView)grid?.MainView;
+        DataGridView Table => grid.Controls.OfType<DataGridView>().First();
         public override object CreateControl()
         {
-            grid = new DataGridView { ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells, RowHeadersVisible = false };
-            grid.SelectionChanged += (s, e) => View.SetSelection(grid.CurrentRow?.Tag, grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Tag).ToList());
-            grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) WinApplication.Run(() => Open(grid.Rows[e.RowIndex].Tag)); };
+            grid = new GridControl();
+            foreach (var c in (View.CollectionSource.DisplayableProperties ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Distinct())
+                GridView.Columns.AddField(c).Caption = Attr.Caption(Members.Find(View.ObjectType, c)) ?? c;
+            Table.SelectionChanged += (s, e) => View.SetSelection(GridView.GetFocusedRow(), GridView.GetSelectedRows().Select(GridView.GetRow).ToList());
+            Table.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) WinApplication.Run(() => Open(GridView.GetRow(e.RowIndex))); };
             Control = grid;
             Refresh();
             return grid;
@@ -384,23 +400,11 @@ namespace DevExpress.ExpressApp.Win.Editors
             app.ShowViewStrategy.ShowView(svp, new ShowViewSource(View.Frame, null));
             if (!View.IsRoot) View.RefreshDataSource();
         }
-        public override void Refresh()
-        {
-            if (grid == null) return;
-            var cols = Columns;
-            grid.Columns.Clear(); grid.Rows.Clear();
-            foreach (var c in cols) grid.Columns.Add(c, Attr.Caption(Members.Find(View.ObjectType, c)) ?? c);
-            foreach (var o in View.CollectionSource.List)
-            {
-                var row = grid.Rows[grid.Rows.Add(cols.Select(c => (object)Text(Members.GetPath(o, c))).ToArray())];
-                row.Tag = o;
-            }
-        }
-        static string Text(object v) => v == null ? "" : v is string || v.GetType().IsPrimitive || v is decimal || v is DateTime || v is Enum || v is Guid ? Convert.ToString(v) : v is byte[] b ? b.Length + " bytes" : ObjectSpaces.Text(v);
+        public override void Refresh() { if (grid != null) grid.DataSource = View.CollectionSource.List; }
         public override void Focus(object obj)
         {
-            if (grid == null) return;
-            foreach (DataGridViewRow r in grid.Rows) if (Equals(r.Tag, obj)) { grid.CurrentCell = r.Cells.Count > 0 ? r.Cells[0] : null; r.Selected = true; }
+            var h = grid == null ? -1 : View.CollectionSource.List.IndexOf(obj);
+            if (h >= 0) { GridView.ClearSelection(); GridView.FocusedRowHandle = h; GridView.SelectRow(h); }
         }
     }
 }
