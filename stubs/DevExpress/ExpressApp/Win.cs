@@ -208,7 +208,7 @@ namespace DevExpress.ExpressApp.Win
         /// <summary>One row per editor (caption and control); nested lists and dashboard items below at full width.</summary>
         internal static Control CreateDetail(CompositeView view)
         {
-            var table = new TableLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, ColumnCount = 2 };
+            var table = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 2 };
             table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 220));
             table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
             foreach (var item in view.Items)
@@ -224,12 +224,14 @@ namespace DevExpress.ExpressApp.Win
                 }
                 else
                 {
-                    c.Dock = DockStyle.Fill;
+                    c.Anchor = AnchorStyles.Left | AnchorStyles.Right;
                     table.Controls.Add(new Label { Text = ((PropertyEditor)item).Caption, AutoSize = true, Anchor = AnchorStyles.Left });
                     table.Controls.Add(c);
                 }
             }
-            return table;
+            var panel = new Panel { AutoScroll = true };
+            panel.Controls.Add(table);
+            return panel;
         }
         /// <summary>A nested frame: its actions above its view.</summary>
         internal static Control CreateFrame(Frame frame)
