@@ -86,7 +86,7 @@ namespace DevExpress.ExpressApp
     {
         readonly List<ModuleBase> modules = new List<ModuleBase>();
         List<Type> controllerTypes;
-        public XafApplication() { ShowViewStrategy = new ShowViewStrategyBase(this); }
+        public XafApplication() { ShowViewStrategy = new ShowViewStrategyBase(this); DevExpress.Data.Filtering.CriteriaOperator.RegisterCustomFunction(new CurrentUserIdOperator()); }
         public string ApplicationName { get; set; }
         public IList<ModuleBase> Modules => modules;
         public IObjectSpaceProvider ObjectSpaceProvider { get; set; }

@@ -19,6 +19,7 @@ namespace DevExpress.ExpressApp
         internal static bool Visible(PropertyInfo p, bool inList) => inList
             ? p.GetCustomAttribute<VisibleInListViewAttribute>(true)?.Value ?? true
             : p.GetCustomAttribute<VisibleInDetailViewAttribute>(true)?.Value ?? true;
+        internal static string ModelDefault(MemberInfo m, string property) => m?.GetCustomAttributes<DevExpress.ExpressApp.Model.ModelDefaultAttribute>(true).Where(a => a.PropertyName == property).Select(a => a.PropertyValue).FirstOrDefault();
         internal static string Caption(MemberInfo m) => m?.GetCustomAttribute<DisplayNameAttribute>(true)?.DisplayName;
         /// <summary>Navigation group of a business class, or null when it is not offered.</summary>
         internal static string NavigationGroup(Type t)

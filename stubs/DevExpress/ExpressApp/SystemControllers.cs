@@ -6,7 +6,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
+using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp.Actions;
+using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.SystemModule
 {
@@ -126,7 +128,57 @@ namespace DevExpress.ExpressApp.SystemModule
     /// <summary>Previous/next object of the list the detail view was opened from.</summary>
     public class RecordsNavigationController : ViewController<DetailView> { }
 
-    public class ListViewFilterController : ViewController<ListView> { }
+    /// <summary>The [ListViewFilter] choices of the list's type; the first is applied when the list opens.</summary>
+    public class ListViewFilterController : ViewController<ListView>
+    {
+        public ListViewFilterController()
+        {
+            FilterAction = new SingleChoiceAction { Id = "SetFilter", Caption = "Filter", Category = "Filters", ItemType = SingleChoiceActionItemType.ItemIsOperation };
+            Actions.Add(FilterAction);
+            FilterAction.Execute += (s, e) => Apply((string)e.SelectedChoiceActionItem.Data);
+        }
+        public SingleChoiceAction FilterAction { get; }
+        void Apply(string criteria) => View.CollectionSource.Criteria["ListViewFilter"] = string.IsNullOrEmpty(criteria) ? null : CriteriaOperator.Parse(criteria);
+        protected override void OnActivated()
+        {
+            base.OnActivated();
+            FilterAction.Items.Clear();
+            foreach (var f in View.ObjectType.GetCustomAttributes(typeof(ListViewFilterAttribute), true).Cast<ListViewFilterAttribute>())
+                FilterAction.Items.Add(new ChoiceActionItem(f.Id, f.Criteria));
+            if (FilterAction.Items.Count > 0) Apply((string)FilterAction.Items[0].Data);
+        }
+    }
+
+    /// <summary>Each [Action] method of the view's type as an action run on the selected objects.</summary>
+    public class ObjectMethodActionsViewController : ViewController<ObjectView>
+    {
+        protected override void OnActivated()
+        {
+            base.OnActivated();
+            Actions.Clear();
+            foreach (var m in View.ObjectType.GetMethods(BindingFlags.Public | BindingFlags.Instance))
+            {
+                var a = m.GetCustomAttribute<ActionAttribute>(true);
+                if (a == null || m.GetParameters().Length > 0) continue;
+                var action = new SimpleAction(this, View.ObjectType.Name + "." + m.Name, "RecordEdit") { Caption = a.Caption ?? m.Name, ToolTip = a.ToolTip, ImageName = a.ImageName,
+                    SelectionDependencyType = a.SelectionDependencyType == MethodActionSelectionDependencyType.RequireSingleObject ? SelectionDependencyType.RequireSingleObject : SelectionDependencyType.RequireMultipleObjects };
+                action.Execute += (s, e) =>
+                {
+                    foreach (var o in e.SelectedObjects.Cast<object>().ToList()) m.Invoke(o, null);
+                    if (a.AutoCommit) View.ObjectSpace.CommitChanges();
+                    View.Refresh();
+                };
+            }
+        }
+    }
+
+    /// <summary>Criteria function CurrentUserId(): the key of the logged-on user.</summary>
+    public class CurrentUserIdOperator : ICustomFunctionOperator
+    {
+        public string Name => "CurrentUserId";
+        public object Evaluate(params object[] operands) => SecuritySystem.CurrentUserId;
+        public Type ResultType(params Type[] operands) => typeof(object);
+    }
 }
 
 namespace DevExpress.ExpressApp.CloneObject

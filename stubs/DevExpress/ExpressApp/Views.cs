@@ -247,8 +247,9 @@ namespace DevExpress.ExpressApp.Editors
         public IModelMemberViewItem Model { get; }
         public string PropertyName { get; }
         public PropertyInfo MemberInfo { get; }
-        public string Caption => Attr.Caption(MemberInfo) ?? PropertyName;
-        public bool AllowEdit => MemberInfo?.CanWrite == true && !((View as DetailView)?.ViewEditMode == ViewEditMode.View);
+        public string Caption => Attr.ModelDefault(MemberInfo, "Caption") ?? Attr.Caption(MemberInfo) ?? PropertyName;
+        public bool AllowEdit => MemberInfo?.CanWrite == true && !((View as DetailView)?.ViewEditMode == ViewEditMode.View)
+            && !string.Equals(Attr.ModelDefault(MemberInfo, "AllowEdit"), "False", StringComparison.OrdinalIgnoreCase);
         public object PropertyValue => CurrentObject == null ? null : MemberInfo?.GetValue(CurrentObject);
         public bool IsValueReading { get; private set; }
         public event EventHandler ControlValueChanged;

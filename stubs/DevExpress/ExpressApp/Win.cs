@@ -164,7 +164,9 @@ namespace DevExpress.ExpressApp.Win
         {
             bar.Items.Clear();
             bars[frame] = bar;
-            foreach (var a in frame.ActiveActions.Where(a => !(a.Controller is DialogController)))
+            // A popup shows the project's actions only; OK/Cancel are its buttons.
+            bool popup = frame.Context == TemplateContext.PopupWindow;
+            foreach (var a in frame.ActiveActions.Where(a => !(a.Controller is DialogController) && !(popup && a.Controller.GetType().Assembly == typeof(ActionBar).Assembly)))
             {
                 ToolStripItem item;
                 if (a is SingleChoiceAction sc)
