@@ -127,15 +127,16 @@ namespace DevExpress.ExpressApp
             SetupComplete?.Invoke(this, EventArgs.Empty);
         }
 
-        /// <summary>Runs the module updaters when the stored module version is older (always for a new database).</summary>
+        /// <summary>Runs the module updaters for a new database (stored version 0.0.0.0) or when the stored module version is older.</summary>
         public void UpdateDatabase()
         {
             foreach (var m in modules)
             {
                 var os = CreateObjectSpace(typeof(DevExpress.Persistent.BaseImpl.BaseObject));
-                var dbVersion = ModuleUpdater.GetDbVersion(os, m);
+                var stored = ModuleUpdater.GetDbVersion(os, m);
+                var dbVersion = stored ?? new Version(0, 0, 0, 0);
                 var version = m.GetType().Assembly.GetName().Version;
-                if (dbVersion >= version) continue;
+                if (stored != null && stored >= version) continue;
                 var updaters = m.GetModuleUpdaters(os, dbVersion).ToList();
                 foreach (var u in updaters) u.UpdateDatabaseBeforeUpdateSchema();
                 foreach (var u in updaters) u.UpdateDatabaseAfterUpdateSchema();
@@ -250,7 +251,7 @@ namespace DevExpress.ExpressApp.Updating
         // Module versions stored per database (data layer).
         static readonly System.Runtime.CompilerServices.ConditionalWeakTable<object, Dictionary<string, Version>> versions = new System.Runtime.CompilerServices.ConditionalWeakTable<object, Dictionary<string, Version>>();
         static Dictionary<string, Version> Store(IObjectSpace os) => versions.GetOrCreateValue(((XPObjectSpace)os).Session.DataLayer);
-        internal static Version GetDbVersion(IObjectSpace os, ModuleBase m) => Store(os).TryGetValue(m.GetType().FullName, out var v) ? v : new Version(0, 0, 0, 0);
+        internal static Version GetDbVersion(IObjectSpace os, ModuleBase m) => Store(os).TryGetValue(m.GetType().FullName, out var v) ? v : null;
         internal static void SetDbVersion(IObjectSpace os, ModuleBase m, Version v) => Store(os)[m.GetType().FullName] = v;
     }
 }

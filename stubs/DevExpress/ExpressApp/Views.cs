@@ -245,6 +245,8 @@ namespace DevExpress.ExpressApp.Editors
             MemberInfo = Members.Find(objectType, PropertyName);
         }
         public IModelMemberViewItem Model { get; }
+        /// <summary>The caption label the host shows beside the control.</summary>
+        internal System.Windows.Forms.Control CaptionControl;
         public string PropertyName { get; }
         public PropertyInfo MemberInfo { get; }
         public string Caption => Attr.ModelDefault(MemberInfo, "Caption") ?? Attr.Caption(MemberInfo) ?? PropertyName;

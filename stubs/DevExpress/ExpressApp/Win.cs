@@ -227,7 +227,9 @@ namespace DevExpress.ExpressApp.Win
                 else
                 {
                     c.Anchor = AnchorStyles.Left | AnchorStyles.Right;
-                    table.Controls.Add(new Label { Text = ((PropertyEditor)item).Caption, AutoSize = true, Anchor = AnchorStyles.Left });
+                    var pe = (PropertyEditor)item;
+                    pe.CaptionControl = new Label { Text = pe.Caption, AutoSize = true, Anchor = AnchorStyles.Left };
+                    table.Controls.Add(pe.CaptionControl);
                     table.Controls.Add(c);
                 }
             }
