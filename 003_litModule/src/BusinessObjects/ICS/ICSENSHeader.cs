@@ -99,19 +99,19 @@ namespace lit.Module.BusinessObjects.ICS
        SkipNullOrEmptyValues = false)]
     [RuleCriteria("ICS-R834-hd-LSDPersonParty", DefaultContexts.Save,
       Name = "R834",
-      Criteria = "LSDPersonParty.AEO)",
+      Criteria = "LSDPersonParty.AEO",
       CustomMessageTemplate = "Ako je indikator posebnih okolnosti = 'E', podnositelj mora imati AEOF ili AEOS status",
       UsedProperties = "LSDPersonParty",
       TargetCriteria = "SpecificCircumstanceIndicator.Code = 'E'")]
     [RuleCriteria("ICS-R834-hd-Consignee", DefaultContexts.Save,
       Name = "R834",
-      Criteria = "Consignee.AEO)",
+      Criteria = "Consignee.AEO",
       CustomMessageTemplate = "Ako je indikator posebnih okolnosti = 'E', primatelj mora imati AEOF ili AEOS status",
       UsedProperties = "Consignee",
       TargetCriteria = "SpecificCircumstanceIndicator.Code = 'E'")]
     [RuleCriteria("ICS-R834-hd-Representative", DefaultContexts.Save,
       Name = "R834",
-      Criteria = "Representative.AEO)",
+      Criteria = "Representative.AEO",
       CustomMessageTemplate = "Ako je indikator posebnih okolnosti = 'E', zastupnik mora imati AEOF ili AEOS status",
       UsedProperties = "Representative",
       TargetCriteria = "SpecificCircumstanceIndicator.Code = 'E'")]
