@@ -173,7 +173,7 @@ namespace DevExpress.Xpo
         readonly List<PersistentBase> newObjects = new List<PersistentBase>();
         readonly HashSet<PersistentBase> modified = new HashSet<PersistentBase>();
         readonly List<PersistentBase> deleted = new List<PersistentBase>();
-        internal readonly List<XPBaseCollection> collections = new List<XPBaseCollection>();
+        internal readonly List<WeakReference<XPBaseCollection>> collections = new List<WeakReference<XPBaseCollection>>();
 
         public Session() : this((IDataLayer)null) { }
         public Session(IDataLayer layer) { dataLayer = layer; }
@@ -284,6 +284,7 @@ namespace DevExpress.Xpo
                 try { id = keyMember.MemberType == typeof(Guid) ? Guid.Parse(id.ToString()) : Convert.ChangeType(id, Nullable.GetUnderlyingType(keyMember.MemberType) ?? keyMember.MemberType); }
                 catch (FormatException) { return null; }
             }
+            if (map.TryGetValue((classType, id), out var hit)) return hit.isDeleted ? null : hit;
             foreach (var e in map) if (Equals(e.Key.Item2, id) && classType.IsAssignableFrom(e.Key.Item1)) return e.Value.isDeleted ? null : e.Value;
             var n = newObjects.FirstOrDefault(o => classType.IsInstanceOfType(o) && Equals(GetKeyValue(o), id));
             if (n != null) return n.isDeleted ? null : n;
@@ -421,7 +422,8 @@ namespace DevExpress.Xpo
             foreach (var o in deleted.Where(d => !newObjects.Contains(d)))
                 if (parent.GetObjectByKey(o.GetType(), GetKeyValue(o)) is PersistentBase p) parent.Delete(p);
         }
-        void ResetCollections() { foreach (var c in collections) c.Reset(); }
+        internal void Track(XPBaseCollection c) { collections.RemoveAll(w => !w.TryGetTarget(out _)); collections.Add(new WeakReference<XPBaseCollection>(c)); }
+        void ResetCollections() { foreach (var w in collections) if (w.TryGetTarget(out var c)) c.Reset(); }
 
         public void RollbackTransaction()
         {
@@ -516,7 +518,7 @@ namespace DevExpress.Xpo
         public Session Session
         {
             get => session;
-            set { session = value; items = null; session?.collections.Add(this); }
+            set { session = value; items = null; session?.Track(this); }
         }
         public abstract Type ObjectType { get; set; }
         public CriteriaOperator Criteria { get => criteria; set { criteria = value; items = null; } }
@@ -542,7 +544,7 @@ namespace DevExpress.Xpo
                 return items;
             }
         }
-        internal void Reset() { if (member == null) items = null; }
+        internal void Reset() { items = null; }
         void Raise(XPCollectionChangedType t, object o) { CollectionChanged?.Invoke(this, new XPCollectionChangedEventArgs(t, o)); }
         internal void AddLinked(object o) { if (!Items.Contains(o)) { Items.Add(o); Raise(XPCollectionChangedType.AfterAdd, o); } }
         internal void RemoveLinked(object o) { if (Items.Remove(o)) Raise(XPCollectionChangedType.AfterRemove, o); }
@@ -558,7 +560,7 @@ namespace DevExpress.Xpo
                 var p = member.Partner;
                 if (member.IsManyToMany)
                 {
-                    (newObject as XPBaseObject)?.GetAssociationCollection(p)?.AddLinked(owner);
+                    if (p != null) (newObject as XPBaseObject)?.GetAssociationCollection(p)?.AddLinked(owner);
                     session.MarkModified(owner); session.MarkModified((PersistentBase)newObject);
                 }
                 else if (p != null && !ReferenceEquals(p.GetValue(newObject), owner)) p.SetValue(newObject, owner);
@@ -576,7 +578,7 @@ namespace DevExpress.Xpo
                 var p = member.Partner;
                 if (member.IsManyToMany)
                 {
-                    (theObject as XPBaseObject)?.GetAssociationCollection(p)?.RemoveLinked(owner);
+                    if (p != null) (theObject as XPBaseObject)?.GetAssociationCollection(p)?.RemoveLinked(owner);
                     session.MarkModified(owner); session.MarkModified((PersistentBase)theObject);
                 }
                 else if (DeleteObjectOnRemove) ((PersistentBase)theObject).Delete();
@@ -621,7 +623,6 @@ namespace DevExpress.Xpo
         {
             if (sortProperties != null && sortProperties.Length > 0) Sorting = new SortingCollection(sortProperties);
         }
-        public XPCollection(Session session, IEnumerable<T> originalCollection) : base(session, null, null, null) { foreach (var o in originalCollection) Items.Add(o); }
         internal XPCollection(Session session, PersistentBase owner, XPMemberInfo member) : base(session, owner, member, null) { }
         public override Type ObjectType { get => typeof(T); set { } }
         public T this[int index] { get => (T)Items[index]; set => throw new NotSupportedException(); }
