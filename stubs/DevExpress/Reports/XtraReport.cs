@@ -50,7 +50,7 @@ namespace DevExpress.XtraReports.UI
 
         public void CreateDocument()
         {
-            var rows = RowsOf(DataSource, null);
+            var rows = RowsOf(DataSource);
             CurrentRow = rows.FirstOrDefault();
             var blocks = new List<Block>();
             if (RaiseBeforePrint())
@@ -63,7 +63,7 @@ namespace DevExpress.XtraReports.UI
         }
 
         /// <summary>The rows of a data source: a list, a single object, or none.</summary>
-        static List<object> RowsOf(object ds, XtraReport report)
+        static List<object> RowsOf(object ds)
         {
             if (ds is ObjectDataSource ods) ds = ods.DataSource is Type ? null : ods.DataSource;
             if (ds is DataSourceBase) ds = null;
@@ -101,7 +101,7 @@ namespace DevExpress.XtraReports.UI
                     if (col != null) { across.Bricks.AddRange(col.Bricks.Select(k => k.Offset(x, 0))); across.Height = Math.Max(across.Height, col.Height); }
                 }
                 foreach (var d in r.Bands.OfType<DetailReportBand>().OrderBy(d => d.Level))
-                    Walk(d, d.DataMember != null ? RowsOf(Evaluate("[" + d.DataMember.Replace(".", "].[") + "]", row), this) : RowsOf(d.DataSource, this), output);
+                    Walk(d, d.DataMember != null ? RowsOf(Evaluate("[" + d.DataMember.Replace(".", "].[") + "]", row)) : RowsOf(d.DataSource), output);
             }
             if (across != null) output.Add(across);
             if (rows.Count > 0) r.CurrentRow = rows[rows.Count - 1];
@@ -130,7 +130,7 @@ namespace DevExpress.XtraReports.UI
                 case XRSubreport s when s.ReportSource != null:
                     var sub = s.ReportSource;
                     var blocks = new List<Block>();
-                    var rows = RowsOf(sub.DataSource, sub);
+                    var rows = RowsOf(sub.DataSource);
                     sub.CurrentRow = rows.FirstOrDefault();
                     if (sub.RaiseBeforePrint()) sub.Walk(sub, rows, blocks);
                     foreach (var b in blocks) { block.Bricks.AddRange(b.Bricks.Select(k => k.Offset(x, y))); y += b.Height; }
@@ -299,14 +299,11 @@ namespace DevExpress.XtraReports.UI
 
         public void SaveLayoutToXml(Stream stream) => new XDocument(LayoutOf(this)).Save(stream);
 
-        public void LoadLayoutFromXml(Stream stream)
-        {
-            var root = XDocument.Load(stream).Root;
-            LoadProperties(this, root);
-            foreach (var e in root.Elements()) Bands.Add((Band)LoadControl(e));
-        }
+        public void LoadLayoutFromXml(Stream stream) => LoadInto(this, XDocument.Load(stream).Root);
 
-        static readonly string[] LayoutProperties = { "Name", "Text", "TextFormatString", "LocationFloat", "SizeF", "Font", "DataMember", "Margins", "PageWidth", "PageHeight" };
+        static readonly string[] LayoutProperties = { "Name", "Text", "TextFormatString", "LocationFloat", "SizeF", "Font", "DataMember", "Margins", "PageWidth", "PageHeight", "Weight", "TextAlignment" };
+
+        static IEnumerable<XRControl> Children(XRControl c) => c is XtraReportBase r ? r.Bands : c is XRTable t ? t.Rows : c is XRTableRow w ? w.Cells : (IEnumerable<XRControl>)c.Controls;
 
         static XElement LayoutOf(XRControl c)
         {
@@ -318,11 +315,11 @@ namespace DevExpress.XtraReports.UI
                 else if (v != null) e.SetAttributeValue(name, TypeDescriptor.GetConverter(p.PropertyType).ConvertToInvariantString(v));
             }
             foreach (var b in c.ExpressionBindings) e.Add(new XElement("Binding", new XAttribute("Property", b.PropertyName), new XAttribute("Expression", b.Expression)));
-            foreach (var child in (c as XtraReportBase)?.Bands.Cast<XRControl>() ?? c.Controls) e.Add(LayoutOf(child));
+            foreach (var child in Children(c)) e.Add(LayoutOf(child));
             return e;
         }
 
-        static void LoadProperties(XRControl c, XElement e)
+        static XRControl LoadInto(XRControl c, XElement e)
         {
             foreach (var a in e.Attributes())
             {
@@ -330,18 +327,19 @@ namespace DevExpress.XtraReports.UI
                 p.SetValue(c, p.PropertyType == typeof(PointFloat) ? new PointFloat(float.Parse(xy[0], CultureInfo.InvariantCulture), float.Parse(xy[1], CultureInfo.InvariantCulture))
                     : TypeDescriptor.GetConverter(p.PropertyType).ConvertFromInvariantString(a.Value));
             }
-        }
-
-        static XRControl LoadControl(XElement e)
-        {
-            var c = (XRControl)Activator.CreateInstance(typeof(XRControl).Assembly.GetType("DevExpress.XtraReports.UI." + e.Name.LocalName));
-            LoadProperties(c, e);
             foreach (var child in e.Elements())
                 if (child.Name == "Binding") c.ExpressionBindings.Add(new ExpressionBinding("BeforePrint", (string)child.Attribute("Property"), (string)child.Attribute("Expression")));
-                else if (c is XtraReportBase r) r.Bands.Add((Band)LoadControl(child));
-                else c.Controls.Add(LoadControl(child));
+                else
+                {
+                    var part = LoadInto((XRControl)Activator.CreateInstance(typeof(XRControl).Assembly.GetType("DevExpress.XtraReports.UI." + child.Name.LocalName)), child);
+                    if (c is XtraReportBase r) r.Bands.Add((Band)part);
+                    else if (c is XRTable t) t.Rows.Add((XRTableRow)part);
+                    else if (c is XRTableRow w) w.Cells.Add((XRTableCell)part);
+                    else c.Controls.Add(part);
+                }
             return c;
         }
+
     }
 
     /// <summary>Shows a report's printed pages in a plain window.</summary>
@@ -349,7 +347,7 @@ namespace DevExpress.XtraReports.UI
     {
         readonly XtraReport report;
         public ReportPrintTool(XtraReport report) { this.report = report; }
-        public ReportPrintTool(XtraReport report, bool createDocument) { this.report = report; if (createDocument) report.CreateDocument(); }
+        public ReportPrintTool(XtraReport report, bool createDocument) : this(report) { }
 
         public void ShowPreview()
         {
