@@ -1,0 +1,82 @@
+using System;
+using System.Linq;
+using DevExpress.Data.Filtering;
+using DevExpress.Persistent.Validation;
+using DevExpress.Xpo;
+using DevExpress.Xpo.DB;
+using DevExpress.Xpo.Metadata;
+using lit.Module.BusinessObjects;
+using lit.Module.BusinessObjects.HRAIS2H1H5;
+using lit.Module.BusinessObjects.Sales;
+using Xunit;
+
+namespace lit.Tests
+{
+    public class DataLayerTests
+    {
+        // Each test gets its own store, shared by all its units of work.
+        static IDataLayer NewLayer() => new ThreadSafeDataLayer(new ReflectionDictionary(), XpoDefault.GetConnectionProvider("test-" + Guid.NewGuid(), AutoCreateOption.SchemaAlreadyExists));
+
+        [Fact]
+        public void WarehouseTypeNeedsCodeOnSaveShowsItsAliasAndIsFoundByCriteria()
+        {
+            var layer = NewLayer();
+            var uow = new UnitOfWork(layer);
+            var wt = new RDWarehouseType(uow) { Description = "Bonded" };
+            var ex = Assert.Throws<ValidationException>(() => uow.CommitChanges());
+            Assert.Contains("Code", ex.Message);
+
+            wt.Code = "A";
+            uow.CommitChanges();
+            Assert.Equal("A - Bonded", wt.DisplayName);
+
+            var other = new UnitOfWork(layer);
+            var found = other.FindObject<RDWarehouseType>(CriteriaOperator.Parse("code = ? and Not IsNullOrEmpty(Description)", "A"));
+            Assert.NotSame(wt, found);
+            Assert.Equal("A - Bonded", found.DisplayName);
+            Assert.Null(other.FindObject<RDWarehouseType>(CriteriaOperator.Parse("Code = 'B'")));
+        }
+
+        [Fact]
+        public void DutyLinesFollowTheirCalculationFromBothEndsAndAreDeletedWithIt()
+        {
+            var layer = NewLayer();
+            var uow = new UnitOfWork(layer);
+            var calc = new HRAIS2H1H5CalculationOfTaxesOfficial(uow) { TotalDutiesAndTaxesAmount = 1250.5m };
+            var byReference = new HRAIS2H1H5DutiesAndTaxesOfficial(uow) { PayableTaxAmount = 75.2m, CalculationOfTaxes = calc };
+            var byCollection = new HRAIS2H1H5DutiesAndTaxesOfficial(uow) { PayableTaxAmount = 10m };
+            calc.DutiesAndTaxes.Add(byCollection);
+            Assert.Same(calc, byCollection.CalculationOfTaxes);
+            Assert.Contains(byReference, calc.DutiesAndTaxes);
+            Assert.Equal("1250.5", calc.DisplayName);
+            uow.CommitChanges();
+
+            var other = new UnitOfWork(layer);
+            var loaded = other.GetObjectByKey<HRAIS2H1H5CalculationOfTaxesOfficial>(calc.Oid);
+            Assert.Equal(new[] { 10m, 75.2m }, loaded.DutiesAndTaxes.Select(d => d.PayableTaxAmount).OrderBy(a => a));
+            Assert.Equal(2, Convert.ToInt32(loaded.Evaluate(CriteriaOperator.Parse("DutiesAndTaxes[PayableTaxAmount > 5].Count()"))));
+            loaded.Delete();
+            other.CommitChanges();
+
+            var third = new UnitOfWork(layer);
+            Assert.Empty(new XPCollection<HRAIS2H1H5DutiesAndTaxesOfficial>(third));
+            Assert.Null(third.GetObjectByKey<HRAIS2H1H5CalculationOfTaxesOfficial>(calc.Oid));
+        }
+    
+        [Fact]
+        public void StandardRateTariffWithAnExemptionBreaksItsWarningRuleWithoutStoppingTheCommit()
+        {
+            var uow = new UnitOfWork(NewLayer());
+            var tariff = new TaxTariff(uow) { Code = "25", Category = new TaxCategory(uow) { Code = "S " }, ExemptionCode = new VATEX(uow) { Code = "VATEX-EU-79-C" } };
+            Func<RuleValidationResult> brS10 = () => Validator.RuleSet.Validate(new[] { tariff }, DefaultContexts.Save).Single(r => r.Rule.Properties.Name == "BR-S-10");
+            Assert.Equal(ValidationState.Invalid, brS10().State);
+            Assert.StartsWith("Stavka s kodom kategorije PDV-a (BT-118)", brS10().ErrorMessage);
+            uow.CommitChanges();
+
+            tariff.ExemptionCode = null;
+            Assert.Equal(ValidationState.Valid, brS10().State);
+            tariff.Category.Code = "E";
+            Assert.Equal(ValidationState.Skipped, brS10().State);
+        }
+    }
+}
