@@ -26,7 +26,13 @@ namespace DevExpress.XtraGrid
             SelectionMode = DataGridViewSelectionMode.FullRowSelect, RowHeadersVisible = false, AutoGenerateColumns = false
         };
 
-        public GridControl() { Controls.Add(Table); }
+        public GridControl()
+        {
+            Controls.Add(Table);
+            Table.Click += (s, e) => OnClick(e);
+            Table.DoubleClick += (s, e) => OnDoubleClick(e);
+            Table.SelectionChanged += (s, e) => (mainView as ColumnView)?.OnSelectionChanged();
+        }
 
         public object DataSource
         {
@@ -155,6 +161,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public GridColumnCollection Columns { get; } = new GridColumnCollection();
         public event FocusedRowChangedEventHandler FocusedRowChanged;
+        public event EventHandler SelectionChanged;
+        internal void OnSelectionChanged() { if (!syncing) SelectionChanged?.Invoke(this, EventArgs.Empty); }
         public ScrollVisibility VertScrollVisibility { get; set; }
         DataGridView Table => GridControl?.MainView == this ? GridControl.Table : null;
 
