@@ -296,7 +296,8 @@ namespace DevExpress.XtraEditors
             {
                 if (row == null) return null;
                 var p = TypeDescriptor.GetProperties(row).Find(part, true);
-                row = p != null ? p.GetValue(row) : row.GetType().GetProperty(part)?.GetValue(row);
+                var pi = p == null ? row.GetType().GetProperty(part) : null;
+                row = p != null ? p.GetValue(row) : pi != null ? pi.GetValue(row) : row.GetType().GetProperty("Item", new[] { typeof(string) })?.GetValue(row, new object[] { part });
             }
             return row;
         }
