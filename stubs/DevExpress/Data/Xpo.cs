@@ -371,6 +371,7 @@ namespace DevExpress.Xpo
                 var saving = new List<PersistentBase>();
                 Func<List<PersistentBase>> pending = () => newObjects.Concat(modified).Distinct().Where(o => !o.isDeleted && !saving.Contains(o)).ToList();
                 DevExpress.Persistent.Validation.Validator.RuleSet.ValidateAll(this, pending(), DevExpress.Persistent.Validation.DefaultContexts.Save);
+                DevExpress.Persistent.Validation.Validator.RuleSet.ValidateAll(this, deleted.Where(d => !newObjects.Contains(d)).ToList(), DevExpress.Persistent.Validation.DefaultContexts.Delete);
                 for (var batch = pending(); batch.Count > 0; batch = pending())
                     foreach (var o in batch) { saving.Add(o); o.isSaving = true; o.RaiseSaving(); }
                 if (parent != null) CommitToParent(saving);
