@@ -138,7 +138,12 @@ namespace DevExpress.Xpo
     public class ThreadSafeDataLayer : IDataLayer
     {
         internal readonly MemoryStore Store;
-        public ThreadSafeDataLayer(XPDictionary dictionary, IDataStore provider) { Store = provider as MemoryStore ?? new MemoryStore(); Dictionary = dictionary; }
+        /// <summary>The first data layer also becomes the default one (sessions made without a layer, as designer code does, see its store).</summary>
+        public ThreadSafeDataLayer(XPDictionary dictionary, IDataStore provider)
+        {
+            Store = provider as MemoryStore ?? new MemoryStore(); Dictionary = dictionary;
+            if (XpoDefault.DataLayer == null) XpoDefault.DataLayer = this;
+        }
         public XPDictionary Dictionary { get; }
         public void Dispose() { }
     }
