@@ -22,7 +22,7 @@ namespace DevExpress.Xpo.Metadata
         static readonly Dictionary<Type, XPClassInfo> cache = new Dictionary<Type, XPClassInfo>();
         internal static XPClassInfo Get(Type t) { lock (cache) { if (!cache.TryGetValue(t, out var ci)) cache[t] = ci = new XPClassInfo(t); return ci; } }
         internal readonly List<XPMemberInfo> Members;
-        internal readonly List<FieldInfo> StoredFields = new List<FieldInfo>();
+        internal readonly List<MemberInfo> Stored = new List<MemberInfo>();
         XPClassInfo(Type t)
         {
             ClassType = t;
@@ -31,11 +31,16 @@ namespace DevExpress.Xpo.Metadata
             for (var x = t; x != null && x != typeof(XPCustomObject) && x != typeof(XPBaseObject) && x != typeof(PersistentBase) && x != typeof(object); x = x.BaseType)
             {
                 props.AddRange(x.GetProperties(f).Where(p => p.GetIndexParameters().Length == 0 && !props.Any(q => q.Name == p.Name)));
-                StoredFields.AddRange(x.GetFields(f).Where(fi => !typeof(Delegate).IsAssignableFrom(fi.FieldType) && !typeof(XPBaseCollection).IsAssignableFrom(fi.FieldType)
-                    && fi.FieldType != typeof(XPView) && !typeof(Session).IsAssignableFrom(fi.FieldType) && fi.FieldType != typeof(XPMemberInfo) && !fi.IsDefined(typeof(NonPersistentAttribute))));
+                Stored.AddRange(x.GetFields(f).Where(fi => fi.IsDefined(typeof(PersistentAttribute))));
             }
             Members = props.Select(p => new XPMemberInfo(this, p)).ToList();
+            Stored.AddRange(Members.Where(m => m.IsPersistent && m.Property.CanRead && IsStoredType(m.MemberType)).Select(m => m.Property));
             KeyProperty = Members.FirstOrDefault(m => m.Property.IsDefined(typeof(KeyAttribute), true)) ?? Members.FirstOrDefault(m => m.Name == "Oid");
+        }
+        // Values a column can hold: value types, text, bytes, types and references to persistent objects.
+        static bool IsStoredType(Type t)
+        {
+            return t.IsValueType || t == typeof(string) || t == typeof(byte[]) || t == typeof(Type) || t == typeof(object) || typeof(PersistentBase).IsAssignableFrom(t);
         }
         public Type ClassType { get; }
         public string FullName => ClassType.FullName;

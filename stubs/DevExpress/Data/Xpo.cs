@@ -248,8 +248,13 @@ namespace DevExpress.Xpo
             {
                 foreach (var e in row)
                 {
-                    if (e.Key is FieldInfo f) f.SetValue(o, e.Value is Ref r ? GetObjectByKey(r.Type, r.Key) : e.Value);
-                    else if ((string)e.Key == "@delayed") o.delayed = new Dictionary<string, object>((Dictionary<string, object>)e.Value);
+                    var v = e.Value is Ref r ? GetObjectByKey(r.Type, r.Key) : e.Value;
+                    if (e.Key is FieldInfo f) f.SetValue(o, v);
+                    else if (e.Key is PropertyInfo p)
+                    {
+                        try { p.SetValue(o, v); }
+                        catch (TargetInvocationException x) { DevExpress.Persistent.Base.Tracing.Tracer.LogError("Loading " + o.GetType().Name + "." + p.Name + ": " + x.InnerException?.Message); }
+                    }
                     else if ((string)e.Key == "@m2m") o.m2mKeys = ((Dictionary<string, List<Ref>>)e.Value).ToDictionary(x => x.Key, x => x.Value.ToList());
                 }
             }
@@ -258,12 +263,11 @@ namespace DevExpress.Xpo
         internal Dictionary<object, object> Snapshot(PersistentBase o)
         {
             var row = new Dictionary<object, object>();
-            foreach (var f in XPClassInfo.Get(o.GetType()).StoredFields)
+            foreach (var m in XPClassInfo.Get(o.GetType()).Stored)
             {
-                var v = f.GetValue(o);
-                row[f] = v is PersistentBase p ? new Ref(p.GetType(), GetKeyValue(p)) : v;
+                var v = m is PropertyInfo p ? p.GetValue(o) : ((FieldInfo)m).GetValue(o);
+                row[m] = v is PersistentBase pb ? new Ref(pb.GetType(), GetKeyValue(pb)) : v;
             }
-            if (o.delayed != null) row["@delayed"] = new Dictionary<string, object>(o.delayed);
             var m2m = new Dictionary<string, List<Ref>>();
             foreach (var m in XPClassInfo.Get(o.GetType()).Members.Where(x => x.IsManyToMany))
             {
