@@ -682,7 +682,7 @@ namespace DevExpress.Xpo
         public object this[string name] => values[view.Properties.FindIndex(p => string.Equals(p.Name, name, StringComparison.OrdinalIgnoreCase))];
     }
     /// <summary>Projection of the objects of a type into rows of the listed property expressions (grouped rows are distinct).</summary>
-    public class XPView : IList
+    public class XPView : IList, ITypedList
     {
         public XPView(Session session, Type objType) { Session = session; ObjectType = objType; }
         public XPView(Session session, Type objType, string properties, CriteriaOperator criteria) : this(session, objType) { Criteria = criteria; }
@@ -708,6 +708,21 @@ namespace DevExpress.Xpo
         public int Count => Rows().Count;
         public object this[int index] { get => Rows()[index]; set => throw new NotSupportedException(); }
         public IEnumerator GetEnumerator() { return Rows().GetEnumerator(); }
+        public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors) { return new PropertyDescriptorCollection(Properties.Select(p => (PropertyDescriptor)new Column(p.Name)).ToArray()); }
+        public string GetListName(PropertyDescriptor[] listAccessors) { return ObjectType.Name; }
+        /// <summary>A column of the view for data binding.</summary>
+        class Column : PropertyDescriptor
+        {
+            public Column(string name) : base(name, null) { }
+            public override Type ComponentType => typeof(ViewRecord);
+            public override Type PropertyType => typeof(object);
+            public override bool IsReadOnly => true;
+            public override object GetValue(object component) { return ((ViewRecord)component)[Name]; }
+            public override void SetValue(object component, object value) { throw new NotSupportedException(); }
+            public override bool CanResetValue(object component) { return false; }
+            public override void ResetValue(object component) { }
+            public override bool ShouldSerializeValue(object component) { return false; }
+        }
         int IList.Add(object value) { throw new NotSupportedException(); }
         bool IList.Contains(object value) { return false; }
         int IList.IndexOf(object value) { return -1; }
