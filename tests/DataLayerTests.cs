@@ -78,5 +78,24 @@ namespace lit.Tests
             tariff.Category.Code = "E";
             Assert.Equal(ValidationState.Skipped, brS10().State);
         }
+    
+        [Fact]
+        public void CriteriaAreEvaluatedAsTheCodeWritesThem()
+        {
+            var uow = new UnitOfWork(NewLayer());
+            var calc = new HRAIS2H1H5CalculationOfTaxesOfficial(uow) { TotalDutiesAndTaxesAmount = 1250.5m };
+            calc.DutiesAndTaxes.Add(new HRAIS2H1H5DutiesAndTaxesOfficial(uow) { PayableTaxAmount = 75.2m, TaxType = new RDTypeOfTax(uow) { Code = "A00" } });
+            calc.DutiesAndTaxes.Add(new HRAIS2H1H5DutiesAndTaxesOfficial(uow) { PayableTaxAmount = 10m });
+            Func<string, object[], object> eval = (text, args) => calc.Evaluate(CriteriaOperator.Parse(text, args));
+
+            Assert.Equal(true, eval("DutiesAndTaxes[TaxType.Code in ('A00','B00') && Not IsNull(TaxType)].Count() > 0", new object[0]));
+            Assert.Equal(1, eval("DutiesAndTaxes[IsNull(TaxType.Code)].COUNT()", new object[0]));
+            Assert.Equal(true, eval("DutiesAndTaxes.sum(PayableTaxAmount) = 85.2 And oid = ?", new object[] { calc.Oid }));
+            Assert.Equal(true, eval("TotalDutiesAndTaxesAmount > 0 || DocUuid = ? && false", new object[] { Guid.Empty }));
+            Assert.Equal(false, eval("Not DutiesAndTaxes.Count in (1, 2)", new object[0]));
+            Assert.Equal("mid", eval("iif(TotalDutiesAndTaxesAmount > 5000, 'high', TotalDutiesAndTaxesAmount > 1000, 'mid', 'low')", new object[0]));
+            Assert.Equal("1250.5-x--", eval("concat(ToStr(TotalDutiesAndTaxesAmount), '-', PadRight('x', 3, '-'))", new object[0]));
+            Assert.Throws<FormatException>(() => CriteriaOperator.Parse("Consignee.AEO)"));
+        }
     }
 }
