@@ -138,7 +138,12 @@ namespace DevExpress.Xpo
     public class ThreadSafeDataLayer : IDataLayer
     {
         internal readonly MemoryStore Store;
-        public ThreadSafeDataLayer(XPDictionary dictionary, IDataStore provider) { Store = provider as MemoryStore ?? new MemoryStore(); Dictionary = dictionary; }
+        /// <summary>The first data layer also becomes the default one (sessions made without a layer, as designer code does, see its store).</summary>
+        public ThreadSafeDataLayer(XPDictionary dictionary, IDataStore provider)
+        {
+            Store = provider as MemoryStore ?? new MemoryStore(); Dictionary = dictionary;
+            if (XpoDefault.DataLayer == null) XpoDefault.DataLayer = this;
+        }
         public XPDictionary Dictionary { get; }
         public void Dispose() { }
     }
@@ -243,8 +248,13 @@ namespace DevExpress.Xpo
             {
                 foreach (var e in row)
                 {
-                    if (e.Key is FieldInfo f) f.SetValue(o, e.Value is Ref r ? GetObjectByKey(r.Type, r.Key) : e.Value);
-                    else if ((string)e.Key == "@delayed") o.delayed = new Dictionary<string, object>((Dictionary<string, object>)e.Value);
+                    var v = e.Value is Ref r ? GetObjectByKey(r.Type, r.Key) : e.Value;
+                    if (e.Key is FieldInfo f) f.SetValue(o, v);
+                    else if (e.Key is PropertyInfo p)
+                    {
+                        try { p.SetValue(o, v); }
+                        catch (TargetInvocationException x) { DevExpress.Persistent.Base.Tracing.Tracer.LogError("Loading " + o.GetType().Name + "." + p.Name + ": " + x.InnerException?.Message); }
+                    }
                     else if ((string)e.Key == "@m2m") o.m2mKeys = ((Dictionary<string, List<Ref>>)e.Value).ToDictionary(x => x.Key, x => x.Value.ToList());
                 }
             }
@@ -253,12 +263,11 @@ namespace DevExpress.Xpo
         internal Dictionary<object, object> Snapshot(PersistentBase o)
         {
             var row = new Dictionary<object, object>();
-            foreach (var f in XPClassInfo.Get(o.GetType()).StoredFields)
+            foreach (var m in XPClassInfo.Get(o.GetType()).Stored)
             {
-                var v = f.GetValue(o);
-                row[f] = v is PersistentBase p ? new Ref(p.GetType(), GetKeyValue(p)) : v;
+                var v = m is PropertyInfo p ? p.GetValue(o) : ((FieldInfo)m).GetValue(o);
+                row[m] = v is PersistentBase pb ? new Ref(pb.GetType(), GetKeyValue(pb)) : v;
             }
-            if (o.delayed != null) row["@delayed"] = new Dictionary<string, object>(o.delayed);
             var m2m = new Dictionary<string, List<Ref>>();
             foreach (var m in XPClassInfo.Get(o.GetType()).Members.Where(x => x.IsManyToMany))
             {
@@ -371,6 +380,7 @@ namespace DevExpress.Xpo
                 var saving = new List<PersistentBase>();
                 Func<List<PersistentBase>> pending = () => newObjects.Concat(modified).Distinct().Where(o => !o.isDeleted && !saving.Contains(o)).ToList();
                 DevExpress.Persistent.Validation.Validator.RuleSet.ValidateAll(this, pending(), DevExpress.Persistent.Validation.DefaultContexts.Save);
+                DevExpress.Persistent.Validation.Validator.RuleSet.ValidateAll(this, deleted.Where(d => !newObjects.Contains(d)).ToList(), DevExpress.Persistent.Validation.DefaultContexts.Delete);
                 for (var batch = pending(); batch.Count > 0; batch = pending())
                     foreach (var o in batch) { saving.Add(o); o.isSaving = true; o.RaiseSaving(); }
                 if (parent != null) CommitToParent(saving);
@@ -672,7 +682,7 @@ namespace DevExpress.Xpo
         public object this[string name] => values[view.Properties.FindIndex(p => string.Equals(p.Name, name, StringComparison.OrdinalIgnoreCase))];
     }
     /// <summary>Projection of the objects of a type into rows of the listed property expressions (grouped rows are distinct).</summary>
-    public class XPView : IList
+    public class XPView : IList, ITypedList
     {
         public XPView(Session session, Type objType) { Session = session; ObjectType = objType; }
         public XPView(Session session, Type objType, string properties, CriteriaOperator criteria) : this(session, objType) { Criteria = criteria; }
@@ -698,6 +708,21 @@ namespace DevExpress.Xpo
         public int Count => Rows().Count;
         public object this[int index] { get => Rows()[index]; set => throw new NotSupportedException(); }
         public IEnumerator GetEnumerator() { return Rows().GetEnumerator(); }
+        public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors) { return new PropertyDescriptorCollection(Properties.Select(p => (PropertyDescriptor)new Column(p.Name)).ToArray()); }
+        public string GetListName(PropertyDescriptor[] listAccessors) { return ObjectType.Name; }
+        /// <summary>A column of the view for data binding.</summary>
+        class Column : PropertyDescriptor
+        {
+            public Column(string name) : base(name, null) { }
+            public override Type ComponentType => typeof(ViewRecord);
+            public override Type PropertyType => typeof(object);
+            public override bool IsReadOnly => true;
+            public override object GetValue(object component) { return ((ViewRecord)component)[Name]; }
+            public override void SetValue(object component, object value) { throw new NotSupportedException(); }
+            public override bool CanResetValue(object component) { return false; }
+            public override void ResetValue(object component) { }
+            public override bool ShouldSerializeValue(object component) { return false; }
+        }
         int IList.Add(object value) { throw new NotSupportedException(); }
         bool IList.Contains(object value) { return false; }
         int IList.IndexOf(object value) { return -1; }
