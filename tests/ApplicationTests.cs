@@ -25,8 +25,9 @@ namespace lit.Tests
             return app;
         }
 
+        /// <summary>New and Save in a business type's list; the Win module's FocusNewObjectController focuses the saved object when its window closes.</summary>
         [Fact]
-        public void ObjectCreatedFromTheListIsSavedAndListed()
+        public void ObjectCreatedFromTheListIsSavedAndFocused()
         {
             var app = CreateApplication();
             var main = app.CreateMainWindow();
@@ -40,10 +41,11 @@ namespace lit.Tests
             office.ReferenceNumber = "HR010006";
             office.UsualName = "Zagreb";
             detail.GetController<ModificationsController>().SaveAction.DoExecute();
+            detail.Close();
 
-            main.View.RefreshDataSource();
             var listed = ((ListView)main.View).CollectionSource.List.Cast<CustomsOffice>().Single();
             Assert.Equal("HR010006 - Zagreb", listed.DisplayName);
+            Assert.Same(listed, main.View.CurrentObject);
         }
     }
 }

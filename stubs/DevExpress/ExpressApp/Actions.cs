@@ -70,9 +70,11 @@ namespace DevExpress.ExpressApp.Actions
 
     public abstract class ActionBase : Component
     {
-        protected ActionBase() { }
-        protected ActionBase(IContainer container) { container?.Add(this); }
-        protected ActionBase(Controller owner, string id, string category) { Id = id; Category = category; owner?.Actions.Add(this); }
+        protected ActionBase() { Active.Changed += OnChanged; Enabled.Changed += OnChanged; }
+        protected ActionBase(IContainer container) : this() { container?.Add(this); }
+        protected ActionBase(Controller owner, string id, string category) : this() { Id = id; Category = category; owner?.Actions.Add(this); }
+        /// <summary>The host redraws the frame's actions.</summary>
+        protected void OnChanged(object sender, EventArgs e) { if (Controller?.IsActive == true) Controller.Frame?.OnActionsChanged(); }
         public Controller Controller { get; internal set; }
         public XafApplication Application => Controller?.Application;
         public string Caption { get => caption ?? Id; set => caption = value; }
@@ -190,8 +192,8 @@ namespace DevExpress.ExpressApp.Actions
 
     public abstract class ChoiceActionBase : ActionBase
     {
-        protected ChoiceActionBase() { Items.Changed += (s, e) => ItemsChanged?.Invoke(this, new ItemsChangedEventArgs()); }
-        protected ChoiceActionBase(IContainer container) : base(container) { Items.Changed += (s, e) => ItemsChanged?.Invoke(this, new ItemsChangedEventArgs()); }
+        protected ChoiceActionBase() { Items.Changed += (s, e) => { ItemsChanged?.Invoke(this, new ItemsChangedEventArgs()); OnChanged(s, e); }; }
+        protected ChoiceActionBase(IContainer container) : base(container) { Items.Changed += (s, e) => { ItemsChanged?.Invoke(this, new ItemsChangedEventArgs()); OnChanged(s, e); }; }
         public ChoiceActionItemCollection Items { get; } = new ChoiceActionItemCollection();
         public SingleChoiceActionItemType ItemType { get; set; }
         public bool ShowItemsOnClick { get; set; }

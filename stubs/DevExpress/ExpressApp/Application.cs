@@ -68,6 +68,9 @@ namespace DevExpress.ExpressApp
             bool modal = p.TargetWindow == TargetWindow.NewModalWindow || p.Context == TemplateContext.PopupWindow || p.Controllers.OfType<DialogController>().Any();
             if (!modal && p.TargetWindow == TargetWindow.Current && source?.SourceFrame is Window cur && !cur.IsMain) { cur.SetView(view); return; }
             if (modal && !p.Controllers.OfType<DialogController>().Any()) p.Controllers.Add(Application.CreateController<DialogController>());
+            // The list a detail view was opened from reloads when the detail view's object space commits.
+            var from = source?.SourceFrame?.View;
+            if (from != null && view.ObjectSpace != null && view.ObjectSpace != from.ObjectSpace) view.ObjectSpace.Committed += (s, e) => from.RefreshDataSource();
             var w = Application.CreateWindow(modal ? TemplateContext.PopupWindow : TemplateContext.View, p.Controllers, false);
             w.SetView(view);
             Windows.Add(w);

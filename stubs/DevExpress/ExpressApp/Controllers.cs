@@ -136,7 +136,8 @@ namespace DevExpress.ExpressApp
         }
         /// <summary>Raised when controllers or the selection change, so the host can redraw the actions.</summary>
         public event EventHandler ActionsChanged;
-        internal void UpdateControllers() { foreach (var c in controllers.ToList()) c.UpdateActive(); ActionsChanged?.Invoke(this, EventArgs.Empty); }
+        internal void UpdateControllers() { foreach (var c in controllers.ToList()) c.UpdateActive(); OnActionsChanged(); }
+        internal void OnActionsChanged() => ActionsChanged?.Invoke(this, EventArgs.Empty);
         internal void RaiseViewControlsCreated() { foreach (var c in controllers.Where(c => c.IsActive).ToList()) c.ViewControlsCreated(); }
         /// <summary>Actions of the active controllers that fit the current view.</summary>
         public IEnumerable<ActionBase> ActiveActions => controllers.Where(c => c.IsActive).SelectMany(c => c.Actions).Where(a => a.IsAvailable);

@@ -129,7 +129,6 @@ namespace DevExpress.ExpressApp.Win
         {
             base.OnFormClosed(e);
             if (!closing) { closing = true; var dc = Window.GetController<DialogController>(); if (dc != null) dc.Cancel(); else Window.Close(); }
-            (Window.Application as WinApplication)?.MainWindow?.View?.RefreshDataSource();
         }
     }
 
