@@ -24,7 +24,7 @@ namespace DevExpress.XtraReports.UI
     /// <summary>One printed line of text: its top left corner in report units (1/100 inch) on its page.</summary>
     internal class Brick
     {
-        public float X, Y; public string Text; public Font Font; public XRControl Control;
+        public float X, Y; public string Text; public Font Font; public XRControl Control; public bool Up;
         public Brick Offset(float dx, float dy) { var b = (Brick)MemberwiseClone(); b.X += dx; b.Y += dy; return b; }
     }
     /// <summary>One printed band: its texts relative to the band top, and its height.</summary>
@@ -176,17 +176,25 @@ namespace DevExpress.XtraReports.UI
             var font = c.EffectiveFont;
             float width = c.WidthF - c.Padding.Left - c.Padding.Right, lineHeight = font.SizeInPoints * 1.15f / 0.72f;
             var lines = new List<string>();
+            bool up = (c as XRLabel)?.Angle == 90; // rotated labels print bottom to top, one column a line, unwrapped
             foreach (var paragraph in text.Replace("\r", "").Split('\n'))
             {
                 var line = "";
                 foreach (var word in paragraph.Split(' '))
                 {
                     var longer = line.Length == 0 ? word : line + " " + word;
-                    if (line.Length > 0 && (c as XRLabel)?.WordWrap != false && Width(longer, font) > width) { lines.Add(line); line = word; }
+                    if (!up && line.Length > 0 && (c as XRLabel)?.WordWrap != false && Width(longer, font) > width) { lines.Add(line); line = word; }
                     else line = longer;
                 }
                 lines.Add(line);
             }
+            if (up)
+            {
+                for (int i = 0; i < lines.Count; i++)
+                    block.Bricks.Add(new Brick { X = x + c.Padding.Left + i * lineHeight, Y = y + c.HeightF, Text = lines[i], Font = font, Control = c, Up = true });
+                return;
+            }
+            if (c.CanGrow) block.Height = Math.Max(block.Height, y + c.Padding.Top + lines.Count * lineHeight); // a grown label pushes the next band down
             int a = (int)c.TextAlignment; // rows top/middle/bottom, columns left/center/right
             float ty = y + c.Padding.Top + a / 3 * Math.Max(0, c.HeightF - lines.Count * lineHeight) / 2;
             foreach (var l in lines)
@@ -263,17 +271,18 @@ namespace DevExpress.XtraReports.UI
         /// <summary>Writes the printed texts as a PDF with one page a report page (Helvetica, text only).</summary>
         public void ExportToPdf(Stream stream)
         {
-            var objects = new List<string> { null, null, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding << /Type /Encoding /BaseEncoding /WinAnsiEncoding /Differences [127 /Dcroat 129 /ccaron 141 /cacute 143 /dcroat 144 /Ccaron 157 /Cacute] >> >>" };
+            const string encoding = "/Encoding << /Type /Encoding /BaseEncoding /WinAnsiEncoding /Differences [127 /Dcroat 129 /ccaron 141 /cacute 143 /dcroat 144 /Ccaron 157 /Cacute] >>";
+            var objects = new List<string> { null, null, $"<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica {encoding} >>", $"<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica-Bold {encoding} >>" };
             var kids = new List<int>();
             string N(float v) => v.ToString("0.##", CultureInfo.InvariantCulture);
             foreach (var p in Document)
             {
                 var sb = new StringBuilder("BT\n");
                 foreach (var k in p)
-                    sb.Append($"/F1 {N(k.Font.SizeInPoints)} Tf 1 0 0 1 {N(k.X * 0.72f)} {N((PageHeight - k.Y) * 0.72f - k.Font.SizeInPoints * 0.8f)} Tm ({k.Text.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)")}) Tj\n");
+                    sb.Append($"/F{(k.Font.Bold ? 2 : 1)} {N(k.Font.SizeInPoints)} Tf {(k.Up ? "0 1 -1 0" : "1 0 0 1")} {N(k.X * 0.72f + (k.Up ? k.Font.SizeInPoints * 0.8f : 0))} {N((PageHeight - k.Y) * 0.72f - (k.Up ? 0 : k.Font.SizeInPoints * 0.8f))} Tm ({k.Text.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)")}) Tj\n");
                 sb.Append("ET");
                 objects.Add($"<< /Length {PdfBytes(sb.ToString()).Length} >>\nstream\n{sb}\nendstream");
-                objects.Add($"<< /Type /Page /Parent 2 0 R /MediaBox [0 0 {N(PageWidth * 0.72f)} {N(PageHeight * 0.72f)}] /Resources << /Font << /F1 3 0 R >> >> /Contents {objects.Count} 0 R >>");
+                objects.Add($"<< /Type /Page /Parent 2 0 R /MediaBox [0 0 {N(PageWidth * 0.72f)} {N(PageHeight * 0.72f)}] /Resources << /Font << /F1 3 0 R /F2 4 0 R >> >> /Contents {objects.Count} 0 R >>");
                 kids.Add(objects.Count);
             }
             objects[0] = "<< /Type /Catalog /Pages 2 0 R >>";
@@ -358,7 +367,14 @@ namespace DevExpress.XtraReports.UI
                 var panel = new Panel { Left = 10, Top = (int)top, Width = (int)(report.PageWidth * 0.96f), Height = (int)(report.PageHeight * 0.96f), BackColor = Color.White, BorderStyle = BorderStyle.FixedSingle };
                 panel.Paint += (s, e) =>
                 {
-                    foreach (var k in page) e.Graphics.DrawString(k.Text, k.Font, Brushes.Black, k.X * 0.96f, k.Y * 0.96f);
+                    foreach (var k in page)
+                    {
+                        var state = e.Graphics.Save();
+                        e.Graphics.TranslateTransform(k.X * 0.96f, k.Y * 0.96f);
+                        if (k.Up) e.Graphics.RotateTransform(-90);
+                        e.Graphics.DrawString(k.Text, k.Font, Brushes.Black, 0, 0);
+                        e.Graphics.Restore(state);
+                    }
                 };
                 form.Controls.Add(panel);
                 top += panel.Height + 10;
