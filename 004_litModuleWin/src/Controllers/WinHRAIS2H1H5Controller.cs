@@ -27,6 +27,8 @@ using DevExpress.Xpo;
 using lit.Module.BusinessObjects;
 using lit.Module.BusinessObjects.G2B.HRAIS2;
 using lit.Module.BusinessObjects.G2B.HRAIS2.Common;
+using CC429H15A = lit.Module.BusinessObjects.G2B.HRAIS2.CC429H15A.CC429H15A;
+using CC493H15A = lit.Module.BusinessObjects.G2B.HRAIS2.CC493H15A.CC493H15A;
 using lit.Module.Controllers;
 using lit.Module.Generators;
 using lit.Module.Processors;
@@ -350,7 +352,21 @@ namespace lit.Module.Win.Controllers {
 			e.ShowViewParameters.TargetWindow = TargetWindow.NewModalWindow;
 			e.ShowViewParameters.Context = TemplateContext.PopupWindow;
 			DialogController dc = Application.CreateController<DialogController>();
+			dc.Accepting += ie446dlg_Accepting;
 			e.ShowViewParameters.Controllers.Add(dc);
+		}
+
+		/// <summary>
+		/// Sends the IE446 of the dialog as the attached-document list does: upload, then GS001A.
+		/// </summary>
+		private void ie446dlg_Accepting(object sender, DialogControllerAcceptingEventArgs e) {
+			((Controller)sender).Frame.View.ObjectSpace.CommitChanges();
+			IE446Data dataobject = (IE446Data)e.AcceptActionArgs.CurrentObject;
+			CurrentUserBusinessEnvironment bc = litModule.CurrentUserBusinessEnvironmentObject;
+			dataobject.MessageSender = bc.Company.BasicData.NatId;
+			Controllers.HRAIS2.HRAIS2H1H5AttachedDocumentListViewController.Send(dataobject,
+				GetDelegatorId(dataobject.declaration.Importer, dataobject.declaration.Declarant, dataobject.declaration.Representative, bc.Company),
+				bc, View, Application);
 		}
 
 		/// <summary>
@@ -1458,8 +1474,8 @@ namespace lit.Module.Win.Controllers {
 													CriteriaOperator.Parse("Code=?", dttb.MeasurementUnitAndQualifier));
 							tb.Quantity = dttb.Quantity;
 							tb.SequenceNumber = int.Parse(dttb.SequenceNumber);
-							tb.TaxAmount = tb.TaxAmount;
-							tb.TaxRate = tb.TaxRate;
+							tb.TaxAmount = dttb.TaxAmount;
+							tb.TaxRate = dttb.TaxRate;
 							tb.DutiesAndTaxes = dtio;
 						}
 					}

@@ -88,6 +88,15 @@ namespace lit.Module.Win.Controllers.HRAIS2 {
             // The IE446 is committed before the LRN check and before anything is sent.
             space.CommitChanges();
 
+            Send(ie446, DelegatorId, currentUserBusinessEnvironment, View, Application);
+        }
+
+        /// <summary>
+        /// Uploads the IE446 (after assigning a missing LRN and showing the preview) and sends the
+        /// GS001A that refers to the uploaded copy. Also the accept step of the IE446 item of the
+        /// declaration's send action.
+        /// </summary>
+        internal static void Send(IE446Data ie446, string DelegatorId, CurrentUserBusinessEnvironment currentUserBusinessEnvironment, DevExpress.ExpressApp.View View, XafApplication Application) {
             CustomsG2BMessages messages = null;
 
             if (string.IsNullOrWhiteSpace(ie446.declaration.LRN)) {
@@ -107,7 +116,7 @@ namespace lit.Module.Win.Controllers.HRAIS2 {
                   HRAIS2H1H5MessageGenerator.SerializeToCC446H15A_bare);
                 try {
                     SendG2bPreviewForm formG2bPreview = new ();
-                    this.treeView_Load(formG2bPreview.treeView1, template_stream);
+                    treeView_Load(formG2bPreview.treeView1, template_stream);
                     formG2bPreview.treeView1.ExpandAll();
                     formG2bPreview.ShowDialog();
                     long messageSize = template_stream.Length;
@@ -146,8 +155,8 @@ namespace lit.Module.Win.Controllers.HRAIS2 {
                                 x_trader_msg_id,
                                 ie446.declaration.Oid,
                                 headers,
-                                this.View,
-                                this.Application,
+                                View,
+                                Application,
                                 ie446,
                                 HRAIS2H1H5MessageGenerator.SerializeToCC446H15A_bare,
                                 out upload_msg, true);
@@ -169,8 +178,8 @@ namespace lit.Module.Win.Controllers.HRAIS2 {
                                 DelegatorId,
                                 x_trader_msg_id,
                                 ie446.declaration.Oid,
-                                this.View,
-                                this.Application,
+                                View,
+                                Application,
                                 gs001,
                                 HRAIS2H1H5MessageGenerator.SerializeToGS001A);
 
@@ -191,14 +200,14 @@ namespace lit.Module.Win.Controllers.HRAIS2 {
         /// The root tree node is named after the document element. Its children are built from
         /// ChildNodes[1], which assumes the document element is the second child node.
         /// </summary>
-        private void treeView_Load(TreeView tv, MemoryStream memoryStream) {
+        private static void treeView_Load(TreeView tv, MemoryStream memoryStream) {
             XmlDocument doc = new XmlDocument();
             doc.Load(memoryStream);
             XmlNode node = doc.ChildNodes[1];
             tv.Nodes.Clear();
             tv.Nodes.Add(new TreeNode(doc.DocumentElement.Name));
             TreeNode tNode = tv.Nodes[0];
-            this.AddNode(node, tNode);
+            AddNode(node, tNode);
         }
 
         /// <summary>
@@ -206,14 +215,14 @@ namespace lit.Module.Win.Controllers.HRAIS2 {
         /// replaces its parent tree node's text with its inner text, so a text-only element shows
         /// its value instead of its name.
         /// </summary>
-        private void AddNode(XmlNode inXmlNode, TreeNode inTreeNode) {
+        private static void AddNode(XmlNode inXmlNode, TreeNode inTreeNode) {
             if (inXmlNode.HasChildNodes) {
                 XmlNodeList nodeList = inXmlNode.ChildNodes;
                 for (int i = 0; i <= nodeList.Count - 1; i++) {
                     XmlNode xNode = inXmlNode.ChildNodes[i];
                     inTreeNode.Nodes.Add(new TreeNode(xNode.Name));
                     TreeNode tNode = inTreeNode.Nodes[i];
-                    this.AddNode(xNode, tNode);
+                    AddNode(xNode, tNode);
                 }
             }
             else
