@@ -1,0 +1,77 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using lit.Module.Reports.HRAIS2;
+using Xunit;
+using CC429H15A = lit.Module.BusinessObjects.G2B.HRAIS2.CC429H15A.CC429H15A;
+using CC493H15A = lit.Module.BusinessObjects.G2B.HRAIS2.CC493H15A.CC493H15A;
+
+namespace lit.Tests
+{
+    /// <summary>HRAIS2 import declarations: replies from customs read and shown as the VIEWDEC jobs do.</summary>
+    public class HRAIS2Tests
+    {
+        const string Ct = "http://apisit.hr/b46/hrais2/h15/a/complexTypes";
+
+        static string Reply(string type, string operation, string taxes) =>
+            $@"<?xml version=""1.0"" encoding=""utf-8""?>
+<{type} xmlns=""http://apisit.hr/b46/hrais2/h15/{type.ToLower()}"" xmlns:ct=""{Ct}"">
+  <TechnicalHeader><ct:MessageSender>NAIA2.HR</ct:MessageSender><ct:MessageType>{type}</ct:MessageType><ct:CorrelationIdentifier>7f0c</ct:CorrelationIdentifier></TechnicalHeader>
+  <BusinessHeader>
+    <DataSet>H1</DataSet>
+    <ImportOperation><LRN>HR26LRN0000017</LRN><MRN>26HR010003000123A4</MRN>{operation}</ImportOperation>
+    <Importer><ct:IdentificationNumber>HR12345678901</ct:IdentificationNumber><ct:OibIndicator>true</ct:OibIndicator></Importer>
+    <CalculationOfTaxes><ct:TotalDutiesAndTaxesAmount>153.45</ct:TotalDutiesAndTaxesAmount>{taxes}</CalculationOfTaxes>
+  </BusinessHeader>
+</{type}>";
+
+        const string Taxes = "<ct:DutiesAndTaxes><ct:SequenceNumber>1</ct:SequenceNumber><ct:TaxType>A00</ct:TaxType><ct:PayableTaxAmount>30.69</ct:PayableTaxAmount></ct:DutiesAndTaxes>"
+            + "<ct:DutiesAndTaxes><ct:SequenceNumber>2</ct:SequenceNumber><ct:TaxType>B00</ct:TaxType><ct:PayableTaxAmount>122.76</ct:PayableTaxAmount></ct:DutiesAndTaxes>";
+
+        /// <summary>The texts a report prints, as its PDF export carries them.</summary>
+        static List<string> Printed(DevExpress.XtraReports.UI.XtraReport report)
+        {
+            var pdf = new MemoryStream();
+            report.ExportToPdf(pdf);
+            return Regex.Matches(Encoding.GetEncoding(1252).GetString(pdf.ToArray()), @"\((.*?)\) Tj").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
+        }
+
+        [Fact]
+        public void H1H5_ViewDec_IE429_reply_is_read_and_shown_with_its_duties()
+        {
+            CC429H15A reply = Deserialisator.DeserializeIE429(Encoding.UTF8.GetBytes(Reply("CC429H15A", "", Taxes)));
+            Assert.Equal("7f0c", reply.TechnicalHeader.CorrelationIdentifier);
+            Assert.Equal("HR12345678901", reply.BusinessHeader.Importer.IdentificationNumber);
+            Assert.True(reply.BusinessHeader.Importer.OibIndicator);
+
+            var printed = Printed(new cc429Visualiser.CC429H15AVisualisation { DataSource = new List<CC429H15A> { reply } });
+            Assert.Contains("26HR010003000123A4", printed);
+            Assert.Contains("HR26LRN0000017", printed);
+            Assert.Contains(153.45m.ToString(), printed);
+            Assert.Contains("A00", printed);
+            Assert.Contains("B00", printed);
+        }
+
+        [Fact]
+        public void H1H5_ViewDec_IE493_decision_is_read_and_shown()
+        {
+            CC493H15A reply = Deserialisator.DeserializeIE493(Encoding.UTF8.GetBytes(Reply("CC493H15A",
+                "<ClassificationNumber>UP/I-413-02/26-01/17</ClassificationNumber><DateOfResolution>2026-12-14</DateOfResolution>", Taxes)));
+
+            var printed = Printed(new cc493Visualiser.CC493H15AVisualisation { DataSource = new List<CC493H15A> { reply } });
+            Assert.Contains("UP/I-413-02/26-01/17", printed);
+            Assert.Contains("26HR010003000123A4", printed);
+        }
+
+        [Fact]
+        public void Reply_with_several_messages_stops_at_the_first_that_is_not_an_IE429()
+        {
+            var ok = Encoding.UTF8.GetBytes(Reply("CC429H15A", "", Taxes));
+            var other = Encoding.UTF8.GetBytes(Reply("CC493H15A", "", Taxes));
+            Assert.Single(Deserialisator.DeserializeIE429(new List<byte[]> { ok }));
+            Assert.ThrowsAny<System.Exception>(() => Deserialisator.DeserializeIE429(new List<byte[]> { ok, other }));
+        }
+    }
+}
