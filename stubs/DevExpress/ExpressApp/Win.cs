@@ -164,7 +164,9 @@ namespace DevExpress.ExpressApp.Win
         {
             bar.Items.Clear();
             bars[frame] = bar;
-            foreach (var a in frame.ActiveActions.Where(a => !(a.Controller is DialogController)))
+            // A popup shows the project's actions only; OK/Cancel are its buttons.
+            bool popup = frame.Context == TemplateContext.PopupWindow;
+            foreach (var a in frame.ActiveActions.Where(a => !(a.Controller is DialogController) && !(popup && a.Controller.GetType().Assembly == typeof(ActionBar).Assembly)))
             {
                 ToolStripItem item;
                 if (a is SingleChoiceAction sc)
@@ -208,7 +210,7 @@ namespace DevExpress.ExpressApp.Win
         /// <summary>One row per editor (caption and control); nested lists and dashboard items below at full width.</summary>
         internal static Control CreateDetail(CompositeView view)
         {
-            var table = new TableLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, ColumnCount = 2 };
+            var table = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 2 };
             table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 220));
             table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
             foreach (var item in view.Items)
@@ -224,12 +226,16 @@ namespace DevExpress.ExpressApp.Win
                 }
                 else
                 {
-                    c.Dock = DockStyle.Fill;
-                    table.Controls.Add(new Label { Text = ((PropertyEditor)item).Caption, AutoSize = true, Anchor = AnchorStyles.Left });
+                    c.Anchor = AnchorStyles.Left | AnchorStyles.Right;
+                    var pe = (PropertyEditor)item;
+                    pe.CaptionControl = new Label { Text = pe.Caption, AutoSize = true, Anchor = AnchorStyles.Left };
+                    table.Controls.Add(pe.CaptionControl);
                     table.Controls.Add(c);
                 }
             }
-            return table;
+            var panel = new Panel { AutoScroll = true };
+            panel.Controls.Add(table);
+            return panel;
         }
         /// <summary>A nested frame: its actions above its view.</summary>
         internal static Control CreateFrame(Frame frame)
