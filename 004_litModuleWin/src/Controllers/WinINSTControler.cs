@@ -94,7 +94,7 @@ namespace lit.Module.Win.Controllers
                     // any other format.
                     newINST.PSI = os1.FindObject<Party>(CriteriaOperator.Parse("oid=?", Guid.Parse((string)data.oid)));
 
-                    var env = this.litModule.CurrentUserBusinessEnvironmentObject;
+                    var env = litModule.CurrentUserBusinessEnvironmentObject;
 
                     if (String.IsNullOrEmpty(newINST?.PSI?.VATID))
                     {
@@ -166,7 +166,7 @@ namespace lit.Module.Win.Controllers
                 {
                     IR002Data data = new IR002Data();
 
-                    var env = this.litModule.CurrentUserBusinessEnvironmentObject;
+                    var env = litModule.CurrentUserBusinessEnvironmentObject;
                     data.MessageSender = env.Company.BasicData.NatId;
                     data.declaration = (Intrastat)os.GetObject(e.SelectedObjects[0]);
 
@@ -192,7 +192,7 @@ namespace lit.Module.Win.Controllers
                 return false;
             }
             
-            var env = this.litModule.CurrentUserBusinessEnvironmentObject;
+            var env = litModule.CurrentUserBusinessEnvironmentObject;
             var x = "";
             // The message is built in memory and checked against the schema before the user sees
             // it; nothing is sent if the check reports errors.
