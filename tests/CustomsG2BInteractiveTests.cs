@@ -24,7 +24,8 @@ namespace lit.Tests
 
         public CustomsG2BInteractiveTests()
         {
-            server.Start();
+            // Its own port: CustomsG2BTests runs the server on the default port at the same time.
+            server.Start(server.DefaultPort + 10);
         }
 
         public void Dispose() => server.Stop();
