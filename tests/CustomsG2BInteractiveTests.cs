@@ -24,8 +24,7 @@ namespace lit.Tests
 
         public CustomsG2BInteractiveTests()
         {
-            // Its own port: CustomsG2BTests runs the server on the default port at the same time.
-            server.Start(server.DefaultPort + 10);
+            server.Start(LocalServer.FreePort());
         }
 
         public void Dispose() => server.Stop();
