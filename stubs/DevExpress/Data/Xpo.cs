@@ -138,7 +138,12 @@ namespace DevExpress.Xpo
     public class ThreadSafeDataLayer : IDataLayer
     {
         internal readonly MemoryStore Store;
-        public ThreadSafeDataLayer(XPDictionary dictionary, IDataStore provider) { Store = provider as MemoryStore ?? new MemoryStore(); Dictionary = dictionary; }
+        /// <summary>The first data layer also becomes the default one (sessions made without a layer, as designer code does, see its store).</summary>
+        public ThreadSafeDataLayer(XPDictionary dictionary, IDataStore provider)
+        {
+            Store = provider as MemoryStore ?? new MemoryStore(); Dictionary = dictionary;
+            if (XpoDefault.DataLayer == null) XpoDefault.DataLayer = this;
+        }
         public XPDictionary Dictionary { get; }
         public void Dispose() { }
     }
@@ -173,7 +178,7 @@ namespace DevExpress.Xpo
         readonly List<PersistentBase> newObjects = new List<PersistentBase>();
         readonly HashSet<PersistentBase> modified = new HashSet<PersistentBase>();
         readonly List<PersistentBase> deleted = new List<PersistentBase>();
-        internal readonly List<XPBaseCollection> collections = new List<XPBaseCollection>();
+        internal readonly List<WeakReference<XPBaseCollection>> collections = new List<WeakReference<XPBaseCollection>>();
 
         public Session() : this((IDataLayer)null) { }
         public Session(IDataLayer layer) { dataLayer = layer; }
@@ -243,8 +248,13 @@ namespace DevExpress.Xpo
             {
                 foreach (var e in row)
                 {
-                    if (e.Key is FieldInfo f) f.SetValue(o, e.Value is Ref r ? GetObjectByKey(r.Type, r.Key) : e.Value);
-                    else if ((string)e.Key == "@delayed") o.delayed = new Dictionary<string, object>((Dictionary<string, object>)e.Value);
+                    var v = e.Value is Ref r ? GetObjectByKey(r.Type, r.Key) : e.Value;
+                    if (e.Key is FieldInfo f) f.SetValue(o, v);
+                    else if (e.Key is PropertyInfo p)
+                    {
+                        try { p.SetValue(o, v); }
+                        catch (TargetInvocationException x) { DevExpress.Persistent.Base.Tracing.Tracer.LogError("Loading " + o.GetType().Name + "." + p.Name + ": " + x.InnerException?.Message); }
+                    }
                     else if ((string)e.Key == "@m2m") o.m2mKeys = ((Dictionary<string, List<Ref>>)e.Value).ToDictionary(x => x.Key, x => x.Value.ToList());
                 }
             }
@@ -253,12 +263,11 @@ namespace DevExpress.Xpo
         internal Dictionary<object, object> Snapshot(PersistentBase o)
         {
             var row = new Dictionary<object, object>();
-            foreach (var f in XPClassInfo.Get(o.GetType()).StoredFields)
+            foreach (var m in XPClassInfo.Get(o.GetType()).Stored)
             {
-                var v = f.GetValue(o);
-                row[f] = v is PersistentBase p ? new Ref(p.GetType(), GetKeyValue(p)) : v;
+                var v = m is PropertyInfo p ? p.GetValue(o) : ((FieldInfo)m).GetValue(o);
+                row[m] = v is PersistentBase pb ? new Ref(pb.GetType(), GetKeyValue(pb)) : v;
             }
-            if (o.delayed != null) row["@delayed"] = new Dictionary<string, object>(o.delayed);
             var m2m = new Dictionary<string, List<Ref>>();
             foreach (var m in XPClassInfo.Get(o.GetType()).Members.Where(x => x.IsManyToMany))
             {
@@ -284,6 +293,7 @@ namespace DevExpress.Xpo
                 try { id = keyMember.MemberType == typeof(Guid) ? Guid.Parse(id.ToString()) : Convert.ChangeType(id, Nullable.GetUnderlyingType(keyMember.MemberType) ?? keyMember.MemberType); }
                 catch (FormatException) { return null; }
             }
+            if (map.TryGetValue((classType, id), out var hit)) return hit.isDeleted ? null : hit;
             foreach (var e in map) if (Equals(e.Key.Item2, id) && classType.IsAssignableFrom(e.Key.Item1)) return e.Value.isDeleted ? null : e.Value;
             var n = newObjects.FirstOrDefault(o => classType.IsInstanceOfType(o) && Equals(GetKeyValue(o), id));
             if (n != null) return n.isDeleted ? null : n;
@@ -370,6 +380,7 @@ namespace DevExpress.Xpo
                 var saving = new List<PersistentBase>();
                 Func<List<PersistentBase>> pending = () => newObjects.Concat(modified).Distinct().Where(o => !o.isDeleted && !saving.Contains(o)).ToList();
                 DevExpress.Persistent.Validation.Validator.RuleSet.ValidateAll(this, pending(), DevExpress.Persistent.Validation.DefaultContexts.Save);
+                DevExpress.Persistent.Validation.Validator.RuleSet.ValidateAll(this, deleted.Where(d => !newObjects.Contains(d)).ToList(), DevExpress.Persistent.Validation.DefaultContexts.Delete);
                 for (var batch = pending(); batch.Count > 0; batch = pending())
                     foreach (var o in batch) { saving.Add(o); o.isSaving = true; o.RaiseSaving(); }
                 if (parent != null) CommitToParent(saving);
@@ -421,7 +432,8 @@ namespace DevExpress.Xpo
             foreach (var o in deleted.Where(d => !newObjects.Contains(d)))
                 if (parent.GetObjectByKey(o.GetType(), GetKeyValue(o)) is PersistentBase p) parent.Delete(p);
         }
-        void ResetCollections() { foreach (var c in collections) c.Reset(); }
+        internal void Track(XPBaseCollection c) { collections.RemoveAll(w => !w.TryGetTarget(out _)); collections.Add(new WeakReference<XPBaseCollection>(c)); }
+        void ResetCollections() { foreach (var w in collections) if (w.TryGetTarget(out var c)) c.Reset(); }
 
         public void RollbackTransaction()
         {
@@ -516,7 +528,7 @@ namespace DevExpress.Xpo
         public Session Session
         {
             get => session;
-            set { session = value; items = null; session?.collections.Add(this); }
+            set { session = value; items = null; session?.Track(this); }
         }
         public abstract Type ObjectType { get; set; }
         public CriteriaOperator Criteria { get => criteria; set { criteria = value; items = null; } }
@@ -542,7 +554,7 @@ namespace DevExpress.Xpo
                 return items;
             }
         }
-        internal void Reset() { if (member == null) items = null; }
+        internal void Reset() { items = null; }
         void Raise(XPCollectionChangedType t, object o) { CollectionChanged?.Invoke(this, new XPCollectionChangedEventArgs(t, o)); }
         internal void AddLinked(object o) { if (!Items.Contains(o)) { Items.Add(o); Raise(XPCollectionChangedType.AfterAdd, o); } }
         internal void RemoveLinked(object o) { if (Items.Remove(o)) Raise(XPCollectionChangedType.AfterRemove, o); }
@@ -558,7 +570,7 @@ namespace DevExpress.Xpo
                 var p = member.Partner;
                 if (member.IsManyToMany)
                 {
-                    (newObject as XPBaseObject)?.GetAssociationCollection(p)?.AddLinked(owner);
+                    if (p != null) (newObject as XPBaseObject)?.GetAssociationCollection(p)?.AddLinked(owner);
                     session.MarkModified(owner); session.MarkModified((PersistentBase)newObject);
                 }
                 else if (p != null && !ReferenceEquals(p.GetValue(newObject), owner)) p.SetValue(newObject, owner);
@@ -576,7 +588,7 @@ namespace DevExpress.Xpo
                 var p = member.Partner;
                 if (member.IsManyToMany)
                 {
-                    (theObject as XPBaseObject)?.GetAssociationCollection(p)?.RemoveLinked(owner);
+                    if (p != null) (theObject as XPBaseObject)?.GetAssociationCollection(p)?.RemoveLinked(owner);
                     session.MarkModified(owner); session.MarkModified((PersistentBase)theObject);
                 }
                 else if (DeleteObjectOnRemove) ((PersistentBase)theObject).Delete();
@@ -621,7 +633,6 @@ namespace DevExpress.Xpo
         {
             if (sortProperties != null && sortProperties.Length > 0) Sorting = new SortingCollection(sortProperties);
         }
-        public XPCollection(Session session, IEnumerable<T> originalCollection) : base(session, null, null, null) { foreach (var o in originalCollection) Items.Add(o); }
         internal XPCollection(Session session, PersistentBase owner, XPMemberInfo member) : base(session, owner, member, null) { }
         public override Type ObjectType { get => typeof(T); set { } }
         public T this[int index] { get => (T)Items[index]; set => throw new NotSupportedException(); }
@@ -671,7 +682,7 @@ namespace DevExpress.Xpo
         public object this[string name] => values[view.Properties.FindIndex(p => string.Equals(p.Name, name, StringComparison.OrdinalIgnoreCase))];
     }
     /// <summary>Projection of the objects of a type into rows of the listed property expressions (grouped rows are distinct).</summary>
-    public class XPView : IList
+    public class XPView : IList, ITypedList
     {
         public XPView(Session session, Type objType) { Session = session; ObjectType = objType; }
         public XPView(Session session, Type objType, string properties, CriteriaOperator criteria) : this(session, objType) { Criteria = criteria; }
@@ -697,6 +708,21 @@ namespace DevExpress.Xpo
         public int Count => Rows().Count;
         public object this[int index] { get => Rows()[index]; set => throw new NotSupportedException(); }
         public IEnumerator GetEnumerator() { return Rows().GetEnumerator(); }
+        public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors) { return new PropertyDescriptorCollection(Properties.Select(p => (PropertyDescriptor)new Column(p.Name)).ToArray()); }
+        public string GetListName(PropertyDescriptor[] listAccessors) { return ObjectType.Name; }
+        /// <summary>A column of the view for data binding.</summary>
+        class Column : PropertyDescriptor
+        {
+            public Column(string name) : base(name, null) { }
+            public override Type ComponentType => typeof(ViewRecord);
+            public override Type PropertyType => typeof(object);
+            public override bool IsReadOnly => true;
+            public override object GetValue(object component) { return ((ViewRecord)component)[Name]; }
+            public override void SetValue(object component, object value) { throw new NotSupportedException(); }
+            public override bool CanResetValue(object component) { return false; }
+            public override void ResetValue(object component) { }
+            public override bool ShouldSerializeValue(object component) { return false; }
+        }
         int IList.Add(object value) { throw new NotSupportedException(); }
         bool IList.Contains(object value) { return false; }
         int IList.IndexOf(object value) { return -1; }
