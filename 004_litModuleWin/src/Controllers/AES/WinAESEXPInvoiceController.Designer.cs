@@ -24,7 +24,7 @@ namespace lit.Module.Win.Controllers.AES
             this.AESEXPInvoiceImport.Category = "Processing";
             this.AESEXPInvoiceImport.ConfirmationMessage = null;
             this.AESEXPInvoiceImport.Id = "AESEXPInvoiceImport";
-            this.AESEXPInvoiceImport.TargetViewType = DevExpress.ExpressApp.ViewType.ListView;
+            this.AESEXPInvoiceImport.TargetViewType = DevExpress.ExpressApp.ViewType.DetailView;
             this.AESEXPInvoiceImport.ToolTip = "Uvoz vanjskih podataka.";
             this.AESEXPInvoiceImport.TypeOfView = typeof(DevExpress.ExpressApp.DetailView);
             this.AESEXPInvoiceImport.Execute += new DevExpress.ExpressApp.Actions.SimpleActionExecuteEventHandler(this.AESEXPInvoiceImport_Execute);

@@ -49,7 +49,7 @@ namespace lit.Module.Win.Controllers.AES {
             this.send.Tag = "!IsNullOrEmpty(ExitCarrier)";
             this.send.TargetObjectsCriteriaMode = DevExpress.ExpressApp.Actions.TargetObjectsCriteriaMode.TrueForSingleAndFalseForMultiple;
             this.send.TargetObjectType = typeof(lit.Module.BusinessObjects.AES.MAN.AESMANHeader);
-            this.send.TargetViewType = DevExpress.ExpressApp.ViewType.DetailView;
+            this.send.TargetViewType = DevExpress.ExpressApp.ViewType.ListView;
             this.send.ToolTip = "Pošalji podatke carinskoj administraciji";
             this.send.TypeOfView = typeof(DevExpress.ExpressApp.ListView);
             this.send.Execute += new DevExpress.ExpressApp.Actions.SingleChoiceActionExecuteEventHandler(this.send_Execute);
