@@ -9,6 +9,7 @@ using lit.Module.BusinessObjects;
 using lit.Module.BusinessObjects.AES.EXP;
 using lit.Module.BusinessObjects.CMR;
 using lit.Module.BusinessObjects.Sales;
+using Employee = lit.Module.BusinessObjects.CurrentUserBusinessEnvironment;
 using System.Collections.Generic;
 
 namespace lit.Module.Controllers.AES

@@ -24,6 +24,7 @@ using System.Xml;
 using System.IO;
 using DevExpress.XtraReports.UI;
 using lit.Module.Win.Forms;
+using CC493H15A = lit.Module.BusinessObjects.G2B.HRAIS2.CC493H15A.CC493H15A;
 
 namespace lit.Module.Win.Controllers.AES
 {
@@ -1247,9 +1248,9 @@ namespace lit.Module.Win.Controllers.AES
 		}
 
 
-		private List<cc493Visualiser.CC493H15A> CreateData493(List<byte[]> data)
+		private List<CC493H15A> CreateData493(List<byte[]> data)
 		{
-			List<cc493Visualiser.CC493H15A> ret = new List<cc493Visualiser.CC493H15A>();
+			List<CC493H15A> ret = new List<CC493H15A>();
 			UTF8Encoding xenco = new UTF8Encoding(false);
 			foreach (var rec in data)
 			{
@@ -1303,15 +1304,15 @@ namespace lit.Module.Win.Controllers.AES
 
 		}
 
-		private static cc493Visualiser.CC493H15A dser493(string xml)
+		private static CC493H15A dser493(string xml)
 		{
 			try
 			{
-				var seria = new System.Xml.Serialization.XmlSerializer(typeof(cc493Visualiser.CC493H15A));
+				var seria = new System.Xml.Serialization.XmlSerializer(typeof(CC493H15A));
 
 				using (var s = GenerateStreamFromString(xml))
 				{
-					var pregl = (cc493Visualiser.CC493H15A)seria.Deserialize(s);
+					var pregl = (CC493H15A)seria.Deserialize(s);
 					var q = pregl.TechnicalHeader.CorrelationIdentifier;
 					return pregl;
 				}
