@@ -11,7 +11,7 @@ using Xunit;
 namespace lit.Tests
 {
     /// <summary>AES export: the customs decisions read and shown as AES-EXP-VIEWDEC does.</summary>
-    public class AESTests
+    public partial class AESTests
     {
         const string Ecs = "http://ecs.dgtaxud.ec";
 

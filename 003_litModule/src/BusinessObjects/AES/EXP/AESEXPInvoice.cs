@@ -29,6 +29,7 @@ namespace lit.Module.BusinessObjects.AES.EXP
         private bool _ProofOfOriginOnAllItems;
         private Currency _DocumentCurrency;
         private GoodsCatalogue _GoodsCatalogue;
+        private Party _BuyerCustomerParty;
         private double _GrossMass;
         private double _NetMass;
         private decimal? _LineExtensionAmount;
@@ -60,6 +61,9 @@ namespace lit.Module.BusinessObjects.AES.EXP
 
         [XafDisplayName("Currency")]
         public Currency DocumentCurrency { get { return _DocumentCurrency; } set { SetPropertyValue(nameof(DocumentCurrency), ref _DocumentCurrency, value); } }
+
+        [XafDisplayName("Buyer")]
+        public Party BuyerCustomerParty { get { return _BuyerCustomerParty; } set { SetPropertyValue(nameof(BuyerCustomerParty), ref _BuyerCustomerParty, value); } }
 
         [XafDisplayName("Goods catalogue")]
         public GoodsCatalogue GoodsCatalogue { get { return _GoodsCatalogue; } set { SetPropertyValue(nameof(GoodsCatalogue), ref _GoodsCatalogue, value); } }
