@@ -164,3 +164,79 @@ namespace lit.Tests
         }
     }
 }
+
+namespace lit.Tests
+{
+    using System.Collections.Generic;
+    using DevExpress.Persistent.BaseImpl;
+    using lit.Module.Win.Controllers.AES;
+
+    public partial class AESTests
+    {
+        [Fact]
+        public void EXP_InvImp_partner_invoice_file_is_read_into_header_and_lines()
+        {
+            var path = Path.GetTempFileName();
+            File.WriteAllLines(path, new[]
+            {
+                "P&C Export GmbH", "Musterstrasse 1", "DE123456789",
+                "Invoice Number,INV-77", "Date,2026-12-01", "net weight,12.5 kg", "gross weight,14 kg", "value of goods,\"1200.00 EUR\"",
+                "HS Code,Pos,Description,Origin,Qty,Unit,Net,,Gross,,Amount,Pref",
+                "94016100,1,Stolci,IT,10,pcs,12.5,kg,14,kg,1200.00,yes",
+                "Total,,,,,,,,,,1200.00,",
+            });
+            var data = new AESEXPInvoiceImportBufferRecord();
+            lit.Module.Win.AESEXPInvoiceImportWizard.ParseP_C(path, data);
+            File.Delete(path);
+
+            Assert.Equal("INV-77", data.ID);
+            Assert.Equal(new DateTime(2026, 12, 1), data.Date);
+            Assert.Equal("EUR", data.Currency);
+            Assert.Equal(12.5f, data.NettoWeight);
+            var line = Assert.Single(data.Items);
+            Assert.True(line.RecordIsValid);
+            Assert.Equal("94016100", line.CommodityCode);
+            Assert.Equal("IT", line.CountryOfOriginCode);
+            Assert.Equal(1200m, line.InvoicedAmount);
+            Assert.True(line.HasPreferentialOrigin);
+        }
+
+        [Fact]
+        public void EXP_PR100_attached_documents_are_uploaded_bare_and_announced_by_GS001A()
+        {
+            var s = NewSession(out var exporter);
+            var decl = new AESEXPHeader(s) { LRN = "HR26EXP0000042", MRN = "26HRX00000000001A1", Exporter = exporter };
+            var invoiceType = Code<RDDocumentTypeCommon>(s, t => t.Code = "N380");
+            var file = new FileData(s) { FileName = "racun.pdf", Content = Encoding.ASCII.GetBytes("%PDF-1.4 racun") };
+            var pr100 = new PR100Data { declaration = decl, MessageSender = "12345678901", LRN = decl.LRN, MRN = decl.MRN, DocumentsAvailable = 1,
+                RequestedDocuments = new[] { new RequestedDocumentsData(invoiceType, file.FileName, "Račun", new AdditionalData[0], "pdf", file) } };
+
+            var bare = XDocument.Load(AESMessageGenerator.SerializeToPR100A_bare("PR100A", pr100, "", "1")).Root;
+            Assert.Equal("PR100A", bare.Name.LocalName);
+            Assert.Equal("1", (string)bare.Element("documentsAvailable"));
+            Assert.Equal("N380", (string)bare.Element("Document").Element("type"));
+            Assert.Equal("%PDF-1.4 racun", Encoding.ASCII.GetString(Convert.FromBase64String((string)bare.Element("Document").Element("content"))));
+
+            var headers = new Dictionary<string, string> { { "X-CURH-G2B-DocumentType", "PR100A-MSG.ECS" } };
+            var gs001 = Body(AESMessageGenerator.SerializeToGS001A("GS001A", new AESEXPGS001Data("http://127.0.0.1/documents/1", "aGFzaA==", headers, decl), "", "1"), out var docType);
+            Assert.Equal("GS001A-MSG.ECS", docType);
+            Assert.Equal("http://127.0.0.1/documents/1", (string)gs001.Element("uri"));
+            Assert.Equal("PR100A-MSG.ECS", (string)gs001.Element("header").Element("value"));
+        }
+
+        [Fact]
+        public void EXP_Rpt_basic_data_report_prints_the_declaration_and_its_goods_items()
+        {
+            var s = NewSession(out var exporter);
+            var decl = new AESEXPHeader(s) { LRN = "HR26EXP0000042", Exporter = exporter };
+            decl.GoodsShipment.GoodsShipmentItem.Add(new AESEXPGoodsShipmentItem(s) { DeclarationGoodsItemNumber = 1, DescriptionOfGoods = "Drveni stolci" });
+            decl.GoodsShipment.GoodsShipmentItem.Add(new AESEXPGoodsShipmentItem(s) { DeclarationGoodsItemNumber = 2, DescriptionOfGoods = "Drveni stolovi" });
+
+            var printed = Printed(new lit.Module.Reports.AES.AESEXPBasicData { DataSource = new List<AESEXPHeader> { decl } });
+            Assert.Contains("HR26EXP0000042", printed);
+            Assert.Contains("Izvoznik d.o.o.", printed);
+            Assert.Contains("Drveni stolci", printed);
+            Assert.Contains("Drveni stolovi", printed);
+        }
+    }
+}
