@@ -175,6 +175,7 @@ namespace DevExpress.Xpo
         internal readonly Session parent;
         internal bool constructingLoaded;
         readonly Dictionary<(Type, object), PersistentBase> map = new Dictionary<(Type, object), PersistentBase>();
+        readonly Dictionary<object, List<PersistentBase>> byKey = new Dictionary<object, List<PersistentBase>>();
         readonly List<PersistentBase> newObjects = new List<PersistentBase>();
         readonly HashSet<PersistentBase> modified = new HashSet<PersistentBase>();
         readonly List<PersistentBase> deleted = new List<PersistentBase>();
@@ -226,8 +227,16 @@ namespace DevExpress.Xpo
                 if (!map.TryGetValue((t, k), out var o)) o = Load(t, k, row);
                 if (o != null && !o.isDeleted) result.Add(o);
             }
-            result.AddRange(newObjects.Where(o => type.IsInstanceOfType(o) && !o.isDeleted && !result.Contains(o)));
+            var seen = new HashSet<PersistentBase>(result);
+            result.AddRange(newObjects.Where(o => type.IsInstanceOfType(o) && !o.isDeleted && !seen.Contains(o)));
             return result;
+        }
+        void Register(Type type, object key, PersistentBase o)
+        {
+            if (map.TryGetValue((type, key), out var old) && old == o) return;
+            map[(type, key)] = o;
+            if (!byKey.TryGetValue(key, out var list)) byKey[key] = list = new List<PersistentBase>();
+            list.Remove(old); list.Add(o);
         }
         PersistentBase Load(Type type, object key, Dictionary<object, object> row)
         {
@@ -236,7 +245,7 @@ namespace DevExpress.Xpo
             PersistentBase o;
             try { o = (PersistentBase)Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { this }, null); }
             finally { constructingLoaded = false; }
-            map[(type, key)] = o;
+            Register(type, key, o);
             Fill(o, row);
             o.RaiseLoaded();
             return o;
@@ -294,7 +303,8 @@ namespace DevExpress.Xpo
                 catch (FormatException) { return null; }
             }
             if (map.TryGetValue((classType, id), out var hit)) return hit.isDeleted ? null : hit;
-            foreach (var e in map) if (Equals(e.Key.Item2, id) && classType.IsAssignableFrom(e.Key.Item1)) return e.Value.isDeleted ? null : e.Value;
+            if (byKey.TryGetValue(id, out var sameKey))
+                foreach (var o in sameKey) if (classType.IsInstanceOfType(o)) return o.isDeleted ? null : o;
             var n = newObjects.FirstOrDefault(o => classType.IsInstanceOfType(o) && Equals(GetKeyValue(o), id));
             if (n != null) return n.isDeleted ? null : n;
             if (parent != null)
@@ -393,7 +403,7 @@ namespace DevExpress.Xpo
                             if (key == null) throw new InvalidOperationException("Object of " + o.GetType().Name + " has no key.");
                             if (!Store.Tables.TryGetValue(o.GetType(), out var t)) Store.Tables[o.GetType()] = t = new Dictionary<object, Dictionary<object, object>>();
                             t[key] = Snapshot(o);
-                            map[(o.GetType(), key)] = o;
+                            Register(o.GetType(), key, o);
                         }
                         foreach (var o in deleted.Where(d => !newObjects.Contains(d)))
                             if (Store.Tables.TryGetValue(o.GetType(), out var t)) t.Remove(GetKeyValue(o));
@@ -425,7 +435,7 @@ namespace DevExpress.Xpo
                     finally { parent.constructingLoaded = false; }
                     parent.newObjects.Add(p);
                 }
-                map[(o.GetType(), key)] = o;
+                Register(o.GetType(), key, o);
                 copies.Add((p, Snapshot(o)));
             }
             foreach (var (p, row) in copies) { parent.Fill(p, row); parent.modified.Add(p); parent.ResetCollections(); }
