@@ -231,6 +231,24 @@ namespace DevExpress.Xpo
             result.AddRange(newObjects.Where(o => type.IsInstanceOfType(o) && !o.isDeleted && !seen.Contains(o)));
             return result;
         }
+        // The objects whose reference points at the owner: loaded ones by their current value, stored ones by their row (only those are loaded).
+        internal List<PersistentBase> Children(Type type, XPMemberInfo reference, PersistentBase owner)
+        {
+            var result = new List<PersistentBase>();
+            var ownerKey = GetKeyValue(owner);
+            foreach (var (t, k, row) in SourceRows(type).ToList())
+            {
+                if (!map.TryGetValue((t, k), out var o))
+                {
+                    if (!(row.TryGetValue(reference.Property, out var v) && v is Ref r && Equals(r.Key, ownerKey))) continue;
+                    o = Load(t, k, row);
+                }
+                if (o != null && !o.isDeleted && ReferenceEquals(reference.GetValue(o), owner)) result.Add(o);
+            }
+            var seen = new HashSet<PersistentBase>(result);
+            result.AddRange(newObjects.Where(o => type.IsInstanceOfType(o) && !o.isDeleted && !seen.Contains(o) && ReferenceEquals(reference.GetValue(o), owner)));
+            return result;
+        }
         void Register(Type type, object key, PersistentBase o)
         {
             if (map.TryGetValue((type, key), out var old) && old == o) return;
@@ -557,7 +575,7 @@ namespace DevExpress.Xpo
                     if (session == null || ObjectType == null) return items = new List<object>();
                     IEnumerable<object> src;
                     if (member != null && member.IsManyToMany) src = session.ManyToManyItems(owner, member);
-                    else if (member != null) { var p = member.Partner; src = session.QueryAll(ObjectType).Where(o => p != null && ReferenceEquals(p.GetValue(o), owner)); }
+                    else if (member != null) src = member.Partner == null ? new List<PersistentBase>() : session.Children(ObjectType, member.Partner, owner);
                     else { var ev = new ExpressionEvaluator(criteria); src = session.QueryAll(ObjectType).Where(ev.Fit); }
                     items = Sorting.Apply(src).ToList();
                 }
