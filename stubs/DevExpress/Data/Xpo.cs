@@ -219,12 +219,17 @@ namespace DevExpress.Xpo
             if (parent != null) { var o = parent.GetObjectByKey(type, key) as PersistentBase; return o == null ? null : parent.Snapshot(o); }
             lock (Store) return Store.Tables.TryGetValue(type, out var t) && t.TryGetValue(key, out var r) ? r : null;
         }
-        internal List<PersistentBase> QueryAll(Type type)
+        internal List<PersistentBase> QueryAll(Type type, CriteriaOperator criteria = null)
         {
             var result = new List<PersistentBase>();
+            var equalities = Equalities(criteria).ToList();
             foreach (var (t, k, row) in SourceRows(type).ToList())
             {
-                if (!map.TryGetValue((t, k), out var o)) o = Load(t, k, row);
+                if (!map.TryGetValue((t, k), out var o))
+                {
+                    if (!equalities.All(e => RowMatches(row, e.Item1, e.Item2))) continue;
+                    o = Load(t, k, row);
+                }
                 if (o != null && !o.isDeleted) result.Add(o);
             }
             var seen = new HashSet<PersistentBase>(result);
@@ -248,6 +253,21 @@ namespace DevExpress.Xpo
             var seen = new HashSet<PersistentBase>(result);
             result.AddRange(newObjects.Where(o => type.IsInstanceOfType(o) && !o.isDeleted && !seen.Contains(o) && ReferenceEquals(reference.GetValue(o), owner)));
             return result;
+        }
+        // Plain "Name = value" parts of a criterion: stored rows that differ there are not loaded (the criterion still decides on the objects).
+        static IEnumerable<(string, object)> Equalities(CriteriaOperator c)
+        {
+            if (c is BinaryOperator b && b.OperatorType == BinaryOperatorType.Equal && b.LeftOperand is OperandProperty p && !p.PropertyName.Contains(".") && b.RightOperand is OperandValue v)
+                return new[] { (p.PropertyName, v.Value) };
+            if (c is GroupOperator g && g.OperatorType == GroupOperatorType.And) return g.Operands.SelectMany(Equalities);
+            return Enumerable.Empty<(string, object)>();
+        }
+        static bool RowMatches(Dictionary<object, object> row, string name, object value)
+        {
+            foreach (var e in row)
+                if (e.Key is MemberInfo m && string.Equals(m.Name, name, StringComparison.OrdinalIgnoreCase))
+                    return new ExpressionEvaluator(new BinaryOperator(new OperandValue(e.Value is Ref r ? r.Key : e.Value), new OperandValue(value), BinaryOperatorType.Equal)).Fit(null);
+            return true;
         }
         void Register(Type type, object key, PersistentBase o)
         {
@@ -342,13 +362,14 @@ namespace DevExpress.Xpo
         }
         public object FindObject(Type classType, CriteriaOperator criteria)
         {
-            return QueryAll(classType).FirstOrDefault(o => new ExpressionEvaluator(criteria).Fit(o));
+            var ev = new ExpressionEvaluator(criteria);
+            return QueryAll(classType, criteria).FirstOrDefault(ev.Fit);
         }
         public T FindObject<T>(CriteriaOperator criteria) { return (T)FindObject(typeof(T), criteria); }
         public ICollection GetObjects(Type classType, CriteriaOperator criteria)
         {
             var ev = new ExpressionEvaluator(criteria);
-            return QueryAll(classType).Where(ev.Fit).ToList();
+            return QueryAll(classType, criteria).Where(ev.Fit).ToList();
         }
         public object Evaluate(Type objType, CriteriaOperator expression, CriteriaOperator criteria)
         {
@@ -576,7 +597,7 @@ namespace DevExpress.Xpo
                     IEnumerable<object> src;
                     if (member != null && member.IsManyToMany) src = session.ManyToManyItems(owner, member);
                     else if (member != null) src = member.Partner == null ? new List<PersistentBase>() : session.Children(ObjectType, member.Partner, owner);
-                    else { var ev = new ExpressionEvaluator(criteria); src = session.QueryAll(ObjectType).Where(ev.Fit); }
+                    else { var ev = new ExpressionEvaluator(criteria); src = session.QueryAll(ObjectType, criteria).Where(ev.Fit); }
                     items = Sorting.Apply(src).ToList();
                 }
                 return items;
