@@ -209,7 +209,7 @@ namespace DevExpress.ExpressApp.Xpo
         public override IList GetObjects(Type type, CriteriaOperator criteria = null) => new XPCollection(Session, type, criteria);
         public override object GetKeyValue(object obj) => obj == null ? null : Session.GetKeyValue(obj);
         public override ICollection GetObjectsToSave(bool includeParent) => Uow.GetObjectsToSave();
-        public override void SetModified(object obj) { base.SetModified(obj); if (obj != null) Session.Save(obj); }
+        public override void SetModified(object obj) { base.SetModified(obj); if (obj is PersistentBase) Session.Save(obj); }
         public override void Delete(object obj) { Session.Delete(obj); SetIsModified(true); }
         public override void CommitChanges()
         {

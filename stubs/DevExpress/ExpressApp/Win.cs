@@ -44,7 +44,12 @@ namespace DevExpress.ExpressApp.Win
         internal static void Run(Action run)
         {
             try { run(); }
-            catch (Exception e) { var inner = e is TargetInvocationException && e.InnerException != null ? e.InnerException : e; MessageBox.Show(inner.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            catch (Exception e)
+            {
+                var inner = e is TargetInvocationException && e.InnerException != null ? e.InnerException : e;
+                DevExpress.Persistent.Base.Tracing.Tracer.LogError(inner);
+                MessageBox.Show(inner.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
     }
 
@@ -294,7 +299,12 @@ namespace DevExpress.ExpressApp.Win.Editors
             c.Enabled = AllowEdit && ValueType != typeof(byte[]);
             return c;
         }
-        void Changed(object sender, EventArgs e) { if (IsValueReading) return; OnControlValueChanged(); WinApplication.Run(WriteValue); ReadValue(); }
+        void Changed(object sender, EventArgs e)
+        {
+            if (IsValueReading || CurrentObject == null) return;
+            WinApplication.Run(() => { if (!Equals(GetControlValueCore(), PropertyValue)) { OnControlValueChanged(); WriteValue(); } });
+            ReadValue();
+        }
         protected override void OnControlCreated() { ReadValue(); base.OnControlCreated(); }
         protected override void ReadValueCore()
         {
