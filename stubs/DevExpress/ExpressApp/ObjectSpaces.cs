@@ -51,7 +51,7 @@ namespace DevExpress.ExpressApp
     public abstract class BaseObjectSpace : IObjectSpace
     {
         bool modified;
-        public bool IsModified => modified;
+        public virtual bool IsModified => modified;
         public event EventHandler Committed, ModifiedChanged;
         protected void SetIsModified(bool value) { if (modified == value) return; modified = value; ModifiedChanged?.Invoke(this, EventArgs.Empty); }
         protected void OnCommitted() { SetIsModified(false); Committed?.Invoke(this, EventArgs.Empty); }
@@ -190,6 +190,8 @@ namespace DevExpress.ExpressApp.Xpo
         public Session Session { get; }
         UnitOfWork Uow => (UnitOfWork)Session;
         public override bool IsKnownType(Type type) => ObjectSpaces.IsPersistent(type);
+        /// <summary>Also true when objects of the unit of work were changed through their properties.</summary>
+        public override bool IsModified => base.IsModified || Uow.GetObjectsToSave().Count > 0;
         public override object CreateObject(Type type)
         {
             var obj = ObjectSpaces.IsPersistent(type) ? Activator.CreateInstance(type, Session) : Activator.CreateInstance(type);
