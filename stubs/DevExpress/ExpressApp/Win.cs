@@ -262,14 +262,19 @@ namespace DevExpress.ExpressApp.Editors
     /// <summary>Chooses the editor of a member: a registered alias editor, a nested list for a collection, a lookup for a reference, else a plain editor.</summary>
     static class EditorFactory
     {
+        static Dictionary<string, Type> aliasEditors;
+        /// <summary>The property editors registered under an alias with [PropertyEditor].</summary>
+        static Dictionary<string, Type> AliasEditors => aliasEditors ?? (aliasEditors = AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic)
+            .SelectMany(a => { try { return a.GetExportedTypes(); } catch (Exception) { return new Type[0]; } })
+            .Where(t => typeof(PropertyEditor).IsAssignableFrom(t) && !t.IsAbstract)
+            .SelectMany(t => t.GetCustomAttributes<PropertyEditorAttribute>().Where(x => x.Alias != null).Select(x => new { x.Alias, t }))
+            .GroupBy(x => x.Alias).ToDictionary(g => g.Key, g => g.First().t));
         internal static ViewItem Create(Type objectType, PropertyInfo p)
         {
             var model = ModelNodes.Create<IModelMemberViewItem>(p.Name, null);
             model.PropertyName = p.Name;
             var alias = p.GetCustomAttribute<DevExpress.Persistent.Base.EditorAliasAttribute>(true)?.Alias;
-            var editor = alias == null ? null : AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).SelectMany(a => { try { return a.GetExportedTypes(); } catch { return new Type[0]; } })
-                .FirstOrDefault(t => typeof(PropertyEditor).IsAssignableFrom(t) && t.GetCustomAttributes<PropertyEditorAttribute>().Any(x => x.Alias == alias));
-            if (editor != null) return (ViewItem)Activator.CreateInstance(editor, objectType, model);
+            if (alias != null && AliasEditors.TryGetValue(alias, out var editor)) return (ViewItem)Activator.CreateInstance(editor, objectType, model);
             if (Members.IsCollection(p.PropertyType)) return new ListPropertyEditor(objectType, model);
             var t = p.PropertyType;
             if (t.IsClass && t != typeof(string) && t != typeof(byte[]) && t != typeof(Type)) return new LookupPropertyEditor(objectType, model);
