@@ -74,6 +74,10 @@ namespace DevExpress.ExpressApp.SystemModule
                     ObjectCreated?.Invoke(this, new ObjectCreatedEventArgs(obj, View.ObjectSpace));
                     pcs.Reload();
                     e.ShowViewParameters.CreatedView = Application.CreateDetailView(View.ObjectSpace, obj, false);
+                    e.ShowViewParameters.TargetWindow = TargetWindow.NewModalWindow;
+                    var dc = Application.CreateController<DialogController>();
+                    dc.SaveOnAccept = false; dc.CancelAction.Active["Nested"] = false;
+                    e.ShowViewParameters.Controllers.Add(dc);
                 }
                 else
                 {
@@ -212,7 +216,7 @@ namespace DevExpress.ExpressApp.CloneObject
             base.OnActivated();
             CloneObjectAction.Items.Clear();
             CloneObjectAction.Items.Add(new ChoiceActionItem(View.ObjectType.Name, View.ObjectType));
-            CloneObjectAction.Active.SetItemValue("Persistent", ObjectSpaces.IsPersistent(View.ObjectType));
+            CloneObjectAction.Active.SetItemValue("Persistent", ObjectSpaces.IsPersistent(View.ObjectType) && View.IsRoot);
         }
     }
 }

@@ -250,7 +250,7 @@ namespace DevExpress.ExpressApp.Editors
         public string PropertyName { get; }
         public PropertyInfo MemberInfo { get; }
         public string Caption => Attr.ModelDefault(MemberInfo, "Caption") ?? Attr.Caption(MemberInfo) ?? PropertyName;
-        public bool AllowEdit => MemberInfo?.CanWrite == true && !((View as DetailView)?.ViewEditMode == ViewEditMode.View)
+        public bool AllowEdit => MemberInfo != null && (MemberInfo.CanWrite || Members.IsCollection(MemberInfo.PropertyType)) && !((View as DetailView)?.ViewEditMode == ViewEditMode.View)
             && !string.Equals(Attr.ModelDefault(MemberInfo, "AllowEdit"), "False", StringComparison.OrdinalIgnoreCase);
         public object PropertyValue => CurrentObject == null ? null : MemberInfo?.GetValue(CurrentObject);
         public bool IsValueReading { get; private set; }
