@@ -51,7 +51,7 @@ namespace DevExpress.ExpressApp
         protected virtual void OnActivated() { }
         protected virtual void OnDeactivated() { }
         internal void SetFrame(Frame frame) { Frame = frame; Application = frame.Application; OnFrameAssigned(); }
-        internal virtual bool Fits(Frame frame) => Active && !frame.ViewChanging;
+        internal virtual bool Fits(Frame frame) => Active;
         internal void UpdateActive()
         {
             bool fit = Frame != null && Fits(Frame);
@@ -86,7 +86,7 @@ namespace DevExpress.ExpressApp
         internal override bool Fits(Frame frame)
         {
             var v = frame.View;
-            if (v == null || !base.Fits(frame) || !ViewClrType.IsInstanceOfType(v)) return false;
+            if (v == null || frame.ViewChanging || !base.Fits(frame) || !ViewClrType.IsInstanceOfType(v)) return false;
             if (TypeOfView != null && !TypeOfView.IsInstanceOfType(v)) return false;
             if (!Views.Matches(v, TargetViewType)) return false;
             if (TargetViewNesting != Nesting.Any && (TargetViewNesting == Nesting.Nested) != frame is NestedFrame) return false;
@@ -141,7 +141,7 @@ namespace DevExpress.ExpressApp
         internal void RaiseViewControlsCreated() { foreach (var c in controllers.Where(c => c.IsActive).ToList()) c.ViewControlsCreated(); }
         /// <summary>Actions of the active controllers that fit the current view.</summary>
         public IEnumerable<ActionBase> ActiveActions => controllers.Where(c => c.IsActive).SelectMany(c => c.Actions).Where(a => a.IsAvailable);
-        public virtual void Dispose() { SetView(null); }
+        public virtual void Dispose() { SetView(null); foreach (var c in controllers) c.Active.SetItemValue("Disposed", false); }
     }
 
     public class NestedFrame : Frame
@@ -152,7 +152,7 @@ namespace DevExpress.ExpressApp
 
     public class Window : Frame
     {
-        public Window(XafApplication application, TemplateContext context, IEnumerable<Controller> controllers, bool isMain) : base(application, context, controllers) { IsMain = isMain; }
+        public Window(XafApplication application, TemplateContext context, IEnumerable<Controller> controllers, bool isMain) : base(application, context, controllers) { IsMain = isMain; UpdateControllers(); }
         public bool IsMain { get; }
         /// <summary>The WinForms form showing this window (set by the host).</summary>
         public object Template { get; set; }
