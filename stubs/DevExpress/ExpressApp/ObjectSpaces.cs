@@ -206,9 +206,9 @@ namespace DevExpress.ExpressApp.Xpo
             if (pb.Session == Session) return obj;
             return Session.GetObjectByKey(obj.GetType(), pb.Session.GetKeyValue(obj));
         }
-        public override object GetObjectByKey(Type type, object key) => key == null ? null : Session.GetObjectByKey(type, key);
-        public override object FindObject(Type type, CriteriaOperator criteria) => Session.FindObject(type, criteria);
-        public override IList GetObjects(Type type, CriteriaOperator criteria = null) => new XPCollection(Session, type, criteria);
+        public override object GetObjectByKey(Type type, object key) => key == null || !IsKnownType(type) ? null : Session.GetObjectByKey(type, key);
+        public override object FindObject(Type type, CriteriaOperator criteria) => IsKnownType(type) ? Session.FindObject(type, criteria) : null;
+        public override IList GetObjects(Type type, CriteriaOperator criteria = null) => IsKnownType(type) ? new XPCollection(Session, type, criteria) : (IList)new object[0];
         public override object GetKeyValue(object obj) => obj == null ? null : Session.GetKeyValue(obj);
         public override ICollection GetObjectsToSave(bool includeParent) => Uow.GetObjectsToSave();
         public override void SetModified(object obj) { base.SetModified(obj); if (obj is PersistentBase) Session.Save(obj); }
