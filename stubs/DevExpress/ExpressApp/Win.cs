@@ -411,8 +411,8 @@ namespace DevExpress.ExpressApp.Win.Editors
         void Open(object obj)
         {
             // In a popup a double-click chooses the row: the dialog is accepted.
-            var dc = (View.Frame as Window)?.GetController<DialogController>();
-            if (dc != null && View.Frame.Context == TemplateContext.PopupWindow) { dc.Accept(); return; }
+            var popup = (View.Frame as Window)?.GetController<DialogController>();
+            if (popup != null && View.Frame.Context == TemplateContext.PopupWindow) { popup.Accept(); return; }
             var app = View.Application;
             var svp = new ShowViewParameters();
             if (View.IsRoot) { var os = app.CreateObjectSpace(obj.GetType()); svp.CreatedView = app.CreateDetailView(os, os.GetObject(obj), true); }
