@@ -14,6 +14,7 @@ using DevExpress.Xpo;
 
 namespace DevExpress.Persistent.BaseImpl
 {
+    public enum TitleOfCourtesy { Dr, Miss, Mr, Mrs, Ms, Prof }
     public abstract class BaseObject : XPCustomObject
     {
         Guid oid = Guid.NewGuid();
