@@ -20,13 +20,18 @@ namespace lit.Module.Controllers.NCTS
     {
         private NewObjectViewController controller;
 
+        public NCTSTRACalculationOfTaxesControler1()
+        {
+            TargetObjectType = typeof(NCTSTRACalculationOfTaxes);
+            TargetViewType = ViewType.DetailView;
+        }
         protected override void OnActivated()
         {
             base.OnActivated();
-            // The target type and view type are set on activation, after the controller has
-            // already been activated for this view.
-            TargetObjectType = typeof(NCTSTRACalculationOfTaxes);
-            TargetViewType = ViewType.DetailView;
+            // A calculation made with New from this view is marked as opened in a detail view.
+            controller = Frame.GetController<NewObjectViewController>();
+            if (controller != null)
+                controller.ObjectCreated += controller_ObjectCreated;
             try
             {
                 foreach (object selectedObject in View.SelectedObjects) { }
@@ -59,6 +64,8 @@ namespace lit.Module.Controllers.NCTS
         }
         protected override void OnDeactivated()
         {
+            if (controller != null)
+                controller.ObjectCreated -= controller_ObjectCreated;
             base.OnDeactivated();
 
 

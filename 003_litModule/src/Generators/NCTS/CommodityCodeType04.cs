@@ -3,7 +3,7 @@ namespace lit.Module.Generators.NCTS
     // IE007
     // 3.2.32.6.2
     // Commodity code
-    struct CommodityCodeType04 : lit.Module.IStructEmpty
+    struct CommodityCodeType04 : IStructEmpty
     {
         /// <summary>
         /// The TARIC and national arrays are ignored by IsEmpty, so they are dropped from the

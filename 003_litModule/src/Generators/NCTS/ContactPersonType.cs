@@ -5,7 +5,7 @@ namespace lit.Module.Generators.NCTS
     // IE007
     // 3.2.32.10.1
     // Contact Person
-    struct ContactPersonType : lit.Module.IStructEmpty
+    struct ContactPersonType : IStructEmpty
     {
         /// <summary>
         /// Any one of name, phone or email being set keeps the contact person in the message.

@@ -3,7 +3,7 @@ namespace lit.Module.Generators.NCTS
     // IE007
     // 3.2.32.11.6
     // Country of routing of consigment
-    struct CountryOfRoutingOfConsignmentType01 : lit.Module.IStructEmpty, lit.Module.IStructSeq
+    struct CountryOfRoutingOfConsignmentType01 : IStructEmpty, IStructSeq
     {
         /// <summary>
         /// Same shape as CountryOfRoutingOfConsignmentType, but a distinct type.

@@ -4,7 +4,7 @@ namespace lit.Module.Generators.NCTS
     // 3.2.32.3.1.1
     // GNSS
 #pragma warning disable IDE1006 // Naming Styles
-    struct GNSSType : lit.Module.IStructEmpty
+    struct GNSSType : IStructEmpty
     #pragma warning restore IDE1006 // Naming Styles
     {
         /// <summary>

@@ -4,7 +4,7 @@ namespace lit.Module.Generators.NCTS
     // IE007
     // 3.2.32.11.5
     // Origin
-    struct OriginType : lit.Module.IStructEmpty
+    struct OriginType : IStructEmpty
     {
         /// <summary>
         /// Either the country or the region alone keeps the origin section.

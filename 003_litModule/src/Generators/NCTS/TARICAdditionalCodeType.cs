@@ -4,7 +4,7 @@ namespace lit.Module.Generators.NCTS
     // 3.2.32.6.2.1
     // TARIC additional code
 #pragma warning disable MA0053 // Make class sealed - this is a struct
-    struct TARICAdditionalCodeType : lit.Module.IStructEmpty
+    struct TARICAdditionalCodeType : IStructEmpty
     #pragma warning restore MA0053 // Make class sealed
     {
         /// <summary>
@@ -26,7 +26,7 @@ namespace lit.Module.Generators.NCTS
     /// <summary>
     /// Same single-field pattern as TARICAdditionalCodeType, with the same emptiness rule.
     /// </summary>
-    struct NationalAdditionalCodeType : lit.Module.IStructEmpty
+    struct NationalAdditionalCodeType : IStructEmpty
     {
         public string NationalAdditionalCode;
 
