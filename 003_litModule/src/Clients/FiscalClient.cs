@@ -10,6 +10,8 @@ using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Xml;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("lit.Tests")]
+
 namespace lit.Module.Clients
 {
     /// <summary>
@@ -18,8 +20,9 @@ namespace lit.Module.Clients
     /// </summary>
     internal class FiscalClient
     {
-        static string testUrl = "https://cistest.apis-it.hr:8449/FiskalizacijaServiceTest";
-        static string prodUrl = "https://cis.porezna-uprava.hr:8449/FiskalizacijaService";
+        // The constants are the defaults; the appSettings FiscalTestUrl and FiscalProdUrl override them.
+        internal static string testUrl = System.Configuration.ConfigurationManager.AppSettings["FiscalTestUrl"] ?? "https://cistest.apis-it.hr:8449/FiskalizacijaServiceTest";
+        internal static string prodUrl = System.Configuration.ConfigurationManager.AppSettings["FiscalProdUrl"] ?? "https://cis.porezna-uprava.hr:8449/FiskalizacijaService";
         CentralniInformacijskiSustav ci;
 
         public X509Certificate2 Cert { get; set; }

@@ -9,7 +9,6 @@ using DevExpress.Persistent.Base;
 using DevExpress.Persistent.BaseImpl;
 using DevExpress.Persistent.Validation;
 using DevExpress.ExpressApp.DC;
-using lit.Module.BusinessObjects.Document;
 
 namespace lit.Module.BusinessObjects.Sales
 {

@@ -50,7 +50,7 @@ namespace lit.Module.BusinessObjects.Sales
 	[Appearance("Invoice-HasFiscalStatus", AppearanceItemType = "Action", TargetItems = "Delete", Visibility = DevExpress.ExpressApp.Editors.ViewItemVisibility.Show, Criteria = "Not IsNullOrEmpty(JIR) || Not IsNullOrEmpty(ZKI)")]
 	[Appearance("Invoice-HasZKI", AppearanceItemType = "ViewItem", TargetItems = "ReferenceNumber,IssueDate,SellerSupplierPartyVATID,FiscalDeviceCode,FiscalOfficeCode,InvoiceLine,PaymentType,Type", Context = "DetailView", Criteria = "Not IsNullOrEmpty(ZKI)", Enabled = false)]
 	[Appearance("Invoice-HasReferenceNumber", AppearanceItemType = "ViewItem", TargetItems = "Type", Context = "DetailView", Criteria = "Not IsNullOrEmpty(ReferenceNumber)", Enabled = false)]
-	public class Invoice : BaseObject, lit.Module.Utils.IFiscalInvoice, IFiscalOperater, IFiscalOU, IFiscalDev, IeInvoiceProfile
+	public class Invoice : BaseObject, IFiscalInvoice, IFiscalOperater, IFiscalOU, IFiscalDev, IeInvoiceProfile
 	{
 
 		private SequenceIdGenerator ReferenceNumberGenerator;

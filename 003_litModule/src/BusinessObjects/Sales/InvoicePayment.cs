@@ -5,7 +5,7 @@ using DevExpress.Persistent.BaseImpl;
 using DevExpress.Persistent.Validation;
 using DevExpress.Xpo;
 using lit.Module.utils;
-using lit.Module.utils.Structures;
+using lit.Module.utils;
 using System;
 using System.Linq;
 using System.ComponentModel;

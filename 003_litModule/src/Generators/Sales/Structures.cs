@@ -3,10 +3,6 @@ using DevExpress.Data.Filtering;
 using DevExpress.Persistent.Base;
 using DevExpress.Persistent.BaseImpl;
 using DevExpress.Xpo;
-using lit.Module.BusinessObjects.Generic;
-using lit.Module.BusinessObjects.Partners;
-using lit.Module.BusinessObjects.Purchase;
-using lit.Module.BusinessObjects.Warehouse;
 using lit.Module.Generators;
 
 namespace lit.Module.Generators.Sales
