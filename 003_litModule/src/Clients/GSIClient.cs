@@ -23,8 +23,8 @@ namespace lit.Module.Clients
     /// </summary>
     public class GSIClient
     {
-        static string testUrl = "https://sissijavneusluge.dirh.hr/GSIEAIDEMO/SpedicijaService.asmx";
-        static string prodUrl = "https://sissijavneusluge.dirh.hr/GSIEAIPROD/SpedicijaService.asmx";
+        static string testUrl = System.Configuration.ConfigurationManager.AppSettings["GSITestUrl"] ?? "https://sissijavneusluge.dirh.hr/GSIEAIDEMO/SpedicijaService.asmx";
+        static string prodUrl = System.Configuration.ConfigurationManager.AppSettings["GSIProductionUrl"] ?? "https://sissijavneusluge.dirh.hr/GSIEAIPROD/SpedicijaService.asmx";
         public GSIClient()
         {
             testMode = true;
@@ -36,8 +36,19 @@ namespace lit.Module.Clients
         }
         public bool testMode { get; set; }
 
+        /// <summary>
+        /// Asks the service address of the current mode for its description; throws when the
+        /// service does not answer with success.
+        /// </summary>
         public void Echo()
         {
+            using (var client = new HttpClient())
+            {
+                using (HttpResponseMessage response = client.GetAsync(testMode ? testUrl : prodUrl).GetAwaiter().GetResult())
+                {
+                    response.EnsureSuccessStatusCode();
+                }
+            }
         }
 
         /// <summary>
@@ -233,13 +244,13 @@ namespace lit.Module.Clients
         public string ConstructSOAPRequest(Stream stream)
         {
             StringBuilder source = new StringBuilder();
-            source.Append("<?xml version=\"1.0\" encoding =\"utf -8\" ?>");
+            source.Append("<?xml version=\"1.0\" encoding=\"utf-8\" ?>");
             source.Append("<soap:Envelope xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\">");
             source.Append("<soap:Body>");
             source.Append("<PredajZahtjevZaInspekcijskiNadzor xmlns=\"http://infodom.hr/\">");
             source.Append("<usernameOperatera><<lcusr>></usernameOperatera>");
             source.Append("<xmlZahtjev><![CDATA[");
-            source.Append("stream.Write");
+            source.Append(new StreamReader(stream, Encoding.UTF8).ReadToEnd());
             source.Append("]]></xmlZahtjev>");
             source.Append("</PredajZahtjevZaInspekcijskiNadzor>");
             source.Append("</soap:Body>");

@@ -6,7 +6,6 @@ using SecureBlackbox.Base;
 using SecureBlackbox.PKI;
 using lit.Module.BusinessObjects;
 using DevExpress.ExpressApp;
-using lit.Module.BusinessObjects.ICS;
 using lit.Module.utils;
 using DevExpress.Persistent.Base;
 

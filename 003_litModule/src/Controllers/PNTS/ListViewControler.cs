@@ -8,8 +8,6 @@ using DevExpress.ExpressApp.Templates;
 using DevExpress.Xpo;
 using lit.Module.BusinessObjects.Sales;
 using lit.Module.BusinessObjects.NCTS.TRA;
-using lit.Module.BusinessObjects.AES.EXP;
-using lit.Module.BusinessObjects.AES.EXT;
 using DevExpress.Xpo.Metadata.Helpers;
 using System.Windows.Forms;
 using lit.Module.Actions;

@@ -1,4 +1,6 @@
 using System;
+using lit.Module.Generators.NCTS;
+using CommodityCodeType = lit.Module.Generators.ICS2.CommodityCodeType;
 
 namespace lit.Module.Generators.PNTS
 {

@@ -1,0 +1,216 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Xml.Linq;
+using DevExpress.Xpo;
+using lit.Module;
+using lit.Module.BusinessObjects;
+using lit.Module.BusinessObjects.GSI;
+using lit.Module.BusinessObjects.INST;
+using lit.Module.Clients;
+using lit.Module.Generators.INST;
+using lit.Servers;
+using Xunit;
+
+namespace lit.Tests
+{
+    /// <summary>Intrastat returns from invoices typed in, the PNTS messages, GSI requests sent to the local server.</summary>
+    public class IntrastatPNTSGSITests
+    {
+        static string[] Values(XContainer x, string name) => x.Descendants().Where(e => e.Name.LocalName == name).Select(e => e.Value).ToArray();
+
+        static T Code<T>(Session s, Action<T> set) where T : XPBaseObject
+        {
+            var o = (T)Activator.CreateInstance(typeof(T), s);
+            set(o);
+            return o;
+        }
+
+        class Lists
+        {
+            public Country HR, DE, IT;
+            public Currency EUR, USD;
+            public RDPlaceOfDelivery Place;
+            public RDNatureOfTransaction Nature;
+            public RDTransportMode Road;
+            public TARICGoodsNomenclature Cn1, Cn2;
+            public Party Own, Buyer;
+        }
+
+        static Lists Setup(UnitOfWork s)
+        {
+            var l = new Lists
+            {
+                HR = Code<Country>(s, c => { c.a2Code = "HR"; c.Name = "Hrvatska"; }),
+                DE = Code<Country>(s, c => { c.a2Code = "DE"; c.Name = "Njemačka"; }),
+                IT = Code<Country>(s, c => { c.a2Code = "IT"; c.Name = "Italija"; }),
+                EUR = Code<Currency>(s, c => c.a3Code = "EUR"),
+                USD = Code<Currency>(s, c => c.a3Code = "USD"),
+                Place = Code<RDPlaceOfDelivery>(s, c => c.Code = "1"),
+                Nature = Code<RDNatureOfTransaction>(s, c => c.Code = "11"),
+                Road = Code<RDTransportMode>(s, c => c.Code = "3"),
+                Cn1 = Code<TARICGoodsNomenclature>(s, c => { c.goodsNomenclatureCode = "8471300000"; c.CommodityCode = "84713000"; }),
+                Cn2 = Code<TARICGoodsNomenclature>(s, c => { c.goodsNomenclatureCode = "0302430000"; c.CommodityCode = "03024300"; }),
+            };
+            l.Own = Code<Party>(s, p => { p.Name = "Uvoznik d.o.o."; p.VATID = "HR12345678901"; p.NatId = "12345678901"; p.Country = l.HR; p.StreetName = "Ilica"; p.BuildingNumber = "1"; p.CityName = "Zagreb"; });
+            l.Buyer = l.Own;
+            Code<IntrastatFlowOfGoods>(s, f => f.Code = "1");
+            Code<IntrastatFlowOfGoods>(s, f => f.Code = "2");
+            Code<IntrastatReportType>(s, r => r.Code = "I");
+            var company = Code<OurCompany>(s, c => c.BasicData = l.Own);
+            litModule.CurrentUserBusinessEnvironmentObject = new CurrentUserBusinessEnvironment { Company = company };
+            return l;
+        }
+
+        static IntrastatInvoice Invoice(UnitOfWork s, Lists l, DateTime day, string terms, Country from, Currency currency, params (TARICGoodsNomenclature cn, Country origin, double kg, decimal amount, string text)[] lines)
+        {
+            var inv = new IntrastatInvoice(s)
+            {
+                Issuedate = day,
+                BuyerCustomerParty = l.Buyer,
+                CountryOfDispatch = from,
+                DocumentCurrency = currency,
+                DeliveryTermsCode = s.FindObject<RDDeliveryTerm>(new DevExpress.Data.Filtering.BinaryOperator("Code", terms)) ?? Code<RDDeliveryTerm>(s, t => t.Code = terms),
+                DeliveryTermsPlaceCode = l.Place,
+                NatureOfTransaction = l.Nature,
+                TransportMode = l.Road,
+            };
+            foreach (var x in lines)
+                inv.InvoiceLine.Add(new IntrastatInvoiceItem(s) { CommodityCode = x.cn, CountryOfOrigin = x.origin, NetWeight = x.kg, LineExtensionAmount = x.amount, TaxExclusiveAmount = x.amount, Description = x.text });
+            return inv;
+        }
+
+        static Intrastat Return(UnitOfWork s, Lists l, string flow)
+        {
+            var inst = new Intrastat(s)
+            {
+                ReferencePeriodYear = 2024,
+                ReferencePeriodMonth = 11,
+                PSI = l.Own,
+                ReportType = s.FindObject<IntrastatReportType>(null),
+            };
+            inst.LookupFlowOfGoods = new XPCollection<IntrastatFlowOfGoods>(s).Single(f => f.Code == flow);
+            return inst;
+        }
+
+        [Fact]
+        public void INST_GEN_return_is_made_from_the_invoices_of_the_month_and_serialised_as_IR001A()
+        {
+            var s = new UnitOfWork();
+            var l = Setup(s);
+            Invoice(s, l, new DateTime(2024, 11, 5), "EXW", l.DE, l.EUR, (l.Cn1, l.DE, 10.5, 1000m, "Laptop"), (l.Cn2, l.IT, 2, 200m, "Riba"));
+            Invoice(s, l, new DateTime(2024, 11, 20), "EXW", l.DE, l.EUR, (l.Cn1, l.DE, 4.5, 500m, "Monitor"));
+            Invoice(s, l, new DateTime(2024, 12, 1), "EXW", l.DE, l.EUR, (l.Cn1, l.DE, 99, 9999m, "Next month"));
+            var inst = Return(s, l, "1");
+
+            inst.Recreate();
+
+            Assert.Equal(2, inst.Invoices.Count);
+            Assert.Equal(2, inst.TotalItems);
+            var laptop = inst.Items.Single(i => i.CN8Code == "8471300000");
+            Assert.Equal(15.0, laptop.NetWeight);
+            Assert.Equal(1500m, laptop.InvoicedAmount);
+            Assert.Contains("Laptop", laptop.GoodsDescription);
+            Assert.Contains("Monitor", laptop.GoodsDescription);
+            Assert.Equal(1700m, inst.TotalInvoicedAmount);
+
+            var xml = XDocument.Load(INSTMessageGenerator.SerializeToIR002("IR002A", new IR002Data { declaration = inst }, "", Guid.NewGuid().ToString()));
+            Assert.Equal(new[] { "IR001A-MSG.INST" }, Values(xml, "DocType"));
+            Assert.Equal(new[] { "1" }, Values(xml, "FlowOfGoods"));
+            Assert.Equal(new[] { "2024-11" }, Values(xml, "ReferencePeriod"));
+            Assert.Equal(new[] { "12345678901" }, Values(xml, "PSININumber"));
+            Assert.Equal(new[] { "84713000", "03024300" }, Values(xml, "CN8Code").OrderByDescending(v => v));
+            Assert.Equal(new[] { "2" }, Values(xml, "TotalItems"));
+        }
+
+        [Fact]
+        public void Statistical_value_follows_the_delivery_terms_and_an_unknown_term_stops_the_return()
+        {
+            var s = new UnitOfWork();
+            var l = Setup(s);
+            var inv = Invoice(s, l, new DateTime(2024, 11, 5), "CPT", l.DE, l.EUR, (l.Cn1, l.DE, 1, 1000m, "Laptop"));
+            inv.InvoiceLine[0].ExpenseForeignAmount = 100m;
+            inv.InvoiceLine[0].ExpenseDomesticAmount = 30m;
+            var inst = Return(s, l, "1");
+            inst.Recreate();
+            Assert.Equal(1070m, inst.Items.Single().StatisticalValue);
+
+            inv.DeliveryTermsCode = Code<RDDeliveryTerm>(s, t => t.Code = "XXX");
+            Assert.Throws<ArgumentOutOfRangeException>(() => inst.Recreate());
+        }
+
+        [Fact]
+        public void Dispatch_keeps_buyers_apart_and_reads_only_the_sellers_invoices()
+        {
+            var s = new UnitOfWork();
+            var l = Setup(s);
+            var other = Code<Party>(s, p => { p.Name = "Kupac GmbH"; p.VATID = "DE999"; p.Country = l.DE; });
+            var third = Code<Party>(s, p => { p.Name = "Acquirente"; p.VATID = "IT777"; p.Country = l.IT; });
+            foreach (var buyer in new[] { other, third })
+            {
+                var inv = Invoice(s, l, new DateTime(2024, 11, 5), "FOB", l.HR, l.USD, (l.Cn1, l.HR, 1, 1088.2m, "Laptop"));
+                inv.SellerSupplierParty = l.Own;
+                inv.BuyerCustomerParty = buyer;
+            }
+            var inst = Return(s, l, "2");
+            inst.Recreate();
+            Assert.Equal(new[] { "DE999", "IT777" }, inst.Items.Select(i => i.VATNumber).OrderBy(v => v));
+            Assert.All(inst.Items, i => Assert.Equal(1000m, i.InvoicedAmount));
+        }
+
+        [Fact]
+        public void INST_INV_DIVIDE_net_weight_and_expenses_are_spread_over_the_lines()
+        {
+            var s = new UnitOfWork();
+            var l = Setup(s);
+            var inv = Invoice(s, l, new DateTime(2024, 11, 5), "EXW", l.DE, l.EUR, (l.Cn1, l.DE, 0, 300m, "A"), (l.Cn2, l.DE, 0, 100m, "B"));
+            inv.NetWeight = 40;
+            inv.ExpenseForeignAmount = 20m;
+            inv.DivideNetWeight();
+            inv.DivideExpenses();
+            Assert.Equal(new[] { 30.0, 10.0 }, inv.InvoiceLine.Select(i => i.NetWeight));
+            Assert.Equal(new[] { 15m, 5m }, inv.InvoiceLine.Select(i => i.ExpenseForeignAmount));
+        }
+
+        static GSIRequestShipment Request(UnitOfWork s)
+        {
+            var l = Setup(s);
+            var r = new GSIRequestShipment(s)
+            {
+                TypeofRequest = TypeofRequest.inspekcija_namirnica, Importer = l.Own, Carrier = l.Own, TransportMeansReferenceNumber = "ZG-123-AB",
+                DateOfArrival = new DateTime(2024, 11, 5), CustomsDeclarationReferenceNumber = "24HR000001", ConsignmentReferenceNumberUCR = "UCR1",
+            };
+            r.GSIRequestShipmentItem.Add(new GSIRequestShipmentItem(s) { DescriptionOfGoods = "Riba", CommodityCode = l.Cn2, NetMass = 120 });
+            return r;
+        }
+
+        [Fact]
+        public void GSI_SEND_request_is_sent_to_the_local_server_which_keeps_it_and_numbers_it()
+        {
+            var server = new GSIServer();
+            server.Start(LocalServer.FreePort());
+            try
+            {
+                typeof(GSIClient).GetField("prodUrl", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, server.BaseUrl + "GSIEAIPROD/SpedicijaService.asmx");
+                var client = new GSIClient(false);
+                var app = new DevExpress.ExpressApp.XafApplication();
+                client.Echo();
+                var s = new UnitOfWork();
+                var mem = new MemoryStream();
+                GSIRequestGenerator.GenXml(Request(s), mem);
+                var resp = client.SendGSIRequest(app, new MemoryStream(mem.ToArray()), " operater ", "lozinka", false);
+                Assert.False(resp.PredajZahtjevZaInspekcijskiNadzorResult.ImaGreske);
+                var stored = server.Requests[resp.PredajZahtjevZaInspekcijskiNadzorResult.IdZahtjeva];
+                Assert.Equal("operater", stored[0]);
+                Assert.Equal("inspekcija_namirnica", (string)XDocument.Parse(stored[2]).Root.Element("predmet").Attribute("vrsta_predmeta"));
+
+                var bad = client.SendGSIRequest(app, new MemoryStream(System.Text.Encoding.UTF8.GetBytes("<predmeti/>")), "operater", "lozinka", false);
+                Assert.True(bad.PredajZahtjevZaInspekcijskiNadzorResult.ImaGreske);
+                Assert.Equal(0, bad.PredajZahtjevZaInspekcijskiNadzorResult.IdZahtjeva);
+                Assert.NotEmpty(bad.PredajZahtjevZaInspekcijskiNadzorResult.ListaGresaka);
+            }
+            finally { server.Stop(); }
+        }
+    }
+}
