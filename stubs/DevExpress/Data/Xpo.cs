@@ -175,6 +175,7 @@ namespace DevExpress.Xpo
         internal readonly Session parent;
         internal bool constructingLoaded;
         readonly Dictionary<(Type, object), PersistentBase> map = new Dictionary<(Type, object), PersistentBase>();
+        readonly Dictionary<object, List<PersistentBase>> byKey = new Dictionary<object, List<PersistentBase>>();
         readonly List<PersistentBase> newObjects = new List<PersistentBase>();
         readonly HashSet<PersistentBase> modified = new HashSet<PersistentBase>();
         readonly List<PersistentBase> deleted = new List<PersistentBase>();
@@ -218,16 +219,62 @@ namespace DevExpress.Xpo
             if (parent != null) { var o = parent.GetObjectByKey(type, key) as PersistentBase; return o == null ? null : parent.Snapshot(o); }
             lock (Store) return Store.Tables.TryGetValue(type, out var t) && t.TryGetValue(key, out var r) ? r : null;
         }
-        internal List<PersistentBase> QueryAll(Type type)
+        internal List<PersistentBase> QueryAll(Type type, CriteriaOperator criteria = null)
         {
             var result = new List<PersistentBase>();
+            var equalities = Equalities(criteria).ToList();
             foreach (var (t, k, row) in SourceRows(type).ToList())
             {
-                if (!map.TryGetValue((t, k), out var o)) o = Load(t, k, row);
+                if (!map.TryGetValue((t, k), out var o))
+                {
+                    if (!equalities.All(e => RowMatches(row, e.Item1, e.Item2))) continue;
+                    o = Load(t, k, row);
+                }
                 if (o != null && !o.isDeleted) result.Add(o);
             }
-            result.AddRange(newObjects.Where(o => type.IsInstanceOfType(o) && !o.isDeleted && !result.Contains(o)));
+            var seen = new HashSet<PersistentBase>(result);
+            result.AddRange(newObjects.Where(o => type.IsInstanceOfType(o) && !o.isDeleted && !seen.Contains(o)));
             return result;
+        }
+        // The objects whose reference points at the owner: loaded ones by their current value, stored ones by their row (only those are loaded).
+        internal List<PersistentBase> Children(Type type, XPMemberInfo reference, PersistentBase owner)
+        {
+            var result = new List<PersistentBase>();
+            var ownerKey = GetKeyValue(owner);
+            foreach (var (t, k, row) in SourceRows(type).ToList())
+            {
+                if (!map.TryGetValue((t, k), out var o))
+                {
+                    if (!(row.TryGetValue(reference.Property, out var v) && v is Ref r && Equals(r.Key, ownerKey))) continue;
+                    o = Load(t, k, row);
+                }
+                if (o != null && !o.isDeleted && ReferenceEquals(reference.GetValue(o), owner)) result.Add(o);
+            }
+            var seen = new HashSet<PersistentBase>(result);
+            result.AddRange(newObjects.Where(o => type.IsInstanceOfType(o) && !o.isDeleted && !seen.Contains(o) && ReferenceEquals(reference.GetValue(o), owner)));
+            return result;
+        }
+        // Plain "Name = value" parts of a criterion: stored rows that differ there are not loaded (the criterion still decides on the objects).
+        static IEnumerable<(string, object)> Equalities(CriteriaOperator c)
+        {
+            if (c is BinaryOperator b && b.OperatorType == BinaryOperatorType.Equal && b.LeftOperand is OperandProperty p && !p.PropertyName.Contains(".") && b.RightOperand is OperandValue v)
+                return new[] { (p.PropertyName, v.Value) };
+            if (c is GroupOperator g && g.OperatorType == GroupOperatorType.And) return g.Operands.SelectMany(Equalities);
+            return Enumerable.Empty<(string, object)>();
+        }
+        static bool RowMatches(Dictionary<object, object> row, string name, object value)
+        {
+            foreach (var e in row)
+                if (e.Key is MemberInfo m && string.Equals(m.Name, name, StringComparison.OrdinalIgnoreCase))
+                    return new ExpressionEvaluator(new BinaryOperator(new OperandValue(e.Value is Ref r ? r.Key : e.Value), new OperandValue(value), BinaryOperatorType.Equal)).Fit(null);
+            return true;
+        }
+        void Register(Type type, object key, PersistentBase o)
+        {
+            if (map.TryGetValue((type, key), out var old) && old == o) return;
+            map[(type, key)] = o;
+            if (!byKey.TryGetValue(key, out var list)) byKey[key] = list = new List<PersistentBase>();
+            list.Remove(old); list.Add(o);
         }
         PersistentBase Load(Type type, object key, Dictionary<object, object> row)
         {
@@ -236,7 +283,7 @@ namespace DevExpress.Xpo
             PersistentBase o;
             try { o = (PersistentBase)Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { this }, null); }
             finally { constructingLoaded = false; }
-            map[(type, key)] = o;
+            Register(type, key, o);
             Fill(o, row);
             o.RaiseLoaded();
             return o;
@@ -294,7 +341,8 @@ namespace DevExpress.Xpo
                 catch (FormatException) { return null; }
             }
             if (map.TryGetValue((classType, id), out var hit)) return hit.isDeleted ? null : hit;
-            foreach (var e in map) if (Equals(e.Key.Item2, id) && classType.IsAssignableFrom(e.Key.Item1)) return e.Value.isDeleted ? null : e.Value;
+            if (byKey.TryGetValue(id, out var sameKey))
+                foreach (var o in sameKey) if (classType.IsInstanceOfType(o)) return o.isDeleted ? null : o;
             var n = newObjects.FirstOrDefault(o => classType.IsInstanceOfType(o) && Equals(GetKeyValue(o), id));
             if (n != null) return n.isDeleted ? null : n;
             if (parent != null)
@@ -314,13 +362,14 @@ namespace DevExpress.Xpo
         }
         public object FindObject(Type classType, CriteriaOperator criteria)
         {
-            return QueryAll(classType).FirstOrDefault(o => new ExpressionEvaluator(criteria).Fit(o));
+            var ev = new ExpressionEvaluator(criteria);
+            return QueryAll(classType, criteria).FirstOrDefault(ev.Fit);
         }
         public T FindObject<T>(CriteriaOperator criteria) { return (T)FindObject(typeof(T), criteria); }
         public ICollection GetObjects(Type classType, CriteriaOperator criteria)
         {
             var ev = new ExpressionEvaluator(criteria);
-            return QueryAll(classType).Where(ev.Fit).ToList();
+            return QueryAll(classType, criteria).Where(ev.Fit).ToList();
         }
         public object Evaluate(Type objType, CriteriaOperator expression, CriteriaOperator criteria)
         {
@@ -393,7 +442,7 @@ namespace DevExpress.Xpo
                             if (key == null) throw new InvalidOperationException("Object of " + o.GetType().Name + " has no key.");
                             if (!Store.Tables.TryGetValue(o.GetType(), out var t)) Store.Tables[o.GetType()] = t = new Dictionary<object, Dictionary<object, object>>();
                             t[key] = Snapshot(o);
-                            map[(o.GetType(), key)] = o;
+                            Register(o.GetType(), key, o);
                         }
                         foreach (var o in deleted.Where(d => !newObjects.Contains(d)))
                             if (Store.Tables.TryGetValue(o.GetType(), out var t)) t.Remove(GetKeyValue(o));
@@ -425,7 +474,7 @@ namespace DevExpress.Xpo
                     finally { parent.constructingLoaded = false; }
                     parent.newObjects.Add(p);
                 }
-                map[(o.GetType(), key)] = o;
+                Register(o.GetType(), key, o);
                 copies.Add((p, Snapshot(o)));
             }
             foreach (var (p, row) in copies) { parent.Fill(p, row); parent.modified.Add(p); parent.ResetCollections(); }
@@ -547,8 +596,8 @@ namespace DevExpress.Xpo
                     if (session == null || ObjectType == null) return items = new List<object>();
                     IEnumerable<object> src;
                     if (member != null && member.IsManyToMany) src = session.ManyToManyItems(owner, member);
-                    else if (member != null) { var p = member.Partner; src = session.QueryAll(ObjectType).Where(o => p != null && ReferenceEquals(p.GetValue(o), owner)); }
-                    else { var ev = new ExpressionEvaluator(criteria); src = session.QueryAll(ObjectType).Where(ev.Fit); }
+                    else if (member != null) src = member.Partner == null ? new List<PersistentBase>() : session.Children(ObjectType, member.Partner, owner);
+                    else { var ev = new ExpressionEvaluator(criteria); src = session.QueryAll(ObjectType, criteria).Where(ev.Fit); }
                     items = Sorting.Apply(src).ToList();
                 }
                 return items;
