@@ -240,3 +240,73 @@ namespace lit.Tests
         }
     }
 }
+
+namespace lit.Tests
+{
+    using customsg2bclient;
+    using lit.Module.utils;
+    using lit.Servers;
+
+    public partial class AESTests
+    {
+        [Fact]
+        public void EXP_Send_and_Recv_through_the_customs_server_accepts_a_full_declaration_and_rejects_one_without_LRN()
+        {
+            var server = new CustomsG2BServer();
+            server.Start(LocalServer.FreePort());
+            try
+            {
+                var client = new Client();
+                client.Init();
+                var storage = client.certificateManager;
+                storage.SetPKCS11Dll(TestCertificate.PfxPath);
+                storage.OpenPKCS11Storage();
+                storage.SetActiveSlot(1);
+                storage.OpenSession();
+                storage.SetPin(TestCertificate.Password);
+                storage.LoginToCertStorage();
+                storage.GetStorage();
+                client.signer.Signingcert = storage.GetCertificates().First(c => c.Extensions.KeyUsage.NonRepudiation);
+                var con = client.connector;
+                con.SSLCert = storage.GetCertificates().First(c => c.Extensions.KeyUsage.KeyEncipherment);
+                con.doSetServiceData("http", "127.0.0.1", server.Port.ToString(), "/g2bservis");
+                con.doSetTraderData("HR12345678901", "NECA.HR", "lit tests");
+
+                Func<XElement> response = () =>
+                {
+                    var ms = new MemoryStream();
+                    var head = Encoding.UTF8.GetBytes(string.Concat(con.ResponseHeaders.Where(h => h.Contains(":")).Select(h => h + "\r\n")));
+                    ms.Write(head, 0, head.Length);
+                    con.ResponseBody.CopyTo(ms);
+                    ms.Seek(0, SeekOrigin.Begin);
+                    return XDocument.Parse(MIME.DecodeMTOM(ms)).Root.Elements().Last().Elements().First();
+                };
+                Func<XElement, string> decoded = r => Encoding.UTF8.GetString(Convert.FromBase64String(r.Value));
+                Func<string, (string type, byte[] xml)> sendAndFetchReply = lrn =>
+                {
+                    var s = NewSession(out var exporter);
+                    var decl = new AESEXPHeader(s) { LRN = lrn, Exporter = exporter, Declarant = exporter };
+                    decl.DeclarationType = Code<RDDeclarationType>(s, t => t.Code = "EX");
+                    con.dosendDocument((MemoryStream)client.signer.Signg2bDocument(AESMessageGenerator.SerializeToCC515_513("CC515C", new AESIE513_515Data { declaration = decl, MessageSender = "12345678901" }, "", Guid.NewGuid().ToString())));
+                    string sent = XElement.Parse(decoded(response())).Element("DocUuid").Value;
+                    con.dolistMsgBox(sent, "A");
+                    var info = response().Element("MsgList").Elements("MsgInfo").Single();
+                    con.dogetDocument(info.Element("DocUuid").Value);
+                    var data = XElement.Parse(decoded(response())).Element(B2g + "Content").Element(B2g + "Data").Elements().Single();
+                    return (info.Element("DocType").Value, Encoding.UTF8.GetBytes(data.ToString()));
+                };
+
+                var accepted = sendAndFetchReply("HR26EXP0000042");
+                Assert.Equal("CC528C-MSG.ECS", accepted.type);
+                var ie528 = (AESIE528Data)AESMessageProcessor.processG2BMessage(accepted.type, accepted.xml);
+                Assert.Equal("HR26EXP0000042", ie528.LRN);
+                Assert.False(string.IsNullOrEmpty(ie528.MRN));
+
+                var rejected = sendAndFetchReply("");
+                Assert.Equal("CC556C-MSG.ECS", rejected.type);
+                Assert.False(string.IsNullOrEmpty(((AESIE556Data)AESMessageProcessor.processG2BMessage(rejected.type, rejected.xml)).RejectionReason));
+            }
+            finally { server.Stop(); }
+        }
+    }
+}
