@@ -310,3 +310,38 @@ namespace lit.Tests
         }
     }
 }
+
+namespace lit.Tests
+{
+    using DevExpress.ExpressApp;
+    using DevExpress.ExpressApp.Xpo;
+    using lit.Module.Win.Controllers.AES;
+
+    public partial class AESTests
+    {
+        static XafApplication CreateApplication()
+        {
+            var app = new XafApplication { ApplicationName = "lit" };
+            app.Modules.Add(new lit.Module.Win.litWinModule());
+            var store = XpoDefault.GetConnectionProvider("XpoProvider=InMemoryDataStore;Name=" + Guid.NewGuid(), AutoCreateOption.DatabaseAndSchema);
+            app.ObjectSpaceProvider = new XPObjectSpaceProvider(new ThreadSafeDataLayer(new ReflectionDictionary(), store));
+            app.Setup();
+            app.UpdateDatabase();
+            return app;
+        }
+
+        [Fact]
+        public void Manifest_send_shows_on_the_manifest_list_and_invoice_import_on_the_invoice_form()
+        {
+            var app = CreateApplication();
+            var main = app.CreateMainWindow();
+            main.SetView(app.CreateListView(typeof(AESMANHeader), true));
+            Assert.Contains(main.GetController<WinAESMANController>().Actions, a => a.Id == "sendAESMANmsg" && a.IsAvailable);
+
+            var os = app.CreateObjectSpace(typeof(AESEXPInvoice));
+            var invoice = os.CreateObject<AESEXPInvoice>();
+            main.SetView(app.CreateDetailView(os, invoice, true));
+            Assert.Contains(main.GetController<WinAESEXPInvoiceController>().Actions, a => a.Id == "AESEXPInvoiceImport" && a.IsAvailable);
+        }
+    }
+}

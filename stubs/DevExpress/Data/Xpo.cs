@@ -698,6 +698,11 @@ namespace DevExpress.Xpo
         public IEnumerator<T> GetEnumerator() { return Items.Cast<T>().ToList().GetEnumerator(); }
     }
 
+    public static class XPQueryExtensions
+    {
+        public static XPQuery<T> Query<T>(this Session session) => new XPQuery<T>(session);
+    }
+
     /// <summary>LINQ over the persistent objects of T the session sees (LINQ to objects).</summary>
     public class XPQuery<T> : IOrderedQueryable<T>
     {

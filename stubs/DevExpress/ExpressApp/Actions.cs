@@ -14,7 +14,7 @@ using DevExpress.ExpressApp.SystemModule;
 namespace DevExpress.ExpressApp.Actions
 {
     public enum SelectionDependencyType { Independent, RequireSingleObject, RequireMultipleObjects }
-    public enum TargetObjectsCriteriaMode { TrueAtLeastForOne, TrueForAll }
+    public enum TargetObjectsCriteriaMode { TrueAtLeastForOne, TrueForAll, TrueForSingleAndFalseForMultiple }
     public enum ActionMeaning { Unknown, Accept, Cancel }
     public enum SingleChoiceActionItemType { ItemIsMode, ItemIsOperation }
     public enum EmptyItemsBehavior { None, Disable, Deactivate }
@@ -131,6 +131,7 @@ namespace DevExpress.ExpressApp.Actions
                 if (SelectionDependencyType == SelectionDependencyType.RequireMultipleObjects && sel.Count == 0) return false;
                 if (string.IsNullOrEmpty(TargetObjectsCriteria) || sel.Count == 0) return true;
                 var objs = sel.Cast<object>();
+                if (TargetObjectsCriteriaMode == TargetObjectsCriteriaMode.TrueForSingleAndFalseForMultiple) return sel.Count == 1 && ObjectSpaces.Fits(sel[0], TargetObjectsCriteria);
                 return TargetObjectsCriteriaMode == TargetObjectsCriteriaMode.TrueForAll
                     ? objs.All(o => ObjectSpaces.Fits(o, TargetObjectsCriteria)) : objs.Any(o => ObjectSpaces.Fits(o, TargetObjectsCriteria));
             }

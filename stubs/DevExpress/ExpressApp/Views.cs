@@ -27,6 +27,7 @@ namespace DevExpress.ExpressApp
         protected View(string id, bool isRoot) { Id = id; IsRoot = isRoot; }
         public string Id { get; protected set; }
         public string Caption { get; set; }
+        public virtual ITypeInfo ObjectTypeInfo => null;
         public bool IsRoot { get; }
         public IObjectSpace ObjectSpace { get; protected set; }
         public Frame Frame { get; internal set; }
@@ -58,7 +59,7 @@ namespace DevExpress.ExpressApp
     {
         protected ObjectView(IObjectSpace os, Type objectType, string id, bool isRoot) : base(id, isRoot) { ObjectSpace = os; ObjectType = objectType; }
         public Type ObjectType { get; }
-        public ITypeInfo ObjectTypeInfo => XafTypesInfo.Instance.FindTypeInfo(ObjectType);
+        public override ITypeInfo ObjectTypeInfo => XafTypesInfo.Instance.FindTypeInfo(ObjectType);
     }
 
     public class ViewItemsChangedEventArgs : EventArgs
