@@ -1,3 +1,4 @@
+using lit.Module.BusinessObjects.G2B.NCTS;
 using System.ComponentModel;
 using System.Drawing;
 using DevExpress.XtraReports.UI;

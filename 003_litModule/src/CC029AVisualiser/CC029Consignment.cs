@@ -1,4 +1,5 @@
 using DevExpress.XtraReports.UI;
+using lit.Module.BusinessObjects.G2B.NCTS;
 
 namespace CC029AVisualiser
 {

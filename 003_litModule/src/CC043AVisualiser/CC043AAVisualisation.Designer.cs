@@ -1,3 +1,4 @@
+using lit.Module.BusinessObjects.G2B.NCTS;
 namespace CC043AVisualiser
 {
 partial class CC043AAVisualisation

@@ -1,6 +1,7 @@
 #region Using
 
 using System.Drawing.Printing;
+using lit.Module.BusinessObjects.G2B.NCTS;
 
 #endregion
 

@@ -112,7 +112,7 @@ namespace lit.Module.BusinessObjects.NCTS.UNL {
 
             // The argument is used for the lookup, while the property is only checked for
             // blankness. The MRN setter passes the trimmed value.
-            lit.Module.BusinessObjects.G2B.CustomsG2BMessages document = NCTSUNLUtils.Find043message(Session, MRN);
+            lit.Module.BusinessObjects.CustomsG2BMessages document = NCTSUNLUtils.Find043message(Session, MRN);
 
             if(document != null) {
                 NCTSUNLUtils.Load043Data(this, (lit.Module.BusinessObjects.G2B.NCTS.CC043CType)NCTSUNLUtils.CreateCC043CData(document.Message));
