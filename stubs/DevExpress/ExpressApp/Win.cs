@@ -44,7 +44,12 @@ namespace DevExpress.ExpressApp.Win
         internal static void Run(Action run)
         {
             try { run(); }
-            catch (Exception e) { var inner = e is TargetInvocationException && e.InnerException != null ? e.InnerException : e; MessageBox.Show(inner.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            catch (Exception e)
+            {
+                var inner = e is TargetInvocationException && e.InnerException != null ? e.InnerException : e;
+                DevExpress.Persistent.Base.Tracing.Tracer.LogError(inner);
+                MessageBox.Show(inner.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
     }
 
@@ -129,7 +134,6 @@ namespace DevExpress.ExpressApp.Win
         {
             base.OnFormClosed(e);
             if (!closing) { closing = true; var dc = Window.GetController<DialogController>(); if (dc != null) dc.Cancel(); else Window.Close(); }
-            (Window.Application as WinApplication)?.MainWindow?.View?.RefreshDataSource();
         }
     }
 
@@ -258,14 +262,19 @@ namespace DevExpress.ExpressApp.Editors
     /// <summary>Chooses the editor of a member: a registered alias editor, a nested list for a collection, a lookup for a reference, else a plain editor.</summary>
     static class EditorFactory
     {
+        static Dictionary<string, Type> aliasEditors;
+        /// <summary>The property editors registered under an alias with [PropertyEditor].</summary>
+        static Dictionary<string, Type> AliasEditors => aliasEditors ?? (aliasEditors = AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic)
+            .SelectMany(a => { try { return a.GetExportedTypes(); } catch (Exception) { return new Type[0]; } })
+            .Where(t => typeof(PropertyEditor).IsAssignableFrom(t) && !t.IsAbstract)
+            .SelectMany(t => t.GetCustomAttributes<PropertyEditorAttribute>().Where(x => x.Alias != null).Select(x => new { x.Alias, t }))
+            .GroupBy(x => x.Alias).ToDictionary(g => g.Key, g => g.First().t));
         internal static ViewItem Create(Type objectType, PropertyInfo p)
         {
             var model = ModelNodes.Create<IModelMemberViewItem>(p.Name, null);
             model.PropertyName = p.Name;
             var alias = p.GetCustomAttribute<DevExpress.Persistent.Base.EditorAliasAttribute>(true)?.Alias;
-            var editor = alias == null ? null : AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).SelectMany(a => { try { return a.GetExportedTypes(); } catch { return new Type[0]; } })
-                .FirstOrDefault(t => typeof(PropertyEditor).IsAssignableFrom(t) && t.GetCustomAttributes<PropertyEditorAttribute>().Any(x => x.Alias == alias));
-            if (editor != null) return (ViewItem)Activator.CreateInstance(editor, objectType, model);
+            if (alias != null && AliasEditors.TryGetValue(alias, out var editor)) return (ViewItem)Activator.CreateInstance(editor, objectType, model);
             if (Members.IsCollection(p.PropertyType)) return new ListPropertyEditor(objectType, model);
             var t = p.PropertyType;
             if (t.IsClass && t != typeof(string) && t != typeof(byte[]) && t != typeof(Type)) return new LookupPropertyEditor(objectType, model);
@@ -295,7 +304,12 @@ namespace DevExpress.ExpressApp.Win.Editors
             c.Enabled = AllowEdit && ValueType != typeof(byte[]);
             return c;
         }
-        void Changed(object sender, EventArgs e) { if (IsValueReading) return; OnControlValueChanged(); WinApplication.Run(WriteValue); ReadValue(); }
+        void Changed(object sender, EventArgs e)
+        {
+            if (IsValueReading || CurrentObject == null) return;
+            WinApplication.Run(() => { if (!Equals(GetControlValueCore(), PropertyValue)) { OnControlValueChanged(); WriteValue(); } });
+            ReadValue();
+        }
         protected override void OnControlCreated() { ReadValue(); base.OnControlCreated(); }
         protected override void ReadValueCore()
         {
@@ -388,6 +402,7 @@ namespace DevExpress.ExpressApp.Win.Editors
             foreach (var c in (View.CollectionSource.DisplayableProperties ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Distinct())
                 GridView.Columns.AddField(c).Caption = Attr.Caption(Members.Find(View.ObjectType, c)) ?? c;
             Table.SelectionChanged += (s, e) => View.SetSelection(GridView.GetFocusedRow(), GridView.GetSelectedRows().Select(GridView.GetRow).ToList());
+            Table.CellFormatting += (s, e) => { if (e.Value != null && !(e.Value is string || e.Value is IFormattable || e.Value is bool)) { e.Value = e.Value is byte[] b ? b.Length + " bytes" : ObjectSpaces.Text(e.Value); e.FormattingApplied = true; } };
             Table.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) WinApplication.Run(() => Open(GridView.GetRow(e.RowIndex))); };
             Control = grid;
             Refresh();
@@ -395,6 +410,9 @@ namespace DevExpress.ExpressApp.Win.Editors
         }
         void Open(object obj)
         {
+            // In a popup a double-click chooses the row: the dialog is accepted.
+            var popup = (View.Frame as Window)?.GetController<DialogController>();
+            if (popup != null && View.Frame.Context == TemplateContext.PopupWindow) { popup.Accept(); return; }
             var app = View.Application;
             var svp = new ShowViewParameters();
             if (View.IsRoot) { var os = app.CreateObjectSpace(obj.GetType()); svp.CreatedView = app.CreateDetailView(os, os.GetObject(obj), true); }
