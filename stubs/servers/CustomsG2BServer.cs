@@ -129,17 +129,30 @@ namespace lit.Servers
             XElement declaration = content?.Element(B2g + "Data")?.Elements().FirstOrDefault();
             string replyType = null;
             XElement reply = declaration == null ? null : Reply(sent.DocType, declaration, out replyType);
-            if (reply != null)
+            XElement header = document.Element(B2g + "RequestHeader");
+            Action<string, XElement> answerWith = (type, body) =>
             {
-                XElement header = document.Element(B2g + "RequestHeader");
-                Doc answer = Store(traderId, appId, replyType, sent.DocUuid, true, null);
+                Doc answer = Store(traderId, appId, type, sent.DocUuid, true, null);
                 answer.Xml = new XElement(B2g + "B2GDocument", new XAttribute(XNamespace.Xmlns + "b2g", B2g),
                     new XElement(B2g + "RequestHeader", new XElement(B2g + "AppId", (string)header?.Element(B2g + "AppId") ?? appId),
                         new XElement(B2g + "TraderId", (string)header?.Element(B2g + "TraderId") ?? traderId),
                         new XElement(B2g + "TraderAppId", (string)header?.Element(B2g + "TraderAppId")), new XElement(B2g + "DocUuid", answer.DocUuid)),
-                    new XElement(B2g + "Content", new XElement(B2g + "DocType", replyType), new XElement(B2g + "MimeType", "application/xml"),
+                    new XElement(B2g + "Content", new XElement(B2g + "DocType", type), new XElement(B2g + "MimeType", "application/xml"),
                         new XElement(B2g + "Description", "ReceiveTimestamp=" + XmlConvert.ToString(answer.Received, XmlDateTimeSerializationMode.Utc) + ";CorId=" + sent.DocUuid),
-                        new XElement(B2g + "Data", new XAttribute("encoding", "EMBEDDED"), reply))).ToString(SaveOptions.DisableFormatting);
+                        new XElement(B2g + "Data", new XAttribute("encoding", "EMBEDDED"), body))).ToString(SaveOptions.DisableFormatting);
+            };
+            if (reply != null)
+                answerWith(replyType, reply);
+            if (replyType == "CC028C-MSG.NCTS")
+            {
+                // An accepted transit declaration is released at once: IE029 and its accompanying document.
+                XElement release = Release(declaration, reply);
+                answerWith("CC029C-MSG.NCTS", release);
+                answerWith("DM101C-MSG.NCTS", new XElement(release.Name.Namespace + "DM101C", new XAttribute(XNamespace.Xmlns + "ns0", release.Name.Namespace),
+                    release.Element("TransitOperation"), new XElement("AccompanyingDocument", Convert.ToBase64String(Pdf(
+                        "Tranzitni prateci dokument", "MRN: " + release.Element("TransitOperation").Element("MRN").Value,
+                        "LRN: " + (string)release.Element("TransitOperation").Element("LRN"),
+                        "Nositelj postupka: " + (string)release.Element("HolderOfTheTransitProcedure")?.Element("identificationNumber"))))));
             }
             XElement receipt = new XElement("DocumentReceipt", new XElement("DocUuid", sent.DocUuid),
                 new XElement("ReceiveTimestamp", XmlConvert.ToString(sent.Received, XmlDateTimeSerializationMode.Utc)));
@@ -192,6 +205,8 @@ namespace lit.Servers
                     new XElement(a + "ProcessingTimestamp", time), new XElement(a + "StatusCode", 1), new XElement(a + "StatusMessage", "Accepted"),
                     new XElement(a + "RegistrationNumber", NewReferenceNumber(now)));
             }
+            if (docType == "CC007C-MSG.NCTS" || docType == "CC044C-MSG.NCTS")
+                return AtDestination(docType, declaration, find, time, out replyType);
             string[] area = Areas.FirstOrDefault(r => r[0] == docType);
             if (area == null)
                 return null;
@@ -216,6 +231,84 @@ namespace lit.Servers
                 Set(reply, area[8], area[3].Split('/')[1] + " is missing.");
             }
             return reply;
+        }
+
+        /// <summary>IE029: the declaration as released, with the MRN and the acceptance and release times.</summary>
+        static XElement Release(XElement declaration, XElement accepted)
+        {
+            XNamespace ns = declaration.Name.Namespace;
+            var release = new XElement(ns + "CC029C", new XAttribute(XNamespace.Xmlns + "ns0", ns), declaration.Attributes().Where(a => !a.IsNamespaceDeclaration), declaration.Elements());
+            Set(release, "messageRecipient", (string)declaration.Element("messageSender") ?? "");
+            Set(release, "messageSender", "NTA.HR");
+            Set(release, "messageType", "CC029C");
+            Set(release, "correlationIdentifier", (string)declaration.Element("messageIdentification") ?? "");
+            foreach (string step in new[] { "MRN", "declarationAcceptanceDate" })
+                Set(release, "TransitOperation/" + step, accepted.Element("TransitOperation").Element(step).Value);
+            Set(release, "TransitOperation/releaseDate", accepted.Element("TransitOperation").Element("declarationAcceptanceDate").Value.Substring(0, 10));
+            return release;
+        }
+
+        /// <summary>
+        /// Replies at the office of destination, from the released declaration of the MRN: IE043 unloading
+        /// permission to an arrival notification (IE007), IE025 goods release to unloading remarks (IE044);
+        /// IE057 rejection when no declaration with that MRN was released.
+        /// </summary>
+        XElement AtDestination(string docType, XElement message, Func<string, string> find, string time, out string replyType)
+        {
+            XNamespace ns = message.Name.Namespace;
+            string mrn = find("MRN");
+            XElement released;
+            lock (docs)
+                released = docs.Where(d => d.Incoming && d.DocType == "CC029C-MSG.NCTS").Select(d => XElement.Parse(d.Xml).Descendants().First(e => e.Name.LocalName == "CC029C"))
+                    .LastOrDefault(r => (string)r.Element("TransitOperation")?.Element("MRN") == mrn);
+            XElement reply;
+            if (released == null)
+            {
+                replyType = "CC057C-MSG.NCTS";
+                reply = new XElement(ns + "CC057C");
+                Set(reply, "TransitOperation/MRN", mrn ?? "");
+                Set(reply, "TransitOperation/businessRejectionType", docType.Substring(2, 3));
+                Set(reply, "TransitOperation/rejectionDateAndTime", time);
+                Set(reply, "TransitOperation/rejectionCode", "12");
+                Set(reply, "TransitOperation/rejectionReason", "No transit movement with this MRN.");
+            }
+            else if (docType == "CC007C-MSG.NCTS")
+            {
+                replyType = "CC043C-MSG.NCTS";
+                reply = new XElement(ns + "CC043C", new XElement("messageType", "CC043C"));
+                foreach (string step in new[] { "MRN", "declarationType", "declarationAcceptanceDate", "security", "reducedDatasetIndicator" })
+                    Set(reply, "TransitOperation/" + step, (string)released.Element("TransitOperation").Element(step) ?? "");
+                reply.Add(message.Element("CustomsOfficeOfDestinationActual"), released.Element("HolderOfTheTransitProcedure"), message.Element("TraderAtDestination"),
+                    new XElement("CTLControl", new XElement("continueUnloading", "1")), released.Element("Consignment"));
+            }
+            else
+            {
+                replyType = "CC025C-MSG.NCTS";
+                reply = new XElement(ns + "CC025C", new XElement("messageType", "CC025C"));
+                Set(reply, "TransitOperation/MRN", mrn);
+                Set(reply, "TransitOperation/releaseType", find("conform") == "1" ? "1" : "2");
+                reply.Add(message.Element("CustomsOfficeOfDestinationActual"), message.Element("TraderAtDestination"));
+            }
+            if (ns != XNamespace.None)
+                reply.Add(new XAttribute(XNamespace.Xmlns + "ns0", ns));
+            return reply;
+        }
+
+        /// <summary>A one-page PDF printing the given lines.</summary>
+        static byte[] Pdf(params string[] lines)
+        {
+            string text = "BT /F1 12 Tf 50 780 Td 16 TL " + string.Join(" ", lines.Select(l => "(" + l.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)") + ") '")) + " ET";
+            string[] objects = { "<< /Type /Catalog /Pages 2 0 R >>", "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 4 0 R >> >> /Contents 5 0 R >>",
+                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>", "<< /Length " + text.Length + " >>\nstream\n" + text + "\nendstream" };
+            var pdf = new StringBuilder("%PDF-1.4\n");
+            var offsets = new List<int>();
+            for (int i = 0; i < objects.Length; i++) { offsets.Add(pdf.Length); pdf.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n"); }
+            int xref = pdf.Length;
+            pdf.Append("xref\n0 " + (objects.Length + 1) + "\n0000000000 65535 f \n");
+            foreach (int o in offsets) pdf.Append(o.ToString("0000000000") + " 00000 n \n");
+            pdf.Append("trailer\n<< /Size " + (objects.Length + 1) + " /Root 1 0 R >>\nstartxref\n" + xref + "\n%%EOF\n");
+            return Encoding.ASCII.GetBytes(pdf.ToString());
         }
 
         static void Set(XElement root, string path, string value)

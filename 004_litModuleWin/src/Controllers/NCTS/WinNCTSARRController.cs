@@ -22,6 +22,7 @@ using DevExpress.XtraReports.UI;
 using lit.Module.BusinessObjects;
 using lit.Module.BusinessObjects.NCTS;
 using lit.Module.BusinessObjects.NCTS.ARR;
+using lit.Module.BusinessObjects.G2B.NCTS;
 using lit.Module.Controllers;
 using lit.Module.Generators.NCTS;
 using lit.Module.Processors;
