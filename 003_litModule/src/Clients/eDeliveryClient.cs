@@ -625,9 +625,7 @@ namespace lit.Module.Clients
                         eReportingDocument.DocumentId = eDocument.DocumentId;
                         eReportingDocument.DocumentDate = eDocument.DocumentDate;
                         eReportingDocument.Message = responseContent.message;
-                        // The cast requires responseId to be present. A null value would throw
-                        // here.
-                        eReportingDocument.ResponseId = (long)responseContent.responseId;
+                        eReportingDocument.ResponseId = responseContent.responseId;
                         eReportingDocument.Date = datetime;
                         eReportingDocument.Type = eReportingType.NoeInvoiceDelivery;
 

@@ -33,5 +33,24 @@ namespace lit.Module.Clients
 			this.eDeliveryProviderApiKey = eDeliveryProviderApiKey;
 			this.eDeliveryModeIsTest = eDeliveryModeIsTest;
 		}
+		// The dummy provider has no service behind it: nothing is sent or fetched, lists are empty
+		// and no identifier is known.
+		public void SendOutgoingDocument(eDelivery[] docs, IObjectSpace objectspace) { }
+		public void SendOutgoingDocument(eDelivery doc, IObjectSpace objectspace) { }
+		public void GetIncomingDocument(string[] docIds, IObjectSpace objectspace, string supplierId = "", string buyerId = "") { }
+		public void GetIncomingDocument(string docId, IObjectSpace objectspace, string supplierId = "", string buyerId = "") { }
+		public string[] GetIncomingDocumentList(System.DateTime? startdate, System.DateTime? endDate, int status, int limit, int offset, string buyerId = "") { return new string[0]; }
+		public string[] GetOutgoingDocumentList(System.DateTime? startdate, System.DateTime? endDate, int status, int limit, int offset, string supplierId = "") { return new string[0]; }
+		public void GetDocumentStatus(eDelivery doc, IObjectSpace objectspace) { }
+		public void GetDocumentStatus(eDelivery[] docs, IObjectSpace objectspace) { }
+		public void SetDocumentStatus(eDelivery doc, eDeliveryStatusCode status, IObjectSpace objectspace) { }
+		public void SetDocumentStatus(eDelivery[] docs, eDeliveryStatusCode status, IObjectSpace objectspace) { }
+		public string GetVisualisation(string docId, eDeliveryDirectionType direction, string supplierId = "", string buyerId = "") { return ""; }
+		public bool CheckIdentifier(string supplierId = "", string Identifier = "") { return false; }
+		public bool CheckServiceStatus(string supplierId = "") { return false; }
+		public void RecordDocument(eDelivery[] docs, IObjectSpace objectspace) { }
+		public void RecordDocument(eDelivery doc, IObjectSpace objectspace) { }
+		public void ReportRejected(eDelivery[] docs, IObjectSpace objectspace) { }
+		public void ReportRejected(eDelivery doc, IObjectSpace objectspace) { }
 	}
 }

@@ -28,8 +28,8 @@ namespace lit.Module.Clients.Adapters
         const string ProdSoftwareId = "YOUR-SOFTWARE-ID";
 
 
-        public string ProductionURL = "https://www.moj-eracun.hr";
-        public string TestURL = "https://demo.moj-eracun.hr";
+        public string ProductionURL = System.Configuration.ConfigurationManager.AppSettings["MerProductionUrl"] ?? "https://www.moj-eracun.hr";
+        public string TestURL = System.Configuration.ConfigurationManager.AppSettings["MerTestUrl"] ?? "https://demo.moj-eracun.hr";
         public bool TestMode;
 
         public bool UseRestSharp = true;

@@ -23,10 +23,10 @@ namespace lit.Module.Clients.Adapters
         public bool TestMode;
 
         //"https://eracun.eposlovanje.hr/api/v2/ping"
-        public string ProductionURL = "https://eracun.eposlovanje.hr";
+        public string ProductionURL = System.Configuration.ConfigurationManager.AppSettings["ePoslovanjeProductionUrl"] ?? "https://eracun.eposlovanje.hr";
 
         //"https://test.eposlovanje.hr/api/v2/ping"
-        public string TestURL = "https://test.eposlovanje.hr";
+        public string TestURL = System.Configuration.ConfigurationManager.AppSettings["ePoslovanjeTestUrl"] ?? "https://test.eposlovanje.hr";
 
         /// <summary>
         /// Only the RestSharp branch of each method reads the response and fills a result. With

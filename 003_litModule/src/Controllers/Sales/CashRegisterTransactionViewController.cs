@@ -39,6 +39,20 @@ namespace lit.Module.Controllers.Sales
         }
 
         /// <summary>
+        /// Shows the selected transactions as a payment slip (Uplatnica) or, for withdrawals, a
+        /// withdrawal slip (Isplatnica), chosen by the first selected transaction.
+        /// </summary>
+        private void ShowInReport_Execute(object sender, SingleChoiceActionExecuteEventArgs e)
+        {
+            var first = e.SelectedObjects.Count > 0 ? e.SelectedObjects[0] as CashRegisterTransaction : null;
+            XtraReport report = first != null && first.Transaction == TransactionType.Withdrawal
+                ? (XtraReport)new lit.Module.Reports.Sales.CashRegisterWithdrawal()
+                : new lit.Module.Reports.Sales.CashRegisterPayment();
+            report.DataSource = e.SelectedObjects;
+            new ReportPrintTool(report).ShowPreview();
+        }
+
+        /// <summary>
         /// This handler is not attached to any action in the designer code.
         /// </summary>
         private void popupWindowShowAction1_Execute(object sender, PopupWindowShowActionExecuteEventArgs e)

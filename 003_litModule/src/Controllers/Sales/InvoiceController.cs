@@ -153,6 +153,16 @@ namespace lit.Module.Controllers.Sales
             return Client;
         }
 
+        /// <summary>
+        /// Shows the selected invoices in the R1 invoice report.
+        /// </summary>
+        private void ShowInReport_Execute(object sender, SingleChoiceActionExecuteEventArgs e)
+        {
+            var report = new lit.Module.Reports.Sales.InvoiceR1();
+            report.DataSource = e.SelectedObjects;
+            new DevExpress.XtraReports.UI.ReportPrintTool(report).ShowPreview();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)

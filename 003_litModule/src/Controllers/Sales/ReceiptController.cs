@@ -35,6 +35,15 @@ namespace lit.Module.Controllers.Sales
             base.OnViewControlsCreated();
             // Access and customize the target View control.
         }
+        /// <summary>
+        /// Shows the selected receipts in the receipt report.
+        /// </summary>
+        private void ShowInReport_Execute(object sender, SingleChoiceActionExecuteEventArgs e)
+        {
+            var report = new lit.Module.Reports.Sales.Receipt();
+            report.DataSource = e.SelectedObjects;
+            new DevExpress.XtraReports.UI.ReportPrintTool(report).ShowPreview();
+        }
         protected override void OnDeactivated()
         {
             // Unsubscribe from previously subscribed events and release other references and resources.

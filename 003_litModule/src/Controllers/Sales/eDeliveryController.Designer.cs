@@ -78,6 +78,7 @@ namespace lit.Module.Controllers.Sales {
             this.declineIncomingDocument.ImageName = "reject-invoice";
             this.declineIncomingDocument.SelectionDependencyType = DevExpress.ExpressApp.Actions.SelectionDependencyType.RequireSingleObject;
             this.declineIncomingDocument.ToolTip = "Odbij ulazni dokument.";
+            this.declineIncomingDocument.Execute += new DevExpress.ExpressApp.Actions.SimpleActionExecuteEventHandler(this.declineIncomingDocument_Execute);
             // 
             // getOutgoingDocumentStatus
             // 

@@ -186,6 +186,15 @@ namespace lit.Module.Controllers.Sales {
             eDeliveryClient.SetDocumentStatus(eDeliveries.ToArray(), eDeliveryStatusCode.Accepted, os);
             os.CommitChanges();
         }
+        private void declineIncomingDocument_Execute(object sender, SimpleActionExecuteEventArgs e) {
+            IObjectSpace os = Application.CreateObjectSpace();
+
+            var eDeliveryClient = GeteDeliveryClient();
+            var eDeliveries = View.SelectedObjects.GetInObjectSpace<eDelivery>(View.ObjectSpace, os);
+
+            eDeliveryClient.SetDocumentStatus(eDeliveries.ToArray(), eDeliveryStatusCode.Declined, os);
+            os.CommitChanges();
+        }
         /// <summary>
         /// Reports the selected channel-2 document to eReporting; the action's criteria allow only
         /// that channel.
