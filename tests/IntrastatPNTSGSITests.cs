@@ -10,6 +10,9 @@ using lit.Module.BusinessObjects.GSI;
 using lit.Module.BusinessObjects.INST;
 using lit.Module.Clients;
 using lit.Module.Generators.INST;
+using lit.Module.Generators.PNTS;
+using lit.Module.BusinessObjects.PNTS;
+using lit.Module.Processors.PNTS;
 using lit.Servers;
 using Xunit;
 
@@ -171,6 +174,77 @@ namespace lit.Tests
             inv.DivideExpenses();
             Assert.Equal(new[] { 30.0, 10.0 }, inv.InvoiceLine.Select(i => i.NetWeight));
             Assert.Equal(new[] { 15m, 5m }, inv.InvoiceLine.Select(i => i.ExpenseForeignAmount));
+        }
+
+        static PNTSHeader Declaration(UnitOfWork s, Lists l, bool presented)
+        {
+            var d = new PNTSHeader(s) { LRN = "HR26PNTS0001", GoodsPresentedIndicator = presented, Declarant = l.Own, EstimatedDateAndTimeOfPresentationOfTheGoods = new DateTime(2024, 11, 5, 10, 0, 0) };
+            l.Own.EORI = "HR12345678901";
+            d.SupervisingCustomsOffice = new CustomsOffice(s) { ReferenceNumber = "HR080594" };
+            var m = new PNTSMasterConsignment(s) { Consignor = Code<Party>(s, p => { p.Name = "Shipper Ltd"; p.EORI = "GB123"; }), PlaceOfLoadingLocation = "Rotterdam", PlaceOfLoadingCountry = l.DE };
+            d.MasterConsignment = m;
+            m.ConsignmentItem.Add(new PNTSMasterConsignmentItem(s) { GoodsItemNumber = 1, DescriptionOfGoods = "Laptopi", CommodityCode = l.Cn1, GrossMass = 120.5m });
+            var h = new PNTSHouseConsignment(s) { HouseConsignmentNumber = 1, ReferenceNumberUCR = "UCR-7" };
+            h.ConsignmentItem.Add(new PNTSHouseConsignmentItem(s) { GoodsItemNumber = 1, DescriptionOfGoods = "Riba", CommodityCode = l.Cn2, GrossMass = 30m });
+            m.HouseConsignment.Add(h);
+            return d;
+        }
+
+        [Fact]
+        public void PNTS_SEND_declaration_is_serialised_as_IETS15_with_its_consignments()
+        {
+            var s = new UnitOfWork();
+            var l = Setup(s);
+            var d = Declaration(s, l, false);
+            var data = new PNTSIETS15_13_Data { declaration = d, MessageSender = "HR12345678901" };
+
+            var xml = XDocument.Load(PNTSMessageGenerator.SerializeToIETS15("IETS15", data, "", "m-1"));
+            Assert.Equal(new[] { "IETS15D-MSG.PNTS" }, Values(xml, "DocType"));
+            Assert.Equal("IETS15D", xml.Descendants().Single(e => e.Name.LocalName == "messageType").Value);
+            Assert.Equal(new[] { "HR26PNTS0001" }, Values(xml, "LRN"));
+            Assert.Equal(new[] { "HR080594" }, Values(xml, "referenceNumber"));
+            Assert.Equal(new[] { "Laptopi", "Riba" }, Values(xml, "descriptionOfGoods"));
+            Assert.Equal(new[] { "847130", "030243" }, Values(xml, "harmonizedSystemSubHeadingCode"));
+            Assert.Equal(new[] { "UCR-7" }, Values(xml, "referenceNumberUCR"));
+            Assert.Equal(new[] { "HR12345678901", "GB123" }, Values(xml, "identificationNumber"));
+
+            d.GoodsPresentedIndicator = true;
+            Assert.Equal(new[] { "IETS15P-MSG.PNTS" }, Values(XDocument.Load(PNTSMessageGenerator.SerializeToIETS15("IETS15", data, "", "m-2")), "DocType"));
+            var amend = XDocument.Load(PNTSMessageGenerator.SerializeToIETS13("IETS13", new PNTSIETS15_13_Data { declaration = d, AmendmentNumber = 2, AmendmentReason = "Masa" }, "", "m-3"));
+            Assert.Equal(new[] { "2" }, Values(amend, "amendmentNumber"));
+            Assert.Equal(new[] { "Laptopi", "Riba" }, Values(amend, "descriptionOfGoods"));
+        }
+
+        [Fact]
+        public void PNTS_PR100_documents_are_embedded_and_GS001A_names_the_upload()
+        {
+            var s = new UnitOfWork();
+            var l = Setup(s);
+            var d = Declaration(s, l, true);
+            d.MRN = "24HR000000000001";
+            var file = new DevExpress.Persistent.BaseImpl.FileData(s) { FileName = "racun.pdf", Content = new byte[] { 1, 2, 3 } };
+            var pr = new PR100Data { declaration = d, Context = "PNTS", DocumentsAvailable = 1, MessageSender = "HR12345678901",
+                RequestedDocuments = new System.ComponentModel.BindingList<RequestedDocumentsData> { new RequestedDocumentsData(null, "Račun", "Račun 1", null, "pdf", file) } };
+            var bare = XDocument.Load(PNTSMessageGenerator.SerializeToPR100A_bare("PR100A", pr, "", "m-4"));
+            Assert.Equal("PR100A", bare.Root.Name.LocalName);
+            Assert.Equal(new[] { "24HR000000000001" }, Values(bare, "MRN"));
+            Assert.Equal(new[] { "AQID" }, Values(bare, "documentImage"));
+
+            var headers = new System.Collections.Generic.Dictionary<string, string> { { "X-CURH-G2B-DocumentType", "PR100A" }, { "X-CURH-G2B-Description", d.MRN } };
+            var gs = XDocument.Load(PNTSMessageGenerator.SerializeToGS001A("GS001A", new PNTSGS001Data("http://host/documents/1", "AQID", headers, d), "", "m-4"));
+            Assert.Equal(new[] { "GS001A-MSG.PNTS" }, Values(gs, "DocType"));
+            Assert.Equal(new[] { "http://host/documents/1" }, Values(gs, "uri"));
+        }
+
+        [Fact]
+        public void PNTS_RECV_acceptance_gives_the_MRN_and_a_rejection_its_errors()
+        {
+            var ok = PNTSMessageProcessor.processG2BMessage("IETS28P-MSG.PNTS", System.Text.Encoding.UTF8.GetBytes(
+                "<ns0:IETS28P xmlns:ns0=\"http://apisit.hr/b45/pnts\"><header><LRN>HR26PNTS0001</LRN><MRN>24HR1105100000017</MRN><DeclarationAcceptanceDateAndTime>2024-11-05T10:00:00</DeclarationAcceptanceDateAndTime></header></ns0:IETS28P>"));
+            Assert.Equal("24HR1105100000017", ((IETS28Data)ok).MRN);
+            var no = PNTSMessageProcessor.processG2BMessage("IETS16P-MSG.PNTS", System.Text.Encoding.UTF8.GetBytes(
+                "<ns0:IETS16P xmlns:ns0=\"http://apisit.hr/b45/pnts\"><header><LRN>HR26PNTS0001</LRN><rejectionTime>2024-11-05T10:00:00</rejectionTime></header><functionalError><errorCode>12</errorCode><errorReason>LRN is missing.</errorReason></functionalError></ns0:IETS16P>"));
+            Assert.Equal("12", ((IETS16Data)no).FunctionalError.Single().ErrorCode);
         }
 
         static GSIRequestShipment Request(UnitOfWork s)
