@@ -21,6 +21,14 @@ namespace lit.Tests
     /// <summary>Intrastat returns from invoices typed in, the PNTS messages, GSI requests sent to the local server.</summary>
     public class IntrastatPNTSGSITests
     {
+        static string Printed(DevExpress.XtraReports.UI.XtraReport report, object row)
+        {
+            report.DataSource = new[] { row };
+            var pdf = new MemoryStream();
+            report.ExportToPdf(pdf);
+            return string.Join("|", System.Text.RegularExpressions.Regex.Matches(System.Text.Encoding.GetEncoding(1252).GetString(pdf.ToArray()), @"\((.*?)\) Tj").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value));
+        }
+
         static string[] Values(XContainer x, string name) => x.Descendants().Where(e => e.Name.LocalName == name).Select(e => e.Value).ToArray();
 
         static T Code<T>(Session s, Action<T> set) where T : XPBaseObject
@@ -128,6 +136,22 @@ namespace lit.Tests
         }
 
         [Fact]
+        public void INST_RPT_return_form_invoice_specification_and_invoice_print_their_data()
+        {
+            var s = new UnitOfWork();
+            var l = Setup(s);
+            var inv = Invoice(s, l, new DateTime(2024, 11, 5), "EXW", l.DE, l.EUR, (l.Cn1, l.DE, 10.5, 1000m, "Laptop"));
+            inv.ID = "R-17/2024";
+            var inst = Return(s, l, "1");
+            inst.Recreate();
+            Assert.Contains("8471300000", Printed(new lit.Module.Reports.Intrastat_report(), inst));
+            Assert.Contains("R-17/2024", Printed(new lit.Module.Reports.intrastat_invoice_specification(), inst));
+            var printed = Printed(new lit.Module.Reports.Intrastat_invoice(), inv);
+            Assert.Contains("Laptop", printed);
+            Assert.Contains("R-17/2024", printed);
+        }
+
+        [Fact]
         public void Statistical_value_follows_the_delivery_terms_and_an_unknown_term_stops_the_return()
         {
             var s = new UnitOfWork();
@@ -216,6 +240,16 @@ namespace lit.Tests
         }
 
         [Fact]
+        public void PNTS_RPT_declaration_prints_its_items_and_house_consignments()
+        {
+            var s = new UnitOfWork();
+            var printed = Printed(new lit.Module.Reports.PNTS.PNTSDeclaration(), Declaration(s, Setup(s), false));
+            Assert.Contains("HR26PNTS0001", printed);
+            Assert.Contains("Laptopi", printed);
+            Assert.Contains("UCR-7", printed);
+        }
+
+        [Fact]
         public void PNTS_PR100_documents_are_embedded_and_GS001A_names_the_upload()
         {
             var s = new UnitOfWork();
@@ -257,6 +291,15 @@ namespace lit.Tests
             };
             r.GSIRequestShipmentItem.Add(new GSIRequestShipmentItem(s) { DescriptionOfGoods = "Riba", CommodityCode = l.Cn2, NetMass = 120 });
             return r;
+        }
+
+        [Fact]
+        public void GSI_RPT_request_prints_its_shipments()
+        {
+            var s = new UnitOfWork();
+            var printed = Printed(new lit.Module.Reports.GSI.GSIRequest(), Request(s));
+            Assert.Contains("ZG-123-AB", printed);
+            Assert.Contains("Riba", printed);
         }
 
         [Fact]
