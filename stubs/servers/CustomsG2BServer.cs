@@ -53,6 +53,7 @@ namespace lit.Servers
             new[] { "IETS15P-MSG.PNTS", "IETS28P-MSG.PNTS", "IETS16P-MSG.PNTS", "header/LRN", "header/MRN", "header/DeclarationAcceptanceDateAndTime", "header/rejectionTime", "functionalError/errorCode", "functionalError/errorReason" },
             new[] { "IETS15PN-MSG.PNTS", "IETS28PN-MSG.PNTS", "IETS16PN-MSG.PNTS", "header/LRN", "header/MRN", "header/DeclarationAcceptanceDateAndTime", "header/rejectionTime", "functionalError/errorCode", "functionalError/errorReason" },
             new[] { "CC315A-MSG.ICS", "CC328A-MSG.ICS", "CC316A-MSG.ICS", "HEAHEA/RefNumHEA4", "HEAHEA/DocNumHEA5", "HEAHEA/DecRegDatTimHEA115", "HEAHEA/DecRejDatTimHEA116", "FUNERRER1/ErrTypER11", "FUNERRER1/ErrReaER13" },
+            new[] { "IE3G301-MSG.ICS2", "CC3G302-MSG.ICS2", "CC3G303-MSG.ICS2", "HEAHEA/LRN", "HEAHEA/DocNumHEA5", "HEAHEA/AmeAccDatTimHEA111", "HEAHEA/AmeRejDatTimHEA112", "FUNERRER1/ErrTypER11", "FUNERRER1/ErrReaER13" },
         };
 
         protected override void Handle(HttpListenerContext ctx)
@@ -195,6 +196,9 @@ namespace lit.Servers
             string[] area = Areas.FirstOrDefault(r => r[0] == docType);
             if (area == null)
                 return null;
+            // ICS replies carry their times as yyyyMMddHHmm, the form the ICS processor reads.
+            if (docType.Contains("-MSG.ICS"))
+                time = now.ToString("yyyyMMddHHmm");
             string lrn = find(area[3].Split('/')[1]);
             bool accepted = !string.IsNullOrWhiteSpace(lrn);
             replyType = accepted ? area[1] : area[2];

@@ -611,6 +611,78 @@ namespace lit.Module.Generators
 
         #endregion
 
+        #region G2B envelope
+
+        /// <summary>
+        /// Closes Data, Content and B2GDocument in the reverse order they were opened by
+        /// SerializeG2BMessageHeader.
+        /// </summary>
+        protected static void SerializeG2BMessageFooter(XmlWriter writer) 
+        {
+            writer.WriteEndElement();//Data
+            writer.WriteEndElement();//Content
+            writer.WriteEndElement();//B2GDocument
+
+            writer.WriteEndDocument();
+        }
+
+        /// <summary>
+        /// Opens the envelope and leaves Data open so the message body is written inside it.
+        /// </summary>
+        protected static void SerializeG2BMessageHeader(string b2g, string ns2, string ns3, string TraderAppId, string TraderId, string TraderMsgId, string AppId, string DocType, string MimeType, string Description, XmlWriter writer)
+        {
+            writer.WriteStartDocument();
+            writer.WriteStartElement("b2g", "B2GDocument", b2g);
+            writer.WriteAttributeString("xmlns", "ns2", null, ns2);
+            writer.WriteAttributeString("xmlns", "ns3", null, ns3);
+
+            writer.WriteStartElement("b2g", "RequestHeader", b2g);
+            writer.WriteAttributeString("Id", "RequestHeaderId");
+            writer.WriteElementString("b2g", "AppId", b2g, AppId);
+            writer.WriteElementString("b2g", "TraderId", b2g, TraderId);
+            writer.WriteElementString("b2g", "TraderAppId", b2g, TraderAppId);
+            writer.WriteElementString("b2g", "TraderMsgId", b2g, TraderMsgId);
+            writer.WriteEndElement();//Request Header
+
+            writer.WriteStartElement("b2g", "Content", b2g);
+            writer.WriteAttributeString("Id", "ContentId");
+            writer.WriteElementString("b2g", "DocType", b2g, DocType);
+            writer.WriteElementString("b2g", "MimeType", b2g, MimeType);
+            writer.WriteElementString("b2g", "Description", b2g, Description);
+            writer.WriteStartElement("b2g", "Data", b2g);
+            writer.WriteAttributeString("encoding", "EMBEDDED");
+        }
+
+        /// <summary>
+        /// The same envelope with its prefix given and the delegator named when there is one.
+        /// </summary>
+        protected static void SerializeG2BMessageHeader(string b2g, string ds, string pfx, string TraderAppId, string TraderId, string DelegatorId, string TraderMsgId, string AppId, string DocType, string MimeType, string Description, XmlWriter writer)
+        {
+            writer.WriteStartDocument();
+            writer.WriteStartElement(pfx, "B2GDocument", b2g);
+            writer.WriteAttributeString("xmlns", "ds", null, ds);
+
+            writer.WriteStartElement(pfx, "RequestHeader", b2g);
+            writer.WriteAttributeString("Id", "RequestHeaderId");
+            writer.WriteElementString(pfx, "AppId", b2g, AppId);
+            writer.WriteElementString(pfx, "TraderId", b2g, TraderId);
+            if (!string.IsNullOrWhiteSpace(DelegatorId))
+                writer.WriteElementString(pfx, "DelegatorId", b2g, DelegatorId);
+            writer.WriteElementString(pfx, "TraderAppId", b2g, TraderAppId);
+            writer.WriteElementString(pfx, "TraderMsgId", b2g, TraderMsgId);
+            writer.WriteEndElement();//Request Header
+
+            writer.WriteStartElement(pfx, "Content", b2g);
+            writer.WriteAttributeString("Id", "ContentId");
+            writer.WriteElementString(pfx, "DocType", b2g, DocType);
+            writer.WriteElementString(pfx, "MimeType", b2g, MimeType);
+            writer.WriteElementString(pfx, "Description", b2g, Description);
+            writer.WriteStartElement(pfx, "Data", b2g);
+            writer.WriteAttributeString("encoding", "EMBEDDED");
+        }
+
+        #endregion
+
         #region Helper
 
         private static string DateTimePortion2String(DateTime value, DateTimePortion portion)
@@ -868,7 +940,7 @@ namespace lit.Module.Generators
             }
         }
 
-        private static void SerializeSequence<T>(XmlWriter writer, T[] items, string tagName, Action<XmlWriter, T> f1)
+        protected static void SerializeSequence<T>(XmlWriter writer, T[] items, string tagName, Action<XmlWriter, T> f1)
         {
             foreach (T item in items)
             {

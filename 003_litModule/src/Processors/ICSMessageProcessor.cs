@@ -8,6 +8,7 @@ using lit.Module.BusinessObjects;
 using DevExpress.ExpressApp;
 using System.Globalization;
 using lit.Module.BusinessObjects.ICS;
+using lit.Module.BusinessObjects.ICS2;
 using lit.Module.utils;
 using DevExpress.Persistent.Base;
 

@@ -10,7 +10,6 @@ using DevExpress.Persistent.BaseImpl;
 using DevExpress.Persistent.Validation;
 using DevExpress.Xpo;
 using DevExpress.Xpo.Metadata;
-using lit.Module.BusinessObjects.Cronos;
 using lit.Module.BusinessObjects.Main;
 using lit.Module.BusinessObjects.Sales;
 using lit.Module.Generators;

@@ -90,7 +90,7 @@ namespace lit.Module.BusinessObjects.ICS2
             decimal iTotalGrossMass = 0M;
             foreach (ICS2ENSGoodsItem _item in GoodsItem)
             {
-                iTotalGrossMass += _item.GrossMass;
+                iTotalGrossMass += (decimal)_item.GrossMass;
             }
 
             TotalGrossMass = iTotalGrossMass;

@@ -8,7 +8,6 @@ using DevExpress.ExpressApp;
 
 using lit.Module.BusinessObjects;
 using DevExpress.Data.Filtering;
-using lit.Module.Controllers.Sales;
 using DevExpress.Xpo;
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Editors;

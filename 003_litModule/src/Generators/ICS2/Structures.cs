@@ -44,9 +44,10 @@ namespace lit.Module.Generators.ICS2
     }
 
     /// <summary>
-    /// Non-generic emptiness check for structures in this namespace.
+    /// Non-generic emptiness check for structures in this namespace; the shared generator helpers
+    /// take it as the one of lit.Module.Generators.
     /// </summary>
-    internal interface IStructEmpty
+    internal interface IStructEmpty : lit.Module.Generators.IStructEmpty
     {
         bool IsEmpty();
     }

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using DevExpress.ExpressApp.Actions;
 using DevExpress.Persistent.Base;
 using lit.Module.BusinessObjects.ICS;
+using lit.Module.BusinessObjects.ICS2;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 using System.Linq;

@@ -26,11 +26,9 @@ using System.ComponentModel.DataAnnotations;
 using System.Xml.Schema;
 using lit.Module.Win.Utils;
 using System.Reflection;
-using lit.Module.Delegates;
 using lit.Module.Generators.ICS;
 using lit.Module.Generators.ICS.Serializers;
 using lit.Module.Generators.ICS2;
-using lit.Module.Win.Misc;
 using CsvHelper;
 using ExcelDataReader;
 using System.Data;
@@ -515,17 +513,17 @@ namespace lit.Module.Win.Controllers.ICS2
                 };
 
             IObjectSpace tos1 = Application.CreateObjectSpace(typeof(CustomsG2BMessages));
-            IObjectSpace tos2 = Application.CreateObjectSpace(typeof(ICSENSHeader));
+            IObjectSpace tos2 = Application.CreateObjectSpace(typeof(ICS2ENSHeader));
 
             CustomsG2BMessages msg = null;
-            ICSENSHeader icsmsg = null;
+            ICS2ENSHeader icsmsg = null;
             // The received message's CorId is matched against a stored message's DocUuid, and that
             // stored message's own CorId holds the Oid of the declaration. If either lookup finds
             // nothing, the message is skipped without any change.
             msg = (CustomsG2BMessages)tos1.FindObject(typeof(CustomsG2BMessages), CriteriaOperator.Parse("DocUuid=?", rcvdmsg.CorId));
             if (msg != null)
             {
-                icsmsg = (ICSENSHeader)tos2.FindObject(typeof(ICSENSHeader), CriteriaOperator.Parse("Oid=?", msg.CorId));
+                icsmsg = (ICS2ENSHeader)tos2.FindObject(typeof(ICS2ENSHeader), CriteriaOperator.Parse("Oid=?", msg.CorId));
             }
             if (icsmsg != null)
             {
@@ -638,15 +636,15 @@ namespace lit.Module.Win.Controllers.ICS2
 
         private void createI1_Execute(object sender, PopupWindowShowActionExecuteEventArgs e)
         {
-            ICSENSHeader content_source_ens = null;
+            ICS2ENSHeader content_source_ens = null;
             HRAIS2I1Header target_new_hrais2i1 = null;
             HRAIS2I1Header chosen_target_tempate_hrais2i1 = null;
 
-            IObjectSpace ToOs = Application.CreateObjectSpace(typeof(ICSENSHeader));
+            IObjectSpace ToOs = Application.CreateObjectSpace(typeof(ICS2ENSHeader));
             IObjectSpace ToOs2 = Application.CreateObjectSpace(typeof(HRAIS2I1Header));
 
             if (e.SelectedObjects.Count > 0)
-                content_source_ens = (ICSENSHeader)ToOs.GetObject(e.SelectedObjects[0]);
+                content_source_ens = (ICS2ENSHeader)ToOs.GetObject(e.SelectedObjects[0]);
 
             if (e.PopupWindowViewSelectedObjects.Count > 0)
                 chosen_target_tempate_hrais2i1 = (HRAIS2I1Header)ToOs2.GetObject(e.PopupWindowViewSelectedObjects[0]);
@@ -710,44 +708,38 @@ namespace lit.Module.Win.Controllers.ICS2
             e.DialogController.CancelAction.Active["NothingToCancel"] = false;
         }
 
-        void FillI1(ICSENSHeader src, HRAIS2I1Header dst)
+        void FillI1(ICS2ENSHeader src, HRAIS2I1Header dst)
         {
-            IObjectSpace os0 = Application.CreateObjectSpace(typeof(ICSENSHeader));
+            IObjectSpace os0 = Application.CreateObjectSpace(typeof(ICS2ENSHeader));
             var tcbe = litModule.CurrentUserBusinessEnvironmentObject;
             IObjectSpace os1 = Application.CreateObjectSpace(typeof(HRAIS2I1Header));
             
             //Redoslijed zaglavnih podatka u skladu s XML shemom
             //*partija iz ulazne deklaracije je uvoznik i deklarant
-            if (src != null && src.Consignee?.Oid != null)
+            if (src != null && src.ConsignmentMasterLevel?.Consignee?.Oid != null)
             {
                 // GetObjectByKey loads the party into dst's session; assigning the object from the
                 // source session directly would mix sessions.
-                dst.Importer = (Party)dst.Session.GetObjectByKey( typeof(Party),src.Consignee.Oid);
-                dst.Declarant = (Party)dst.Session.GetObjectByKey(typeof(Party),src.Consignee.Oid);
+                dst.Importer = (Party)dst.Session.GetObjectByKey( typeof(Party),src.ConsignmentMasterLevel.Consignee.Oid);
+                dst.Declarant = (Party)dst.Session.GetObjectByKey(typeof(Party),src.ConsignmentMasterLevel.Consignee.Oid);
             }
 
 
             //*izvoznik
-            if (src != null && src.Consignor?.Oid != null)
+            if (src != null && src.ConsignmentMasterLevel?.Consignor?.Oid != null)
             {
-                dst.GoodsShipment.Exporter = (Party)dst.Session.GetObjectByKey(typeof(Party), src.Consignor.Oid);
+                dst.GoodsShipment.Exporter = (Party)dst.Session.GetObjectByKey(typeof(Party), src.ConsignmentMasterLevel.Consignor.Oid);
             }
             
 
             //*bruto masa
             dst.GoodsShipment.GrossMass = (decimal)src.GrossMass;// IE3S19 - GrossMass previously 
 
-            //*Valuta i iznos
-            if (src.InvoiceCurrency != null)
-            {
-                dst.GoodsShipment.TotalAmountInvoiced = src.TotalAmountInvoiced;
-                dst.GoodsShipment.InvoiceCurrency = (Currency)dst.Session.GetObjectByKey(typeof(Currency), src.InvoiceCurrency.Oid);
-            }
 
             // Supporting document slot 0 carries the vehicle identity and slot 1 the carrier name,
             // both with code 7REG. Existing entries in those slots are overwritten rather than
             // duplicated.
-            if (!String.IsNullOrWhiteSpace(src?.MeansOfTransportCrossingBorderIdentity))
+            if (!String.IsNullOrWhiteSpace(src?.ActiveBorderTransportMeansIdentity))
             //registarska oznaka vozila ispod u dokumentima index 0,1 retka xml-a
             {
                 if (dst.GoodsShipment.SupportingDocument.Count == 0)
@@ -755,10 +747,10 @@ namespace lit.Module.Win.Controllers.ICS2
 
                 dst.GoodsShipment.SupportingDocument[0].Seq = 1;
                 dst.GoodsShipment.SupportingDocument[0].Type = dst.Session.FindObject<RDSupportingDocumentType>(new BinaryOperator("Code", "7REG"));
-                dst.GoodsShipment.SupportingDocument[0].ReferenceNumber = src.MeansOfTransportCrossingBorderIdentity ?? "";
+                dst.GoodsShipment.SupportingDocument[0].ReferenceNumber = src.ActiveBorderTransportMeansIdentity ?? "";
             }
             //*prijevoznik
-            if (src != null && src.Carrier?.Oid !=null)
+            if (src != null && src.ConsignmentMasterLevel?.Carrier?.Oid !=null)
             {
 
                 if (dst.GoodsShipment.SupportingDocument.Count < 2)
@@ -767,7 +759,7 @@ namespace lit.Module.Win.Controllers.ICS2
 
                 dst.GoodsShipment.SupportingDocument[1].Seq = 2;
                 dst.GoodsShipment.SupportingDocument[1].Type = dst.Session.FindObject<RDSupportingDocumentType>(new BinaryOperator("Code", "7REG"));
-                dst.GoodsShipment.SupportingDocument[1].ReferenceNumber = src.Carrier.Name;
+                dst.GoodsShipment.SupportingDocument[1].ReferenceNumber = src.ConsignmentMasterLevel.Carrier.Name;
             }
 
             //previousdocument 
@@ -785,7 +777,7 @@ namespace lit.Module.Win.Controllers.ICS2
             
             // ToDictionary keys the entries by type code, so at most one transport document per
             // code is carried over, and a repeated code throws.
-            var docs_wout_t = src?.GoodsItem.SelectMany(x => x.ProducedDocumentCertificates).Where(x => tdocarr.Contains(x.Type.Code)).Select(x => new { Type = x.Type, ReferenceNumber = x.ReferenceNumber }).ToDictionary(x => x.Type.Code, y => y.ReferenceNumber);
+            var docs_wout_t = src?.ConsignmentMasterLevel.ConsignmentHouseLevel.Where(x => tdocarr.Contains(x.TransportDocumentType?.Code)).Select(x => new { Type = x.TransportDocumentType, ReferenceNumber = x.TransportDocumentNumber }).ToDictionary(x => x.Type.Code, y => y.ReferenceNumber);
 
             // The template's transport documents are cut down to at most one before being refilled
             // from index 0.
@@ -805,7 +797,8 @@ namespace lit.Module.Win.Controllers.ICS2
 
             // Items beyond the source's item count are removed, so the template never contributes
             // extra items.
-            while (dst.GoodsShipment.GoodsShipmentItem.Count > src.GoodsItem.Count)
+            var goodsItems = src.ConsignmentMasterLevel.ConsignmentHouseLevel.SelectMany(x => x.GoodsItem).ToList();
+            while (dst.GoodsShipment.GoodsShipmentItem.Count > goodsItems.Count)
                 dst.GoodsShipment.GoodsShipmentItem.Remove(dst.GoodsShipment.GoodsShipmentItem[dst.GoodsShipment.GoodsShipmentItem.Count - 1]);
 
             //*stvaranje itema goodsshipmenta u hrais2i1headeru
@@ -813,7 +806,7 @@ namespace lit.Module.Win.Controllers.ICS2
             // For these package type codes, net mass is set equal to gross mass; for all others it
             // is 0.
             string[] packtponn = new string[] { "VQ", "VG", "VL", "VY", "VR", "VS", "VO" };
-            foreach (var item in src.GoodsItem)
+            foreach (var item in goodsItems)
             {
                 if (dst.HRAIS2I1GoodsShipmentItem.Count < (cntr + 1))
                     dst.HRAIS2I1GoodsShipmentItem.Add(new HRAIS2I1GoodsShipmentItem(dst.HRAIS2I1GoodsShipmentItem.Session));
@@ -832,8 +825,6 @@ namespace lit.Module.Win.Controllers.ICS2
                 //*bruto masa
                 hrais2gsitem.GrossMass = (float)item.GrossMass;
 
-                //*fakturna vrijednost
-                hrais2gsitem.ItemAmountInvoiced = item.ItemAmountInvoiced;
 
                 //*neto masa (za odredene vrste pakiranja)
                 if (hrais2gsitem.Packaging.Count > 0 && packtponn.Contains(hrais2gsitem?.Packaging[0]?.TypeOfPackages?.Code ?? ""))
@@ -852,7 +843,7 @@ namespace lit.Module.Win.Controllers.ICS2
 
                     // The package kind is looked up by its code used as the key; if no record
                     // matches, the result is null.
-                    hrais2gsitem.Packaging[cntr2].TypeOfPackages = hrais2gsitem.Packaging.Session.GetObjectByKey<RDKindOfPackages>(pack.KindOfPackages.Code);
+                    hrais2gsitem.Packaging[cntr2].TypeOfPackages = hrais2gsitem.Packaging.Session.GetObjectByKey<RDKindOfPackages>(pack.TypeOfPackages.Code);
                     hrais2gsitem.Packaging[cntr2].NumberOfPackages = pack.NumberOfPackages;
                     hrais2gsitem.Packaging[cntr2].ShippingMarks = pack.ShippingMarks;
                     cntr2++;
@@ -865,7 +856,7 @@ namespace lit.Module.Win.Controllers.ICS2
                 cntr2 = 0;
                 // N730 documents are handled at shipment level as transport documents, so they are
                 // left out of each item's supporting documents.
-                foreach (var doc in item.ProducedDocumentCertificates.Where(x=> !tdocarr.Contains(x.Type.Code)))
+                foreach (var doc in item.SupportingDocument.Where(x=> !tdocarr.Contains(x.Type.Code)))
                 {
                     if (hrais2gsitem.SupportingDocument.Count < (cntr2 + 1))
                         hrais2gsitem.SupportingDocument.Add(new HRAIS2I1GoodsShipmentItemSupportingDocument(hrais2gsitem.SupportingDocument.Session));

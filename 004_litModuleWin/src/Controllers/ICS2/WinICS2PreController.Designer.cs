@@ -97,6 +97,7 @@ namespace lit.Module.Win.Controllers.ICS2
             this.createI1.TargetObjectType = typeof(lit.Module.BusinessObjects.ICS2.PRE.ICS2PREHeader);
             this.createI1.TargetViewId = "";
             this.createI1.ToolTip = null;
+            this.createI1.CustomizePopupWindowParams += new DevExpress.ExpressApp.Actions.CustomizePopupWindowParamsEventHandler(this.createI1_CustomizePopupWindowParams);
             this.createI1.Execute += new DevExpress.ExpressApp.Actions.PopupWindowShowActionExecuteEventHandler(this.createI1_Execute);
             // 
             // WinICS2PREController

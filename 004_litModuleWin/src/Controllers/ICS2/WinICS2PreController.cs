@@ -45,8 +45,67 @@ namespace lit.Module.Win.Controllers.ICS2
             base.OnDeactivated();
         }
 
+        /// <summary>
+        /// Creates an import declaration as the ENS "-> I1" does: the template picked in the popup
+        /// is cloned and filled from the presentation; without both it opens an empty one.
+        /// </summary>
         private void createI1_Execute(object sender, PopupWindowShowActionExecuteEventArgs e)
         {
+            IObjectSpace pos = Application.CreateObjectSpace(typeof(ICS2PREHeader));
+            IObjectSpace pos2 = Application.CreateObjectSpace(typeof(HRAIS2I1Header));
+            ICS2PREHeader src = e.SelectedObjects.Count > 0 ? (ICS2PREHeader)pos.GetObject(e.SelectedObjects[0]) : null;
+            HRAIS2I1Header dst = e.PopupWindowViewSelectedObjects.Count > 0 ? (HRAIS2I1Header)pos2.GetObject(e.PopupWindowViewSelectedObjects[0]) : null;
+            HRAIS2I1Header dstnew;
+            if (src != null && dst != null)
+            {
+                dstnew = (HRAIS2I1Header)new Cloner().CloneTo(dst, typeof(HRAIS2I1Header));
+                FillI1(src, dstnew);
+            }
+            else
+                dstnew = pos2.CreateObject<HRAIS2I1Header>();
+            e.ShowViewParameters.CreatedView = Application.CreateDetailView(pos2, dstnew, View);
+        }
+
+        private void createI1_CustomizePopupWindowParams(object sender, CustomizePopupWindowParamsEventArgs e)
+        {
+            e.View = Application.CreateListView(typeof(HRAIS2I1Header), true);
+            e.Size = new System.Drawing.Size(1280, 720);
+            e.IsSizeable = true;
+            e.DialogController.SaveOnAccept = false;
+            e.DialogController.CancelAction.Active["NothingToCancel"] = false;
+        }
+
+        /// <summary>
+        /// The declarant of the presentation is importer and declarant; its previous documents (the
+        /// entry summary declarations) and transport document become those of the I1, by position.
+        /// </summary>
+        void FillI1(ICS2PREHeader src, HRAIS2I1Header dst)
+        {
+            if (src.Declarant != null)
+            {
+                dst.Importer = (Party)dst.Session.GetObjectByKey(typeof(Party), src.Declarant.Oid);
+                dst.Declarant = (Party)dst.Session.GetObjectByKey(typeof(Party), src.Declarant.Oid);
+            }
+            var master = src.ConsignmentMasterLevel;
+            if (master == null)
+                return;
+            var docs = master.PreviousDocument.ToList();
+            while (dst.GoodsShipment.PreviousDocument.Count > Math.Max(docs.Count, 1))
+                dst.GoodsShipment.PreviousDocument.Remove(dst.GoodsShipment.PreviousDocument[dst.GoodsShipment.PreviousDocument.Count - 1]);
+            for (int i = 0; i < docs.Count; i++)
+            {
+                if (dst.GoodsShipment.PreviousDocument.Count < i + 1)
+                    dst.GoodsShipment.PreviousDocument.Add(new HRAIS2I1PreviousDocument(dst.GoodsShipment.PreviousDocument.Session));
+                dst.GoodsShipment.PreviousDocument[i].Type = dst.Session.FindObject<RDPreviousDocumentType>(new BinaryOperator("Code", docs[i].Type?.Code ?? "N355"));
+                dst.GoodsShipment.PreviousDocument[i].ReferenceNumber = docs[i].Reference ?? "";
+            }
+            if (!String.IsNullOrWhiteSpace(master.TransportDocumentReferenceNumber))
+            {
+                if (dst.GoodsShipment.TransportDocument.Count == 0)
+                    dst.GoodsShipment.TransportDocument.Add(new HRAIS2I1TransportDocument(dst.GoodsShipment.TransportDocument.Session));
+                dst.GoodsShipment.TransportDocument[0].Type = dst.Session.FindObject<RDTransportDocumentType>(new BinaryOperator("Code", master.TransportDocumentType?.Code ?? ""));
+                dst.GoodsShipment.TransportDocument[0].ReferenceNumber = master.TransportDocumentReferenceNumber;
+            }
         }
         private void send_Execute(object sender, SingleChoiceActionExecuteEventArgs e)
         {

@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Xml.Linq;
+using DevExpress.Xpo;
+using DevExpress.Xpo.DB;
+using lit.Module.BusinessObjects;
+using lit.Module.BusinessObjects.ICS;
+using lit.Module.BusinessObjects.ICS2;
+using lit.Module.BusinessObjects.ICS2.PRE;
+using lit.Module.BusinessObjects.Main;
+using lit.Module.Generators.ICS;
+using lit.Module.Generators.ICS2;
+using lit.Module.Processors;
+using Xunit;
+
+namespace lit.Tests
+{
+    /// <summary>ICS and ICS2 entry summary declarations: the messages built from a declaration typed in, and the replies read.</summary>
+    public class ICSTests
+    {
+        static readonly XNamespace B2g = "http://www.carina.hr/b2g/v1.0.0#";
+
+        static UnitOfWork NewSession() => new UnitOfWork(new ThreadSafeDataLayer(new DevExpress.Xpo.Metadata.ReflectionDictionary(),
+            XpoDefault.GetConnectionProvider("XpoProvider=InMemoryDataStore;ics" + Guid.NewGuid(), AutoCreateOption.DatabaseAndSchema)));
+
+        static Party Party(Session s, string name, string eori) => new Party(s) { Name = name, EORI = eori, CityName = "Rijeka" };
+
+        static ICSENSHeader Declaration(Session s)
+        {
+            var hr = new Country(s) { a2Code = "HR" };
+            var ens = new ICSENSHeader(s) { LRN = "HR26ICS000001", IssuePlace = "Rijeka", NumberOfGoodsItems = 1, NumberOfPackages = 4, GrossMass = 120.5,
+                Consignor = Party(s, "Shipper Ltd", "GB123"), Consignee = Party(s, "Uvoznik d.o.o.", "HR456"), PlaceOfLoadingCountry = hr, PlaceOfLoadingLocation = "Rijeka" };
+            var item = new ICSENSGoodsItem(s) { GoodsItemNumber = 1, DescriptionOfGoods = "Bicikli", GrossMass = 120.5, ContainerNumber = "MSKU1234565" };
+            item.Packaging.Add(new ICSENSPackaging(s) { NumberOfPackages = 4, ShippingMarks = "ABC" });
+            ens.GoodsItem.Add(item);
+            ens.Itinerary.Add(new ICSENSItinerary(s) { Country = new Country(s) { a2Code = "SI" } });
+            ens.Itinerary.Add(new ICSENSItinerary(s) { Country = hr });
+            return ens;
+        }
+
+        /// <summary>The message inside the G2B envelope, and the envelope's document type.</summary>
+        static XElement Message(MemoryStream ms, out string docType)
+        {
+            var doc = XDocument.Load(ms).Root;
+            docType = (string)doc.Element(B2g + "Content").Element(B2g + "DocType");
+            return doc.Element(B2g + "Content").Element(B2g + "Data").Elements().Single();
+        }
+
+        static string Leaf(XElement e, string path) => path.Split('/').Aggregate(e, (x, n) => x?.Elements().FirstOrDefault(c => c.Name.LocalName == n))?.Value;
+
+        [Fact]
+        public void ICS_Send_IE315_carries_the_declaration_and_its_goods_items()
+        {
+            using (var s = NewSession())
+            {
+                var data = new ICSIE313_315Data { MessageSender = "12345678901", declaration = Declaration(s) };
+                XElement cc315 = Message(ICSMessageGenerator.SerializeToCC315_313("CC315A", data, "", Guid.NewGuid().ToString()), out string docType);
+                Assert.Equal("CC315A-MSG.ICS", docType);
+                Assert.Equal("CC315A", cc315.Name.LocalName);
+                Assert.Equal("HR26ICS000001", Leaf(cc315, "HEAHEA/RefNumHEA4"));
+                Assert.Equal("4", Leaf(cc315, "HEAHEA/TotNumOfPacHEA306"));
+                Assert.Equal("HR Rijeka", Leaf(cc315, "HEAHEA/PlaLoaGOOITE334"));
+                Assert.Equal("Shipper Ltd", Leaf(cc315, "TRACONCO1/NamCO17"));
+                Assert.Equal("HR456", Leaf(cc315, "TRACONCE1/TINCE159"));
+                Assert.Equal("Bicikli", Leaf(cc315, "GOOITEGDS/GooDesGDS23"));
+                Assert.Equal("MSKU1234565", Leaf(cc315, "GOOITEGDS/CONNR2/ConNumNR21"));
+                Assert.Equal("ABC", Leaf(cc315, "GOOITEGDS/PACGS2/MarNumOfPacGS21"));
+                Assert.Equal(new[] { "SI", "HR" }, cc315.Elements().Where(e => e.Name.LocalName == "ITI").Select(e => e.Value));
+            }
+        }
+
+        [Fact]
+        public void ICS_Send_IE313_names_the_declaration_by_its_MRN_and_other_types_are_refused()
+        {
+            using (var s = NewSession())
+            {
+                var ens = Declaration(s);
+                ens.MRN = "26HR000000000012A1";
+                var data = new ICSIE313_315Data { MessageSender = "12345678901", declaration = ens };
+                XElement cc313 = Message(ICSMessageGenerator.SerializeToCC315_313("CC313A", data, "", Guid.NewGuid().ToString()), out string docType);
+                Assert.Equal("CC313A-MSG.ICS", docType);
+                Assert.Equal("26HR000000000012A1", Leaf(cc313, "HEAHEA/DocNumHEA5"));
+                Assert.Null(Leaf(cc313, "HEAHEA/RefNumHEA4"));
+                Assert.Throws<ArgumentOutOfRangeException>(() => ICSMessageGenerator.SerializeToCC315_313("CC328A", data, "", ""));
+            }
+        }
+
+        [Fact]
+        public void ICS_Recv_IE328_gives_the_MRN_and_a_rejection_its_errors()
+        {
+            const string cc328 = "<?xml version=\"1.0\"?><CC328A xmlns=\"http://ics.dgtaxud.ec/CC315A\"><HEAHEA><RefNumHEA4>HR26ICS000001</RefNumHEA4><DocNumHEA5>26HR000000000012A1</DocNumHEA5><DecRegDatTimHEA115>202612141530</DecRegDatTimHEA115></HEAHEA></CC328A>";
+            var accepted = (ICSIE328Data)ICSMessageProcessor.processG2BMessage("CC328A-MSG.ICS", Encoding.UTF8.GetBytes(cc328));
+            Assert.Equal("HR26ICS000001", accepted.LRN);
+            Assert.Equal("26HR000000000012A1", accepted.MRN);
+            Assert.Equal(new DateTime(2026, 12, 14, 15, 30, 0), accepted.DeclarationRegistrationDateTime);
+
+            const string cc316 = "<CC316A><HEAHEA><RefNumHEA4>HR26ICS000001</RefNumHEA4></HEAHEA><FUNERRER1><ErrTypER11>12</ErrTypER11><ErrPoiER12>HEAHEA.RefNumHEA4</ErrPoiER12><ErrReaER13>LRN is missing.</ErrReaER13></FUNERRER1></CC316A>";
+            var rejected = (IE906)ICSMessageProcessor.processG2BMessage("CC316A-MSG.ICS", Encoding.UTF8.GetBytes(cc316));
+            Assert.Equal("12", rejected.ErrorList.Single().ErrorCode);
+            Assert.Equal("HEAHEA.RefNumHEA4", rejected.ErrorList.Single().ElementRefName);
+            Assert.Equal("LRN is missing.", rejected.ErrorList.Single().Description);
+        }
+
+        /// <summary>The texts a report prints, as its PDF export carries them.</summary>
+        static List<string> Printed(DevExpress.XtraReports.UI.XtraReport report)
+        {
+            var pdf = new MemoryStream();
+            report.ExportToPdf(pdf);
+            return Regex.Matches(Encoding.GetEncoding(1252).GetString(pdf.ToArray()), @"\((.*?)\) Tj").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
+        }
+
+        [Fact]
+        public void ICS_Report_prints_the_declaration_and_its_goods_items()
+        {
+            using (var s = NewSession())
+            {
+                var printed = Printed(new lit.Module.Reports.ICS.ICSDeclaration { DataSource = new List<ICSENSHeader> { Declaration(s) } });
+                Assert.Contains("HR26ICS000001", printed);
+                Assert.Contains("Shipper Ltd", printed);
+                Assert.Contains("Bicikli", printed);
+            }
+        }
+
+        static ICS2ENSHeader Ens2(Session s)
+        {
+            var ens = new ICS2ENSHeader(s) { LRN = "HR26ENS000007", ActiveBorderTransportMeansIdentity = "RI-123-AB", Declarant = Party(s, "Deklarant d.o.o.", "HR789") };
+            var house = new ICS2ENSHouseConsignment(s) { HouseConsignmentNumber = 1, TransportDocumentNumber = "CMR-55" };
+            var item = new ICS2ENSGoodsItem(s) { GoodsItemNumber = 1, DescriptionOfGoods = "Vijci", GrossMass = 10 };
+            item.Packaging.Add(new ICS2ENSPackaging(s) { NumberOfPackages = 2, ShippingMarks = "X1" });
+            house.GoodsItem.Add(item);
+            ens.ConsignmentMasterLevel.ConsignmentHouseLevel.Add(house);
+            return ens;
+        }
+
+        [Fact]
+        public void ICS2_ENS_Send_IE3F50_is_the_declaration_with_its_house_consignments()
+        {
+            using (var s = NewSession())
+            {
+                var f50 = XDocument.Load(ICS2MessageGenerator.SerializeToIE3F50_A50("IE3F50", new ICS2IE3F50_A50Data { MessageSender = "12345678901", declaration = Ens2(s) }, "", "")).Root;
+                Assert.Equal("IE3F50", f50.Name.LocalName);
+                Assert.Equal("HR26ENS000007", Leaf(f50, "LRN"));
+                Assert.Equal("RI-123-AB", Leaf(f50, "ActiveBorderTransportMeans/identificationNumber"));
+                Assert.Equal("HR789", Leaf(f50, "Declarant/identificationNumber"));
+                Assert.Equal("CMR-55", Leaf(f50, "ConsignmentMasterLevel/ConsignmentHouseLevel/TransportDocumentHouseLevel/documentNumber"));
+                Assert.Equal("Vijci", Leaf(f50, "ConsignmentMasterLevel/ConsignmentHouseLevel/GoodsItem/Commodity/descriptionOfGoods"));
+                Assert.Equal("X1", Leaf(f50, "ConsignmentMasterLevel/ConsignmentHouseLevel/GoodsItem/Packaging/shippingMarks"));
+            }
+        }
+
+        [Fact]
+        public void ICS2_ENS_amendment_carries_the_MRN_and_the_invalidation_goes_in_the_G2B_envelope()
+        {
+            using (var s = NewSession())
+            {
+                var ens = Ens2(s);
+                ens.MRN = "26HR000000000099B2";
+                var a50 = XDocument.Load(ICS2MessageGenerator.SerializeToIE3F50_A50("IE3A50", new ICS2IE3F50_A50Data { AmendmentType = lit.Module.Generators.ICS.Serializers.Gen6AmendmentType._, declaration = ens }, "", "")).Root;
+                Assert.Equal("26HR000000000099B2", Leaf(a50, "MRN"));
+                Assert.Null(Leaf(a50, "LRN"));
+
+                XElement q04 = Message(ICS2MessageGenerator.SerializeToIE3Q04("IE3Q04", new IE3Q04Data(new DateTime(2026, 12, 14), "", true, ens) { MessageSender = "12345678901" }, "", Guid.NewGuid().ToString()), out string docType);
+                Assert.Equal("IE3Q04-MSG.ICS2", docType);
+                Assert.Equal("26HR000000000099B2", Leaf(q04, "MRN"));
+                Assert.Equal("2026-12-14", Leaf(q04, "documentIssueDate"));
+            }
+        }
+
+        [Fact]
+        public void ICS2_PRE_Send_IE3G301_presents_the_goods_of_the_previous_documents()
+        {
+            using (var s = NewSession())
+            {
+                var pre = new ICS2PREHeader(s) { LRN = "HR26PRE000003", PersonPresentingTheGoods = Party(s, "Prijevoznik d.o.o.", "HR111") };
+                if (pre.ConsignmentMasterLevel == null)
+                    pre.ConsignmentMasterLevel = new ICS2PREMasterConsignment(s);
+                var doc = new ICS2PREPreviousDocument(s) { Reference = "26HR000000000099B2" };
+                doc.GoodsItemIdentifier.Add(new ICS2PREGoodsItemIdentifier(s) { Identifier = 2 });
+                pre.ConsignmentMasterLevel.PreviousDocument.Add(doc);
+                XElement g301 = Message(ICS2MessageGenerator.SerializeToIE3G301("IE3G301", new ICS2IE3G301Data { MessageSender = "12345678901", declaration = pre }, "", Guid.NewGuid().ToString()), out string docType);
+                Assert.Equal("IE3G301-MSG.ICS2", docType);
+                Assert.Equal("HR26PRE000003", Leaf(g301, "LRN"));
+                Assert.Equal("HR111", Leaf(g301, "PersonPresentingTheGoods/identificationNumber"));
+                Assert.Equal("26HR000000000099B2", Leaf(g301, "ConsignmentMasterLevel/PreviousDocument/referenceNumber"));
+                Assert.Equal("2", Leaf(g301, "ConsignmentMasterLevel/PreviousDocument/goodsItemIdentifier"));
+            }
+        }
+    }
+}
