@@ -51,7 +51,7 @@ namespace DevExpress.ExpressApp
     public abstract class BaseObjectSpace : IObjectSpace
     {
         bool modified;
-        public bool IsModified => modified;
+        public virtual bool IsModified => modified;
         public event EventHandler Committed, ModifiedChanged;
         protected void SetIsModified(bool value) { if (modified == value) return; modified = value; ModifiedChanged?.Invoke(this, EventArgs.Empty); }
         protected void OnCommitted() { SetIsModified(false); Committed?.Invoke(this, EventArgs.Empty); }
@@ -190,6 +190,8 @@ namespace DevExpress.ExpressApp.Xpo
         public Session Session { get; }
         UnitOfWork Uow => (UnitOfWork)Session;
         public override bool IsKnownType(Type type) => ObjectSpaces.IsPersistent(type);
+        /// <summary>Also true when objects of the unit of work were changed through their properties.</summary>
+        public override bool IsModified => base.IsModified || Uow.GetObjectsToSave().Count > 0;
         public override object CreateObject(Type type)
         {
             var obj = ObjectSpaces.IsPersistent(type) ? Activator.CreateInstance(type, Session) : Activator.CreateInstance(type);
@@ -204,12 +206,12 @@ namespace DevExpress.ExpressApp.Xpo
             if (pb.Session == Session) return obj;
             return Session.GetObjectByKey(obj.GetType(), pb.Session.GetKeyValue(obj));
         }
-        public override object GetObjectByKey(Type type, object key) => key == null ? null : Session.GetObjectByKey(type, key);
-        public override object FindObject(Type type, CriteriaOperator criteria) => Session.FindObject(type, criteria);
-        public override IList GetObjects(Type type, CriteriaOperator criteria = null) => new XPCollection(Session, type, criteria);
+        public override object GetObjectByKey(Type type, object key) => key == null || !IsKnownType(type) ? null : Session.GetObjectByKey(type, key);
+        public override object FindObject(Type type, CriteriaOperator criteria) => IsKnownType(type) ? Session.FindObject(type, criteria) : null;
+        public override IList GetObjects(Type type, CriteriaOperator criteria = null) => IsKnownType(type) ? new XPCollection(Session, type, criteria) : (IList)new object[0];
         public override object GetKeyValue(object obj) => obj == null ? null : Session.GetKeyValue(obj);
         public override ICollection GetObjectsToSave(bool includeParent) => Uow.GetObjectsToSave();
-        public override void SetModified(object obj) { base.SetModified(obj); if (obj != null) Session.Save(obj); }
+        public override void SetModified(object obj) { base.SetModified(obj); if (obj is PersistentBase) Session.Save(obj); }
         public override void Delete(object obj) { Session.Delete(obj); SetIsModified(true); }
         public override void CommitChanges()
         {
