@@ -735,7 +735,6 @@ namespace lit.Module.Win.Controllers.ICS2
             //*bruto masa
             dst.GoodsShipment.GrossMass = (decimal)src.GrossMass;// IE3S19 - GrossMass previously 
 
-
             // Supporting document slot 0 carries the vehicle identity and slot 1 the carrier name,
             // both with code 7REG. Existing entries in those slots are overwritten rather than
             // duplicated.
