@@ -5,6 +5,7 @@ using Renci.SshNet.Common;
 using DevExpress.Persistent.Base;
 using System.Linq;
 using System.Reflection;
+using System.Configuration;
 
 namespace lit.Module.Clients {
 	/// <summary>
@@ -13,16 +14,17 @@ namespace lit.Module.Clients {
 	/// </summary>
 	class RGWClient {
 		// Production SFTP settings
-		 private static string host_prod = "sftp.edi.terminal.example";
-		 private static string username_prod = "sftp.user.prod";
-		 private static int port_prod = 1152;
-		private static string privateKeyPath_prod = "lit.Module.Resources.rgw.rgw.key";
+		// Host, port, user and key (an embedded resource or a key file) can be set in appSettings.
+		 internal static string host_prod = ConfigurationManager.AppSettings["RGWHost"] ?? "sftp.edi.terminal.example";
+		 internal static string username_prod = ConfigurationManager.AppSettings["RGWUser"] ?? "sftp.user.prod";
+		 internal static int port_prod = int.Parse(ConfigurationManager.AppSettings["RGWPort"] ?? "1152");
+		internal static string privateKeyPath_prod = ConfigurationManager.AppSettings["RGWKey"] ?? "lit.Module.Resources.rgw.rgw.key";
 		private static string uploadPath_prod = "to_APMT/MFT/";
 		// TEST SFTP settings 
-		private static string host_test = "sftp.ediqa.terminal.example";
-		private static string username_test = "sftp.user.test";
-		private static int port_test = 1152;
-		private static string privateKeyPath_test = "lit.Module.Resources.rgw.rgw_test.key";
+		internal static string host_test = ConfigurationManager.AppSettings["RGWTestHost"] ?? "sftp.ediqa.terminal.example";
+		internal static string username_test = ConfigurationManager.AppSettings["RGWTestUser"] ?? "sftp.user.test";
+		internal static int port_test = int.Parse(ConfigurationManager.AppSettings["RGWTestPort"] ?? "1152");
+		internal static string privateKeyPath_test = ConfigurationManager.AppSettings["RGWTestKey"] ?? "lit.Module.Resources.rgw.rgw_test.key";
 		private static string uploadPath_test = "to_APMT/MFT/";
 		/// <summary>
 		/// fname is created in the MFT directory under to_APMT.
@@ -81,8 +83,8 @@ namespace lit.Module.Clients {
 			}
 		}
 		/// <summary>
-		/// The key is read from a resource embedded in this assembly. If the resource name does not
-		/// match, GetManifestResourceStream returns null and building the key fails.
+		/// The key is read from a resource embedded in this assembly, or else from the key file of that
+		/// name.
 		/// </summary>
 		private static PrivateKeyConnectionInfo GetConnectionInfo(bool isTestMode) {
 			PrivateKeyConnectionInfo connectionInfoKeyFile = null;
@@ -90,14 +92,14 @@ namespace lit.Module.Clients {
 
 			PrivateKeyFile privateKey; 
 			if (isTestMode) {
-				using (var privateKeyStream = assembly.GetManifestResourceStream(privateKeyPath_test)) {
+				using (var privateKeyStream = assembly.GetManifestResourceStream(privateKeyPath_test) ?? File.OpenRead(privateKeyPath_test)) {
 					// PrivateKeyFile reads the stream while it is being constructed, so the stream
 					// can be disposed straight afterwards.
 					privateKey = new PrivateKeyFile (privateKeyStream);
 				};
 				connectionInfoKeyFile = new PrivateKeyConnectionInfo(host_test, port_test, username_test, privateKey);
 			} else {
-				using (var privateKeyStream = assembly.GetManifestResourceStream(privateKeyPath_prod)) {
+				using (var privateKeyStream = assembly.GetManifestResourceStream(privateKeyPath_prod) ?? File.OpenRead(privateKeyPath_prod)) {
 					privateKey = new PrivateKeyFile (privateKeyStream);
 				};
 				connectionInfoKeyFile = new PrivateKeyConnectionInfo(host_prod, port_prod, username_prod, privateKey);
