@@ -2,6 +2,14 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Text;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Xpo;
+using DevExpress.Xpo;
+using DevExpress.Xpo.DB;
+using DevExpress.Xpo.Metadata;
+using lit.Module.BusinessObjects;
 using lit.Module.Clients;
 using Renci.SshNet.Common;
 using Xunit;
@@ -49,9 +57,58 @@ namespace lit.Tests
         }
     }
 
-    /// <summary>The common jobs: forwarding a customs decision to the Rijeka Gateway.</summary>
+    /// <summary>The common jobs: the TARIC lookup and forwarding a customs decision to the Rijeka Gateway.</summary>
     public class CommonJobsTests
     {
+        static XafApplication CreateApplication()
+        {
+            var app = new XafApplication { ApplicationName = "lit" };
+            app.Modules.Add(new lit.Module.Win.litWinModule());
+            var store = XpoDefault.GetConnectionProvider("XpoProvider=InMemoryDataStore;Name=" + Guid.NewGuid(), AutoCreateOption.DatabaseAndSchema);
+            app.ObjectSpaceProvider = new XPObjectSpaceProvider(new ThreadSafeDataLayer(new ReflectionDictionary(), store));
+            app.Setup();
+            return app;
+        }
+
+        static T Find<T>(Control root, Func<T, bool> match) where T : Control =>
+            root.Controls.Cast<Control>().Select(c => c is T t && match(t) ? t : Find(c, match)).FirstOrDefault(c => c != null);
+
+        /// <summary>COM-TARIC-LOOKUP: the "T" button of a CommodityCode editor opens the nomenclature picker; the code
+        /// typed there narrows the grid and the chosen row fills the field.</summary>
+        [Fact]
+        public void TARICButtonFillsTheCommodityCodeFromThePicker()
+        {
+            var app = CreateApplication();
+            IObjectSpace os = app.CreateObjectSpace();
+            foreach (var (sid, code) in new[] { ("1", "0101210000"), ("2", "8471300000") })
+            {
+                var n = os.CreateObject<TARICGoodsNomenclature>();
+                n.SID = sid; n.goodsNomenclatureCode = code; n.CommodityCode = code.Substring(0, 8); n.productLineSuffix = "80";
+            }
+            var entry = os.CreateObject<GoodsNamesLibrary>();
+            entry.Name = "Laptop";
+            os.CommitChanges();
+
+            var window = app.CreateMainWindow();
+            var view = app.CreateDetailView(os, entry);
+            window.SetView(view);
+            view.CreateControls();
+            var tButton = Find<Button>((Control)view.Control, b => b.Text == "T");
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var picker = Application.OpenForms.OfType<lit.Module.Win.Editors.TARICGoodsNomenclatureForm>().FirstOrDefault();
+                if (picker == null) return;
+                timer.Stop();
+                Find<DevExpress.XtraEditors.TextEdit>(picker, t => true).EditValue = "8471";
+                Find<DevExpress.XtraEditors.SimpleButton>(picker, b => b.Text == "Odaberi").PerformClick();
+            };
+            timer.Start();
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tButton, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+            Assert.Equal("8471300000", entry.CommodityCode?.goodsNomenclatureCode);
+        }
+
         static void PointRGWAt(LocalSshd sshd)
         {
             RGWClient.host_prod = "127.0.0.1";
