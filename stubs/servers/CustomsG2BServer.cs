@@ -297,7 +297,7 @@ namespace lit.Servers
         /// <summary>A one-page PDF printing the given lines.</summary>
         static byte[] Pdf(params string[] lines)
         {
-            string text = "BT /F1 12 Tf 50 780 Td 16 TL " + string.Join(" ", lines.Select(l => "(" + l.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)") + ") '")) + " ET";
+            string text = "BT /F1 12 Tf 50 780 Td " + string.Join(" 0 -16 Td ", lines.Select(l => "(" + l.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)") + ") Tj")) + " ET";
             string[] objects = { "<< /Type /Catalog /Pages 2 0 R >>", "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
                 "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 4 0 R >> >> /Contents 5 0 R >>",
                 "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>", "<< /Length " + text.Length + " >>\nstream\n" + text + "\nendstream" };

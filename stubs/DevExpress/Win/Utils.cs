@@ -38,9 +38,11 @@ namespace DevExpress.Utils
 
     public class ImageCollectionStreamer { }
 
-    public class ImageCollection : Component
+    public class ImageCollection : Component, ISupportInitialize
     {
         public ImageCollection() { }
+        public void BeginInit() { }
+        public void EndInit() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
         public ImageCollectionStreamer ImageStream { get; set; }
     }
