@@ -1,5 +1,6 @@
 using DevExpress.Xpo;
 using static lit.Module.Generators.NCTS.NCTSFunctions;
+using ActiveBorderTransportMeansType = lit.Module.Generators.AES.ActiveBorderTransportMeansType;
 
 namespace lit.Module.Generators.NCTS
 {

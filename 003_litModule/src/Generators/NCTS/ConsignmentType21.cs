@@ -1,6 +1,7 @@
 using DevExpress.Xpo;
 using DevExpress.Xpo.Helpers;
 using lit.Module.BusinessObjects.NCTS;
+using TransportEquipmentType05 = lit.Module.Generators.AES.TransportEquipmentType05;
 
 namespace lit.Module.Generators.NCTS
 {

@@ -1,5 +1,7 @@
 using lit.Module.BusinessObjects;
 using DevExpress.Persistent.Base;
+using IETSCustomsOfficeType = lit.Module.Generators.AES.IETSCustomsOfficeType;
+using IETSPartyWithIdNumberOnlyType = lit.Module.Generators.AES.IETSPartyWithIdNumberOnlyType;
 
 namespace lit.Module.Generators.NCTS
 {

@@ -1,4 +1,6 @@
 using DevExpress.Xpo;
+using CustomsOfficeType = lit.Module.Generators.AES.CustomsOfficeType;
+using PostcodeAddressType02 = lit.Module.Generators.AES.PostcodeAddressType;
 
 namespace lit.Module.Generators.NCTS
 {

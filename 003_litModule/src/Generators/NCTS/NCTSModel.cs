@@ -1,5 +1,9 @@
 using System;
 using lit.Module.BusinessObjects.NCTS;
+using CustomsOfficeType = lit.Module.Generators.AES.CustomsOfficeType;
+using PostcodeAddressType02 = lit.Module.Generators.AES.PostcodeAddressType;
+using SealType02_05 = lit.Module.Generators.AES.SealType01;
+using GoodsReferenceType01_02_04 = lit.Module.Generators.AES.GoodsReferenceType04;
 
 namespace lit.Module.Generators.NCTS {
     #region Common
