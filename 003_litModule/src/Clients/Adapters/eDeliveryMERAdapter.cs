@@ -135,6 +135,7 @@ namespace lit.Module.Clients.Adapters
                     documentStatusResponse = new DocumentStatusResponse();
                     documentStatusResponse.documentId = doc.DocumentNr;
                     documentStatusResponse.id = doc.ElectronicId;
+                    documentStatusResponse.issuedOn = doc.Issued?.ToString("o");
                     // The most recent of the five timestamps is computed here, but it does not
                     // feed the status mapping below.
                     var dates = new DateTimeOffset?[] { doc.Created, doc.Delivered, doc.Issued, doc.Sent, doc.Updated };

@@ -1,0 +1,174 @@
+using System;
+using System.Linq;
+using System.Text;
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Xpo;
+using DevExpress.Xpo;
+using DevExpress.Xpo.DB;
+using DevExpress.Xpo.Metadata;
+using lit.Module.BusinessObjects.Sales;
+using lit.Module.Clients;
+using lit.Module.Clients.Adapters;
+using lit.Servers;
+using Xunit;
+
+namespace lit.Tests
+{
+    /// <summary>Sales e-delivery: eDeliveryClient through each provider adapter against its local server.</summary>
+    public class SalesEDeliveryTests : IDisposable
+    {
+        const string Seller = "12345678901", Buyer = "98765432106";
+        readonly EPoslovanjeServer eposlovanje = new EPoslovanjeServer();
+        readonly MerServer mer = new MerServer();
+        readonly FinaServer fina = new FinaServer();
+        readonly IObjectSpace os = new XPObjectSpaceProvider(new ThreadSafeDataLayer(new ReflectionDictionary(),
+            XpoDefault.GetConnectionProvider("XpoProvider=InMemoryDataStore;sales" + Guid.NewGuid(), AutoCreateOption.DatabaseAndSchema))).CreateObjectSpace();
+
+        public SalesEDeliveryTests()
+        {
+            eposlovanje.Start(LocalServer.FreePort());
+            mer.Start(LocalServer.FreePort());
+            fina.Start(LocalServer.FreePort());
+            FINAConnector.Connector.PKITestUrl = fina.BaseUrl + "SendB2BOutgoingInvoicePKIWebService";
+            FINAConnector.Connector.WEBTestUrl = fina.BaseUrl + "B2BFinaInvoiceWebService";
+        }
+
+        public void Dispose() { eposlovanje.Stop(); mer.Stop(); fina.Stop(); }
+
+        static string Ubl(string id, string seller, string buyer) =>
+            "<Invoice xmlns=\"urn:oasis:names:specification:ubl:schema:xsd:Invoice-2\" xmlns:cbc=\"urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2\" xmlns:cac=\"urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2\">" +
+            $"<cbc:ID>{id}</cbc:ID><cbc:IssueDate>2026-12-14</cbc:IssueDate><cbc:DocumentCurrencyCode>EUR</cbc:DocumentCurrencyCode>" +
+            $"<cac:AccountingSupplierParty><cac:Party><cbc:EndpointID schemeID=\"9934\">{seller}</cbc:EndpointID><cac:PartyTaxScheme><cbc:CompanyID>HR{seller}</cbc:CompanyID></cac:PartyTaxScheme><cac:PartyLegalEntity><cbc:RegistrationName>Prodavatelj d.o.o.</cbc:RegistrationName></cac:PartyLegalEntity></cac:Party></cac:AccountingSupplierParty>" +
+            $"<cac:AccountingCustomerParty><cac:Party><cbc:EndpointID schemeID=\"9934\">{buyer}</cbc:EndpointID><cac:PartyLegalEntity><cbc:RegistrationName>Kupac d.o.o.</cbc:RegistrationName></cac:PartyLegalEntity></cac:Party></cac:AccountingCustomerParty>" +
+            "<cac:LegalMonetaryTotal><cbc:PayableAmount currencyID=\"EUR\">125.00</cbc:PayableAmount></cac:LegalMonetaryTotal></Invoice>";
+
+        /// <summary>An outgoing e-invoice as eInvoicing prepares it: status ReadyToSend, the UBL as content.</summary>
+        eDelivery Outgoing(string id, string seller = Seller, string buyer = Buyer)
+        {
+            var d = os.CreateObject<eDelivery>();
+            d.Direction = eDeliveryDirectionType.Outgoing;
+            d.DocumentId = id;
+            d.Content = os.CreateObject<eDeliveryContent>();
+            d.Content.Content = Encoding.UTF8.GetBytes(Ubl(id, seller, buyer));
+            var s = os.CreateObject<eDeliveryStatus>();
+            s.Code = eDeliveryStatusCode.ReadyToSend;
+            d.Status.Add(s);
+            d.CurrentStatus = s;
+            return d;
+        }
+
+        eDeliveryClient EPoslovanje(string key) => new eDeliveryClient(new eDeliveryPondiAdapter("", "", key, true) { TestURL = eposlovanje.BaseUrl.TrimEnd('/') });
+        eDeliveryClient Mer(string oib) => new eDeliveryClient(new eDeliveryMERAdapter("user", "pass", oib, true) { TestURL = mer.BaseUrl.TrimEnd('/') });
+
+        /// <summary>SAL-EDEL-SEND and SAL-EDEL-STATUS through ePoslovanje.</summary>
+        [Fact]
+        public void EPoslovanjeSendsAndReadsTheStatus()
+        {
+            var doc = Outgoing("1/POS1/1");
+            var client = EPoslovanje("seller-key");
+            client.SendOutgoingDocument(doc, os);
+            Assert.Equal(eDeliveryStatusCode.Sent, doc.CurrentStatus.Code);
+            Assert.Equal("1", doc.ProviderId);
+
+            client.GetDocumentStatus(doc, os);
+            Assert.Equal(eDeliveryStatusCode.Sent, doc.CurrentStatus.Code);
+            Assert.Single(client.GetOutgoingDocumentList(null, null, 0, 0, 0));
+        }
+
+        /// <summary>SAL-EDEL-INBOX, SAL-EDEL-ACCEPT/DECLINE and SAL-EDEL-VIS through ePoslovanje: the buyer downloads, declines and views.</summary>
+        [Fact]
+        public void EPoslovanjeBuyerDownloadsDeclinesAndViewsAnIncomingInvoice()
+        {
+            EPoslovanje("seller-key").SendOutgoingDocument(Outgoing("7/POS1/1"), os);
+            var buyer = EPoslovanje("buyer-key");
+            buyer.SendOutgoingDocument(Outgoing("3/B/1", Buyer, "11111111119"), os);   // the buyer's own OIB becomes known by what it sends
+
+            var ids = buyer.GetIncomingDocumentList(DateTime.UtcNow.AddHours(-1), DateTime.UtcNow.AddHours(1), 0, 1000, 0, Buyer);
+            buyer.GetIncomingDocument(ids, os, Buyer, Buyer);   // as getIncomingDocuments_Execute passes the company OIB
+            var incoming = os.GetObjects<eDelivery>().Single(x => x.Direction == eDeliveryDirectionType.Incoming);
+            Assert.Equal("7/POS1/1", incoming.DocumentId);
+            Assert.Contains("<cbc:ID>7/POS1/1</cbc:ID>", Encoding.UTF8.GetString(incoming.Content.Content));
+
+            buyer.SetDocumentStatus(incoming, eDeliveryStatusCode.Declined, os);
+            Assert.Equal(eDeliveryStatusCode.Declined, incoming.CurrentStatus.Code);
+            buyer.GetDocumentStatus(incoming, os);
+            Assert.Equal(eDeliveryStatusCode.Declined, incoming.CurrentStatus.Code);
+
+            var pdf = Encoding.ASCII.GetString(Convert.FromBase64String(buyer.GetVisualisation(incoming.ProviderId, eDeliveryDirectionType.Incoming)));
+            Assert.StartsWith("%PDF", pdf);
+            Assert.Contains("7/POS1/1", pdf);
+        }
+
+        /// <summary>SAL-EREPORT through ePoslovanje: the document is recorded and its response id kept.</summary>
+        [Fact]
+        public void EPoslovanjeRecordsADocumentForEReporting()
+        {
+            var doc = Outgoing("9/POS1/1");
+            EPoslovanje("seller-key").RecordDocument(doc, os);
+            Assert.Equal(eDeliveryStatusCode.SentAsEReporting, doc.CurrentStatus.Code);
+            var record = os.GetObjects<eReporting>().Single();
+            Assert.Equal(eposlovanje.Reported.Single().ResponseId, record.ResponseId);
+        }
+
+        /// <summary>SAL-EDEL-SEND and SAL-EDEL-INBOX through moj-eRacun: the buyer's inbox has the invoice, which it accepts.</summary>
+        [Fact]
+        public void MerSendsAndTheBuyerDownloadsAndAccepts()
+        {
+            var doc = Outgoing("2/POS1/1");
+            Mer(Seller).SendOutgoingDocument(doc, os);
+            Assert.Equal(eDeliveryStatusCode.Sent, doc.CurrentStatus.Code);
+
+            var buyer = Mer(Buyer);
+            var ids = buyer.GetIncomingDocumentList(DateTime.UtcNow.AddHours(-1), DateTime.UtcNow.AddHours(1), 0, 1000, 0, Buyer);
+            Assert.Equal(new[] { doc.ProviderId }, ids);
+            buyer.GetIncomingDocument(ids, os, Buyer, Buyer);   // as getIncomingDocuments_Execute passes the company OIB
+            var incoming = os.GetObjects<eDelivery>().Single(x => x.Direction == eDeliveryDirectionType.Incoming);
+            Assert.Equal("2/POS1/1", incoming.DocumentId);
+
+            buyer.SetDocumentStatus(incoming, eDeliveryStatusCode.Accepted, os);
+            Assert.Equal(eDeliveryStatusCode.Accepted, incoming.CurrentStatus.Code);
+            Assert.Empty(Mer("11111111119").GetIncomingDocumentList(null, null, 0, 0, 0));
+        }
+
+        /// <summary>SAL-EDEL-SEND and SAL-EDEL-INBOX through FINA (002's Connector): the buyer finds the sent invoice.</summary>
+        [Fact]
+        public void FinaSendsAndTheBuyerDownloads()
+        {
+            var doc = Outgoing("6/POS1/1");
+            doc.Company = os.CreateObject<lit.Module.BusinessObjects.OurCompany>();
+            doc.Company.BasicData = os.CreateObject<lit.Module.BusinessObjects.Party>();
+            doc.Company.BasicData.NatId = Seller;
+            doc.Party = os.CreateObject<lit.Module.BusinessObjects.Party>();
+            doc.Party.NatId = Buyer;
+            var client = new eDeliveryClient(new eDeliveryFinaAdapter(System.IO.File.ReadAllBytes(TestCertificate.PfxPath), TestCertificate.Password, true));
+            client.SendOutgoingDocument(doc, os);
+            Assert.Equal(eDeliveryStatusCode.Sent, doc.CurrentStatus.Code);
+
+            var ids = client.GetIncomingDocumentList(DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1), 0, 1000, 0, Buyer);
+            Assert.Equal(new[] { doc.ProviderId }, ids);
+            client.GetIncomingDocument(ids, os, Buyer, Buyer);
+            Assert.Equal("6/POS1/1", os.GetObjects<eDelivery>().Single(x => x.Direction == eDeliveryDirectionType.Incoming).DocumentId);
+        }
+
+        /// <summary>SAL-AMS: an identifier is known once its company uses the exchange.</summary>
+        [Fact]
+        public void AmsCheckKnowsOnlyCompaniesOnTheExchange()
+        {
+            var client = Mer(Seller);
+            Assert.False(client.CheckIdentifier(Seller, Seller));
+            client.SendOutgoingDocument(Outgoing("4/POS1/1"), os);
+            Assert.True(client.CheckIdentifier(Seller, Seller));
+        }
+
+        /// <summary>A document the exchange refuses is marked Error and gets no provider id.</summary>
+        [Fact]
+        public void RefusedDocumentIsMarkedError()
+        {
+            var doc = Outgoing("5/POS1/1");
+            doc.Content.Content = Encoding.UTF8.GetBytes("<Order/>");
+            EPoslovanje("seller-key").SendOutgoingDocument(doc, os);
+            Assert.Equal(eDeliveryStatusCode.Error, doc.CurrentStatus.Code);
+            Assert.Null(doc.ProviderId);
+        }
+    }
+}
