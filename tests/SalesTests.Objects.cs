@@ -16,9 +16,52 @@ using Xunit;
 
 namespace lit.Tests
 {
-    /// <summary>Sales objects: an invoice typed in, made into an e-invoice and printed.</summary>
+    /// <summary>Sales objects: an invoice typed in, fiscalised, made into an e-invoice and printed.</summary>
     public class SalesObjectsTests
     {
+        /// <summary>SAL-FISC: the Fiskalizacija action on a saved invoice stores its ZKI and the JIR the fiscal server gives.</summary>
+        [Fact]
+        public void FiscalisationActionGivesTheInvoiceZkiAndJir()
+        {
+            var server = new lit.Servers.FiscalServer();
+            server.Start(lit.Servers.LocalServer.FreePort());
+            try
+            {
+                lit.Module.Clients.FiscalClient.testUrl = server.BaseUrl + "FiskalizacijaServiceTest";
+                var app = new XafApplication { ApplicationName = "lit" };
+                app.Modules.Add(new lit.Module.Win.litWinModule());
+                app.ObjectSpaceProvider = new XPObjectSpaceProvider(new ThreadSafeDataLayer(new ReflectionDictionary(),
+                    XpoDefault.GetConnectionProvider("XpoProvider=InMemoryDataStore;fisc" + Guid.NewGuid(), AutoCreateOption.DatabaseAndSchema)));
+                app.Setup();
+                app.UpdateDatabase();
+                var aos = app.CreateObjectSpace(typeof(Invoice));
+                var tests = new SalesObjectsTests(aos);
+                var inv = tests.TypedInvoice();
+                var company = (OurCompany)litModule.CurrentUserBusinessEnvironmentObject.Company;
+                company.G2BData = aos.CreateObject<OurCompanyG2BData>();
+                company.G2BData.FiscalCertificate = aos.CreateObject<DevExpress.Persistent.BaseImpl.FileData>();
+                company.G2BData.FiscalCertificate.Content = File.ReadAllBytes(TestCertificate.PfxPath);
+                company.G2BData.FisCertPwd = TestCertificate.Password;
+                company.G2BData.FiscalModeIsTest = true;
+                inv.Type = aos.CreateObject<lit.Module.BusinessObjects.Sales.InvoiceType>(); inv.Type.Code = "R1"; inv.Type.RefNumExpSep = "/"; inv.Type.TraceabilityLevel = TraceabilityLevel.Office;
+                inv.PaymentType = aos.CreateObject<FiscalPaymentType>(); inv.PaymentType.Code = "G";
+                inv.Employee = (OurEmployee)litModule.CurrentUserBusinessEnvironmentObject.Employee;
+                aos.CommitChanges();
+
+                var window = app.CreateMainWindow();
+                window.SetView(app.CreateDetailView(aos, inv));
+                ((DevExpress.ExpressApp.Actions.SimpleAction)window.GetController<lit.Module.Controllers.Sales.Fiscalisation>().Actions.Single()).DoExecute();
+
+                var saved = app.CreateObjectSpace(typeof(Invoice)).GetObjectByKey<Invoice>(inv.Oid);
+                Assert.Equal(32, saved.ZKI.Length);
+                Assert.True(server.Fiscalised.ContainsKey(saved.JIR));
+            }
+            finally { server.Stop(); }
+        }
+
+        public SalesObjectsTests() : this(null) { }
+        SalesObjectsTests(IObjectSpace objectSpace) { if (objectSpace != null) os = objectSpace; }
+
         static readonly XNamespace cbc = "urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2",
             cac = "urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2";
         readonly IObjectSpace os = new XPObjectSpaceProvider(new ThreadSafeDataLayer(new ReflectionDictionary(),
@@ -27,7 +70,7 @@ namespace lit.Tests
         Party Party(string natId, string name)
         {
             var p = os.CreateObject<Party>();
-            p.NatId = natId; p.Name = name; p.StreetName = "Ilica"; p.BuildingNumber = "1"; p.CityName = "Zagreb"; p.PostalZone = "10000";
+            p.NatId = natId; p.VATID = "HR" + natId; p.Name = name; p.StreetName = "Ilica"; p.BuildingNumber = "1"; p.CityName = "Zagreb"; p.PostalZone = "10000";
             p.Country = os.FindObject<Country>(new DevExpress.Data.Filtering.BinaryOperator("a2Code", "HR"));
             return p;
         }
