@@ -19,6 +19,30 @@ namespace lit.Tests
     /// <summary>Sales objects: an invoice typed in, fiscalised, made into an e-invoice and printed.</summary>
     public class SalesObjectsTests
     {
+        /// <summary>The application set up as the start does it, with the typed-in invoice saved in its database.</summary>
+        static (XafApplication, IObjectSpace, Invoice) AppWithInvoice()
+        {
+            var app = new XafApplication { ApplicationName = "lit" };
+            app.Modules.Add(new lit.Module.Win.litWinModule());
+            app.ObjectSpaceProvider = new XPObjectSpaceProvider(new ThreadSafeDataLayer(new ReflectionDictionary(),
+                XpoDefault.GetConnectionProvider("XpoProvider=InMemoryDataStore;app" + Guid.NewGuid(), AutoCreateOption.DatabaseAndSchema)));
+            app.Setup();
+            app.UpdateDatabase();
+            var aos = app.CreateObjectSpace(typeof(Invoice));
+            var inv = new SalesObjectsTests(aos).TypedInvoice();
+            inv.Type = aos.CreateObject<lit.Module.BusinessObjects.Sales.InvoiceType>(); inv.Type.Code = "R1"; inv.Type.RefNumExpSep = "/"; inv.Type.TraceabilityLevel = TraceabilityLevel.Office;
+            inv.PaymentType = aos.CreateObject<FiscalPaymentType>(); inv.PaymentType.Code = "G";
+            inv.Employee = (OurEmployee)litModule.CurrentUserBusinessEnvironmentObject.Employee;
+            return (app, aos, inv);
+        }
+
+        static Window Open(XafApplication app, IObjectSpace aos, object obj)
+        {
+            var window = app.CreateMainWindow();
+            window.SetView(app.CreateDetailView(aos, obj));
+            return window;
+        }
+
         /// <summary>SAL-FISC: the Fiskalizacija action on a saved invoice stores its ZKI and the JIR the fiscal server gives.</summary>
         [Fact]
         public void FiscalisationActionGivesTheInvoiceZkiAndJir()
@@ -28,35 +52,37 @@ namespace lit.Tests
             try
             {
                 lit.Module.Clients.FiscalClient.testUrl = server.BaseUrl + "FiskalizacijaServiceTest";
-                var app = new XafApplication { ApplicationName = "lit" };
-                app.Modules.Add(new lit.Module.Win.litWinModule());
-                app.ObjectSpaceProvider = new XPObjectSpaceProvider(new ThreadSafeDataLayer(new ReflectionDictionary(),
-                    XpoDefault.GetConnectionProvider("XpoProvider=InMemoryDataStore;fisc" + Guid.NewGuid(), AutoCreateOption.DatabaseAndSchema)));
-                app.Setup();
-                app.UpdateDatabase();
-                var aos = app.CreateObjectSpace(typeof(Invoice));
-                var tests = new SalesObjectsTests(aos);
-                var inv = tests.TypedInvoice();
-                var company = (OurCompany)litModule.CurrentUserBusinessEnvironmentObject.Company;
-                company.G2BData = aos.CreateObject<OurCompanyG2BData>();
-                company.G2BData.FiscalCertificate = aos.CreateObject<DevExpress.Persistent.BaseImpl.FileData>();
-                company.G2BData.FiscalCertificate.Content = File.ReadAllBytes(TestCertificate.PfxPath);
-                company.G2BData.FisCertPwd = TestCertificate.Password;
-                company.G2BData.FiscalModeIsTest = true;
-                inv.Type = aos.CreateObject<lit.Module.BusinessObjects.Sales.InvoiceType>(); inv.Type.Code = "R1"; inv.Type.RefNumExpSep = "/"; inv.Type.TraceabilityLevel = TraceabilityLevel.Office;
-                inv.PaymentType = aos.CreateObject<FiscalPaymentType>(); inv.PaymentType.Code = "G";
-                inv.Employee = (OurEmployee)litModule.CurrentUserBusinessEnvironmentObject.Employee;
+                var (app, aos, inv) = AppWithInvoice();
+                var g2b = ((OurCompany)litModule.CurrentUserBusinessEnvironmentObject.Company).G2BData = aos.CreateObject<OurCompanyG2BData>();
+                g2b.FiscalCertificate = aos.CreateObject<DevExpress.Persistent.BaseImpl.FileData>();
+                g2b.FiscalCertificate.Content = File.ReadAllBytes(TestCertificate.PfxPath);
+                g2b.FisCertPwd = TestCertificate.Password;
+                g2b.FiscalModeIsTest = true;
                 aos.CommitChanges();
 
-                var window = app.CreateMainWindow();
-                window.SetView(app.CreateDetailView(aos, inv));
-                ((DevExpress.ExpressApp.Actions.SimpleAction)window.GetController<lit.Module.Controllers.Sales.Fiscalisation>().Actions.Single()).DoExecute();
+                ((DevExpress.ExpressApp.Actions.SimpleAction)Open(app, aos, inv).GetController<lit.Module.Controllers.Sales.Fiscalisation>().Actions.Single()).DoExecute();
 
                 var saved = app.CreateObjectSpace(typeof(Invoice)).GetObjectByKey<Invoice>(inv.Oid);
                 Assert.Equal(32, saved.ZKI.Length);
                 Assert.True(server.Fiscalised.ContainsKey(saved.JIR));
             }
             finally { server.Stop(); }
+        }
+
+        /// <summary>SAL-STORNO: the Storno action opens an unsaved copy with negated quantities and the reversal note.</summary>
+        [Fact]
+        public void StornoOpensAReversalCopy()
+        {
+            var (app, aos, inv) = AppWithInvoice();
+            aos.CommitChanges();
+            var storno = Open(app, aos, inv).GetController<lit.Module.Controllers.Sales.InvoiceController>().Actions.First(a => a.Id == "60a9d338-8ad0-44d7-b587-8b337d6a8d4f");
+            ((DevExpress.ExpressApp.Actions.SimpleAction)storno).DoExecute();
+
+            var copy = (Invoice)app.ShowViewStrategy.Windows.Last().View.CurrentObject;
+            Assert.NotSame(inv, copy);
+            Assert.StartsWith("Storno računa broj 15/POS1/2", copy.Note);
+            Assert.Equal(-2, copy.InvoiceLine.Single().InvoicedQuantity);
+            Assert.Equal(-125m, copy.TaxInclusiveAmount);
         }
 
         public SalesObjectsTests() : this(null) { }
