@@ -85,6 +85,29 @@ namespace lit.Tests
             Assert.Equal(-125m, copy.TaxInclusiveAmount);
         }
 
+        /// <summary>SAL-DAYCLOSE: closing the day on the cash register makes one transaction over the unit's open invoices.</summary>
+        [Fact]
+        public void DayCloseMakesOneTransactionOverTheDaysInvoices()
+        {
+            var (app, aos, inv) = AppWithInvoice();
+            var ou = aos.CreateObject<OurOrganisationalUnit>();
+            ou.Name = "Poslovnica 1";
+            inv.OrganisationalUnit = ou;
+            var register = aos.CreateObject<CashRegister>();
+            register.Code = "B1"; register.Name = "Glavna blagajna";
+            inv.Type.DebitCashRegister = register;
+            aos.CommitChanges();
+            litModule.CurrentUserBusinessEnvironmentObject.OrganisationalUnit = ou;
+
+            var close = Open(app, aos, register).GetController<lit.Module.Controllers.Sales.CashRegisterViewController1>().Actions.Single();
+            ((DevExpress.ExpressApp.Actions.PopupWindowShowAction)close).DoExecute();
+
+            var transaction = (CashRegisterTransaction)app.ShowViewStrategy.Windows.Last().View.CurrentObject;
+            Assert.Equal(125m, transaction.Amount);
+            Assert.Equal("Računi od 15/POS1/2 do 15/POS1/2.", transaction.Purpose);
+            Assert.Equal(inv.Oid, transaction.LinkedRecord.Single().Id);
+        }
+
         public SalesObjectsTests() : this(null) { }
         SalesObjectsTests(IObjectSpace objectSpace) { if (objectSpace != null) os = objectSpace; }
 
