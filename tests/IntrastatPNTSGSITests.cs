@@ -21,6 +21,10 @@ namespace lit.Tests
     /// <summary>Intrastat returns from invoices typed in, the PNTS messages, GSI requests sent to the local server.</summary>
     public class IntrastatPNTSGSITests
     {
+        /// <summary>A session over a data layer of its own, so that what one test commits stays out of the others.</summary>
+        static UnitOfWork NewSession() => new UnitOfWork(new ThreadSafeDataLayer(new DevExpress.Xpo.Metadata.ReflectionDictionary(),
+            XpoDefault.GetConnectionProvider("inst-" + Guid.NewGuid(), DevExpress.Xpo.DB.AutoCreateOption.SchemaAlreadyExists)));
+
         static string Printed(DevExpress.XtraReports.UI.XtraReport report, object row)
         {
             report.DataSource = new[] { row };
@@ -53,16 +57,16 @@ namespace lit.Tests
         {
             var l = new Lists
             {
-                HR = Code<Country>(s, c => { c.a2Code = "HR"; c.Name = "Hrvatska"; }),
-                DE = Code<Country>(s, c => { c.a2Code = "DE"; c.Name = "Njemačka"; }),
-                IT = Code<Country>(s, c => { c.a2Code = "IT"; c.Name = "Italija"; }),
-                EUR = Code<Currency>(s, c => c.a3Code = "EUR"),
-                USD = Code<Currency>(s, c => c.a3Code = "USD"),
+                HR = Code<Country>(s, c => { c.a2Code = "HR"; c.n3Code = "191"; c.Name = "Hrvatska"; }),
+                DE = Code<Country>(s, c => { c.a2Code = "DE"; c.n3Code = "276"; c.Name = "Njemačka"; }),
+                IT = Code<Country>(s, c => { c.a2Code = "IT"; c.n3Code = "380"; c.Name = "Italija"; }),
+                EUR = Code<Currency>(s, c => { c.a3Code = "EUR"; c.n3Code = "978"; }),
+                USD = Code<Currency>(s, c => { c.a3Code = "USD"; c.n3Code = "840"; }),
                 Place = Code<RDPlaceOfDelivery>(s, c => c.Code = "1"),
                 Nature = Code<RDNatureOfTransaction>(s, c => c.Code = "11"),
                 Road = Code<RDTransportMode>(s, c => c.Code = "3"),
-                Cn1 = Code<TARICGoodsNomenclature>(s, c => { c.goodsNomenclatureCode = "8471300000"; c.CommodityCode = "84713000"; }),
-                Cn2 = Code<TARICGoodsNomenclature>(s, c => { c.goodsNomenclatureCode = "0302430000"; c.CommodityCode = "03024300"; }),
+                Cn1 = Code<TARICGoodsNomenclature>(s, c => { c.SID = "1"; c.goodsNomenclatureCode = "8471300000"; c.CommodityCode = "84713000"; }),
+                Cn2 = Code<TARICGoodsNomenclature>(s, c => { c.SID = "2"; c.goodsNomenclatureCode = "0302430000"; c.CommodityCode = "03024300"; }),
             };
             l.Own = Code<Party>(s, p => { p.Name = "Uvoznik d.o.o."; p.VATID = "HR12345678901"; p.NatId = "12345678901"; p.Country = l.HR; p.StreetName = "Ilica"; p.BuildingNumber = "1"; p.CityName = "Zagreb"; });
             l.Buyer = l.Own;
@@ -108,7 +112,7 @@ namespace lit.Tests
         [Fact]
         public void INST_GEN_return_is_made_from_the_invoices_of_the_month_and_serialised_as_IR001A()
         {
-            var s = new UnitOfWork();
+            var s = NewSession();
             var l = Setup(s);
             Invoice(s, l, new DateTime(2024, 11, 5), "EXW", l.DE, l.EUR, (l.Cn1, l.DE, 10.5, 1000m, "Laptop"), (l.Cn2, l.IT, 2, 200m, "Riba"));
             Invoice(s, l, new DateTime(2024, 11, 20), "EXW", l.DE, l.EUR, (l.Cn1, l.DE, 4.5, 500m, "Monitor"));
@@ -135,10 +139,74 @@ namespace lit.Tests
             Assert.Equal(new[] { "2" }, Values(xml, "TotalItems"));
         }
 
+        static void Click(System.Windows.Forms.Control root, string text) => All(root).OfType<System.Windows.Forms.Button>().First(b => b.Text == text).PerformClick();
+
+        static System.Collections.Generic.IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control c) =>
+            c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(x => new[] { x }.Concat(All(x))).ToList();
+
+        [Fact]
+        public void INST_GEN_wizard_offers_the_buyers_of_the_month_and_returns_the_chosen_one()
+        {
+            var s = NewSession();
+            var l = Setup(s);
+            Invoice(s, l, new DateTime(2024, 11, 5), "EXW", l.DE, l.EUR, (l.Cn1, l.DE, 1, 100m, "A"));
+            Invoice(s, l, new DateTime(2024, 10, 5), "EXW", l.DE, l.EUR, (l.Cn1, l.DE, 1, 100m, "B")).BuyerCustomerParty = Code<Party>(s, p => { p.Name = "Lani"; p.Country = l.HR; });
+            s.CommitChanges();
+            var data = new lit.Module.Win.Controllers.WizardData { flowofgoods = "1" };
+            using (var w = new lit.Module.Win.IntrastatGenerateWizard { Dal = s.DataLayer, data = data })
+            {
+                w.reportingMonth.Text = "11";
+                w.reportingYear.Text = "2024";
+                w.Show();
+                Click(w, "Next >");
+                w.flowofgoods.EditValue = "1";
+                Click(w, "Next >");
+                var grid = (DevExpress.XtraGrid.Views.Grid.GridView)w.Controls.Find("gridControl1", true).OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
+                Assert.Equal(1, grid.RowCount);
+                grid.FocusedRowHandle = 0;
+                Click(w, "Next >");
+                Click(w, "Finish");
+            }
+            Assert.True(data.finishexitmode);
+            Assert.Equal(l.Own.Oid.ToString(), data.oid);
+            Assert.Equal(("11", "2024", "1"), (data.reportingMonth, data.reportingYear, data.flowofgoods));
+        }
+
+        [Fact]
+        public void INST_INV_IMPORT_lines_read_by_the_wizard_replace_the_invoice_lines()
+        {
+            var s = NewSession();
+            var l = Setup(s);
+            Code<UnitsOfMeasure>(s, u => u.a3Code = "KGM");
+            var inv = Invoice(s, l, new DateTime(2024, 11, 5), "EXW", l.DE, l.EUR, (l.Cn1, l.DE, 1, 100m, "Staro"));
+            string csv = Path.GetTempFileName();
+            File.WriteAllText(csv, "84713000,2,KGM,10.5,50,,Laptop,L1,DE,25,,,0\n03024300,x,KGM,1,1,1,Riba,R1,IT,25,,,0\n");
+            var data = new lit.Module.Win.Controllers.IntrastatInvoiceImportData();
+            using (var w = new lit.Module.Win.IntrastatInvoiceImportWizard { Dal = s.DataLayer, data = data })
+            {
+                w.Show();
+                Click(w, "Next >");
+                w.dataPath.Text = csv;
+                Click(w, "Next >");
+                Click(w, "Next >");
+                Click(w, "Finish");
+            }
+            Assert.True(data.finishexitmode);
+            Assert.Equal(new[] { true, false }, data.DataSource.Select(r => r.RecordIsValid));
+
+            typeof(lit.Module.Win.Controllers.WinIntrastatInvoiceController).GetMethod("ImportData", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { new DevExpress.ExpressApp.Actions.SimpleActionExecuteEventArgs(null, inv, null), data });
+            var line = inv.InvoiceLine.Single(i => i.Description == "Laptop");
+            Assert.Equal(2, inv.InvoiceLine.Count);
+            Assert.Equal(100m, line.InvoicedAmount);
+            Assert.Equal(10.5, line.NetWeight);
+            Assert.Equal("DE", line.CountryOfOrigin.a2Code);
+        }
+
         [Fact]
         public void INST_RPT_return_form_invoice_specification_and_invoice_print_their_data()
         {
-            var s = new UnitOfWork();
+            var s = NewSession();
             var l = Setup(s);
             var inv = Invoice(s, l, new DateTime(2024, 11, 5), "EXW", l.DE, l.EUR, (l.Cn1, l.DE, 10.5, 1000m, "Laptop"));
             inv.ID = "R-17/2024";
@@ -154,7 +222,7 @@ namespace lit.Tests
         [Fact]
         public void Statistical_value_follows_the_delivery_terms_and_an_unknown_term_stops_the_return()
         {
-            var s = new UnitOfWork();
+            var s = NewSession();
             var l = Setup(s);
             var inv = Invoice(s, l, new DateTime(2024, 11, 5), "CPT", l.DE, l.EUR, (l.Cn1, l.DE, 1, 1000m, "Laptop"));
             inv.InvoiceLine[0].ExpenseForeignAmount = 100m;
@@ -170,7 +238,7 @@ namespace lit.Tests
         [Fact]
         public void Dispatch_keeps_buyers_apart_and_reads_only_the_sellers_invoices()
         {
-            var s = new UnitOfWork();
+            var s = NewSession();
             var l = Setup(s);
             var other = Code<Party>(s, p => { p.Name = "Kupac GmbH"; p.VATID = "DE999"; p.Country = l.DE; });
             var third = Code<Party>(s, p => { p.Name = "Acquirente"; p.VATID = "IT777"; p.Country = l.IT; });
@@ -189,7 +257,7 @@ namespace lit.Tests
         [Fact]
         public void INST_INV_DIVIDE_net_weight_and_expenses_are_spread_over_the_lines()
         {
-            var s = new UnitOfWork();
+            var s = NewSession();
             var l = Setup(s);
             var inv = Invoice(s, l, new DateTime(2024, 11, 5), "EXW", l.DE, l.EUR, (l.Cn1, l.DE, 0, 300m, "A"), (l.Cn2, l.DE, 0, 100m, "B"));
             inv.NetWeight = 40;
@@ -217,7 +285,7 @@ namespace lit.Tests
         [Fact]
         public void PNTS_SEND_declaration_is_serialised_as_IETS15_with_its_consignments()
         {
-            var s = new UnitOfWork();
+            var s = NewSession();
             var l = Setup(s);
             var d = Declaration(s, l, false);
             var data = new PNTSIETS15_13_Data { declaration = d, MessageSender = "HR12345678901" };
@@ -242,7 +310,7 @@ namespace lit.Tests
         [Fact]
         public void PNTS_RPT_declaration_prints_its_items_and_house_consignments()
         {
-            var s = new UnitOfWork();
+            var s = NewSession();
             var printed = Printed(new lit.Module.Reports.PNTS.PNTSDeclaration(), Declaration(s, Setup(s), false));
             Assert.Contains("HR26PNTS0001", printed);
             Assert.Contains("Laptopi", printed);
@@ -252,7 +320,7 @@ namespace lit.Tests
         [Fact]
         public void PNTS_PR100_documents_are_embedded_and_GS001A_names_the_upload()
         {
-            var s = new UnitOfWork();
+            var s = NewSession();
             var l = Setup(s);
             var d = Declaration(s, l, true);
             d.MRN = "24HR000000000001";
@@ -296,7 +364,7 @@ namespace lit.Tests
         [Fact]
         public void GSI_RPT_request_prints_its_shipments()
         {
-            var s = new UnitOfWork();
+            var s = NewSession();
             var printed = Printed(new lit.Module.Reports.GSI.GSIRequest(), Request(s));
             Assert.Contains("ZG-123-AB", printed);
             Assert.Contains("Riba", printed);
@@ -313,7 +381,7 @@ namespace lit.Tests
                 var client = new GSIClient(false);
                 var app = new DevExpress.ExpressApp.XafApplication();
                 client.Echo();
-                var s = new UnitOfWork();
+                var s = NewSession();
                 var mem = new MemoryStream();
                 GSIRequestGenerator.GenXml(Request(s), mem);
                 var resp = client.SendGSIRequest(app, new MemoryStream(mem.ToArray()), " operater ", "lozinka", false);

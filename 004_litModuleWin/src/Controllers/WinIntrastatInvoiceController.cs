@@ -75,10 +75,11 @@ namespace lit.Module.Win.Controllers
             foreach (var row in data.DataSource)
             {
                 var invoideLiunes = new IntrastatInvoiceItem(invoice.Session);
-                invoideLiunes.NetWeight = row.NettoWeight;
                 invoideLiunes.Description = row.Name;
                 
                 invoideLiunes.InvoicedQuantity = row.InvoicedQuantity;
+                // Set after the quantity: a new quantity re-derives the weight from the rate.
+                invoideLiunes.NetWeight = row.NettoWeight;
                 // A zero amount is taken as missing and is rebuilt from price times quantity, e.g.
                 // price 2.50 and quantity 4 give 10.00.
                 invoideLiunes.InvoicedAmount = row.InvoicedAmount != 0 ? row.InvoicedAmount : row.InvoicedPrice * (decimal)row.InvoicedQuantity;

@@ -36,6 +36,7 @@ namespace DevExpress.ExpressApp
         public object Control { get; private set; }
         public abstract object CurrentObject { get; set; }
         public abstract IList SelectedObjects { get; }
+        public ITypeInfo ObjectTypeInfo => this is ObjectView o ? XafTypesInfo.Instance.FindTypeInfo(o.ObjectType) : null;
         public event EventHandler SelectionChanged, CurrentObjectChanged, Closing, Closed, ControlsCreated;
         protected void OnSelectionChanged() { SelectionChanged?.Invoke(this, EventArgs.Empty); Frame?.UpdateControllers(); }
         protected void OnCurrentObjectChanged() { CurrentObjectChanged?.Invoke(this, EventArgs.Empty); OnSelectionChanged(); }
@@ -58,7 +59,6 @@ namespace DevExpress.ExpressApp
     {
         protected ObjectView(IObjectSpace os, Type objectType, string id, bool isRoot) : base(id, isRoot) { ObjectSpace = os; ObjectType = objectType; }
         public Type ObjectType { get; }
-        public ITypeInfo ObjectTypeInfo => XafTypesInfo.Instance.FindTypeInfo(ObjectType);
     }
 
     public class ViewItemsChangedEventArgs : EventArgs
