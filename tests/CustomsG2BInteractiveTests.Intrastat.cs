@@ -81,6 +81,8 @@ namespace lit.Tests
             party.PostalZone = "10000";
             party.Country = os.CreateObject<Country>();
             party.Country.Name = "Hrvatska";
+            party.Country.a2Code = "HR";
+            party.Country.n3Code = "191";
             return party;
         }
 

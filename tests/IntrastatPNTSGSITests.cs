@@ -137,6 +137,10 @@ namespace lit.Tests
             Assert.Equal(new[] { "12345678901" }, Values(xml, "PSININumber"));
             Assert.Equal(new[] { "84713000", "03024300" }, Values(xml, "CN8Code").OrderByDescending(v => v));
             Assert.Equal(new[] { "2" }, Values(xml, "TotalItems"));
+
+            inst.RemoveAllItems();
+            Assert.Equal(0, inst.TotalItems);
+            Assert.Empty(new XPCollection<IntrastatItem>(s));
         }
 
         static void Click(System.Windows.Forms.Control root, string text) => All(root).OfType<System.Windows.Forms.Button>().First(b => b.Text == text).PerformClick();
