@@ -402,6 +402,7 @@ namespace DevExpress.ExpressApp.Win.Editors
             foreach (var c in (View.CollectionSource.DisplayableProperties ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Distinct())
                 GridView.Columns.AddField(c).Caption = Attr.Caption(Members.Find(View.ObjectType, c)) ?? c;
             Table.SelectionChanged += (s, e) => View.SetSelection(GridView.GetFocusedRow(), GridView.GetSelectedRows().Select(GridView.GetRow).ToList());
+            Table.CellFormatting += (s, e) => { if (e.Value != null && !(e.Value is string || e.Value is IFormattable || e.Value is bool)) { e.Value = e.Value is byte[] b ? b.Length + " bytes" : ObjectSpaces.Text(e.Value); e.FormattingApplied = true; } };
             Table.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) WinApplication.Run(() => Open(GridView.GetRow(e.RowIndex))); };
             Control = grid;
             Refresh();
@@ -409,6 +410,9 @@ namespace DevExpress.ExpressApp.Win.Editors
         }
         void Open(object obj)
         {
+            // In a popup a double-click chooses the row: the dialog is accepted.
+            var popup = (View.Frame as Window)?.GetController<DialogController>();
+            if (popup != null && View.Frame.Context == TemplateContext.PopupWindow) { popup.Accept(); return; }
             var app = View.Application;
             var svp = new ShowViewParameters();
             if (View.IsRoot) { var os = app.CreateObjectSpace(obj.GetType()); svp.CreatedView = app.CreateDetailView(os, os.GetObject(obj), true); }
