@@ -172,6 +172,8 @@ namespace DevExpress.ExpressApp
 
         public DetailView CreateDetailView(IObjectSpace os, object obj) => CreateDetailView(os, obj, true);
         public DetailView CreateDetailView(IObjectSpace os, object obj, bool isRoot) => new DetailView(os, obj, isRoot) { Application = this };
+        public DetailView CreateDetailView(IObjectSpace os, object obj, View sourceView) => CreateDetailView(os, obj, true);
+        public DetailView CreateDetailView(Type objectType, bool isRoot) { var os = CreateObjectSpace(objectType); return CreateDetailView(os, os.CreateObject(objectType), isRoot); }
         public ListView CreateListView(Type objectType, bool isRoot) => CreateListView(CreateObjectSpace(objectType), objectType, isRoot);
         public ListView CreateListView(IObjectSpace os, Type objectType, bool isRoot) => new ListView(new CollectionSource(os, objectType), isRoot) { Application = this };
 

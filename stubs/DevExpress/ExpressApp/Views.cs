@@ -83,6 +83,7 @@ namespace DevExpress.ExpressApp
     public class DetailView : CompositeView
     {
         object current;
+        public new System.Windows.Forms.Control Control => (System.Windows.Forms.Control)base.Control;
         public DetailView(IObjectSpace os, object obj, bool isRoot) : base(os, obj.GetType(), obj.GetType().Name + "_DetailView", isRoot)
         {
             current = obj;
