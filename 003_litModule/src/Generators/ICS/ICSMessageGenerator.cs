@@ -47,7 +47,7 @@ namespace lit.Module.Generators.ICS
                 WriteNonEmptyTag(writer, "MesSenMES3", msgdata.MessageSender);
                 WriteTag(writer, "MesRecMES6", appId);
                 WriteTag(writer, "DatOfPreMES9", now.ToString("yyMMdd"));
-                WriteTag(writer, "TimOfPrepMES10", now.ToString("HHmm"));
+                WriteTag(writer, "TimOfPreMES10", now.ToString("HHmm"));
                 WriteTag(writer, "MesIdeMES19", now.ToString("yyyyMMddHHmmss"));
                 WriteTag(writer, "MesTypMES20", msgtype.ToString());
 
