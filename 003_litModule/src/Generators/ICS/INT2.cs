@@ -1,4 +1,7 @@
 using System;
+using lit.Module.Generators.NCTS;
+using CustomsOfficeType = lit.Module.Generators.ICS2.CustomsOfficeType;
+using PostcodeAddressType02 = lit.Module.Generators.ICS2.PostcodeAddressType;
 
 namespace lit.Module.Generators.ICS
 {
