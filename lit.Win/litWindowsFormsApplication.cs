@@ -23,8 +23,7 @@ namespace lit.Win
             IDataStore store = XpoDefault.GetConnectionProvider(connectionString, AutoCreateOption.DatabaseAndSchema);
             ObjectSpaceProvider = new XPObjectSpaceProvider(new ThreadSafeDataLayer(new ReflectionDictionary(), store));
             ModelDifferencesFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Model.xafml");
-            // AppUser is named, not referenced, while its class does not compile yet; without it no one logs on.
-            UserType = Type.GetType("lit.Module.BusinessObjects.AppUser, lit.Module");
+            UserType = typeof(lit.Module.BusinessObjects.AppUser);
         }
     }
 }

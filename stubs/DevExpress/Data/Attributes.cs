@@ -236,7 +236,7 @@ namespace DevExpress.ExpressApp.DC
             public string FullName => Type.FullName;
             public ITypeInfo Base => owner.FindTypeInfo(Type.BaseType);
             public bool IsAbstract => Type.IsAbstract;
-            public bool IsPersistent => typeof(PersistentBase).IsAssignableFrom(Type) && !Type.IsAbstract && FindAttribute<NonPersistentAttribute>() == null;
+            public bool IsPersistent => typeof(PersistentBase).IsAssignableFrom(Type) && !Type.IsAbstract && !Type.IsDefined(typeof(NonPersistentAttribute), false);
             public bool IsDomainComponent => IsPersistent || FindAttribute<DomainComponentAttribute>() != null || owner.entities.Contains(Type);
             public bool IsVisible => Type.IsPublic || Type.IsNestedPublic;
             public IMemberInfo KeyMember => Members.FirstOrDefault(m => m.IsKey);

@@ -76,6 +76,11 @@ namespace DevExpress.Persistent.BaseImpl
         public string UserName { get => userName; set => SetPropertyValue("UserName", ref userName, value); }
     }
 
+    /// <summary>Scheduler event, resource and hierarchical category: exported by the core module, nothing reads their members.</summary>
+    public class Event : BaseObject { public Event(Session session) : base(session) { } }
+    public class Resource : BaseObject { public Resource(Session session) : base(session) { } }
+    public class HCategory : BaseObject { public HCategory(Session session) : base(session) { } }
+
     public class ModelDifference : BaseObject
     {
         string userId, contextId;
@@ -149,7 +154,9 @@ namespace DevExpress.Persistent.BaseImpl.PermissionPolicy
         {
             using (var sha = SHA256.Create()) return Convert.ToBase64String(sha.ComputeHash(Encoding.UTF8.GetBytes(password ?? "")));
         }
-        public void SetPassword(string password) { storedPassword = Hash(password); OnChanged("StoredPassword"); }
+        [Browsable(false)]
+        public string StoredPassword { get => storedPassword; set => SetPropertyValue("StoredPassword", ref storedPassword, value); }
+        public void SetPassword(string password) { StoredPassword = Hash(password); }
         public bool ComparePassword(string password) { return storedPassword == Hash(password); }
         public override string ToString() { return UserName; }
     }

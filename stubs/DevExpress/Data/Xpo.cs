@@ -755,7 +755,8 @@ namespace DevExpress.Xpo
             return (sorted ?? rows).Select(r => new ViewRecord(this, r)).ToList();
         }
         public int Count => Rows().Count;
-        public object this[int index] { get => Rows()[index]; set => throw new NotSupportedException(); }
+        public ViewRecord this[int index] => Rows()[index];
+        object IList.this[int index] { get => Rows()[index]; set => throw new NotSupportedException(); }
         public IEnumerator GetEnumerator() { return Rows().GetEnumerator(); }
         public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors) { return new PropertyDescriptorCollection(Properties.Select(p => (PropertyDescriptor)new Column(p.Name)).ToArray()); }
         public string GetListName(PropertyDescriptor[] listAccessors) { return ObjectType.Name; }
