@@ -30,7 +30,8 @@ namespace DevExpress.Xpo.Metadata
             var props = new List<PropertyInfo>();
             for (var x = t; x != null && x != typeof(XPCustomObject) && x != typeof(XPBaseObject) && x != typeof(PersistentBase) && x != typeof(object); x = x.BaseType)
             {
-                props.AddRange(x.GetProperties(f).Where(p => p.GetIndexParameters().Length == 0 && !props.Any(q => q.Name == p.Name)));
+                // Explicit interface implementations (named "Interface.Member") are not members of the class.
+                props.AddRange(x.GetProperties(f).Where(p => p.GetIndexParameters().Length == 0 && !p.Name.Contains(".") && !props.Any(q => q.Name == p.Name)));
                 Stored.AddRange(x.GetFields(f).Where(fi => fi.IsDefined(typeof(PersistentAttribute))));
             }
             Members = props.Select(p => new XPMemberInfo(this, p)).ToList();

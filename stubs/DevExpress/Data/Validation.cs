@@ -170,7 +170,8 @@ namespace DevExpress.Persistent.Validation
         internal string PropertyName => ((IRulePropertyValueProperties)Properties).TargetPropertyName;
         internal static bool IsEmpty(object v)
         {
-            return v == null || v is string s && s.Trim().Length == 0 || v is DateTime d && d == DateTime.MinValue || v is Guid g && g == Guid.Empty;
+            return v == null || v is string s && s.Trim().Length == 0 || v is DateTime d && d == DateTime.MinValue || v is Guid g && g == Guid.Empty
+                || v is System.Collections.ICollection c && c.Count == 0;
         }
         protected override bool IsValidInternal(object target, out string errorMessageTemplate)
         {
