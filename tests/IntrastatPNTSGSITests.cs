@@ -343,14 +343,22 @@ namespace lit.Tests
         }
 
         [Fact]
-        public void PNTS_RECV_acceptance_gives_the_MRN_and_a_rejection_its_errors()
+        public void PNTS_RECV_the_local_customs_server_answers_the_declaration_and_its_reply_gives_the_MRN()
         {
-            var ok = PNTSMessageProcessor.processG2BMessage("IETS28P-MSG.PNTS", System.Text.Encoding.UTF8.GetBytes(
-                "<ns0:IETS28P xmlns:ns0=\"http://apisit.hr/b45/pnts\"><header><LRN>HR26PNTS0001</LRN><MRN>24HR1105100000017</MRN><DeclarationAcceptanceDateAndTime>2024-11-05T10:00:00</DeclarationAcceptanceDateAndTime></header></ns0:IETS28P>"));
-            Assert.Equal("24HR1105100000017", ((IETS28Data)ok).MRN);
-            var no = PNTSMessageProcessor.processG2BMessage("IETS16P-MSG.PNTS", System.Text.Encoding.UTF8.GetBytes(
-                "<ns0:IETS16P xmlns:ns0=\"http://apisit.hr/b45/pnts\"><header><LRN>HR26PNTS0001</LRN><rejectionTime>2024-11-05T10:00:00</rejectionTime></header><functionalError><errorCode>12</errorCode><errorReason>LRN is missing.</errorReason></functionalError></ns0:IETS16P>"));
-            Assert.Equal("12", ((IETS16Data)no).FunctionalError.Single().ErrorCode);
+            var s = NewSession();
+            var d = Declaration(s, Setup(s), false);
+            var sent = XDocument.Load(PNTSMessageGenerator.SerializeToIETS15("IETS15", new PNTSIETS15_13_Data { declaration = d, MessageSender = "HR12345678901" }, "", "m-5"));
+            Func<XElement, object[]> reply = decl => { var a = new object[] { "IETS15D-MSG.PNTS", decl, null }; a[1] = typeof(CustomsG2BServer).GetMethod("Reply", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new CustomsG2BServer(), a); return a; };
+            var ok = reply(sent.Descendants().Single(e => e.Name.LocalName == "IETS15D"));
+            Assert.Equal("IETS28D-MSG.PNTS", ok[2]);
+            var accepted = (IETS28Data)PNTSMessageProcessor.processG2BMessage((string)ok[2], System.Text.Encoding.UTF8.GetBytes(ok[1].ToString()));
+            Assert.Equal("HR26PNTS0001", accepted.LRN);
+            Assert.False(string.IsNullOrEmpty(accepted.MRN));
+
+            d.LRN = null;
+            var no = reply(XDocument.Load(PNTSMessageGenerator.SerializeToIETS15("IETS15", new PNTSIETS15_13_Data { declaration = d }, "", "m-6")).Descendants().Single(e => e.Name.LocalName == "IETS15D"));
+            var rejected = (IETS16Data)PNTSMessageProcessor.processG2BMessage((string)no[2], System.Text.Encoding.UTF8.GetBytes(no[1].ToString()));
+            Assert.Equal("12", rejected.FunctionalError.Single().ErrorCode);
         }
 
         static GSIRequestShipment Request(UnitOfWork s)
