@@ -1,12 +1,16 @@
 using System;
 using System.Linq;
+using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.SystemModule;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using DevExpress.Xpo.Metadata;
+using DevExpress.Persistent.BaseImpl.PermissionPolicy;
+using lit.Module;
 using lit.Module.BusinessObjects;
+using lit.Module.BusinessObjects.Sales;
 using Xunit;
 
 namespace lit.Tests
@@ -46,6 +50,41 @@ namespace lit.Tests
             var listed = ((ListView)main.View).CollectionSource.List.Cast<CustomsOffice>().Single();
             Assert.Equal("HR010006 - Zagreb", listed.DisplayName);
             Assert.Same(listed, main.View.CurrentObject);
+        }
+
+        /// <summary>COM-DBUPD: the updater's roles, users and reference data; a tariff joins its category and scheme by code.</summary>
+        [Fact]
+        public void DatabaseUpdaterCreatesUsersRolesAndReferenceData()
+        {
+            var os = CreateApplication().CreateObjectSpace(typeof(AppUser));
+            Assert.Contains(os.FindObject<AppUser>(new BinaryOperator("UserName", "User")).Roles, r => r.Name == "Users");
+            Assert.True(os.FindObject<PermissionPolicyRole>(new BinaryOperator("Name", "Administrators")).IsAdministrative);
+            Assert.NotNull(os.FindObject<PermissionPolicyRole>(new BinaryOperator("Name", "Default")));
+            var vat = os.FindObject<TaxTariff>(new BinaryOperator("Code", "PDV25"));
+            Assert.Equal(25m, vat.Rate);
+            Assert.Equal("S", vat.Category.Code);
+            Assert.Equal("VAT", vat.Scheme.Code);
+            Assert.NotNull(os.FindObject<FiscalPaymentType>(new BinaryOperator("Code", "G")));
+            Assert.NotNull(os.FindObject<TARICGoodsNomenclature>(new BinaryOperator("SID", "99908700XX")));
+        }
+
+        /// <summary>Logon as a user of the updater, loaded again; then COM-ENV: the startup popup keeps that user's business environment.</summary>
+        [Fact]
+        public void LogonChecksThePasswordAndTheStartupPopupKeepsTheUsersEnvironment()
+        {
+            var app = CreateApplication();
+            var os = app.CreateObjectSpace(typeof(AppUser));
+            var company = os.CreateObject<OurCompany>();
+            company.Name = "Naša firma";
+            os.FindObject<AppUser>(new BinaryOperator("UserName", "User")).Company = company;
+            os.CommitChanges();
+
+            Assert.False(app.Logon(typeof(AppUser), "User", "wrong"));
+            Assert.False(app.Logon(typeof(AppUser), "Nobody", ""));
+            Assert.True(app.Logon(typeof(AppUser), "User", ""));
+            app.ShowStartupPopups();
+            Assert.Equal("Naša firma", litModule.CurrentUserBusinessEnvironmentObject.Company.Name);
+            Assert.Equal(1, litModule.CurrentUserBusinessEnvironmentObject.Id);
         }
     }
 }

@@ -1,5 +1,3 @@
-using System;
-using System.Reflection;
 using DevExpress.ExpressApp;
 
 namespace lit.Module.Win
@@ -13,11 +11,7 @@ namespace lit.Module.Win
         public litWinModule()
         {
             RequiredModuleTypes.Add(typeof(DevExpress.ExpressApp.SystemModule.SystemModule));
-            // The core module is required by name, so this module builds while litModule itself does
-            // not compile yet; until then the core assembly's types are exported from here.
-            var core = Type.GetType("lit.Module.litModule, lit.Module");
-            if (core != null) RequiredModuleTypes.Add(core);
-            else AdditionalExportedTypes.AddRange(Assembly.Load("lit.Module").GetExportedTypes());
+            RequiredModuleTypes.Add(typeof(lit.Module.litModule));
         }
     }
 }

@@ -104,6 +104,7 @@ namespace lit.Module.DatabaseUpdate
             if (defaultRole == null)
             {
                 defaultRole = ObjectSpace.CreateObject<PermissionPolicyRole>();
+                defaultRole.Name = "Default";
                 defaultRole.SetTypePermission<ModelDifference>(SecurityOperations.ReadWriteAccess, SecurityPermissionState.Allow);
                 defaultRole.SetTypePermission<ModelDifferenceAspect>(SecurityOperations.ReadWriteAccess, SecurityPermissionState.Allow);
                 defaultRole.SetTypePermission<ModelDifference>(SecurityOperations.Create, SecurityPermissionState.Allow);
@@ -571,7 +572,7 @@ namespace lit.Module.DatabaseUpdate
                     curTaxTariff_data.ExemptionText = iTaxTariff_data.ExemptionText;
                     curTaxTariff_data.Note = iTaxTariff_data.Note;
                     curTaxTariff_data.Rate = iTaxTariff_data.Rate;
-                    curTaxTariff_data.Scheme = ObjectSpace.FindObject<TaxScheme>(new BinaryOperator("Code", iTaxTariff_data.ExemptionCode));
+                    curTaxTariff_data.Scheme = ObjectSpace.FindObject<TaxScheme>(new BinaryOperator("Code", iTaxTariff_data.TaxScheme));
                 }
             }
         }
