@@ -68,23 +68,53 @@ namespace lit.Tests
             Assert.NotNull(os.FindObject<TARICGoodsNomenclature>(new BinaryOperator("SID", "99908700XX")));
         }
 
+        /// <summary>The updater's "User" given a company, employee and unit, logged on; the startup popups accepted.</summary>
+        static void LogOn(XafApplication app)
+        {
+            var os = app.CreateObjectSpace(typeof(AppUser));
+            var user = os.FindObject<AppUser>(new BinaryOperator("UserName", "User"));
+            user.Company = os.CreateObject<OurCompany>();
+            user.Company.Name = "Naša firma";
+            user.Company.BasicData = os.CreateObject<Party>();
+            user.Employee = os.CreateObject<OurEmployee>();
+            user.OrganisationalUnit = os.CreateObject<OurOrganisationalUnit>();
+            os.CommitChanges();
+            Assert.True(app.Logon(typeof(AppUser), "User", ""));
+            app.ShowStartupPopups();
+        }
+
         /// <summary>Logon as a user of the updater, loaded again; then COM-ENV: the startup popup keeps that user's business environment.</summary>
         [Fact]
         public void LogonChecksThePasswordAndTheStartupPopupKeepsTheUsersEnvironment()
         {
             var app = CreateApplication();
-            var os = app.CreateObjectSpace(typeof(AppUser));
-            var company = os.CreateObject<OurCompany>();
-            company.Name = "Naša firma";
-            os.FindObject<AppUser>(new BinaryOperator("UserName", "User")).Company = company;
-            os.CommitChanges();
-
             Assert.False(app.Logon(typeof(AppUser), "User", "wrong"));
             Assert.False(app.Logon(typeof(AppUser), "Nobody", ""));
-            Assert.True(app.Logon(typeof(AppUser), "User", ""));
-            app.ShowStartupPopups();
+            LogOn(app);
             Assert.Equal("Naša firma", litModule.CurrentUserBusinessEnvironmentObject.Company.Name);
             Assert.Equal(1, litModule.CurrentUserBusinessEnvironmentObject.Id);
+        }
+
+        /// <summary>COM-NAV: the list of every business type in the navigation opens in the main window, and so does a new object's detail view.</summary>
+        [Fact]
+        public void EveryNavigationItemOpensItsListAndANewObject()
+        {
+            var app = CreateApplication();
+            LogOn(app);
+            var main = app.CreateMainWindow();
+            var failed = new System.Collections.Generic.List<string>();
+            foreach (var type in app.NavigationItems.Select(p => p.Value))
+                try
+                {
+                    var list = app.CreateListView(type, true);
+                    main.SetView(list);
+                    list.CreateControls();
+                    if (type.IsAbstract) continue;
+                    var detail = app.CreateDetailView(list.ObjectSpace, list.ObjectSpace.CreateObject(type));
+                    detail.CreateControls();
+                }
+                catch (Exception e) { failed.Add(type.Name + ": " + e); }
+            Assert.True(failed.Count == 0, string.Join("\n", failed));
         }
     }
 }

@@ -333,20 +333,20 @@ namespace DevExpress.ExpressApp.Win.Editors
     {
         List<object> items = new List<object> { null };
         ComboBox Combo => (ComboBox)Inner;
-        public LookupEdit() { Combo.SelectedIndexChanged += (s, e) => { if (!Syncing && Combo.SelectedIndex >= 0) SetValueFromControl(items[Combo.SelectedIndex]); }; }
+        public LookupEdit() { Combo.Items.Add(""); Combo.SelectedIndexChanged += (s, e) => { if (!Syncing && Combo.SelectedIndex >= 0) SetValueFromControl(items[Combo.SelectedIndex]); }; }
         protected override Control CreateInner() => new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
         internal void SetItems(IEnumerable objects)
         {
             items = new List<object> { null };
             items.AddRange(objects.Cast<object>());
             Syncing = true;
-            try { Combo.Items.Clear(); Combo.Items.AddRange(items.Select(o => (object)ObjectSpaces.Text(o)).ToArray()); } finally { Syncing = false; }
+            try { Combo.Items.Clear(); Combo.Items.AddRange(items.Select(o => (object)(ObjectSpaces.Text(o) ?? "")).ToArray()); } finally { Syncing = false; }
             ShowValue();
         }
         protected override void ShowValue()
         {
             var v = EditValue;
-            if (!items.Contains(v)) { items.Add(v); Combo.Items.Add(ObjectSpaces.Text(v)); }
+            if (!items.Contains(v)) { items.Add(v); Combo.Items.Add(ObjectSpaces.Text(v) ?? ""); }
             Combo.SelectedIndex = items.IndexOf(v);
         }
         protected override void ValueFromInner() { }
