@@ -698,6 +698,11 @@ namespace DevExpress.Xpo
         public IEnumerator<T> GetEnumerator() { return Items.Cast<T>().ToList().GetEnumerator(); }
     }
 
+    public static class XPQueryExtensions
+    {
+        public static XPQuery<T> Query<T>(this Session session) => new XPQuery<T>(session);
+    }
+
     /// <summary>LINQ over the persistent objects of T the session sees (LINQ to objects).</summary>
     public class XPQuery<T> : IOrderedQueryable<T>
     {
@@ -709,6 +714,9 @@ namespace DevExpress.Xpo
         public IEnumerator<T> GetEnumerator() { return inner.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
+
+    /// <summary>session.Query&lt;T&gt;(), the LINQ query over a session's objects.</summary>
+    public static class SessionQueryExtensions { public static XPQuery<T> Query<T>(this Session session) => new XPQuery<T>(session); }
 
     public enum SortDirection { None, Ascending, Descending }
     public class ViewProperty

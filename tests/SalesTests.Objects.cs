@@ -1,0 +1,182 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Xml.Linq;
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Xpo;
+using DevExpress.Xpo;
+using DevExpress.Xpo.DB;
+using DevExpress.Xpo.Metadata;
+using lit.Module;
+using lit.Module.BusinessObjects;
+using lit.Module.BusinessObjects.Sales;
+using lit.Module.Generators.Sales;
+using Xunit;
+
+namespace lit.Tests
+{
+    /// <summary>Sales objects: an invoice typed in, fiscalised, made into an e-invoice and printed.</summary>
+    public class SalesObjectsTests
+    {
+        /// <summary>The application set up as the start does it, with the typed-in invoice saved in its database.</summary>
+        static (XafApplication, IObjectSpace, Invoice) AppWithInvoice()
+        {
+            var app = new XafApplication { ApplicationName = "lit" };
+            app.Modules.Add(new lit.Module.Win.litWinModule());
+            app.ObjectSpaceProvider = new XPObjectSpaceProvider(new ThreadSafeDataLayer(new ReflectionDictionary(),
+                XpoDefault.GetConnectionProvider("XpoProvider=InMemoryDataStore;app" + Guid.NewGuid(), AutoCreateOption.DatabaseAndSchema)));
+            app.Setup();
+            app.UpdateDatabase();
+            var aos = app.CreateObjectSpace(typeof(Invoice));
+            var inv = new SalesObjectsTests(aos).TypedInvoice();
+            inv.Type = aos.CreateObject<lit.Module.BusinessObjects.Sales.InvoiceType>(); inv.Type.Code = "R1"; inv.Type.RefNumExpSep = "/"; inv.Type.TraceabilityLevel = TraceabilityLevel.Office;
+            inv.PaymentType = aos.CreateObject<FiscalPaymentType>(); inv.PaymentType.Code = "G";
+            inv.Employee = (OurEmployee)litModule.CurrentUserBusinessEnvironmentObject.Employee;
+            return (app, aos, inv);
+        }
+
+        static Window Open(XafApplication app, IObjectSpace aos, object obj)
+        {
+            var window = app.CreateMainWindow();
+            window.SetView(app.CreateDetailView(aos, obj));
+            return window;
+        }
+
+        /// <summary>SAL-FISC: the Fiskalizacija action on a saved invoice stores its ZKI and the JIR the fiscal server gives.</summary>
+        [Fact]
+        public void FiscalisationActionGivesTheInvoiceZkiAndJir()
+        {
+            var server = new lit.Servers.FiscalServer();
+            server.Start(lit.Servers.LocalServer.FreePort());
+            try
+            {
+                lit.Module.Clients.FiscalClient.testUrl = server.BaseUrl + "FiskalizacijaServiceTest";
+                var (app, aos, inv) = AppWithInvoice();
+                var g2b = ((OurCompany)litModule.CurrentUserBusinessEnvironmentObject.Company).G2BData = aos.CreateObject<OurCompanyG2BData>();
+                g2b.FiscalCertificate = aos.CreateObject<DevExpress.Persistent.BaseImpl.FileData>();
+                g2b.FiscalCertificate.Content = File.ReadAllBytes(TestCertificate.PfxPath);
+                g2b.FisCertPwd = TestCertificate.Password;
+                g2b.FiscalModeIsTest = true;
+                aos.CommitChanges();
+
+                ((DevExpress.ExpressApp.Actions.SimpleAction)Open(app, aos, inv).GetController<lit.Module.Controllers.Sales.Fiscalisation>().Actions.Single()).DoExecute();
+
+                var saved = app.CreateObjectSpace(typeof(Invoice)).GetObjectByKey<Invoice>(inv.Oid);
+                Assert.Equal(32, saved.ZKI.Length);
+                Assert.True(server.Fiscalised.ContainsKey(saved.JIR));
+            }
+            finally { server.Stop(); }
+        }
+
+        /// <summary>SAL-STORNO: the Storno action opens an unsaved copy with negated quantities and the reversal note.</summary>
+        [Fact]
+        public void StornoOpensAReversalCopy()
+        {
+            var (app, aos, inv) = AppWithInvoice();
+            aos.CommitChanges();
+            var storno = Open(app, aos, inv).GetController<lit.Module.Controllers.Sales.InvoiceController>().Actions.First(a => a.Id == "60a9d338-8ad0-44d7-b587-8b337d6a8d4f");
+            ((DevExpress.ExpressApp.Actions.SimpleAction)storno).DoExecute();
+
+            var copy = (Invoice)app.ShowViewStrategy.Windows.Last().View.CurrentObject;
+            Assert.NotSame(inv, copy);
+            Assert.StartsWith("Storno računa broj 15/POS1/2", copy.Note);
+            Assert.Equal(-2, copy.InvoiceLine.Single().InvoicedQuantity);
+            Assert.Equal(-125m, copy.TaxInclusiveAmount);
+        }
+
+        /// <summary>SAL-DAYCLOSE: closing the day on the cash register makes one transaction over the unit's open invoices.</summary>
+        [Fact]
+        public void DayCloseMakesOneTransactionOverTheDaysInvoices()
+        {
+            var (app, aos, inv) = AppWithInvoice();
+            var ou = aos.CreateObject<OurOrganisationalUnit>();
+            ou.Name = "Poslovnica 1";
+            inv.OrganisationalUnit = ou;
+            var register = aos.CreateObject<CashRegister>();
+            register.Code = "B1"; register.Name = "Glavna blagajna";
+            inv.Type.DebitCashRegister = register;
+            aos.CommitChanges();
+            litModule.CurrentUserBusinessEnvironmentObject.OrganisationalUnit = ou;
+
+            var close = Open(app, aos, register).GetController<lit.Module.Controllers.Sales.CashRegisterViewController1>().Actions.Single();
+            ((DevExpress.ExpressApp.Actions.PopupWindowShowAction)close).DoExecute();
+
+            var transaction = (CashRegisterTransaction)app.ShowViewStrategy.Windows.Last().View.CurrentObject;
+            Assert.Equal(125m, transaction.Amount);
+            Assert.Equal("Računi od 15/POS1/2 do 15/POS1/2.", transaction.Purpose);
+            Assert.Equal(inv.Oid, transaction.LinkedRecord.Single().Id);
+        }
+
+        public SalesObjectsTests() : this(null) { }
+        SalesObjectsTests(IObjectSpace objectSpace) { if (objectSpace != null) os = objectSpace; }
+
+        static readonly XNamespace cbc = "urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2",
+            cac = "urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2";
+        readonly IObjectSpace os = new XPObjectSpaceProvider(new ThreadSafeDataLayer(new ReflectionDictionary(),
+            XpoDefault.GetConnectionProvider("XpoProvider=InMemoryDataStore;salesobj" + Guid.NewGuid(), AutoCreateOption.DatabaseAndSchema))).CreateObjectSpace();
+
+        Party Party(string natId, string name)
+        {
+            var p = os.CreateObject<Party>();
+            p.NatId = natId; p.VATID = "HR" + natId; p.Name = name; p.StreetName = "Ilica"; p.BuildingNumber = "1"; p.CityName = "Zagreb"; p.PostalZone = "10000";
+            p.Country = os.FindObject<Country>(new DevExpress.Data.Filtering.BinaryOperator("a2Code", "HR"));
+            return p;
+        }
+
+        /// <summary>An invoice as the user types it: seller (the company), customer, one line at 25 % VAT.</summary>
+        Invoice TypedInvoice()
+        {
+            var hr = os.CreateObject<Country>(); hr.a2Code = "HR"; hr.a3Code = "HRV"; hr.Name = "Hrvatska";
+            var eur = os.CreateObject<Currency>(); eur.a3Code = "EUR"; eur.n3Code = "978"; eur.Name = "Euro";
+            var company = os.CreateObject<OurCompany>();
+            company.BasicData = Party("12345678901", "Prodavatelj d.o.o.");
+            var operater = os.CreateObject<OurEmployee>();
+            operater.NatId = "11111111119"; operater.FirstName = "Ana"; operater.LastName = "Horvat";
+            os.CommitChanges();
+            litModule.CurrentUserBusinessEnvironmentObject = new CurrentUserBusinessEnvironment { Company = company, Employee = operater };
+
+            var vat = os.CreateObject<TaxScheme>(); vat.Code = "VAT";
+            var s = os.CreateObject<TaxCategory>(); s.Code = "S";
+            var tariff = os.CreateObject<TaxTariff>(); tariff.Code = "PDV25"; tariff.Scheme = vat; tariff.Category = s; tariff.HRCategory = s; tariff.Rate = 25m;
+            var inv = os.CreateObject<Invoice>();
+            inv.ReferenceNumber = "15/POS1/2";
+            inv.Payment.Description = "Račun 15/POS1/2";
+            inv.Customer = Party("98765432106", "Kupac d.o.o.");
+            var line = os.CreateObject<InvoiceItem>();
+            inv.InvoiceLine.Add(line);
+            line.Nr = 1; line.Name = "Usluga"; line.TaxTariff = tariff; line.InvoicedQuantity = 2; line.Price = 50m;
+            return inv;
+        }
+
+        /// <summary>SAL-EINV-PREP: the generator makes the typed-in invoice into a UBL invoice.</summary>
+        [Fact]
+        public void EInvoiceGeneratorWritesTheInvoiceAsUbl()
+        {
+            var inv = TypedInvoice();
+            var xml = XElement.Load(eInvoiceMessageGenerator.SerializeToeInvoice(eInvoiceMessageGenerator.ConvertToInvoiceType(inv)));
+
+            Assert.Equal("Invoice", xml.Name.LocalName);
+            Assert.Equal("15/POS1/2", (string)xml.Element(cbc + "ID"));
+            Assert.Equal("EUR", (string)xml.Element(cbc + "DocumentCurrencyCode"));
+            var line = xml.Element(cac + "InvoiceLine");
+            Assert.Equal("2", (string)line.Element(cbc + "InvoicedQuantity"));
+            Assert.Equal("100.00", (string)line.Element(cbc + "LineExtensionAmount"));
+            Assert.Equal("125.00", (string)xml.Element(cac + "LegalMonetaryTotal").Element(cbc + "PayableAmount"));
+        }
+
+        /// <summary>SAL-RPT: the invoice report prints the invoice and its lines.</summary>
+        [Fact]
+        public void InvoiceReportPrintsTheInvoiceAndItsLines()
+        {
+            var inv = TypedInvoice();
+            var report = new lit.Module.Reports.Sales.Invoice { DataSource = new[] { inv } };
+            var pdf = new MemoryStream();
+            report.ExportToPdf(pdf);
+            var text = Encoding.GetEncoding(1252).GetString(pdf.ToArray());
+            Assert.Contains("(15/POS1/2) Tj", text);
+            Assert.Contains("(Usluga) Tj", text);
+            Assert.Contains("(Kupac d.o.o.) Tj", text);
+        }
+    }
+}
