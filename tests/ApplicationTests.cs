@@ -116,5 +116,21 @@ namespace lit.Tests
                 catch (Exception e) { failed.Add(type.Name + ": " + e); }
             Assert.True(failed.Count == 0, string.Join("\n", failed));
         }
+
+        /// <summary>COM-COLS: the core module's invoice list controller adds the payment type's code as a grid column.</summary>
+        [Fact]
+        public void InvoiceListShowsThePaymentTypeCodeColumn()
+        {
+            var app = CreateApplication();
+            LogOn(app);
+            var os = app.CreateObjectSpace(typeof(Invoice));
+            os.CreateObject<Invoice>().PaymentType = os.FindObject<FiscalPaymentType>(new BinaryOperator("Code", "T"));
+            var list = app.CreateListView(os, typeof(Invoice), true);
+            app.CreateMainWindow().SetView(list);
+            list.CreateControls();
+            var grid = ((DevExpress.ExpressApp.Win.Editors.GridListEditor)list.Editor).GridView;
+            Assert.NotNull(grid.Columns["PaymentType.Code"]);
+            Assert.Equal("T", grid.GetRowCellValue(0, "PaymentType.Code"));
+        }
     }
 }
