@@ -1,12 +1,16 @@
 using System;
 using System.Linq;
+using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.SystemModule;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using DevExpress.Xpo.Metadata;
+using DevExpress.Persistent.BaseImpl.PermissionPolicy;
+using lit.Module;
 using lit.Module.BusinessObjects;
+using lit.Module.BusinessObjects.Sales;
 using Xunit;
 
 namespace lit.Tests
@@ -46,6 +50,87 @@ namespace lit.Tests
             var listed = ((ListView)main.View).CollectionSource.List.Cast<CustomsOffice>().Single();
             Assert.Equal("HR010006 - Zagreb", listed.DisplayName);
             Assert.Same(listed, main.View.CurrentObject);
+        }
+
+        /// <summary>COM-DBUPD: the updater's roles, users and reference data; a tariff joins its category and scheme by code.</summary>
+        [Fact]
+        public void DatabaseUpdaterCreatesUsersRolesAndReferenceData()
+        {
+            var os = CreateApplication().CreateObjectSpace(typeof(AppUser));
+            Assert.Contains(os.FindObject<AppUser>(new BinaryOperator("UserName", "User")).Roles, r => r.Name == "Users");
+            Assert.True(os.FindObject<PermissionPolicyRole>(new BinaryOperator("Name", "Administrators")).IsAdministrative);
+            Assert.NotNull(os.FindObject<PermissionPolicyRole>(new BinaryOperator("Name", "Default")));
+            var vat = os.FindObject<TaxTariff>(new BinaryOperator("Code", "PDV25"));
+            Assert.Equal(25m, vat.Rate);
+            Assert.Equal("S", vat.Category.Code);
+            Assert.Equal("VAT", vat.Scheme.Code);
+            Assert.NotNull(os.FindObject<FiscalPaymentType>(new BinaryOperator("Code", "G")));
+            Assert.NotNull(os.FindObject<TARICGoodsNomenclature>(new BinaryOperator("SID", "99908700XX")));
+        }
+
+        /// <summary>The updater's "User" given a company, employee and unit, logged on; the startup popups accepted.</summary>
+        static void LogOn(XafApplication app)
+        {
+            var os = app.CreateObjectSpace(typeof(AppUser));
+            var user = os.FindObject<AppUser>(new BinaryOperator("UserName", "User"));
+            user.Company = os.CreateObject<OurCompany>();
+            user.Company.Name = "Naša firma";
+            user.Company.BasicData = os.CreateObject<Party>();
+            user.Employee = os.CreateObject<OurEmployee>();
+            user.OrganisationalUnit = os.CreateObject<OurOrganisationalUnit>();
+            os.CommitChanges();
+            Assert.True(app.Logon(typeof(AppUser), "User", ""));
+            app.ShowStartupPopups();
+        }
+
+        /// <summary>Logon as a user of the updater, loaded again; then COM-ENV: the startup popup keeps that user's business environment.</summary>
+        [Fact]
+        public void LogonChecksThePasswordAndTheStartupPopupKeepsTheUsersEnvironment()
+        {
+            var app = CreateApplication();
+            Assert.False(app.Logon(typeof(AppUser), "User", "wrong"));
+            Assert.False(app.Logon(typeof(AppUser), "Nobody", ""));
+            LogOn(app);
+            Assert.Equal("Naša firma", litModule.CurrentUserBusinessEnvironmentObject.Company.Name);
+            Assert.Equal(1, litModule.CurrentUserBusinessEnvironmentObject.Id);
+        }
+
+        /// <summary>COM-NAV: the list of every business type in the navigation opens in the main window, and so does a new object's detail view.</summary>
+        [Fact]
+        public void EveryNavigationItemOpensItsListAndANewObject()
+        {
+            var app = CreateApplication();
+            LogOn(app);
+            var main = app.CreateMainWindow();
+            var failed = new System.Collections.Generic.List<string>();
+            foreach (var type in app.NavigationItems.Select(p => p.Value))
+                try
+                {
+                    var list = app.CreateListView(type, true);
+                    main.SetView(list);
+                    list.CreateControls();
+                    if (type.IsAbstract) continue;
+                    var detail = app.CreateDetailView(list.ObjectSpace, list.ObjectSpace.CreateObject(type));
+                    detail.CreateControls();
+                }
+                catch (Exception e) { failed.Add(type.Name + ": " + e); }
+            Assert.True(failed.Count == 0, string.Join("\n", failed));
+        }
+
+        /// <summary>COM-COLS: the core module's invoice list controller adds the payment type's code as a grid column.</summary>
+        [Fact]
+        public void InvoiceListShowsThePaymentTypeCodeColumn()
+        {
+            var app = CreateApplication();
+            LogOn(app);
+            var os = app.CreateObjectSpace(typeof(Invoice));
+            os.CreateObject<Invoice>().PaymentType = os.FindObject<FiscalPaymentType>(new BinaryOperator("Code", "T"));
+            var list = app.CreateListView(os, typeof(Invoice), true);
+            app.CreateMainWindow().SetView(list);
+            list.CreateControls();
+            var grid = ((DevExpress.ExpressApp.Win.Editors.GridListEditor)list.Editor).GridView;
+            Assert.NotNull(grid.Columns["PaymentType.Code"]);
+            Assert.Equal("T", grid.GetRowCellValue(0, "PaymentType.Code"));
         }
     }
 }
