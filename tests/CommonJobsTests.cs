@@ -58,7 +58,7 @@ namespace lit.Tests
     }
 
     /// <summary>The common jobs: the TARIC lookup and forwarding a customs decision to the Rijeka Gateway.</summary>
-    public class CommonJobsTests
+    public partial class CommonJobsTests
     {
         static XafApplication CreateApplication()
         {
