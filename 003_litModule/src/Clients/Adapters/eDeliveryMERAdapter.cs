@@ -28,8 +28,8 @@ namespace lit.Module.Clients.Adapters
         const string ProdSoftwareId = "YOUR-SOFTWARE-ID";
 
 
-        public string ProductionURL = "https://www.moj-eracun.hr";
-        public string TestURL = "https://demo.moj-eracun.hr";
+        public string ProductionURL = System.Configuration.ConfigurationManager.AppSettings["MerProductionUrl"] ?? "https://www.moj-eracun.hr";
+        public string TestURL = System.Configuration.ConfigurationManager.AppSettings["MerTestUrl"] ?? "https://demo.moj-eracun.hr";
         public bool TestMode;
 
         public bool UseRestSharp = true;
@@ -135,6 +135,7 @@ namespace lit.Module.Clients.Adapters
                     documentStatusResponse = new DocumentStatusResponse();
                     documentStatusResponse.documentId = doc.DocumentNr;
                     documentStatusResponse.id = doc.ElectronicId;
+                    documentStatusResponse.issuedOn = doc.Issued?.ToString("o");
                     // The most recent of the five timestamps is computed here, but it does not
                     // feed the status mapping below.
                     var dates = new DateTimeOffset?[] { doc.Created, doc.Delivered, doc.Issued, doc.Sent, doc.Updated };
