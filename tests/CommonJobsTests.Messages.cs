@@ -45,6 +45,8 @@ namespace lit.Tests
             return msg;
         }
 
+        static IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control c) => c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+
         static SimpleAction Action(ShowCustomsG2BMessagesControler c, string id) => (SimpleAction)c.Actions.First(a => a.Id == id);
 
         /// <summary>COM-MSG-SHOW: an accepted message opens in a view of its decoded content.</summary>
@@ -219,6 +221,35 @@ namespace lit.Tests
             Assert.Equal("Poštanski broj je prazan.", Assert.ThrowsAny<Exception>(() => InteractiveCustomsG2BClient.SetConfiguration("http://127.0.0.1:1/g2b", "http://127.0.0.1:1/gs1", true)).Message);
             company.BasicData.PostalZone = "10000";
             InteractiveCustomsG2BClient.SetConfiguration("http://127.0.0.1:1/g2b", "http://127.0.0.1:1/gs1", true);
+        }
+        /// <summary>COM-MSG-EXPORT: "Export" saves the message XML under the name the dialog is given (suggested: type and MRN).</summary>
+        [Fact]
+        public void ExportSavesTheMessageXmlToTheChosenFile()
+        {
+            var app = CreateApplication();
+            IObjectSpace os = app.CreateObjectSpace();
+            var declaration = os.CreateObject<GoodsNamesLibrary>();
+            string xml = "<CC029C><TransitOperation><MRN>26HRT1</MRN></TransitOperation></CC029C>";
+            Stored(os, declaration, "IE029", "CC029C-MSG.NCTS", xml);
+            os.CommitChanges();
+            var (list, actions) = MessagesOf(app, declaration);
+            string suggested = null, path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.GetType().FullName.Contains("CommonDialog"));
+                var name = dialog == null ? null : All(dialog).Where(c => c.GetType() == typeof(System.Windows.Forms.ComboBox)).LastOrDefault(); // the file name box
+                if (name == null) return;
+                timer.Stop();
+                suggested = name.Text;
+                name.Text = path;
+                ((System.Windows.Forms.Button)All(dialog).First(b => b is System.Windows.Forms.Button && b.Text == "Save")).PerformClick();
+            };
+            timer.Start();
+            Action(actions, "4fde0ee2-4287-4587-babd-08710afb00f2").DoExecute();
+            Assert.Equal("IE029_26HRT1.xml", suggested);
+            Assert.Equal(xml, File.ReadAllText(path));
+            File.Delete(path);
         }
     }
 }
