@@ -9,6 +9,7 @@ using Xunit;
 
 namespace lit.Tests
 {
+    [Collection("G2B client")]
     public partial class CustomsG2BInteractiveTests
     {
         /// <summary>COM-MSG-READACK: "Read messages" stores the replies of the message box; "Mark as read" acknowledges

@@ -58,6 +58,7 @@ namespace lit.Tests
     }
 
     /// <summary>The common jobs: the TARIC lookup and forwarding a customs decision to the Rijeka Gateway.</summary>
+    [Collection("G2B client")] // the user's business environment and the G2B client are process-wide
     public partial class CommonJobsTests
     {
         static XafApplication CreateApplication()
