@@ -190,6 +190,8 @@ namespace DevExpress.Xpo
         public IObjectLayer ObjectLayer => parent != null ? null : new SimpleObjectLayer();
         internal MemoryStore Store => ((ThreadSafeDataLayer)DataLayer).Store;
         public bool IsObjectsSaving { get; private set; }
+        /// <summary>Validation on commit; the application's object spaces validate only when a view shows them.</summary>
+        public bool ValidateOnCommit { get; set; } = true;
         public event SessionManipulationEventHandler AfterCommitTransaction;
         public event SessionManipulationEventHandler AfterRollbackTransaction;
         public event SessionOperationFailEventHandler FailedCommitTransaction;
@@ -428,8 +430,11 @@ namespace DevExpress.Xpo
                 IsObjectsSaving = true;
                 var saving = new List<PersistentBase>();
                 Func<List<PersistentBase>> pending = () => newObjects.Concat(modified).Distinct().Where(o => !o.isDeleted && !saving.Contains(o)).ToList();
-                DevExpress.Persistent.Validation.Validator.RuleSet.ValidateAll(this, pending(), DevExpress.Persistent.Validation.DefaultContexts.Save);
-                DevExpress.Persistent.Validation.Validator.RuleSet.ValidateAll(this, deleted.Where(d => !newObjects.Contains(d)).ToList(), DevExpress.Persistent.Validation.DefaultContexts.Delete);
+                if (ValidateOnCommit)
+                {
+                    DevExpress.Persistent.Validation.Validator.RuleSet.ValidateAll(this, pending(), DevExpress.Persistent.Validation.DefaultContexts.Save);
+                    DevExpress.Persistent.Validation.Validator.RuleSet.ValidateAll(this, deleted.Where(d => !newObjects.Contains(d)).ToList(), DevExpress.Persistent.Validation.DefaultContexts.Delete);
+                }
                 for (var batch = pending(); batch.Count > 0; batch = pending())
                     foreach (var o in batch) { saving.Add(o); o.isSaving = true; o.RaiseSaving(); }
                 if (parent != null) CommitToParent(saving);

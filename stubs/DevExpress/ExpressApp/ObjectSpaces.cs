@@ -188,6 +188,8 @@ namespace DevExpress.ExpressApp.Xpo
     {
         public XPObjectSpace(UnitOfWork session) { Session = session; }
         public Session Session { get; }
+        /// <summary>Set when a view shows this object space: saving it validates, commits made by code alone don't.</summary>
+        internal bool ShownInView { get; set; }
         UnitOfWork Uow => (UnitOfWork)Session;
         public override bool IsKnownType(Type type) => ObjectSpaces.IsPersistent(type);
         /// <summary>Also true when objects of the unit of work were changed through their properties.</summary>
@@ -215,7 +217,8 @@ namespace DevExpress.ExpressApp.Xpo
         public override void Delete(object obj) { Session.Delete(obj); SetIsModified(true); }
         public override void CommitChanges()
         {
-            Uow.CommitChanges(); // the unit of work validates the Save context and stops on a broken rule
+            Uow.ValidateOnCommit = ShownInView; // the unit of work validates the Save context and stops on a broken rule
+            Uow.CommitChanges();
             OnCommitted();
         }
         public override void Rollback() { Uow.RollbackTransaction(); SetIsModified(false); }

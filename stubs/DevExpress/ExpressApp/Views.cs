@@ -57,7 +57,7 @@ namespace DevExpress.ExpressApp
 
     public abstract class ObjectView : View
     {
-        protected ObjectView(IObjectSpace os, Type objectType, string id, bool isRoot) : base(id, isRoot) { ObjectSpace = os; ObjectType = objectType; }
+        protected ObjectView(IObjectSpace os, Type objectType, string id, bool isRoot) : base(id, isRoot) { ObjectSpace = os; ObjectType = objectType; if (os is DevExpress.ExpressApp.Xpo.XPObjectSpace x) x.ShownInView = true; }
         public Type ObjectType { get; }
     }
 
