@@ -13,6 +13,9 @@ using lit.Module.BusinessObjects;
 using lit.Module.BusinessObjects.Sales;
 using Xunit;
 
+// The application keeps the logged-on user and the business environment in statics: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace lit.Tests
 {
     /// <summary>The application set up as lit.Win does it (modules, in-memory database, updaters), with no window on screen.</summary>
