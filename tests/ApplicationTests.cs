@@ -135,5 +135,19 @@ namespace lit.Tests
             Assert.NotNull(grid.Columns["PaymentType.Code"]);
             Assert.Equal("T", grid.GetRowCellValue(0, "PaymentType.Code"));
         }
+
+        /// <summary>COM-UI: the Win module's WinRemoveSpinner hides the spin buttons of a number's editor in a detail view.</summary>
+        [Fact]
+        public void NumberEditorsShowNoSpinButtons()
+        {
+            var app = CreateApplication();
+            var os = app.CreateObjectSpace(typeof(TaxTariff));
+            var detail = app.CreateDetailView(os, os.FindObject<TaxTariff>(new BinaryOperator("Code", "PDV25")));
+            app.CreateMainWindow().SetView(detail);
+            detail.CreateControls();
+            var rate = (DevExpress.XtraEditors.SpinEdit)detail.GetItems<DevExpress.ExpressApp.Editors.PropertyEditor>().Single(p => p.PropertyName == "Rate").Control;
+            Assert.NotEmpty(rate.Properties.Buttons);
+            Assert.DoesNotContain(rate.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>(), b => b.Visible);
+        }
     }
 }
