@@ -149,5 +149,22 @@ namespace lit.Tests
             Assert.NotEmpty(rate.Properties.Buttons);
             Assert.DoesNotContain(rate.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>(), b => b.Visible);
         }
+
+        /// <summary>COM-EDITORS: a stored G2B message's detail view shows its XML in the Win module's memo and tree editors.</summary>
+        [Fact]
+        public void MessageDetailViewUsesTheMessageEditors()
+        {
+            var app = CreateApplication();
+            var os = app.CreateObjectSpace(typeof(CustomsG2BMessages));
+            var msg = os.CreateObject<CustomsG2BMessages>();
+            msg.Message = System.Text.Encoding.UTF8.GetBytes("<Doc><Id>7</Id></Doc>");
+            var detail = app.CreateDetailView(os, msg);
+            app.CreateMainWindow().SetView(detail);
+            detail.CreateControls();
+            var items = detail.GetItems<DevExpress.ExpressApp.Editors.PropertyEditor>();
+            Assert.IsType<lit.Module.Win.Editors.CustomsG2BMessageTreeLIstEditor>(items.Single(p => p.PropertyName == "Message"));
+            var memo = (DevExpress.XtraEditors.MemoEdit)Assert.IsType<lit.Module.Win.Editors.CustomsG2BMessageEditor>(items.Single(p => p.PropertyName == "MessageXml")).Control;
+            Assert.Contains("\n  <Id>7</Id>", memo.Text.Replace("\r", ""));
+        }
     }
 }
