@@ -96,6 +96,9 @@ namespace lit.Tests
             LogOn(app);
             Assert.Equal("Naša firma", litModule.CurrentUserBusinessEnvironmentObject.Company.Name);
             Assert.Equal(1, litModule.CurrentUserBusinessEnvironmentObject.Id);
+            app.CreateMainWindow();
+            var os = app.CreateObjectSpace(typeof(CurrentUserBusinessEnvironment));
+            Assert.Same(litModule.CurrentUserBusinessEnvironmentObject, os.GetObjectByKey<CurrentUserBusinessEnvironment>(1));
         }
 
         /// <summary>COM-NAV: the list of every business type in the navigation opens in the main window, and so does a new object's detail view.</summary>

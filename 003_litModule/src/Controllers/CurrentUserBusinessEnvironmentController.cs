@@ -15,6 +15,7 @@ namespace lit.Module.Controllers {
         private void Application_ObjectSpaceCreated(object sender, ObjectSpaceCreatedEventArgs e) {
             NonPersistentObjectSpace nonPersistentObjectSpace = e.ObjectSpace as NonPersistentObjectSpace;
             if (nonPersistentObjectSpace != null) {
+                nonPersistentObjectSpace.ObjectByKeyGetting += nonPersistentObjectSpace_ObjectByKeyGetting;
                 bool doesEmployeeObjectSpaceExist = false;
                 // An employee object space is added only once per non-persistent object space, so
                 // repeated events do not stack duplicates.

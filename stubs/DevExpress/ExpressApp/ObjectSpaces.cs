@@ -136,7 +136,17 @@ namespace DevExpress.ExpressApp
             Accept(obj);
             return obj;
         }
-        public override object GetObjectByKey(Type type, object key) => For(type)?.GetObjectByKey(type, key) ?? objects.FirstOrDefault(o => type.IsInstanceOfType(o) && Equals(GetKeyValue(o), key));
+        /// <summary>Asked for a non-persistent object of a key that this space does not hold.</summary>
+        public event EventHandler<ObjectByKeyGettingEventArgs> ObjectByKeyGetting;
+        public override object GetObjectByKey(Type type, object key)
+        {
+            var obj = For(type)?.GetObjectByKey(type, key) ?? objects.FirstOrDefault(o => type.IsInstanceOfType(o) && Equals(GetKeyValue(o), key));
+            if (obj != null || For(type) != null) return obj;
+            var e = new ObjectByKeyGettingEventArgs { ObjectType = type, Key = key };
+            ObjectByKeyGetting?.Invoke(this, e);
+            if (e.Object != null) Accept(e.Object);
+            return e.Object;
+        }
         public override IList GetObjects(Type type, CriteriaOperator criteria = null) => For(type)?.GetObjects(type, criteria)
             ?? objects.Where(o => type.IsInstanceOfType(o) && (ReferenceEquals(criteria, null) || ObjectSpaces.Fits(o, criteria))).ToList();
         public override object GetKeyValue(object obj)
