@@ -1,0 +1,65 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using DevExpress.Xpo;
+using DevExpress.Xpo.DB;
+using DevExpress.Xpo.Metadata;
+using lit.Module.BusinessObjects.CMR;
+using lit.Module.Reports.CMR;
+using Xunit;
+
+namespace lit.Tests
+{
+    /// <summary>The project's own reports printed from typed-in data and exported as PDF.</summary>
+    public class ReportTests
+    {
+        static readonly Encoding Latin1 = Encoding.GetEncoding("ISO-8859-1");
+
+        static byte[] Pdf(DevExpress.XtraReports.UI.XtraReport report)
+        {
+            report.CreateDocument();
+            var ms = new MemoryStream();
+            report.ExportToPdf(ms);
+            return ms.ToArray();
+        }
+
+        /// <summary>The shown strings of the PDF's text operators, in order.</summary>
+        static List<string> Texts(byte[] pdf) =>
+            Regex.Matches(Latin1.GetString(pdf), @"\(((?:[^()\\]|\\.)*)\) Tj").Cast<Match>().Select(m => Regex.Unescape(m.Groups[1].Value.Replace("\\(", "(").Replace("\\)", ")"))).ToList();
+
+        /// <summary>What a reader checks first: header, cross-reference table pointing at each object, trailer, page count.</summary>
+        static void AssertReadablePdf(byte[] pdf, int pages)
+        {
+            var s = Latin1.GetString(pdf);
+            Assert.StartsWith("%PDF-1.", s);
+            Assert.EndsWith("%%EOF\n", s);
+            int xref = int.Parse(Regex.Match(s, @"startxref\n(\d+)").Groups[1].Value);
+            Assert.Equal("xref", s.Substring(xref, 4));
+            var entries = Regex.Matches(s.Substring(xref), @"(\d{10}) 00000 n").Cast<Match>().Select(m => int.Parse(m.Groups[1].Value)).ToList();
+            for (int i = 0; i < entries.Count; i++) Assert.StartsWith($"{i + 1} 0 obj", s.Substring(entries[i]));
+            Assert.Contains($"/Count {pages} >>", s);
+            Assert.Equal(pages, Regex.Matches(s, @"/Type /Page /").Count);
+        }
+
+        [Fact]
+        public void CmrPrintsTheTypedInConsignmentOnEveryCopy()
+        {
+            var uow = new UnitOfWork(new ThreadSafeDataLayer(new ReflectionDictionary(), XpoDefault.GetConnectionProvider("test-" + System.Guid.NewGuid(), AutoCreateOption.SchemaAlreadyExists)));
+            var cmr = new CMRHeader(uow) { CMRReferenceNumber = "CMR-2026-0042", ConsignorTxt = "Pošiljatelj d.o.o.\nZagreb", ConsigneeTxt = "Primatelj GmbH, Wien", Franco = true, IssuePlace = "Zagreb" };
+            cmr.Item.MarksAndNumbers = "M-1"; cmr.Item.NumberOfPackages = 3; cmr.Item.NatureOfTheGoods = "Vijci"; cmr.Item.GrossMass = 120.5;
+
+            var pdf = Pdf(new CMR_1976 { DataSource = new List<CMRHeader> { cmr } });
+
+            AssertReadablePdf(pdf, 7);
+            var texts = Texts(pdf);
+            // seven copies (consignor, consignee, carrier, A-D), each with the header and its goods line
+            Assert.Equal(7, texts.Count(t => t == "CMR-2026-0042"));
+            Assert.Equal(7, texts.Count(t => t == "Primatelj GmbH, Wien"));
+            Assert.Equal(7, texts.Count(t => t == "Vijci"));
+            Assert.Equal(7, texts.Count(t => t == "M-1"));
+            Assert.Equal(7, texts.Count(t => t.StartsWith("[X] ") && t.Contains("Franco")));
+        }
+    }
+}
