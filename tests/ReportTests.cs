@@ -3,6 +3,9 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.ReportsV2;
+using DevExpress.ExpressApp.Xpo;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using DevExpress.Xpo.Metadata;
@@ -60,6 +63,32 @@ namespace lit.Tests
             Assert.Equal(7, texts.Count(t => t == "Vijci"));
             Assert.Equal(7, texts.Count(t => t == "M-1"));
             Assert.Equal(7, texts.Count(t => t.StartsWith("[X] ") && t.Contains("Franco")));
+        }
+
+        /// <summary>A CMR typed in and saved in the application is offered the CMR report in place, which opens its preview.</summary>
+        [Fact]
+        public void CmrTypedInTheApplicationOpensItsReportPreview()
+        {
+            var app = new XafApplication { ApplicationName = "lit" };
+            app.Modules.Add(new lit.Module.Win.litWinModule());
+            app.ObjectSpaceProvider = new XPObjectSpaceProvider(new ThreadSafeDataLayer(new ReflectionDictionary(),
+                XpoDefault.GetConnectionProvider("XpoProvider=InMemoryDataStore;Name=" + System.Guid.NewGuid(), AutoCreateOption.DatabaseAndSchema)));
+            app.Setup();
+            app.UpdateDatabase();
+            var main = app.CreateMainWindow();
+            var os = app.CreateObjectSpace(typeof(CMRHeader));
+            var cmr = os.CreateObject<CMRHeader>();
+            cmr.CMRReferenceNumber = "CMR-2026-0043";
+            os.CommitChanges();
+            main.SetView(app.CreateDetailView(os, cmr));
+
+            var print = main.GetController<PrintSelectionBaseController>().ShowInReportAction;
+            var before = System.Windows.Forms.Application.OpenForms.Count;
+            print.DoExecute(print.Items.Single(i => i.Caption == "CMR"));
+
+            var preview = System.Windows.Forms.Application.OpenForms[before];
+            Assert.Equal(7, preview.Controls.Count); // one page a copy
+            preview.Close();
         }
     }
 }
