@@ -720,9 +720,6 @@ namespace DevExpress.Xpo
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
-    /// <summary>session.Query&lt;T&gt;(), the LINQ query over a session's objects.</summary>
-    public static class SessionQueryExtensions { public static XPQuery<T> Query<T>(this Session session) => new XPQuery<T>(session); }
-
     public enum SortDirection { None, Ascending, Descending }
     public class ViewProperty
     {
