@@ -13,6 +13,9 @@ using lit.Module.BusinessObjects;
 using lit.Module.BusinessObjects.Sales;
 using Xunit;
 
+// The application keeps the logged-on user and the business environment in statics: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace lit.Tests
 {
     /// <summary>The application set up as lit.Win does it (modules, in-memory database, updaters), with no window on screen.</summary>
@@ -93,6 +96,9 @@ namespace lit.Tests
             LogOn(app);
             Assert.Equal("Naša firma", litModule.CurrentUserBusinessEnvironmentObject.Company.Name);
             Assert.Equal(1, litModule.CurrentUserBusinessEnvironmentObject.Id);
+            app.CreateMainWindow();
+            var os = app.CreateObjectSpace(typeof(CurrentUserBusinessEnvironment));
+            Assert.Same(litModule.CurrentUserBusinessEnvironmentObject, os.GetObjectByKey<CurrentUserBusinessEnvironment>(1));
         }
 
         /// <summary>COM-NAV: the list of every business type in the navigation opens in the main window, and so does a new object's detail view.</summary>
@@ -131,6 +137,37 @@ namespace lit.Tests
             var grid = ((DevExpress.ExpressApp.Win.Editors.GridListEditor)list.Editor).GridView;
             Assert.NotNull(grid.Columns["PaymentType.Code"]);
             Assert.Equal("T", grid.GetRowCellValue(0, "PaymentType.Code"));
+        }
+
+        /// <summary>COM-UI: the Win module's WinRemoveSpinner hides the spin buttons of a number's editor in a detail view.</summary>
+        [Fact]
+        public void NumberEditorsShowNoSpinButtons()
+        {
+            var app = CreateApplication();
+            var os = app.CreateObjectSpace(typeof(TaxTariff));
+            var detail = app.CreateDetailView(os, os.FindObject<TaxTariff>(new BinaryOperator("Code", "PDV25")));
+            app.CreateMainWindow().SetView(detail);
+            detail.CreateControls();
+            var rate = (DevExpress.XtraEditors.SpinEdit)detail.GetItems<DevExpress.ExpressApp.Editors.PropertyEditor>().Single(p => p.PropertyName == "Rate").Control;
+            Assert.NotEmpty(rate.Properties.Buttons);
+            Assert.DoesNotContain(rate.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>(), b => b.Visible);
+        }
+
+        /// <summary>COM-EDITORS: a stored G2B message's detail view shows its XML in the Win module's memo and tree editors.</summary>
+        [Fact]
+        public void MessageDetailViewUsesTheMessageEditors()
+        {
+            var app = CreateApplication();
+            var os = app.CreateObjectSpace(typeof(CustomsG2BMessages));
+            var msg = os.CreateObject<CustomsG2BMessages>();
+            msg.Message = System.Text.Encoding.UTF8.GetBytes("<Doc><Id>7</Id></Doc>");
+            var detail = app.CreateDetailView(os, msg);
+            app.CreateMainWindow().SetView(detail);
+            detail.CreateControls();
+            var items = detail.GetItems<DevExpress.ExpressApp.Editors.PropertyEditor>();
+            Assert.IsType<lit.Module.Win.Editors.CustomsG2BMessageTreeLIstEditor>(items.Single(p => p.PropertyName == "Message"));
+            var memo = (DevExpress.XtraEditors.MemoEdit)Assert.IsType<lit.Module.Win.Editors.CustomsG2BMessageEditor>(items.Single(p => p.PropertyName == "MessageXml")).Control;
+            Assert.Contains("\n  <Id>7</Id>", memo.Text.Replace("\r", ""));
         }
     }
 }

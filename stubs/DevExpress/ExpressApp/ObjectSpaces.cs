@@ -136,7 +136,17 @@ namespace DevExpress.ExpressApp
             Accept(obj);
             return obj;
         }
-        public override object GetObjectByKey(Type type, object key) => For(type)?.GetObjectByKey(type, key) ?? objects.FirstOrDefault(o => type.IsInstanceOfType(o) && Equals(GetKeyValue(o), key));
+        /// <summary>Asked for a non-persistent object of a key that this space does not hold.</summary>
+        public event EventHandler<ObjectByKeyGettingEventArgs> ObjectByKeyGetting;
+        public override object GetObjectByKey(Type type, object key)
+        {
+            var obj = For(type)?.GetObjectByKey(type, key) ?? objects.FirstOrDefault(o => type.IsInstanceOfType(o) && Equals(GetKeyValue(o), key));
+            if (obj != null || For(type) != null) return obj;
+            var e = new ObjectByKeyGettingEventArgs { ObjectType = type, Key = key };
+            ObjectByKeyGetting?.Invoke(this, e);
+            if (e.Object != null) Accept(e.Object);
+            return e.Object;
+        }
         public override IList GetObjects(Type type, CriteriaOperator criteria = null) => For(type)?.GetObjects(type, criteria)
             ?? objects.Where(o => type.IsInstanceOfType(o) && (ReferenceEquals(criteria, null) || ObjectSpaces.Fits(o, criteria))).ToList();
         public override object GetKeyValue(object obj)
@@ -188,6 +198,8 @@ namespace DevExpress.ExpressApp.Xpo
     {
         public XPObjectSpace(UnitOfWork session) { Session = session; }
         public Session Session { get; }
+        /// <summary>Set when a view shows this object space: saving it validates, commits made by code alone don't.</summary>
+        internal bool ShownInView { get; set; }
         UnitOfWork Uow => (UnitOfWork)Session;
         public override bool IsKnownType(Type type) => ObjectSpaces.IsPersistent(type);
         /// <summary>Also true when objects of the unit of work were changed through their properties.</summary>
@@ -215,7 +227,8 @@ namespace DevExpress.ExpressApp.Xpo
         public override void Delete(object obj) { Session.Delete(obj); SetIsModified(true); }
         public override void CommitChanges()
         {
-            Uow.CommitChanges(); // the unit of work validates the Save context and stops on a broken rule
+            Uow.ValidateOnCommit = ShownInView; // the unit of work validates the Save context and stops on a broken rule
+            Uow.CommitChanges();
             OnCommitted();
         }
         public override void Rollback() { Uow.RollbackTransaction(); SetIsModified(false); }
