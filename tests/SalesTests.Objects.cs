@@ -69,6 +69,19 @@ namespace lit.Tests
             finally { server.Stop(); }
         }
 
+        /// <summary>Saving an invoice in its view checks its rule criteria: a JIR typed in stops the save with the rule's message; without it the save goes through.</summary>
+        [Fact]
+        public void InvoiceWithAJirTypedInIsNotSavedFromItsView()
+        {
+            var (app, aos, inv) = AppWithInvoice();
+            Open(app, aos, inv);
+            inv.JIR = "0c3f2a9e-1b1c-4d6b-9d5e-2f7a8b9c0d1e";
+            Assert.Contains("Račun ne smije imati kreiran JIR.", Assert.Throws<DevExpress.Persistent.Validation.ValidationException>(() => aos.CommitChanges()).Message);
+            inv.JIR = null;
+            aos.CommitChanges();
+            Assert.NotNull(app.CreateObjectSpace(typeof(Invoice)).GetObjectByKey<Invoice>(inv.Oid));
+        }
+
         /// <summary>SAL-STORNO: the Storno action opens an unsaved copy with negated quantities and the reversal note.</summary>
         [Fact]
         public void StornoOpensAReversalCopy()
