@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.IO;
 
@@ -14,7 +15,7 @@ namespace lit.Tests
             get
             {
                 if (path != null) return path;
-                var dir = Path.Combine(Path.GetTempPath(), "lit-tests-cert");
+                var dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "lit-tests-cert");
                 Directory.CreateDirectory(dir);
                 var pfx = Path.Combine(dir, "signer.p12");
                 if (!File.Exists(pfx))

@@ -19,7 +19,7 @@ using System.Xml.Linq;
 
 namespace lit.Servers
 {
-    public class CustomsG2BServer : LocalServer
+    public partial class CustomsG2BServer : LocalServer
     {
         public override string Name => "customsg2b";
         public override int DefaultPort => 18080;
