@@ -130,6 +130,8 @@ namespace DevExpress.ExpressApp.Win
             Body.Controls.Add(c);
             ActionBar.Fill(bar, Window);
         }
+        // Escape closes a window as its title bar's close button does.
+        protected override bool ProcessCmdKey(ref Message m, Keys k) { if (k == Keys.Escape && !(this is MainForm)) { Close(); return true; } return base.ProcessCmdKey(ref m, k); }
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             base.OnFormClosed(e);
@@ -149,9 +151,18 @@ namespace DevExpress.ExpressApp.Win
                 var gn = nav.Nodes.Add(g.Key);
                 foreach (var p in g) gn.Nodes.Add(new TreeNode(Captions.Of(p.Value)) { Tag = p.Value });
             }
-            nav.AfterSelect += (s, e) => { if (e.Node.Tag is Type t) WinApplication.Run(() => window.SetView(app.CreateListView(t, true))); };
+            nav.AfterSelect += (s, e) => { if (e.Node.Tag is Type t) WinApplication.Run(() => window.SetView(CreateView(app, t))); };
             Controls.Add(nav);
             nav.BringToFront(); Body.BringToFront();
+        }
+
+        /// <summary>An item with an ObjectKey in the model (NavigationItems/type name) opens that object's detail view, the others the type's list.</summary>
+        static View CreateView(XafApplication app, Type t)
+        {
+            var key = ((ModelNodeBase)app.Model.GetNode("NavigationItems")?.GetNode(t.Name))?.GetValue("ObjectKey") as string;
+            if (key == null) return app.CreateListView(t, true);
+            var os = app.CreateObjectSpace(t);
+            return app.CreateDetailView(os, os.GetObjectByKey(t, int.TryParse(key, out var k) ? (object)k : key));
         }
     }
 
@@ -183,7 +194,8 @@ namespace DevExpress.ExpressApp.Win
                 else
                 {
                     item = new ToolStripButton(a.Caption);
-                    item.Click += (s, e) => { WinApplication.Run(() => { if (a is SimpleAction sa) sa.DoExecute(); else ((PopupWindowShowAction)a).DoExecute(); }); Refill(a); };
+                    // A tool-strip button takes no focus: the editors write what is typed first.
+                    item.Click += (s, e) => { if (frame.View is DetailView dv) foreach (var pe in dv.GetItems<DXPropertyEditor>()) pe.Flush(); WinApplication.Run(() => { if (a is SimpleAction sa) sa.DoExecute(); else ((PopupWindowShowAction)a).DoExecute(); }); Refill(a); };
                 }
                 item.ToolTipText = a.ToolTip; item.Enabled = a.IsEnabled;
                 bar.Items.Add(item);
@@ -304,6 +316,7 @@ namespace DevExpress.ExpressApp.Win.Editors
             c.Enabled = AllowEdit && ValueType != typeof(byte[]);
             return c;
         }
+        internal void Flush() { if (Control is ButtonEdit) Changed(null, null); }
         void Changed(object sender, EventArgs e)
         {
             if (IsValueReading || CurrentObject == null) return;
