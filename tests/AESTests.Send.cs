@@ -290,7 +290,7 @@ namespace lit.Tests
                     con.dosendDocument((MemoryStream)client.signer.Signg2bDocument(AESMessageGenerator.SerializeToCC515_513("CC515C", new AESIE513_515Data { declaration = decl, MessageSender = "12345678901" }, "", Guid.NewGuid().ToString())));
                     string sent = XElement.Parse(decoded(response())).Element("DocUuid").Value;
                     con.dolistMsgBox(sent, "A");
-                    var info = response().Element("MsgList").Elements("MsgInfo").Single();
+                    var info = response().Element("MsgList").Elements("MsgInfo").First();
                     con.dogetDocument(info.Element("DocUuid").Value);
                     var data = XElement.Parse(decoded(response())).Element(B2g + "Content").Element(B2g + "Data").Elements().Single();
                     return (info.Element("DocType").Value, Encoding.UTF8.GetBytes(data.ToString()));

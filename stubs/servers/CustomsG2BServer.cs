@@ -155,6 +155,8 @@ namespace lit.Servers
                         "LRN: " + (string)release.Element("TransitOperation").Element("LRN"),
                         "Nositelj postupka: " + (string)release.Element("HolderOfTheTransitProcedure")?.Element("identificationNumber"))))));
             }
+            if (declaration != null && (sent.DocType ?? "").EndsWith("-MSG.ECS"))
+                Ecs(sent, declaration, replyType, reply);
             XElement receipt = new XElement("DocumentReceipt", new XElement("DocUuid", sent.DocUuid),
                 new XElement("ReceiveTimestamp", XmlConvert.ToString(sent.Received, XmlDateTimeSerializationMode.Utc)));
             Mtom(ctx, new XElement(Types + "sendDocumentResponse", Convert.ToBase64String(Encoding.UTF8.GetBytes(receipt.ToString(SaveOptions.DisableFormatting)))));

@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.Xpo;
+using DevExpress.Xpo;
+using DevExpress.Xpo.DB;
+using DevExpress.Xpo.Metadata;
+using lit.Module;
+using lit.Module.BusinessObjects;
+using lit.Module.BusinessObjects.AES.ARR;
+using lit.Module.BusinessObjects.AES.EXP;
+using lit.Module.BusinessObjects.AES.EXT;
+using lit.Module.BusinessObjects.AES.MAN;
+using lit.Module.BusinessObjects.AES.REE;
+using lit.Module.Win.Controllers.AES;
+using lit.Module.Win.Forms;
+using lit.Servers;
+using Xunit;
+using ListView = DevExpress.ExpressApp.ListView;
+using Timer = System.Windows.Forms.Timer;
+
+namespace lit.Tests
+{
+    /// <summary>
+    /// AES jobs that talk to customs, run through the Win controllers as the application joins
+    /// them, against the local customs server: each message sent from a declaration typed in, its
+    /// replies received and applied.
+    /// </summary>
+    public class AESJobTests : IDisposable
+    {
+        readonly CustomsG2BServer server = new CustomsG2BServer();
+        readonly XafApplication app;
+        /// <summary>Fills the object of the next dialog before it is accepted.</summary>
+        static Action<object> fill;
+
+        class Dialogs : ShowViewStrategyBase
+        {
+            public Dialogs(XafApplication a) : base(a) { }
+            protected override void ShowModal(Window window, ShowViewParameters p) { fill?.Invoke(window.View.CurrentObject); base.ShowModal(window, p); }
+        }
+
+        public AESJobTests()
+        {
+            server.Start(LocalServer.FreePort());
+            string pfx = Path.GetFullPath("lit-tests-g2b.p12");
+            if (!File.Exists(pfx))
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("openssl", "pkcs12 -export -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1 -inkey key.pem -in cert.pem -out \"" + pfx + "\" -passout pass:")
+                { WorkingDirectory = Path.GetDirectoryName(TestCertificate.PfxPath), UseShellExecute = false }).WaitForExit();
+            string model = Path.GetTempFileName();
+            File.WriteAllText(model, string.Format("<Application><Settings><Customsg2b><Configurations><Test ServiceUrl=\"http://127.0.0.1:{0}/g2bservis\" ServiceGS1Url=\"http://127.0.0.1:{0}/g2bupload\" /></Configurations></Customsg2b></Settings></Application>", server.Port));
+            app = new XafApplication { ApplicationName = "lit", ModelDifferencesFile = model, ObjectSpaceProvider = new XPObjectSpaceProvider(new ThreadSafeDataLayer(new ReflectionDictionary(),
+                XpoDefault.GetConnectionProvider("XpoProvider=InMemoryDataStore;aes" + Guid.NewGuid(), AutoCreateOption.DatabaseAndSchema))) };
+            app.Modules.Add(new lit.Module.Win.litWinModule());
+            app.Setup();
+            app.ShowViewStrategy = new Dialogs(app);
+            IObjectSpace os = app.CreateObjectSpace(typeof(CustomsG2BMessageTypes));
+            foreach (string t in "CC515C CC513C CC514C CC583C CC528C CC529C CC551C CC556C CC504C CC509C CC599C CC507C CC525C CC547C CC615C CC613C CC614C CC628C CC604C CC609C CC570C CC573C GS001A".Split(' '))
+            {
+                var type = os.CreateObject<CustomsG2BMessageTypes>();
+                type.DocType = t + "-MSG.ECS";
+                type.Code = t;
+                type.Name = t.StartsWith("CC") ? "IE" + t.Substring(2, 3) : t;
+            }
+            var company = os.CreateObject<OurCompany>();
+            company.BasicData = NewParty(os, "Tvrtka d.o.o.", "HR12345678901");
+            company.BasicData.Country = os.CreateObject<Country>();
+            company.BasicData.Country.Name = "Hrvatska";
+            company.BasicData.Country.a2Code = "HR";
+            os.CreateObject<CustomsOffice>().ReferenceNumber = "HR010006";
+            os.CreateObject<CustomsOffice>().ReferenceNumber = "HR020001";
+            os.CommitChanges();
+            litModule.CurrentUserBusinessEnvironmentObject = new CurrentUserBusinessEnvironment { Company = company };
+        }
+
+        public void Dispose() { fill = null; server.Stop(); }
+
+        static Party NewParty(IObjectSpace os, string name, string eori)
+        {
+            var p = os.CreateObject<Party>();
+            p.Name = name;
+            p.EORI = eori;
+            p.NatId = eori.Substring(2);
+            p.CityName = "Zagreb";
+            p.PostalZone = "10000";
+            return p;
+        }
+
+        /// <summary>An export declaration typed in, with the given goods items.</summary>
+        Guid Export(params string[] goods)
+        {
+            IObjectSpace os = app.CreateObjectSpace(typeof(AESEXPHeader));
+            var h = os.CreateObject<AESEXPHeader>();
+            h.Exporter = h.Declarant = os.GetObjectByKey<Party>(litModule.CurrentUserBusinessEnvironmentObject.Company.BasicData.Oid);
+            h.CustomsOfficeOfExport = os.GetObjectByKey<CustomsOffice>("HR010006");
+            h.CustomsOfficeOfExitDeclared = os.GetObjectByKey<CustomsOffice>("HR020001");
+            int n = 0;
+            foreach (string g in goods)
+            {
+                var item = os.CreateObject<AESEXPGoodsShipmentItem>();
+                item.DeclarationGoodsItemNumber = ++n;
+                item.DescriptionOfGoods = g;
+                item.GrossMass = 10 * n;
+                h.GoodsShipment.GoodsShipmentItem.Add(item);
+            }
+            os.CommitChanges();
+            return h.Oid;
+        }
+
+        /// <summary>Runs an action on one object of a list; the G2B preview is answered with Send, other windows closed and returned.</summary>
+        List<Form> Run<TController>(Type objectType, Guid oid, string actionId, string itemId) where TController : Controller
+        {
+            var shown = new List<Form>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !shown.Contains(f)).ToList())
+                {
+                    shown.Add(f);
+                    var send = f is SendG2bPreviewForm ? f.Controls.OfType<Control>().SelectMany(c => c.Controls.OfType<Control>()).FirstOrDefault(c => c.Text == "Pošalji") as Button : null;
+                    if (send != null) send.PerformClick(); else f.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                Window window = app.CreateWindow(TemplateContext.ApplicationWindow, null, true);
+                ListView list = app.CreateListView(objectType, true);
+                window.SetView(list);
+                list.CurrentObject = list.ObjectSpace.GetObjectByKey(objectType, oid);
+                var action = (SingleChoiceAction)window.GetController<TController>().Actions.First(a => a.Id == actionId);
+                action.DoExecute(action.Items.First(i => i.Id == itemId));
+            }
+            finally { timer.Stop(); }
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !shown.Contains(f)).ToList())
+            {
+                shown.Add(f);
+                f.Close();
+            }
+            return shown;
+        }
+
+        T Load<T>(Guid oid) => app.CreateObjectSpace(typeof(T)).GetObjectByKey<T>(oid);
+
+        Guid Released()
+        {
+            Guid exp = Export("Drveni stolci");
+            Run<WinAESEXPController>(typeof(AESEXPHeader), exp, "sendAESEXPmsg", "IE515");
+            Run<WinAESEXPController>(typeof(AESEXPHeader), exp, "recvAESEXPmsg", "RECV_SEL");
+            return exp;
+        }
+
+        /// <summary>AES-EXP-SEND, AES-EXP-RECV, AES-EXP-VIEWDEC: the declaration is accepted (MRN) and released, IE529 shown.</summary>
+        [Fact]
+        public void EXP_declaration_is_accepted_released_and_its_release_shown()
+        {
+            AESEXPHeader h = Load<AESEXPHeader>(Released());
+            Assert.Matches("^[0-9]{2}HR[0-9]{14}$", h.MRN);
+            Assert.Equal("IE529", h.CustomsStatus.StatusCode);
+            Assert.Contains(Run<WinAESEXPController>(typeof(AESEXPHeader), h.Oid, "viewCC529C", "IE529"), f => f.Text == nameof(CC529AVisualiser.CC529AAVisualisation));
+
+            Guid empty = Export();
+            Run<WinAESEXPController>(typeof(AESEXPHeader), empty, "sendAESEXPmsg", "IE515");
+            Run<WinAESEXPController>(typeof(AESEXPHeader), empty, "recvAESEXPmsg", "RECV_SEL");
+            Assert.Equal("IE551", Load<AESEXPHeader>(empty).CustomsStatus.StatusCode);
+        }
+    }
+}
