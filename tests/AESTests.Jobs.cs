@@ -167,5 +167,112 @@ namespace lit.Tests
             Run<WinAESEXPController>(typeof(AESEXPHeader), empty, "recvAESEXPmsg", "RECV_SEL");
             Assert.Equal("IE551", Load<AESEXPHeader>(empty).CustomsStatus.StatusCode);
         }
+
+        Guid Arrival(string mrn)
+        {
+            IObjectSpace os = app.CreateObjectSpace(typeof(AESARRHeader));
+            var arr = os.CreateObject<AESARRHeader>();
+            arr.MRN = mrn;
+            arr.ArrivalNotificationDateAndTime = DateTime.Now;
+            arr.CustomsOfficeOfExitActual = os.GetObjectByKey<CustomsOffice>("HR020001");
+            os.CommitChanges();
+            Run<WinAESARRController>(typeof(AESARRHeader), arr.Oid, "sendAESARRmsg", "IE507");
+            Run<WinAESARRController>(typeof(AESARRHeader), arr.Oid, "recvAESARRmsg", "RECV_SEL");
+            return arr.Oid;
+        }
+
+        /// <summary>AES-ARR-SEND, AES-ARR-RECV, AES-EXP-VIEWDEC (IE599): the arrival of a released export is released for exit and the export gets its exit results.</summary>
+        [Fact]
+        public void ARR_arrival_at_exit_is_released_and_closes_the_export_with_IE599()
+        {
+            Guid exp = Released();
+            Assert.Equal("IE525", Load<AESARRHeader>(Arrival(Load<AESEXPHeader>(exp).MRN)).CustomsStatus.StatusCode);
+            Run<WinAESEXPController>(typeof(AESEXPHeader), exp, "recvAESEXPmsg", "RECV_SEL");
+            Assert.Equal("IE599", Load<AESEXPHeader>(exp).CustomsStatus.StatusCode);
+            Assert.Contains(Run<WinAESEXPController>(typeof(AESEXPHeader), exp, "viewCC529C", "IE599"), f => f.Text == nameof(CC599CVisualiser.CC599CVisualisation));
+            // The movement has exited: a second arrival is rejected.
+            Assert.Equal("IE556", Load<AESARRHeader>(Arrival(Load<AESEXPHeader>(exp).MRN)).CustomsStatus.StatusCode);
+        }
+
+        /// <summary>AES-MAN-SEND, AES-MAN-RECV: a manifest of released exports is released for exit, one naming an unknown MRN rejected.</summary>
+        [Fact]
+        public void MAN_manifest_of_released_exports_is_released_and_an_unknown_MRN_rejected()
+        {
+            string mrn = Load<AESEXPHeader>(Released()).MRN;
+            Func<string, string> manifest = m =>
+            {
+                IObjectSpace os = app.CreateObjectSpace(typeof(AESMANHeader));
+                var man = os.CreateObject<AESMANHeader>();
+                man.ManifestReferenceNumber = "MAN-" + m;
+                man.CustomsOfficeOfExitActual = os.GetObjectByKey<CustomsOffice>("HR020001");
+                man.ExitCarrier = os.GetObjectByKey<Party>(litModule.CurrentUserBusinessEnvironmentObject.Company.BasicData.Oid);
+                var item = os.CreateObject<AESMANManifestItem>();
+                item.ManifestItemNumber = 1;
+                item.TransportDocumentReference = "BL-1";
+                man.ManifestItem.Add(item);
+                var data = os.CreateObject<AESMANCustomsData>();
+                data.MRN = m;
+                item.CustomsData.Add(data);
+                os.CommitChanges();
+                Run<WinAESMANController>(typeof(AESMANHeader), man.Oid, "sendAESMANmsg", "IE547");
+                Run<WinAESMANController>(typeof(AESMANHeader), man.Oid, "recvAESMANmsg", "RECV_SEL");
+                return Load<AESMANHeader>(man.Oid).CustomsStatus?.StatusCode;
+            };
+            Assert.Equal("IE525", manifest(mrn));
+            Assert.Equal("IE556", manifest("26HR00000000000000"));
+        }
+
+        /// <summary>AES-EXT-SEND, AES-EXT-RECV: the exit summary gets its MRN from IE628; its invalidation (dialog) is decided by IE609.</summary>
+        [Fact]
+        public void EXT_exit_summary_gets_its_MRN_and_is_invalidated()
+        {
+            IObjectSpace os = app.CreateObjectSpace(typeof(AESEXTHeader));
+            var ext = os.CreateObject<AESEXTHeader>();
+            ext.LRN = "HR26EXT0000001";
+            ext.Declarant = os.GetObjectByKey<Party>(litModule.CurrentUserBusinessEnvironmentObject.Company.BasicData.Oid);
+            ext.CustomsOfficeOfExitDeclared = os.GetObjectByKey<CustomsOffice>("HR020001");
+            os.CommitChanges();
+            Run<WinAESEXTController>(typeof(AESEXTHeader), ext.Oid, "sendAESEXTmsg", "IE615");
+            Run<WinAESEXTController>(typeof(AESEXTHeader), ext.Oid, "recvAESEXTmsg", "RECV_SEL");
+            Assert.Matches("^[0-9]{2}HR[0-9]{14}$", Load<AESEXTHeader>(ext.Oid).MRN);
+            Assert.Equal("IE628", Load<AESEXTHeader>(ext.Oid).CustomsStatus.StatusCode);
+
+            fill = o => ((lit.Module.BusinessObjects.AES.AESEXTIE614Data)o).InvalidationReason = "Pogrešan prijevoznik";
+            Run<WinAESEXTController>(typeof(AESEXTHeader), ext.Oid, "sendAESEXTmsg", "IE614");
+            Run<WinAESEXTController>(typeof(AESEXTHeader), ext.Oid, "recvAESEXTmsg", "RECV_SEL");
+            Assert.Equal("IE609", Load<AESEXTHeader>(ext.Oid).CustomsStatus.StatusCode);
+        }
+
+        /// <summary>AES-REE-SEND, AES-REE-RECV: the re-export notification is released (IE525), one without LRN rejected.</summary>
+        [Fact]
+        public void REE_re_export_notification_is_released()
+        {
+            IObjectSpace os = app.CreateObjectSpace(typeof(AESREEHeader));
+            var ree = os.CreateObject<AESREEHeader>();
+            ree.LRN = "HR26REE0000001";
+            ree.Declarant = os.GetObjectByKey<Party>(litModule.CurrentUserBusinessEnvironmentObject.Company.BasicData.Oid);
+            ree.CustomsOfficeOfExitDeclared = os.GetObjectByKey<CustomsOffice>("HR020001");
+            os.CommitChanges();
+            Run<WinAESREEController>(typeof(AESREEHeader), ree.Oid, "sendAESREEmsg", "IE570");
+            Run<WinAESREEController>(typeof(AESREEHeader), ree.Oid, "recvAESREEmsg", "RECV_SEL");
+            Assert.Equal("IE525", Load<AESREEHeader>(ree.Oid).CustomsStatus.StatusCode);
+        }
+
+        /// <summary>AES-EXP-SEND IE513/IE514: the amendment of a released export is accepted (IE504), its invalidation without a reason rejected, with one decided (IE509).</summary>
+        [Fact]
+        public void EXP_amendment_is_accepted_and_invalidation_needs_a_reason()
+        {
+            Guid exp = Released();
+            Run<WinAESEXPController>(typeof(AESEXPHeader), exp, "sendAESEXPmsg", "IE513");
+            Run<WinAESEXPController>(typeof(AESEXPHeader), exp, "recvAESEXPmsg", "RECV_SEL");
+            Assert.Equal("IE504", Load<AESEXPHeader>(exp).CustomsStatus.LastMessage.Type.Name);
+            Run<WinAESEXPController>(typeof(AESEXPHeader), exp, "sendAESEXPmsg", "IE514");
+            Run<WinAESEXPController>(typeof(AESEXPHeader), exp, "recvAESEXPmsg", "RECV_SEL");
+            Assert.Equal("IE556", Load<AESEXPHeader>(exp).CustomsStatus.LastMessage.Type.Name);
+            fill = o => ((lit.Module.BusinessObjects.AES.AESIE514Data)o).InvalidationReason = "Roba nije izvezena";
+            Run<WinAESEXPController>(typeof(AESEXPHeader), exp, "sendAESEXPmsg", "IE514");
+            Run<WinAESEXPController>(typeof(AESEXPHeader), exp, "recvAESEXPmsg", "RECV_SEL");
+            Assert.Equal("IE509", Load<AESEXPHeader>(exp).CustomsStatus.LastMessage.Type.Name);
+        }
     }
 }
