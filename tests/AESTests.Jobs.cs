@@ -21,6 +21,7 @@ using lit.Module.Win.Forms;
 using lit.Servers;
 using Xunit;
 using ListView = DevExpress.ExpressApp.ListView;
+using View = DevExpress.ExpressApp.View;
 using Timer = System.Windows.Forms.Timer;
 
 namespace lit.Tests
@@ -110,8 +111,14 @@ namespace lit.Tests
             return h.Oid;
         }
 
-        /// <summary>Runs an action on one object of a list; the G2B preview is answered with Send, other windows closed and returned.</summary>
-        List<Form> Run<TController>(Type objectType, Guid oid, string actionId, string itemId) where TController : Controller
+        /// <summary>The view the last action ran on, and the view it opened.</summary>
+        View source, created;
+
+        /// <summary>
+        /// Runs an action on one object of a list (or its detail view); the G2B preview is answered
+        /// with Send, other windows closed and returned.
+        /// </summary>
+        List<Form> Run<TController>(Type objectType, Guid oid, string actionId, string itemId = null, bool detail = false) where TController : Controller
         {
             var shown = new List<Form>();
             var timer = new Timer { Interval = 50 };
@@ -128,11 +135,24 @@ namespace lit.Tests
             try
             {
                 Window window = app.CreateWindow(TemplateContext.ApplicationWindow, null, true);
-                ListView list = app.CreateListView(objectType, true);
-                window.SetView(list);
-                list.CurrentObject = list.ObjectSpace.GetObjectByKey(objectType, oid);
-                var action = (SingleChoiceAction)window.GetController<TController>().Actions.First(a => a.Id == actionId);
-                action.DoExecute(action.Items.First(i => i.Id == itemId));
+                if (detail)
+                {
+                    IObjectSpace os = app.CreateObjectSpace(objectType);
+                    window.SetView(app.CreateDetailView(os, os.GetObjectByKey(objectType, oid)));
+                }
+                else
+                {
+                    ListView list = app.CreateListView(objectType, true);
+                    window.SetView(list);
+                    list.CurrentObject = list.ObjectSpace.GetObjectByKey(objectType, oid);
+                }
+                source = window.View;
+                ActionBase action = window.GetController<TController>().Actions.First(a => a.Id == actionId);
+                created = null;
+                action.Executed += (s, e) => created = e.ShowViewParameters.CreatedView;
+                if (action is SingleChoiceAction choice) choice.DoExecute(choice.Items.First(i => i.Id == itemId));
+                else if (action is SimpleAction simple) simple.DoExecute();
+                else ((PopupWindowShowAction)action).DoExecute();
             }
             finally { timer.Stop(); }
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !shown.Contains(f)).ToList())
@@ -273,6 +293,88 @@ namespace lit.Tests
             Run<WinAESEXPController>(typeof(AESEXPHeader), exp, "sendAESEXPmsg", "IE514");
             Run<WinAESEXPController>(typeof(AESEXPHeader), exp, "recvAESEXPmsg", "RECV_SEL");
             Assert.Equal("IE509", Load<AESEXPHeader>(exp).CustomsStatus.LastMessage.Type.Name);
+        }
+
+        /// <summary>AES-EXP-SUPPDOC, AES-EXT-SUPPDOC: invoice and CMR from the export, receipt from the exit summary, unsaved, with the declaration's data.</summary>
+        [Fact]
+        public void SUPPDOC_invoice_and_CMR_from_the_export_and_receipt_from_the_exit_summary()
+        {
+            Guid exp = Export("Drveni stolci");
+            Run<lit.Module.Controllers.AES.AESEXPListViewControler>(typeof(AESEXPHeader), exp, "CreateAESEXPSupportingDocument", "INV");
+            var invoice = (lit.Module.BusinessObjects.Sales.Invoice)created.CurrentObject;
+            Assert.Equal("Tvrtka d.o.o.", invoice.Customer.Name);
+            Assert.Equal(0m, invoice.GoodsDeclaration.DutyAmount);
+            Run<lit.Module.Controllers.AES.AESEXPListViewControler>(typeof(AESEXPHeader), exp, "CreateAESEXPSupportingDocument", "CMR");
+            Assert.IsType<lit.Module.BusinessObjects.CMR.CMRHeader>(created.CurrentObject);
+
+            IObjectSpace os = app.CreateObjectSpace(typeof(AESEXTHeader));
+            var ext = os.CreateObject<AESEXTHeader>();
+            ext.LRN = "HR26EXT0000002";
+            os.CommitChanges();
+            Run<lit.Module.Controllers.AES.AESEXTListViewControler>(typeof(AESEXTHeader), ext.Oid, "CreateAESEXTSupportingDocument", "RCP");
+            var receipt = (lit.Module.BusinessObjects.Sales.Receipt)created.CurrentObject;
+            Assert.Equal("HR26EXT0000002", receipt.LRN);
+            Assert.Equal("AESEXT", receipt.DeclarationType.Code);
+            Assert.True(receipt.Session.IsNewObject(receipt));
+        }
+
+        /// <summary>AES-EXP-ITEMS: invoice lines of one origin and code fold into one goods item with summed masses; another code gets its own.</summary>
+        [Fact]
+        public void ITEMS_invoice_lines_fold_into_goods_items()
+        {
+            Guid exp = Export();
+            IObjectSpace os = app.CreateObjectSpace(typeof(AESEXPHeader));
+            var h = os.GetObjectByKey<AESEXPHeader>(exp);
+            var invoice = os.CreateObject<AESEXPInvoice>();
+            invoice.ID = "R-1";
+            invoice.IssueDate = new DateTime(2026, 12, 1);
+            invoice.GrossMass = 35;
+            h.Invoice.Add(invoice);
+            var it = os.CreateObject<Country>();
+            it.a2Code = "IT";
+            Func<string, TARICGoodsNomenclature> code = c => { var n = os.CreateObject<TARICGoodsNomenclature>(); n.SID = c; n.goodsNomenclatureCode = c + "0000"; n.CommodityCode = c; return n; };
+            var chairs = code("94016100");
+            var tables = code("94036010");
+            foreach (var (desc, cn, mass) in new[] { ("Stolci", chairs, 10.0), ("Stolci ", chairs, 5.0), ("Stolovi", tables, 20.0) })
+            {
+                var line = os.CreateObject<AESEXPInvoiceItem>();
+                line.Description = desc;
+                line.CommodityCode = cn;
+                line.CountryOfOrigin = it;
+                line.GrossMass = mass;
+                invoice.InvoiceLine.Add(line);
+            }
+            os.CommitChanges();
+            Run<WinAESEXPController>(typeof(AESEXPHeader), exp, "genAESEXPItems", detail: true);
+            var items = ((AESEXPHeader)source.CurrentObject).GoodsShipment.GoodsShipmentItem.OrderBy(i => i.DeclarationGoodsItemNumber).ToList();
+            Assert.Equal(new[] { "1 Stolci 15", "2 Stolovi 20" }, items.Select(i => i.DeclarationGoodsItemNumber + " " + i.DescriptionOfGoods + " " + i.GrossMass));
+        }
+
+        /// <summary>AES-EXP-ATTACH, AES-EXP-PR100, AES-EXP-DOCVIEW: a document attached to the export is uploaded (PR100A), announced (GS001A) and viewed.</summary>
+        [Fact]
+        public void ATTACH_PR100_DOCVIEW_attached_document_is_uploaded_announced_and_viewed()
+        {
+            Guid exp = Export("Drveni stolci");
+            fill = o =>
+            {
+                var doc = (AESEXPAttachedDocument)o;
+                doc.Document = new DevExpress.Persistent.BaseImpl.FileData(doc.Session);
+                doc.Document.FileName = "racun.pdf";
+                doc.Document.Content = System.Text.Encoding.ASCII.GetBytes("%PDF-1.4 racun");
+                doc.Description = "Račun";
+                doc.Type = new RDDocumentTypeCommon(doc.Session) { Code = "N380" };
+            };
+            Run<WinAESEXPController>(typeof(AESEXPHeader), exp, "addAESEXPAttachedDocument");
+            fill = null;
+            var attached = Load<AESEXPHeader>(exp).AESEXPAttachedDocument.Single();
+            Assert.Equal("racun.pdf", attached.Document.FileName);
+
+            Run<AESEXPAttachedDocumentListViewController>(typeof(AESEXPAttachedDocument), attached.Oid, "sendAESEXPPR100");
+            var sent = app.CreateObjectSpace(typeof(CustomsG2BMessages)).GetObjects<CustomsG2BMessages>().Where(m => m.CorId == exp).ToList();
+            Assert.Equal(2, sent.Count(m => m.Status == AcceptanceStatus.Accepted));
+            Assert.Contains(sent, m => m.Type?.DocType == "GS001A-MSG.ECS");
+
+            Assert.Single(Run<AESEXPAttachedDocumentListViewController>(typeof(AESEXPAttachedDocument), attached.Oid, "viewAESEXPDocument").OfType<ViewPdfForm>());
         }
     }
 }
