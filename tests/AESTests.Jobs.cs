@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
@@ -127,7 +128,8 @@ namespace lit.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !shown.Contains(f)).ToList())
                 {
                     shown.Add(f);
-                    var send = f is SendG2bPreviewForm ? f.Controls.OfType<Control>().SelectMany(c => c.Controls.OfType<Control>()).FirstOrDefault(c => c.Text == "Pošalji") as Button : null;
+                    var controls = f.Controls.OfType<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.OfType<Control>()));
+                    var send = controls.FirstOrDefault(c => f is SendG2bPreviewForm && c.Text == "Pošalji" || f is TARICMeasureForm && c.Name == "btnSelect") as Button;
                     if (send != null) send.PerformClick(); else f.Close();
                 }
             };
@@ -375,6 +377,56 @@ namespace lit.Tests
             Assert.Contains(sent, m => m.Type?.DocType == "GS001A-MSG.ECS");
 
             Assert.Single(Run<AESEXPAttachedDocumentListViewController>(typeof(AESEXPAttachedDocument), attached.Oid, "viewAESEXPDocument").OfType<ViewPdfForm>());
+        }
+
+        /// <summary>AES-EXP-TARIC: the item's codes go to the measures form; on select, certificate 9100 becomes a supporting document "BB", other codes stay additional references.</summary>
+        [Fact]
+        public void TARIC_selected_certificates_become_supporting_documents()
+        {
+            Guid exp = Export("Drveni stolci");
+            IObjectSpace os = app.CreateObjectSpace(typeof(AESEXPHeader));
+            var item = os.GetObjectByKey<AESEXPHeader>(exp).GoodsShipment.GoodsShipmentItem.Single();
+            foreach (string code in new[] { "Y900", "9100" })
+            {
+                var reference = os.CreateObject<AESEXPAdditionalReference>();
+                reference.Code = os.CreateObject<RDAdditionalReference>();
+                reference.Code.Code = code;
+                item.AdditionalReference.Add(reference);
+            }
+            os.CreateObject<RDSupportingDocumentType>().Code = "9100";
+            os.CommitChanges();
+            Assert.Single(Run<WinAESEXPController>(typeof(AESEXPGoodsShipmentItem), item.Oid, "AESEXPshowTARICMeasures", detail: true).OfType<TARICMeasureForm>());
+            var synced = (AESEXPGoodsShipmentItem)source.CurrentObject;
+            Assert.Equal("Y900", synced.AdditionalReference.Single().Code.Code);
+            Assert.Equal("9100 BB", string.Join(";", synced.SupportingDocument.Select(d => d.Type.Code + " " + d.ReferenceNumber)));
+        }
+
+        /// <summary>AES-DASH: selecting a declaration in the EXP dashboard's header list filters its goods items and attached documents.</summary>
+        [Fact]
+        public void DASH_header_selection_filters_the_detail_lists()
+        {
+            Guid a = Export("Stolci"), b = Export("Stolovi", "Ormari");
+            var dash = new DashboardView(app.CreateObjectSpace(typeof(AESEXPHeader)), "EXPDashView", true);
+            foreach (var (id, type) in new[] { ("EXPDashViewHeader1", typeof(AESEXPHeader)), ("EXPGoodsShipmentItems1", typeof(AESEXPGoodsShipmentItem)), ("EXPAttachedDocument1", typeof(AESEXPAttachedDocument)) })
+                dash.AddItem(new DashboardViewItem(id, x => x.CreateListView(type, false)));
+            app.ShowViewStrategy.ShowView(new ShowViewParameters { CreatedView = dash }, null);
+            dash.CreateControls();
+            var headers = (ListView)((DashboardViewItem)dash.FindItem("EXPDashViewHeader1")).InnerView;
+            var items = (ListView)((DashboardViewItem)dash.FindItem("EXPGoodsShipmentItems1")).InnerView;
+            headers.CurrentObject = headers.ObjectSpace.GetObjectByKey<AESEXPHeader>(b);
+            Assert.Equal(new[] { "Ormari", "Stolovi" }, items.CollectionSource.List.Cast<AESEXPGoodsShipmentItem>().Select(i => i.DescriptionOfGoods).OrderBy(d => d));
+            Assert.False(((DashboardViewItem)dash.FindItem("EXPGoodsShipmentItems1")).Frame.GetController<DevExpress.ExpressApp.SystemModule.NewObjectViewController>().Active);
+        }
+
+        /// <summary>AES-EXP-SEND IE583: the information on a non-arrived export (dialog) brings its exit results (IE599).</summary>
+        [Fact]
+        public void EXP_IE583_information_on_a_non_arrived_export_brings_the_exit_results()
+        {
+            Guid exp = Released();
+            fill = o => ((lit.Module.BusinessObjects.AES.AESIE583Data)o).ExitDate = DateTime.Today;
+            Run<WinAESEXPController>(typeof(AESEXPHeader), exp, "sendAESEXPmsg", "IE583");
+            Run<WinAESEXPController>(typeof(AESEXPHeader), exp, "recvAESEXPmsg", "RECV_SEL");
+            Assert.Equal("IE599", Load<AESEXPHeader>(exp).CustomsStatus.StatusCode);
         }
     }
 }
