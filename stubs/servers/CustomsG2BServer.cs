@@ -49,6 +49,8 @@ namespace lit.Servers
             new[] { "CC515C-MSG.ECS", "CC528C-MSG.ECS", "CC556C-MSG.ECS", "ExportOperation/LRN", "ExportOperation/MRN", "ExportOperation/declarationAcceptanceDate", "ExportOperation/rejectionDateAndTime", "ExportOperation/rejectionCode", "ExportOperation/rejectionReason" },
             new[] { "CC015C-MSG.NCTS", "CC028C-MSG.NCTS", "CC056C-MSG.NCTS", "TransitOperation/LRN", "TransitOperation/MRN", "TransitOperation/declarationAcceptanceDate", "TransitOperation/rejectionDateAndTime", "TransitOperation/rejectionCode", "TransitOperation/rejectionReason" },
             new[] { "CC415H15A-MSG.HRAIS2", "CC428H15A-MSG.HRAIS2", "CC456H15A-MSG.HRAIS2", "ImportOperation/LRN", "ImportOperation/MRN", "ImportOperation/DeclarationAcceptanceDateAndTime", "ImportOperation/RejectionDateAndTime", "ImportOperation/RejectionCode", "ImportOperation/RejectionReason" },
+            new[] { "CC415I1A-MSG.HRAIS2", "CC428I1A-MSG.HRAIS2", "CC456I1A-MSG.HRAIS2", "ImportOperation/LRN", "ImportOperation/MRN", "ImportOperation/DeclarationAcceptanceDateAndTime", "ImportOperation/RejectionDateAndTime", "ImportOperation/RejectionCode", "ImportOperation/RejectionReason" },
+            new[] { "CC415I2A-MSG.HRAIS2", "CC428I2A-MSG.HRAIS2", "CC456I2A-MSG.HRAIS2", "ImportOperation/LRN", "ImportOperation/MRN", "ImportOperation/DeclarationAcceptanceDateAndTime", "ImportOperation/RejectionDateAndTime", "ImportOperation/RejectionCode", "ImportOperation/RejectionReason" },
             new[] { "IETS15D-MSG.PNTS", "IETS28D-MSG.PNTS", "IETS16D-MSG.PNTS", "header/LRN", "header/MRN", "header/DeclarationAcceptanceDateAndTime", "header/rejectionTime", "functionalError/errorCode", "functionalError/errorReason" },
             new[] { "IETS15P-MSG.PNTS", "IETS28P-MSG.PNTS", "IETS16P-MSG.PNTS", "header/LRN", "header/MRN", "header/DeclarationAcceptanceDateAndTime", "header/rejectionTime", "functionalError/errorCode", "functionalError/errorReason" },
             new[] { "IETS15PN-MSG.PNTS", "IETS28PN-MSG.PNTS", "IETS16PN-MSG.PNTS", "header/LRN", "header/MRN", "header/DeclarationAcceptanceDateAndTime", "header/rejectionTime", "functionalError/errorCode", "functionalError/errorReason" },
@@ -144,6 +146,7 @@ namespace lit.Servers
             };
             if (reply != null)
                 answerWith(replyType, reply);
+            HRAIS2Replies(sent.DocType, declaration, replyType, reply, answerWith);
             if (replyType == "CC028C-MSG.NCTS")
             {
                 // An accepted transit declaration is released at once: IE029 and its accompanying document.
