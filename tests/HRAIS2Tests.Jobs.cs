@@ -162,6 +162,15 @@ namespace lit.Tests
 
         T Load<T>(Guid oid) => app.CreateObjectSpace(typeof(T)).GetObjectByKey<T>(oid);
 
+        /// <summary>The reply of the given type to a message sent for the declaration, read as the program's reply class.</summary>
+        T Reply<T>(Guid oid, string docType)
+        {
+            var all = app.CreateObjectSpace(typeof(CustomsG2BMessages)).GetObjects<CustomsG2BMessages>();
+            var sent = all.Where(m => m.CorId == oid).Select(m => m.DocUuid).ToList();
+            var reply = all.Last(m => sent.Contains(m.CorId) && m.Type?.DocType == docType);
+            return (T)new System.Xml.Serialization.XmlSerializer(typeof(T)).Deserialize(new MemoryStream(reply.Message));
+        }
+
         /// <summary>H1H5-SEND, H1H5-RECV: the declaration goes out as IE415; the acceptance gives the MRN, the release its duties.</summary>
         [Fact]
         public void H1H5_declaration_is_sent_accepted_and_released_with_its_duties()
@@ -176,6 +185,61 @@ namespace lit.Tests
             Assert.Equal("IE429", d.CustomsStatus.StatusCode);
             Assert.Equal(300m, d.CalculationOfTaxesOfficial.TotalDutiesAndTaxesAmount);
             Assert.Equal(300m, d.GoodsShipment.GoodsShipmentItem.Single().CalculationOfTaxesItemOfficial.TotalDutiesAndTaxesAmount);
+        }
+
+        /// <summary>Sends the declaration with the first action item and receives the replies with the second.</summary>
+        Guid SendAndReceive(Type controller, Type objectType, Guid oid, string send, string item, string recv)
+        {
+            Run(controller, objectType, oid, send, item);
+            Run(controller, objectType, oid, recv, "RECV_SEL");
+            return oid;
+        }
+
+        /// <summary>H1H5-VIEWDEC: the release (IE429) and, after an amendment (IE413), the decision (IE493) are shown.</summary>
+        [Fact]
+        public void H1H5_release_and_amendment_decision_are_shown()
+        {
+            var c = typeof(WinHRAIS2H1H5Controller);
+            Guid h = SendAndReceive(c, typeof(HRAIS2H1H5Header), DeclareH1H5(), "send", "IE415", "recv");
+            SendAndReceive(c, typeof(HRAIS2H1H5Header), h, "send", "IE413", "recv");
+
+            var d = Load<HRAIS2H1H5Header>(h);
+            Assert.Equal("IE493", d.CustomsStatus.LastMessage.Type.Name);
+            Assert.Equal("IE429", d.CustomsStatus.StatusCode);
+            Assert.Contains(Run(c, typeof(HRAIS2H1H5Header), h, "viewCC429H15_CC493H15", "IE429"), f => f.Text == "CC429H15AVisualisation");
+            Assert.Contains(Run(c, typeof(HRAIS2H1H5Header), h, "viewCC429H15_CC493H15", "IE493"), f => f.Text == "CC493H15AVisualisation");
+        }
+
+        /// <summary>I1-SEND, I1-RECV, I1-VIEWDEC: the simplified declaration gets its MRN; release and amendment decision are shown.</summary>
+        [Fact]
+        public void I1_declaration_is_sent_accepted_and_its_replies_shown()
+        {
+            var c = typeof(WinHRAIS2I1Controller);
+            Guid h = SendAndReceive(c, typeof(HRAIS2I1Header), DeclareI1(), "sendHRAIS2I1msg", "IE415", "recvHRAIS2I1msg");
+            Assert.Matches("^[0-9]{2}HR[0-9]{14}$", Load<HRAIS2I1Header>(h).MRN);
+            SendAndReceive(c, typeof(HRAIS2I1Header), h, "sendHRAIS2I1msg", "IE413", "recvHRAIS2I1msg");
+
+            Assert.Equal("IE493", Load<HRAIS2I1Header>(h).CustomsStatus.StatusCode);
+            var mrn = Load<HRAIS2I1Header>(h).MRN;
+            Assert.Equal(mrn, Reply<CC429I1AVisualiser.CC429I1A>(h, "CC429I1A-MSG.HRAIS2").BusinessHeader.ImportOperation.MRN);
+            Assert.Equal("1", Reply<CC429I1AVisualiser.CC429I1A>(h, "CC429I1A-MSG.HRAIS2").GoodsShipment.Single().DeclarationGoodsShipmentNumber);
+            Assert.StartsWith("UP/I-413-02/", Reply<CC493I1AVisualiser.CC493I1A>(h, "CC493I1A-MSG.HRAIS2").BusinessHeader.ImportOperation.ClassificationNumber);
+            Assert.Contains(Run(c, typeof(HRAIS2I1Header), h, "viewCC429I1_CC493I1", "IE429"), f => f.Text == "CC429I1AVisualisation");
+            Assert.Contains(Run(c, typeof(HRAIS2I1Header), h, "viewCC429I1_CC493I1", "IE493"), f => f.Text == "CC493I1AAVisualisation");
+        }
+
+        /// <summary>I2-SEND, I2-RECV, I2-VIEWDEC: the I2 declaration gets its MRN and its release is shown.</summary>
+        [Fact]
+        public void I2_declaration_is_sent_accepted_and_its_release_shown()
+        {
+            var c = typeof(WinHRAIS2I2Controller);
+            Guid h = SendAndReceive(c, typeof(HRAIS2I2Header), DeclareI2(), "sendHRAIS2I2msg", "IE415", "recvHRAIS2I2msg");
+
+            var d = Load<HRAIS2I2Header>(h);
+            Assert.Matches("^[0-9]{2}HR[0-9]{14}$", d.MRN);
+            Assert.Equal("IE429", d.CustomsStatus.StatusCode);
+            Assert.Equal(d.MRN, Reply<CC429I2AVisualiser.CC429I2A>(h, "CC429I2A-MSG.HRAIS2").BusinessHeader.ImportOperation.MRN);
+            Assert.Contains(Run(c, typeof(HRAIS2I2Header), h, "viewCC429I2_CC493I2", "IE429"), f => f.Text == "CC429I2AVisualisation");
         }
     }
 }
