@@ -30,6 +30,7 @@ namespace lit.Tests
         const string EORI = "HR12345678901";
         readonly CustomsG2BServer server = new CustomsG2BServer();
         readonly XafApplication app;
+        const string Invoice = "N380";
 
         public HRAIS2JobTests()
         {
@@ -64,6 +65,8 @@ namespace lit.Tests
             company.BasicData.Country.a2Code = "HR";
             company.BasicData.Country.Name = "Hrvatska";
             os.CreateObject<CustomsOffice>().ReferenceNumber = "HR010006";
+            var invoice = os.CreateObject<RDDocumentTypeCommon>();
+            invoice.Code = Invoice;
             os.CommitChanges();
             litModule.CurrentUserBusinessEnvironmentObject = new CurrentUserBusinessEnvironment { Company = company };
         }
@@ -121,10 +124,10 @@ namespace lit.Tests
         static Party Own(IObjectSpace os) => os.GetObjectByKey<Party>(litModule.CurrentUserBusinessEnvironmentObject.Company.BasicData.Oid);
 
         /// <summary>
-        /// Runs an action; the windows it opens are answered: the G2B preview with Send, a dialog
+        /// Runs the body; the windows it opens are answered: the G2B preview with Send, a dialog
         /// with OK, the others closed after they are noted.
         /// </summary>
-        List<Form> Run(Type controller, Type objectType, Guid oid, string actionId, string itemId)
+        static List<Form> Answering(Action body)
         {
             var shown = new List<Form>();
             var timer = new Timer { Interval = 50 };
@@ -141,12 +144,7 @@ namespace lit.Tests
             timer.Start();
             try
             {
-                Window window = app.CreateWindow(TemplateContext.ApplicationWindow, null, true);
-                ListView list = app.CreateListView(objectType, true);
-                window.SetView(list);
-                list.CurrentObject = list.ObjectSpace.GetObjectByKey(objectType, oid);
-                var action = (SingleChoiceAction)window.Controllers.Cast<Controller>().First(c => c.GetType() == controller).Actions.First(a => a.Id == actionId);
-                action.DoExecute(action.Items.SelectMany(i => new[] { i }.Concat(i.Items)).First(i => i.Id == itemId));
+                body();
             }
             finally
             {
@@ -159,6 +157,30 @@ namespace lit.Tests
             }
             return shown;
         }
+
+        /// <summary>The action of the controller in a window showing the object (its list, or its detail view).</summary>
+        T Action<T>(Type controller, Type objectType, Guid oid, string actionId, bool detail = false) where T : ActionBase
+        {
+            Window window = app.CreateWindow(TemplateContext.ApplicationWindow, null, true);
+            if (detail)
+            {
+                IObjectSpace os = app.CreateObjectSpace(objectType);
+                window.SetView(app.CreateDetailView(os, os.GetObjectByKey(objectType, oid)));
+            }
+            else
+            {
+                ListView list = app.CreateListView(objectType, true);
+                window.SetView(list);
+                list.CurrentObject = list.ObjectSpace.GetObjectByKey(objectType, oid);
+            }
+            return (T)window.Controllers.Cast<Controller>().First(c => c.GetType() == controller).Actions.First(a => a.Id == actionId);
+        }
+
+        List<Form> Run(Type controller, Type objectType, Guid oid, string actionId, string itemId) => Answering(() =>
+        {
+            var action = Action<SingleChoiceAction>(controller, objectType, oid, actionId);
+            action.DoExecute(action.Items.SelectMany(i => new[] { i }.Concat(i.Items)).First(i => i.Id == itemId));
+        });
 
         T Load<T>(Guid oid) => app.CreateObjectSpace(typeof(T)).GetObjectByKey<T>(oid);
 
@@ -240,6 +262,61 @@ namespace lit.Tests
             Assert.Equal("IE429", d.CustomsStatus.StatusCode);
             Assert.Equal(d.MRN, Reply<CC429I2AVisualiser.CC429I2A>(h, "CC429I2A-MSG.HRAIS2").BusinessHeader.ImportOperation.MRN);
             Assert.Contains(Run(c, typeof(HRAIS2I2Header), h, "viewCC429I2_CC493I2", "IE429"), f => f.Text == "CC429I2AVisualisation");
+        }
+
+        /// <summary>H1H5-ATTACH: the popup of the declaration's detail view makes an attached document for it.</summary>
+        [Fact]
+        public void H1H5_attached_document_is_made_for_the_declaration()
+        {
+            Guid h = DeclareH1H5();
+            var attach = Action<PopupWindowShowAction>(typeof(WinHRAIS2H1H5Controller), typeof(HRAIS2H1H5Header), h, "9183357d-f7b2-4a8f-a4de-e91273d530e9", true);
+            attach.CustomizePopupWindowParams += (s, e) =>
+            {
+                var typed = (HRAIS2H1H5AttachedDocument)e.View.CurrentObject;
+                typed.Type = e.View.ObjectSpace.GetObjectByKey<RDDocumentTypeCommon>(Invoice);
+                typed.Description = "Račun";
+            };
+            Answering(attach.DoExecute);
+            Assert.Equal("Račun", Load<HRAIS2H1H5Header>(h).HRAIS2H1H5AttachedDocument.Single().Description);
+        }
+
+        /// <summary>An attached PDF of a declaration released by customs.</summary>
+        Guid Attached(out Guid declaration)
+        {
+            declaration = SendAndReceive(typeof(WinHRAIS2H1H5Controller), typeof(HRAIS2H1H5Header), DeclareH1H5(), "send", "IE415", "recv");
+            IObjectSpace os = app.CreateObjectSpace(typeof(HRAIS2H1H5AttachedDocument));
+            var doc = os.CreateObject<HRAIS2H1H5AttachedDocument>();
+            doc.HRAIS2H1H5Header = os.GetObjectByKey<HRAIS2H1H5Header>(declaration);
+            doc.Description = "Račun";
+            doc.Type = os.GetObjectByKey<RDDocumentTypeCommon>(Invoice);
+            doc.FileType = "pdf";
+            doc.Document = os.CreateObject<DevExpress.Persistent.BaseImpl.FileData>();
+            doc.Document.FileName = "racun.pdf";
+            doc.Document.Content = System.Text.Encoding.ASCII.GetBytes("%PDF-1.4\nBT (Racun 77) Tj ET\n%%EOF");
+            os.CommitChanges();
+            return doc.Oid;
+        }
+
+        /// <summary>H1H5-IE446: the attached documents are uploaded as IE446 and announced by a GS001A that the service accepts.</summary>
+        [Fact]
+        public void H1H5_attached_documents_are_uploaded_and_announced()
+        {
+            Guid doc = Attached(out Guid h);
+            Answering(() => Action<SimpleAction>(typeof(lit.Module.Win.Controllers.HRAIS2.HRAIS2H1H5AttachedDocumentListViewController), typeof(HRAIS2H1H5AttachedDocument), doc, "c26b105f-82e7-4afc-81af-ef8d15f942b3").DoExecute());
+
+            var sent = app.CreateObjectSpace(typeof(CustomsG2BMessages)).GetObjects<CustomsG2BMessages>().Where(m => m.CorId == h).ToList();
+            var upload = sent.Single(m => System.Text.Encoding.UTF8.GetString(m.Message).Contains("<CC446H15A"));
+            Assert.Contains("<MRN>" + Load<HRAIS2H1H5Header>(h).MRN + "</MRN>", System.Text.Encoding.UTF8.GetString(upload.Message));
+            Assert.Contains(sent, m => m.Status == AcceptanceStatus.Accepted && System.Text.Encoding.UTF8.GetString(m.Message).Contains("GS001A-MSG.HRAIS2"));
+        }
+
+        /// <summary>H1H5-DOCVIEW: the attached PDF opens in the viewer.</summary>
+        [Fact]
+        public void H1H5_attached_document_is_shown()
+        {
+            Guid doc = Attached(out _);
+            var pdf = Answering(() => Action<SimpleAction>(typeof(lit.Module.Win.Controllers.HRAIS2.HRAIS2H1H5AttachedDocumentListViewController), typeof(HRAIS2H1H5AttachedDocument), doc, "viewDocument").DoExecute()).OfType<ViewPdfForm>().Single();
+            Assert.Contains("Racun 77", pdf.Controls.OfType<TextBox>().Single().Text);
         }
     }
 }
