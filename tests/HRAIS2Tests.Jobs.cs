@@ -67,6 +67,8 @@ namespace lit.Tests
             os.CreateObject<CustomsOffice>().ReferenceNumber = "HR010006";
             var invoice = os.CreateObject<RDDocumentTypeCommon>();
             invoice.Code = Invoice;
+            os.CreateObject<RDSupportingDocumentType>().Code = Invoice;
+            os.CreateObject<RDDeclarationType>().Code = "IM";
             os.CommitChanges();
             litModule.CurrentUserBusinessEnvironmentObject = new CurrentUserBusinessEnvironment { Company = company };
         }
@@ -79,6 +81,7 @@ namespace lit.Tests
             IObjectSpace os = app.CreateObjectSpace(typeof(HRAIS2H1H5Header));
             var h = os.CreateObject<HRAIS2H1H5Header>();
             h.Importer = h.Declarant = h.Representative = Own(os);
+            h.DeclarationType = os.GetObjectByKey<RDDeclarationType>("IM");
             h.CustomsOffice = os.GetObjectByKey<CustomsOffice>("HR010006");
             var item = os.CreateObject<HRAIS2H1H5GoodsShipmentItem>();
             item.DeclarationGoodsItemNumber = "  1";
@@ -317,6 +320,52 @@ namespace lit.Tests
             Guid doc = Attached(out _);
             var pdf = Answering(() => Action<SimpleAction>(typeof(lit.Module.Win.Controllers.HRAIS2.HRAIS2H1H5AttachedDocumentListViewController), typeof(HRAIS2H1H5AttachedDocument), doc, "viewDocument").DoExecute()).OfType<ViewPdfForm>().Single();
             Assert.Contains("Racun 77", pdf.Controls.OfType<TextBox>().Single().Text);
+        }
+
+        /// <summary>Runs the item generation on the declaration's detail view and saves it, as the user does.</summary>
+        void GenerateItems(Type controller, Type header, Guid oid, string actionId)
+        {
+            var action = Action<SimpleAction>(controller, header, oid, actionId, true);
+            action.DoExecute();
+            ((ViewController)action.Controller).View.ObjectSpace.CommitChanges();
+        }
+
+        /// <summary>H1H5-ITEMS: invoice lines of the same origin make one goods item with their masses, amounts and descriptions summed.</summary>
+        [Fact]
+        public void H1H5_invoice_lines_are_grouped_into_goods_items()
+        {
+            IObjectSpace os = app.CreateObjectSpace(typeof(HRAIS2H1H5Header));
+            var h = os.CreateObject<HRAIS2H1H5Header>();
+            h.AdditionalDeclarationType = os.CreateObject<RDAdditionalDeclarationType>();
+            h.AdditionalDeclarationType.Code = "A";
+            h.DeclarationType = os.GetObjectByKey<RDDeclarationType>("IM");
+            h.CustomsOffice = os.GetObjectByKey<CustomsOffice>("HR010006");
+            var invoice = os.CreateObject<HRAIS2H1H5Invoice>();
+            invoice.ID = "R-77";
+            invoice.DocumentType = os.GetObjectByKey<RDDocumentTypeCommon>(Invoice);
+            h.HRAIS2H1H5Invoice.Add(invoice);
+            Country cn = os.CreateObject<Country>(), de = os.CreateObject<Country>();
+            cn.a2Code = "CN";
+            de.a2Code = "DE";
+            foreach (var (desc, origin, kg, amount) in new[] { ("Vijci", cn, 10f, 100m), ("Matice", cn, 5f, 50m), ("Podloške", de, 2f, 20m) })
+            {
+                var line = os.CreateObject<HRAIS2H1H5InvoiceItem>();
+                line.Description = desc;
+                line.CountryOfOrigin = origin;
+                line.GrossMass = kg;
+                line.TaxExclusiveAmount = amount;
+                invoice.InvoiceLine.Add(line);
+            }
+            os.CommitChanges();
+
+            GenerateItems(typeof(WinHRAIS2H1H5Controller), typeof(HRAIS2H1H5Header), h.Oid, "genItems");
+
+            var items = Load<HRAIS2H1H5Header>(h.Oid).HRAIS2H1H5GoodsShipmentItem.OrderBy(i => i.DeclarationGoodsItemNumber).ToList();
+            Assert.Equal(new[] { "  1", "  2" }, items.Select(i => i.DeclarationGoodsItemNumber));
+            Assert.Equal("Vijci, Matice", items[0].DescriptionOfGoods);
+            Assert.Equal(15f, items[0].GrossMass);
+            Assert.Equal(150m, items[0].ItemAmountInvoiced);
+            Assert.Equal("R-77/" + invoice.IssueDate.ToString("dd.MM.yyyy"), items[1].SupportingDocument.Single().ReferenceNumber);
         }
     }
 }
