@@ -322,12 +322,12 @@ namespace lit.Tests
             Assert.Contains("Racun 77", pdf.Controls.OfType<TextBox>().Single().Text);
         }
 
-        /// <summary>Runs the item generation on the declaration's detail view and saves it, as the user does.</summary>
-        void GenerateItems(Type controller, Type header, Guid oid, string actionId)
+        /// <summary>Runs the item generation on the declaration's detail view; the declaration as the view then shows it.</summary>
+        T GenerateItems<T>(Type controller, Guid oid, string actionId)
         {
-            var action = Action<SimpleAction>(controller, header, oid, actionId, true);
+            var action = Action<SimpleAction>(controller, typeof(T), oid, actionId, true);
             action.DoExecute();
-            ((ViewController)action.Controller).View.ObjectSpace.CommitChanges();
+            return (T)((ViewController)action.Controller).View.CurrentObject;
         }
 
         /// <summary>H1H5-ITEMS: invoice lines of the same origin make one goods item with their masses, amounts and descriptions summed.</summary>
@@ -358,14 +358,69 @@ namespace lit.Tests
             }
             os.CommitChanges();
 
-            GenerateItems(typeof(WinHRAIS2H1H5Controller), typeof(HRAIS2H1H5Header), h.Oid, "genItems");
-
-            var items = Load<HRAIS2H1H5Header>(h.Oid).HRAIS2H1H5GoodsShipmentItem.OrderBy(i => i.DeclarationGoodsItemNumber).ToList();
+            var items = GenerateItems<HRAIS2H1H5Header>(typeof(WinHRAIS2H1H5Controller), h.Oid, "genItems").HRAIS2H1H5GoodsShipmentItem.OrderBy(i => i.DeclarationGoodsItemNumber).ToList();
             Assert.Equal(new[] { "  1", "  2" }, items.Select(i => i.DeclarationGoodsItemNumber));
             Assert.Equal("Vijci, Matice", items[0].DescriptionOfGoods);
             Assert.Equal(15f, items[0].GrossMass);
             Assert.Equal(150m, items[0].ItemAmountInvoiced);
             Assert.Equal("R-77/" + invoice.IssueDate.ToString("dd.MM.yyyy"), items[1].SupportingDocument.Single().ReferenceNumber);
+        }
+
+        /// <summary>I1-ITEMS: lines of one origin share a goods item, summed; another origin gets its own.</summary>
+        [Fact]
+        public void I1_invoice_lines_are_grouped_into_goods_items()
+        {
+            IObjectSpace os = app.CreateObjectSpace(typeof(HRAIS2I1Header));
+            var h = os.CreateObject<HRAIS2I1Header>();
+            h.CustomsOffice = os.GetObjectByKey<CustomsOffice>("HR010006");
+            var invoice = os.CreateObject<HRAIS2I1Invoice>();
+            invoice.ID = "R-78";
+            invoice.DocumentType = os.GetObjectByKey<RDDocumentTypeCommon>(Invoice);
+            h.HRAIS2I1Invoice.Add(invoice);
+            Country cn = os.CreateObject<Country>(), de = os.CreateObject<Country>();
+            cn.a2Code = "CN";
+            de.a2Code = "DE";
+            foreach (var (desc, origin, kg, amount) in new[] { ("Vijci", cn, 10f, 100m), ("Matice", cn, 5f, 50m), ("Podloške", de, 2f, 20m) })
+            {
+                var line = os.CreateObject<HRAIS2I1InvoiceItem>();
+                line.Description = desc;
+                line.CountryOfOrigin = origin;
+                line.GrossMass = kg;
+                line.TaxExclusiveAmount = amount;
+                invoice.InvoiceLine.Add(line);
+            }
+            os.CommitChanges();
+
+            var items = GenerateItems<HRAIS2I1Header>(typeof(WinHRAIS2I1Controller), h.Oid, "genItemsI1").HRAIS2I1GoodsShipmentItem.OrderBy(i => i.DeclarationGoodsItemNumber).ToList();
+            Assert.Equal(2, items.Count);
+            Assert.Equal("Vijci, Matice", items[0].DescriptionOfGoods);
+            Assert.Equal(15f, items[0].GrossMass);
+            Assert.Equal(150m, items[0].ItemAmountInvoiced);
+            Assert.Equal(20m, items[1].ItemAmountInvoiced);
+        }
+
+        /// <summary>I2-ITEMS: each invoice line gets a goods item with its mass and description, numbered in order.</summary>
+        [Fact]
+        public void I2_invoice_lines_become_goods_items()
+        {
+            IObjectSpace os = app.CreateObjectSpace(typeof(HRAIS2I2Header));
+            var h = os.CreateObject<HRAIS2I2Header>();
+            h.CustomsOffice = os.GetObjectByKey<CustomsOffice>("HR010006");
+            var invoice = os.CreateObject<HRAIS2I2Invoice>();
+            invoice.ID = "R-79";
+            invoice.DocumentType = os.GetObjectByKey<RDDocumentTypeCommon>(Invoice);
+            h.HRAIS2I2Invoice.Add(invoice);
+            foreach (var (desc, kg) in new[] { ("Vijci", 10f), ("Matice", 5f) })
+            {
+                var line = os.CreateObject<HRAIS2I2InvoiceItem>();
+                line.Description = desc;
+                line.GrossMass = kg;
+                invoice.InvoiceLine.Add(line);
+            }
+            os.CommitChanges();
+
+            var items = GenerateItems<HRAIS2I2Header>(typeof(WinHRAIS2I2Controller), h.Oid, "genItemsI2").HRAIS2I2GoodsShipmentItem.OrderBy(i => i.DeclarationGoodsItemNumber).ToList();
+            Assert.Equal(new[] { "  1:Vijci:10", "  2:Matice:5" }, items.Select(i => i.DeclarationGoodsItemNumber + ":" + i.DescriptionOfGoods + ":" + i.GrossMass));
         }
     }
 }
