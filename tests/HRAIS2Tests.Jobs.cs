@@ -422,5 +422,32 @@ namespace lit.Tests
             var items = GenerateItems<HRAIS2I2Header>(typeof(WinHRAIS2I2Controller), h.Oid, "genItemsI2").HRAIS2I2GoodsShipmentItem.OrderBy(i => i.DeclarationGoodsItemNumber).ToList();
             Assert.Equal(new[] { "  1:Vijci:10", "  2:Matice:5" }, items.Select(i => i.DeclarationGoodsItemNumber + ":" + i.DescriptionOfGoods + ":" + i.GrossMass));
         }
+
+        /// <summary>H1H5-TARIC, I1-TARIC: the measures form opens for the goods item's commodity code and (preferential) origin.</summary>
+        [Fact]
+        public void TARIC_measures_open_for_the_goods_item()
+        {
+            IObjectSpace os = app.CreateObjectSpace(typeof(HRAIS2H1H5GoodsShipmentItem));
+            var code = os.CreateObject<TARICGoodsNomenclature>();
+            code.SID = "1";
+            code.goodsNomenclatureCode = "7318150000";
+            code.CommodityCode = "7318150000";
+            Country cn = os.CreateObject<Country>(), vn = os.CreateObject<Country>();
+            cn.a2Code = "CN";
+            vn.a2Code = "VN";
+            var h1h5 = os.CreateObject<HRAIS2H1H5GoodsShipmentItem>();
+            h1h5.CommodityCode = code;
+            h1h5.CountryOfOrigin = cn;
+            h1h5.CountryOfPreferentialOrigin = vn;
+            var i1 = os.CreateObject<HRAIS2I1GoodsShipmentItem>();
+            i1.CommodityCode = code;
+            i1.CountryOfOrigin = cn;
+            os.CommitChanges();
+
+            Assert.Contains(Answering(() => Action<SimpleAction>(typeof(WinHRAIS2H1H5Controller), typeof(HRAIS2H1H5GoodsShipmentItem), h1h5.Oid, "showTARICMeasures", true).DoExecute()),
+                f => f is TARICMeasureForm t && t.gnc == "7318150000" && t.cty == "VN" && t.tmc == TradeDirection.Import);
+            Assert.Contains(Answering(() => Action<SimpleAction>(typeof(WinHRAIS2I1Controller), typeof(HRAIS2I1GoodsShipmentItem), i1.Oid, "showTARICMeasuresI1", true).DoExecute()),
+                f => f is TARICMeasureForm t && t.gnc == "7318150000" && t.cty == "CN" && t.tmc == TradeDirection.Import);
+        }
     }
 }
