@@ -69,6 +69,8 @@ namespace lit.Tests
             invoice.Code = Invoice;
             os.CreateObject<RDSupportingDocumentType>().Code = Invoice;
             os.CreateObject<RDDeclarationType>().Code = "IM";
+            foreach (string tax in new[] { "A00", "B00" })
+                os.CreateObject<RDTypeOfTax>().Code = tax;
             os.CommitChanges();
             litModule.CurrentUserBusinessEnvironmentObject = new CurrentUserBusinessEnvironment { Company = company };
         }
@@ -448,6 +450,22 @@ namespace lit.Tests
                 f => f is TARICMeasureForm t && t.gnc == "7318150000" && t.cty == "VN" && t.tmc == TradeDirection.Import);
             Assert.Contains(Answering(() => Action<SimpleAction>(typeof(WinHRAIS2I1Controller), typeof(HRAIS2I1GoodsShipmentItem), i1.Oid, "showTARICMeasuresI1", true).DoExecute()),
                 f => f is TARICMeasureForm t && t.gnc == "7318150000" && t.cty == "CN" && t.tmc == TradeDirection.Import);
+        }
+
+        /// <summary>H1H5-SUPPDOC: an invoice made from a released declaration carries its MRN and the official duty and VAT.</summary>
+        [Fact]
+        public void Invoice_made_from_a_released_declaration_carries_its_duties()
+        {
+            Guid h = SendAndReceive(typeof(WinHRAIS2H1H5Controller), typeof(HRAIS2H1H5Header), DeclareH1H5(), "send", "IE415", "recv");
+            var create = Action<SingleChoiceAction>(typeof(lit.Module.Controllers.HRAIS2.HRAIS2H1H5ListViewController), typeof(HRAIS2H1H5Header), h, "CreateHRAIS2H1H5SupportingDocument");
+            DetailView created = null;
+            create.Executed += (s, e) => created = (DetailView)e.ShowViewParameters.CreatedView;
+            create.DoExecute(create.Items.First(i => i.Id == "INV"));
+
+            var invoice = (lit.Module.BusinessObjects.Sales.Invoice)created.CurrentObject;
+            Assert.Equal(Load<HRAIS2H1H5Header>(h).MRN, invoice.GoodsDeclaration.MRN);
+            Assert.Equal(40m, invoice.GoodsDeclaration.DutyAmount);
+            Assert.Equal(260m, invoice.GoodsDeclaration.VATAmount);
         }
     }
 }
