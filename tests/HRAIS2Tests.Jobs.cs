@@ -51,7 +51,7 @@ namespace lit.Tests
                 {
                     var type = os.CreateObject<CustomsG2BMessageTypes>();
                     type.DocType = "CC" + n + family + "-MSG.HRAIS2";
-                    type.Code = "CC" + n + family;
+                    type.Code = "IE" + n;
                     type.Name = "IE" + n;
                 }
             var company = os.CreateObject<OurCompany>();
@@ -466,6 +466,23 @@ namespace lit.Tests
             Assert.Equal(Load<HRAIS2H1H5Header>(h).MRN, invoice.GoodsDeclaration.MRN);
             Assert.Equal(40m, invoice.GoodsDeclaration.DutyAmount);
             Assert.Equal(260m, invoice.GoodsDeclaration.VATAmount);
+        }
+
+        /// <summary>HRAIS2-RPT: the basic data report prints the declaration and its goods; "Davanja i porezi" the duties of its release.</summary>
+        [Fact]
+        public void Reports_print_the_declaration_and_its_duties()
+        {
+            Guid h = SendAndReceive(typeof(WinHRAIS2H1H5Controller), typeof(HRAIS2H1H5Header), DeclareH1H5(), "send", "IE415", "recv");
+            var d = Load<HRAIS2H1H5Header>(h);
+
+            var basic = HRAIS2Tests.Printed(new lit.Module.Reports.HRAIS2H1H5BasicData { DataSource = new[] { d } });
+            Assert.Contains(d.LRN, basic);
+            Assert.Contains("Vijci", basic);
+
+            var duties = HRAIS2Tests.Printed(new lit.Module.Reports.HRAIS2.DutiesAndTaxes { DataSource = new[] { d } });
+            Assert.Contains(d.MRN, duties);
+            Assert.Contains("40.00", duties);
+            Assert.Contains("260.00", duties);
         }
     }
 }

@@ -31,7 +31,7 @@ namespace lit.Tests
             + "<ct:DutiesAndTaxes><ct:SequenceNumber>2</ct:SequenceNumber><ct:TaxType>B00</ct:TaxType><ct:PayableTaxAmount>122.76</ct:PayableTaxAmount></ct:DutiesAndTaxes>";
 
         /// <summary>The texts a report prints, as its PDF export carries them.</summary>
-        static List<string> Printed(DevExpress.XtraReports.UI.XtraReport report)
+        internal static List<string> Printed(DevExpress.XtraReports.UI.XtraReport report)
         {
             var pdf = new MemoryStream();
             report.ExportToPdf(pdf);

@@ -751,7 +751,7 @@ namespace DevExpress.Xpo
         public ViewPropertiesCollection Properties { get; } = new ViewPropertiesCollection();
         List<ViewRecord> Rows()
         {
-            var rows = Session.GetObjects(ObjectType, Criteria).Cast<object>().Select(o => Properties.Select(p => ExpressionEvaluator.Evaluate(p.Property, o, null)).ToArray());
+            var rows = Session.GetObjects(ObjectType, Criteria).Cast<object>().Select(o => Properties.Select(p => ExpressionEvaluator.Evaluate(p.Property, o, null)).Select(v => v is PersistentBase ? Session.GetKeyValue(v) : v).ToArray());
             if (Properties.Any(p => p.Group)) rows = rows.GroupBy(r => string.Join("\u0001", r.Select(v => v?.ToString()))).Select(g => g.First());
             IOrderedEnumerable<object[]> sorted = null;
             for (int i = 0; i < Properties.Count; i++)
