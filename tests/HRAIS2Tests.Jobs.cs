@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
@@ -483,6 +484,28 @@ namespace lit.Tests
             Assert.Contains(d.MRN, duties);
             Assert.Contains("40.00", duties);
             Assert.Contains("260.00", duties);
+        }
+
+        /// <summary>HRAIS2-DASH: choosing a declaration in the dashboard's header list shows only its goods items, with no New there.</summary>
+        [Fact]
+        public void Dashboard_shows_the_goods_items_of_the_chosen_declaration()
+        {
+            Guid first = DeclareH1H5(), second = DeclareH1H5();
+            IObjectSpace os = app.CreateObjectSpace(typeof(HRAIS2H1H5Header));
+            var dash = new DashboardView(os, "H1H5DashView", true);
+            typeof(DevExpress.ExpressApp.View).GetProperty("Application").SetValue(dash, app);
+            foreach (var (id, type) in new[] { ("H1H5DashViewHeader1", typeof(HRAIS2H1H5Header)), ("H1H5GoodsShipmentItems1", typeof(HRAIS2H1H5GoodsShipmentItem)), ("HRAIS2H1H5AttachedDocument1", typeof(HRAIS2H1H5AttachedDocument)) })
+                dash.AddItem(new DashboardViewItem(id, a => a.CreateListView(type, false)));
+            Window window = app.CreateWindow(TemplateContext.ApplicationWindow, null, true);
+            window.SetView(dash);
+            dash.CreateControls();
+
+            var headers = (ListView)((DashboardViewItem)dash.FindItem("H1H5DashViewHeader1")).InnerView;
+            var items = (DashboardViewItem)dash.FindItem("H1H5GoodsShipmentItems1");
+            headers.CurrentObject = headers.ObjectSpace.GetObjectByKey<HRAIS2H1H5Header>(second);
+            var shown = ((ListView)items.InnerView).CollectionSource.List.Cast<HRAIS2H1H5GoodsShipmentItem>().ToList();
+            Assert.Equal(second, shown.Single().HRAIS2H1H5Header.Oid);
+            Assert.False(items.Frame.GetController<DevExpress.ExpressApp.SystemModule.NewObjectViewController>().Active);
         }
     }
 }
