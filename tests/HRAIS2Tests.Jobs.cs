@@ -507,5 +507,16 @@ namespace lit.Tests
             Assert.Equal(second, shown.Single().HRAIS2H1H5Header.Oid);
             Assert.False(items.Frame.GetController<DevExpress.ExpressApp.SystemModule.NewObjectViewController>().Active);
         }
+
+        /// <summary>HRAIS2-SYVANO: every column of the import data dashboard reads a member path of the goods item or one of its calculated fields.</summary>
+        [Fact]
+        public void Import_data_dashboard_reads_members_of_the_goods_item()
+        {
+            var grid = new lit.Module.Dashboards.HRAIS2H1H5Syvano().Items.OfType<DevExpress.DashboardCommon.GridDashboardItem>().Single();
+            var calculated = grid.DataSource.CalculatedFields.Select(c => c.Name).ToList();
+            var paths = grid.DataItemRepository.Select(i => i.DataMember).Where(m => !calculated.Contains(m)).ToList();
+            Assert.Contains("GoodsShipment.HRAIS2H1H5Header.MRN", paths);
+            Assert.All(paths, path => Assert.NotNull(path.Split('.').Aggregate(typeof(HRAIS2H1H5GoodsShipmentItem), (t, member) => t?.GetProperty(member)?.PropertyType)));
+        }
     }
 }
