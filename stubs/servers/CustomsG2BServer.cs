@@ -208,6 +208,8 @@ namespace lit.Servers
             }
             if (docType == "CC007C-MSG.NCTS" || docType == "CC044C-MSG.NCTS")
                 return AtDestination(docType, declaration, find, time, out replyType);
+            if (docType == "IE3Q04-MSG.ICS2")
+                return Invalidation(declaration, find, time, out replyType);
             string[] area = Areas.FirstOrDefault(r => r[0] == docType);
             if (area == null)
                 return null;

@@ -442,7 +442,7 @@ namespace lit.Module.Win.Controllers.ICS2
                     case SendG2bPreviewFormActions.Send:
                         // send_msg is given the serializer and serializes the message itself; the
                         // preview streams above are not reused.
-                        lit.Module.Controllers.InteractiveXafCustomsG2BClient.send_msg<IE3Q04Data>("IE3Q04", "NAIA2", tcbe.Company.BasicData.EORI, IE3Q04_data.declaration.Oid, this.View, this.Application, IE3Q04_data, ICS2MessageGenerator.SerializeToIE3Q04);
+                        lit.Module.Controllers.InteractiveXafCustomsG2BClient.send_msg<IE3Q04Data>("IE3Q04", "NICA", tcbe.Company.BasicData.EORI, IE3Q04_data.declaration.Oid, this.View, this.Application, IE3Q04_data, ICS2MessageGenerator.SerializeToIE3Q04);
                         break;
                     case SendG2bPreviewFormActions.None:
                         //ignore
