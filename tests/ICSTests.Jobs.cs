@@ -66,12 +66,12 @@ namespace lit.Tests
             app.UpdateDatabase();
             app.ShowViewStrategy = new PickFirstRow(app);
             IObjectSpace os = app.CreateObjectSpace(typeof(CustomsG2BMessageTypes));
-            foreach (string t in new[] { "CC315A-MSG.ICS", "CC313A-MSG.ICS", "CC328A-MSG.ICS", "CC316A-MSG.ICS", "IE3G301-MSG.ICS2", "CC3G302-MSG.ICS2", "CC3G303-MSG.ICS2", "IE3Q04-MSG.ICS2", "IE3R07-MSG.ICS2", "CC3N99-MSG.ICS2" })
+            foreach (string t in new[] { "CC315A-MSG.ICS IE315", "CC313A-MSG.ICS IE313", "CC328A-MSG.ICS IE328", "CC316A-MSG.ICS IE316", "IE3G301-MSG.ICS2 IE3G301", "CC3G302-MSG.ICS2 IE3G302", "CC3G303-MSG.ICS2 IE3G303", "IE3Q04-MSG.ICS2 IE3Q04", "IE3R07-MSG.ICS2 IE3R07", "CC3N99-MSG.ICS2 IE3N99" })
             {
                 var type = os.CreateObject<CustomsG2BMessageTypes>();
-                type.DocType = t;
+                type.DocType = t.Split(' ')[0];
                 type.Code = t.Split('-')[0];
-                type.Name = t.StartsWith("CC") ? "IE" + t.Substring(2, t.IndexOf('-') - 3) : t.Split('-')[0];
+                type.Name = t.Split(' ')[1];
             }
             var company = os.CreateObject<OurCompany>();
             company.BasicData = Party(os, "Tvrtka d.o.o.", EORI);
@@ -140,12 +140,12 @@ namespace lit.Tests
                 {
                     shown.Add(f);
                     var send = f is SendG2bPreviewForm ? All(f).OfType<Button>().FirstOrDefault(c => c.Text == "Pošalji") : null;
-                    var save = All(f).OfType<ComboBox>().FirstOrDefault();
+                    var save = All(f).OfType<ComboBox>().FirstOrDefault(c => c.Text.EndsWith(".zip") && !c.Text.Contains("*")); // the file name in a save dialog
                     if (send != null) send.PerformClick();
-                    else if (saveAs != null && f.GetType().Name == "FileDialogForm" && save != null)
+                    else if (saveAs != null && save != null)
                     {
                         save.Text = saveAs;
-                        All(f).OfType<Button>().First(b => b.Text == "Save" || b.Text == "_Save").PerformClick();
+                        All(f).OfType<Button>().First(b => b.Text == "Save").PerformClick();
                     }
                     else f.Close();
                 }
@@ -296,6 +296,177 @@ namespace lit.Tests
             Assert.Equal(2, goods.CollectionSource.List.Count);
             headers.CurrentObject = headers.ObjectSpace.GetObjectByKey<ICSENSHeader>(ens);
             Assert.Equal(ens, goods.CollectionSource.List.Cast<ICSENSGoodsItem>().Single().Header.Oid);
+        }
+
+        /// <summary>An ICS2 entry summary declaration typed in: one house consignment with one goods item.</summary>
+        Guid Ens2(string mrn = null)
+        {
+            IObjectSpace os = app.CreateObjectSpace(typeof(ICS2ENSHeader));
+            var h = os.CreateObject<ICS2ENSHeader>();
+            h.LRN = "HR26ENS" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            h.MRN = mrn;
+            h.Declarant = Party(os, "Deklarant d.o.o.", "HR555");
+            h.GrossMass = 10; h.NumberOfGoodsItems = 1;
+            h.ActiveBorderTransportMeansIdentity = "RI-123-AB";
+            h.ActiveBorderTransportMeansModeOfTransport = Code<RDTransportMode>(os, "3");
+            h.ConsignmentMasterLevel.Consignor = Party(os, "Shipper Ltd", "GB123");
+            h.ConsignmentMasterLevel.Consignee = Party(os, "Uvoznik d.o.o.", "HR456");
+            h.ConsignmentMasterLevel.Carrier = Party(os, "Prijevoznik d.o.o.", "HR789");
+            var house = os.CreateObject<ICS2ENSHouseConsignment>();
+            house.TransportDocumentNumber = "CMR-55";
+            house.TransportDocumentType = Code<RDTransportDocumentType>(os, "N730");
+            var item = os.CreateObject<ICS2ENSGoodsItem>();
+            item.GoodsItemNumber = 1; item.DescriptionOfGoods = "Vijci"; item.GrossMass = 10;
+            var pack = os.CreateObject<ICS2ENSPackaging>();
+            pack.NumberOfPackages = 2; pack.TypeOfPackages = Code<RDKindOfPackages>(os, "CT");
+            item.Packaging.Add(pack);
+            house.GoodsItem.Add(item);
+            h.ConsignmentMasterLevel.ConsignmentHouseLevel.Add(house);
+            os.CommitChanges();
+            return h.Oid;
+        }
+
+        /// <summary>ICS2-ENS-SEND: IE3F50 is written to the zip file chosen; IE3Q04 goes to customs.</summary>
+        [Fact]
+        public void ICS2_ENS_Send_IE3F50_writes_the_zip_chosen_and_IE3Q04_goes_to_customs()
+        {
+            Guid ens = Ens2();
+            string zip = Path.Combine(Path.GetTempPath(), "ics2-" + Guid.NewGuid() + ".zip");
+            Run(typeof(WinICS2ENSController), typeof(ICS2ENSHeader), ens, "sendICS2F50msg", "IE3F50", zip);
+            using (var archive = System.IO.Compression.ZipFile.OpenRead(zip))
+            {
+                var entry = archive.Entries.Single();
+                Assert.Equal("IE3F50_" + Load<ICS2ENSHeader>(ens).LRN + ".xml", entry.Name);
+                Assert.Contains("Vijci", new StreamReader(entry.Open()).ReadToEnd());
+            }
+            File.Delete(zip);
+
+            Guid accepted = Ens2("26HR000000000099B2");
+            Run(typeof(WinICS2ENSController), typeof(ICS2ENSHeader), accepted, "sendICS2F50msg", "IE3Q04");
+            CustomsG2BMessages sent = Messages(accepted).Single();
+            Assert.Equal(AcceptanceStatus.Accepted, sent.Status);
+            Assert.Equal("IE3Q04-MSG.ICS2", sent.Type.DocType);
+        }
+
+        /// <summary>ICS2-ENS-RECV: the reply to the invalidation request becomes the declaration's status.</summary>
+        [Fact]
+        public void ICS2_ENS_Recv_applies_the_reply_to_the_invalidation()
+        {
+            Guid ens = Ens2("26HR000000000099B2");
+            Run(typeof(WinICS2ENSController), typeof(ICS2ENSHeader), ens, "sendICS2F50msg", "IE3Q04");
+            Run(typeof(WinICS2ENSController), typeof(ICS2ENSHeader), ens, "recvICS2F50msg", "RECV_SEL");
+            Assert.Equal("IE3R07", Load<ICS2ENSHeader>(ens).CustomsStatus.StatusCode);
+        }
+
+        /// <summary>ICS2-ENS-I1: "-> I1" clones the template picked and fills it from the ICS2 ENS.</summary>
+        [Fact]
+        public void ICS2_ENS_I1_fills_the_chosen_template_from_the_ENS()
+        {
+            Guid ens = Ens2("26HR000000000099B2");
+            Template();
+            var i1 = (HRAIS2I1Header)Run(typeof(WinICS2ENSController), typeof(ICS2ENSHeader), ens, "6b3c4762-9752-4fbc-9df1-8df8a7cc3cc4").CurrentObject;
+            Assert.Equal("Uvoznik d.o.o.", i1.Importer.Name);
+            Assert.Equal("Shipper Ltd", i1.GoodsShipment.Exporter.Name);
+            Assert.Equal("26HR000000000099B2", i1.GoodsShipment.PreviousDocument.Single().ReferenceNumber);
+            var item = i1.GoodsShipment.GoodsShipmentItem.Single();
+            Assert.Equal("Vijci", item.DescriptionOfGoods);
+            Assert.Equal(2, item.Packaging.Single().NumberOfPackages);
+        }
+
+        /// <summary>ICS2-ENS-SUPPDOC: invoice, receipt, GSI request and I1 made from the ICS2 ENS.</summary>
+        [Fact]
+        public void ICS2_ENS_SuppDoc_makes_invoice_receipt_GSI_request_and_I1_from_the_ENS()
+        {
+            Guid ens = Ens2("26HR000000000099B2");
+            Func<string, object> make = item => Run(typeof(lit.Module.Controllers.ICS2.ICS2ENSListViewControler), typeof(ICS2ENSHeader), ens, "CreateICS2F50SupportingDocument", item).CurrentObject;
+            var invoice = (lit.Module.BusinessObjects.Sales.Invoice)make("INV");
+            Assert.Equal("26HR000000000099B2", invoice.GoodsDeclaration.MRN);
+            Assert.Equal("Prijevoznik d.o.o.", invoice.Customer.Name);
+            Assert.Equal("Prijevoznik d.o.o.", ((lit.Module.BusinessObjects.Sales.Receipt)make("RCP")).Customer.Name);
+            var gsi = (lit.Module.BusinessObjects.GSI.GSIRequestShipment)make("GSI");
+            Assert.Equal("Uvoznik d.o.o.", gsi.Importer.Name);
+            Assert.Equal("Vijci", gsi.GSIRequestShipmentItem.Single().DescriptionOfGoods);
+            var i1 = (HRAIS2I1Header)make("I1");
+            Assert.Equal("Vijci", i1.GoodsShipment.GoodsShipmentItem.Single().DescriptionOfGoods);
+        }
+
+        /// <summary>An ICS2 goods presentation typed in, for the goods item 2 of an ENS.</summary>
+        Guid Pre()
+        {
+            IObjectSpace os = app.CreateObjectSpace(typeof(ICS2PREHeader));
+            var h = os.CreateObject<ICS2PREHeader>();
+            h.LRN = "HR26PRE" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            h.Declarant = Party(os, "Deklarant d.o.o.", "HR555");
+            h.PersonPresentingTheGoods = h.Declarant;
+            h.ConsignmentMasterLevel.TransportDocumentReferenceNumber = "CMR-55";
+            var doc = os.CreateObject<ICS2PREPreviousDocument>();
+            doc.Reference = "26HR000000000099B2";
+            var id = os.CreateObject<ICS2PREGoodsItemIdentifier>();
+            id.Identifier = 2;
+            doc.GoodsItemIdentifier.Add(id);
+            h.ConsignmentMasterLevel.PreviousDocument.Add(doc);
+            var house = os.CreateObject<ICS2PREHouseConsignment>();
+            house.TransportDocumentReferenceNumber = "CMR-55/1";
+            h.ConsignmentMasterLevel.HouseConsignment.Add(house);
+            os.CommitChanges();
+            return h.Oid;
+        }
+
+        /// <summary>ICS2-PRE-SEND and ICS2-PRE-RECV: IE3G301 is taken by customs, its acceptance (IE3G302) becomes the status.</summary>
+        [Fact]
+        public void ICS2_PRE_Send_IE3G301_and_receive_its_acceptance()
+        {
+            Guid pre = Pre();
+            Run(typeof(WinICS2PREController), typeof(ICS2PREHeader), pre, "sendICS2PREmsg", "IE3G301");
+            CustomsG2BMessages sent = Messages(pre).Single();
+            Assert.Equal(AcceptanceStatus.Accepted, sent.Status);
+            Assert.Equal("IE3G301-MSG.ICS2", sent.Type.DocType);
+            Run(typeof(WinICS2PREController), typeof(ICS2PREHeader), pre, "recvICS2PREmsg", "RECV_SEL");
+            Assert.Equal("IE3G302", Load<ICS2PREHeader>(pre).CustomsStatus.StatusCode);
+        }
+
+        /// <summary>ICS2-PRE-I1: "-> I1" clones the template picked and fills it from the presentation.</summary>
+        [Fact]
+        public void ICS2_PRE_I1_fills_the_chosen_template_from_the_presentation()
+        {
+            Guid pre = Pre();
+            Template();
+            var i1 = (HRAIS2I1Header)Run(typeof(WinICS2PREController), typeof(ICS2PREHeader), pre, "26de3ce1-6889-468b-a1fa-d06ad90d04eb").CurrentObject;
+            Assert.Equal("Deklarant d.o.o.", i1.Importer.Name);
+            Assert.Equal("26HR000000000099B2", i1.GoodsShipment.PreviousDocument.Single().ReferenceNumber);
+            Assert.Equal("CMR-55", i1.GoodsShipment.TransportDocument.Single().ReferenceNumber);
+        }
+
+        /// <summary>ICS2-PRE-SUPPDOC: the documents made from a presentation carry its document class; the invoice its date.</summary>
+        [Fact]
+        public void ICS2_PRE_SuppDoc_makes_invoice_receipt_GSI_request_and_I1()
+        {
+            Guid pre = Pre();
+            Func<string, object> make = item => Run(typeof(lit.Module.Controllers.ICS2.ICS2PREListViewControler), typeof(ICS2PREHeader), pre, "CreateICS2PRESupportingDocument", item).CurrentObject;
+            var invoice = (lit.Module.BusinessObjects.Sales.Invoice)make("INV");
+            Assert.Equal("ICS2PRE", invoice.GoodsDeclaration.DeclarationType.Code);
+            Assert.Equal(Load<ICS2PREHeader>(pre).IssueDate, invoice.DeliveryDate);
+            Assert.Equal("ICS2PRE", ((lit.Module.BusinessObjects.Sales.Receipt)make("RCP")).DeclarationType.Code);
+            Assert.IsType<lit.Module.BusinessObjects.GSI.GSIRequestShipment>(make("GSI"));
+            Assert.IsType<HRAIS2I1Header>(make("I1"));
+        }
+
+        /// <summary>ICS2-DASH: choosing an ENS shows its goods items and house consignments; choosing a presentation its house consignments.</summary>
+        [Fact]
+        public void ICS2_Dashboards_show_the_parts_of_the_chosen_declaration()
+        {
+            Guid ens = Ens2(); Ens2();
+            var dash = Dashboard("ICS2F50DashView", ("ICS2F50ViewHeader1", typeof(ICS2ENSHeader)), ("ICS2F50GoodsItem1", typeof(ICS2ENSGoodsItem)), ("ICS2F50HouseConsignment1", typeof(ICS2ENSHouseConsignment)));
+            ListView headers = Pane(dash, "ICS2F50ViewHeader1");
+            headers.CurrentObject = headers.ObjectSpace.GetObjectByKey<ICS2ENSHeader>(ens);
+            Assert.Equal(ens, Pane(dash, "ICS2F50GoodsItem1").CollectionSource.List.Cast<ICS2ENSGoodsItem>().Single().HouseConsignment.MasterConsignment.Header.Oid);
+            Assert.Equal(ens, Pane(dash, "ICS2F50HouseConsignment1").CollectionSource.List.Cast<ICS2ENSHouseConsignment>().Single().MasterConsignment.Header.Oid);
+
+            Guid pre = Pre(); Pre();
+            dash = Dashboard("ICS2PREDashView", ("ICS2PREViewHeader1", typeof(ICS2PREHeader)), ("ICS2PREHouseConsignment1", typeof(ICS2PREHouseConsignment)));
+            headers = Pane(dash, "ICS2PREViewHeader1");
+            headers.CurrentObject = headers.ObjectSpace.GetObjectByKey<ICS2PREHeader>(pre);
+            Assert.Equal(pre, Pane(dash, "ICS2PREHouseConsignment1").CollectionSource.List.Cast<ICS2PREHouseConsignment>().Single().MasterConsignment.Header.Oid);
         }
     }
 }

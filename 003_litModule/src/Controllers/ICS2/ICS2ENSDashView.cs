@@ -157,10 +157,12 @@ namespace lit.Module.Controllers.ICS2 {
         }
         private void innerListView_SelectionChanged(object sender, EventArgs e) {
             if (TargetGoodsItem != null) {
-                // Only the goods items list follows the header selection. Both casts assume the
-                // inner views are list views, and a different view type would throw here.
+                // The goods items and house consignments lists follow the header selection. Both
+                // casts assume the inner views are list views, and a different view type would throw here.
                 FilterGoodsItemView((ListView)SourceItem.InnerView, (ListView)TargetGoodsItem.InnerView);
             }
+            if (TargetHouseConsignment != null)
+                FilterHouseConsignmentView((ListView)SourceItem.InnerView, (ListView)TargetHouseConsignment.InnerView);
         }
         private void DisableNavigationActions(Frame frame) {
             if (frame == null) {

@@ -135,14 +135,13 @@ namespace lit.Module.Controllers.ICS2
             }
         }
         /// <summary>
-        /// TargetGoodsItem is never assigned, so this handler does nothing until that item is
-        /// looked up during activation.
+        /// The house consignments list follows the header selection.
         /// </summary>
         void innerListView_SelectionChanged(object sender, EventArgs e)
         {
-            if (TargetGoodsItem != null)
+            if (TargetHouseConsignment != null)
             {
-                FilterGoodsItemView((ListView)this.SourceItem.InnerView, (ListView)this.TargetGoodsItem.InnerView);
+                FilterHouseConsignmentView((ListView)this.SourceItem.InnerView, (ListView)this.TargetHouseConsignment.InnerView);
             }
         }
         /// <summary>
