@@ -87,9 +87,7 @@ namespace lit.Module.Controllers.INST
 
             IObjectSpace invoiceOs = Application.CreateObjectSpace(typeof(Receipt));
             Receipt newInvoice = invoiceOs.CreateObject<Receipt>();
-            // Registration is dereferenced here, before the null check on artikli further down, so
-            // that check never protects this line.
-            newInvoice.MRN = artikli.Registration.RegistrationNumber;
+            newInvoice.MRN = artikli.Registration?.RegistrationNumber;
             newInvoice.LRN = artikli.LRN;
             // The customer is reloaded by key into the new document's session, since XPO
             // references cannot cross sessions.
@@ -107,7 +105,7 @@ namespace lit.Module.Controllers.INST
 
             IObjectSpace invoiceOs = Application.CreateObjectSpace(typeof(Invoice));
             Invoice newInvoice = invoiceOs.CreateObject<Invoice>();
-            newInvoice.GoodsDeclaration.MRN = artikli.Registration.RegistrationNumber;
+            newInvoice.GoodsDeclaration.MRN = artikli.Registration?.RegistrationNumber;
             newInvoice.GoodsDeclaration.LRN = artikli.LRN;
             // Missing totals become zero rather than null, and the duty amount always starts at
             // zero.

@@ -1,0 +1,237 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.SystemModule;
+using DevExpress.ExpressApp.Xpo;
+using DevExpress.Xpo;
+using DevExpress.Xpo.DB;
+using DevExpress.Xpo.Metadata;
+using lit.Module;
+using lit.Module.BusinessObjects;
+using lit.Module.BusinessObjects.GSI;
+using lit.Module.BusinessObjects.INST;
+using lit.Module.BusinessObjects.NCTS.TRA;
+using lit.Module.BusinessObjects.PNTS;
+using lit.Module.BusinessObjects.Sales;
+using lit.Module.Clients;
+using lit.Module.Win.Forms;
+using lit.Servers;
+using Xunit;
+using ListView = DevExpress.ExpressApp.ListView;
+using Timer = System.Windows.Forms.Timer;
+
+namespace lit.Tests
+{
+    /// <summary>
+    /// Intrastat, PNTS and GSI run as the application joins them: data typed in through object
+    /// spaces, the controllers' actions executed, the local customs and GSI servers answering.
+    /// </summary>
+    public class IntrastatPNTSGSIAppTests : IDisposable
+    {
+        const string EORI = "HR12345678901";
+        readonly CustomsG2BServer customs = new CustomsG2BServer();
+        readonly GSIServer gsi = new GSIServer();
+        readonly XafApplication app;
+
+        public IntrastatPNTSGSIAppTests()
+        {
+            customs.Start(LocalServer.FreePort());
+            gsi.Start(LocalServer.FreePort());
+            typeof(GSIClient).GetField("testUrl", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, gsi.BaseUrl + "GSIEAIDEMO/SpedicijaService.asmx");
+            string pfx = Path.GetFullPath("lit-tests-g2b.p12");
+            if (!File.Exists(pfx))
+                Process.Start(new ProcessStartInfo("openssl", "pkcs12 -export -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1 -inkey key.pem -in cert.pem -out \"" + pfx + "\" -passout pass:")
+                { WorkingDirectory = Path.GetDirectoryName(TestCertificate.PfxPath), UseShellExecute = false }).WaitForExit();
+            string model = Path.GetTempFileName();
+            File.WriteAllText(model, string.Format("<Application><Settings><Customsg2b><Configurations><Test ServiceUrl=\"http://127.0.0.1:{0}/g2bservis\" ServiceGS1Url=\"http://127.0.0.1:{0}/g2bupload\" /></Configurations></Customsg2b></Settings></Application>", customs.Port));
+            app = new XafApplication { ApplicationName = "lit", ModelDifferencesFile = model,
+                ObjectSpaceProvider = new XPObjectSpaceProvider(new ThreadSafeDataLayer(new ReflectionDictionary(), XpoDefault.GetConnectionProvider("XpoProvider=InMemoryDataStore;inst" + Guid.NewGuid(), AutoCreateOption.DatabaseAndSchema))) };
+            app.Modules.Add(new lit.Module.Win.litWinModule());
+            app.Setup();
+            IObjectSpace os = app.CreateObjectSpace(typeof(CustomsG2BMessageTypes));
+            foreach (string t in new[] { "IR001A-MSG.INST", "IR905A-MSG.INST", "IETS15P-MSG.PNTS", "IETS28P-MSG.PNTS", "IETS16P-MSG.PNTS" })
+            {
+                var type = os.CreateObject<CustomsG2BMessageTypes>();
+                type.DocType = t;
+                type.Code = t.Substring(0, t.IndexOf('-'));
+                type.Name = t.StartsWith("IR") ? t.Substring(0, 5) : type.Code.Substring(2);
+            }
+            var company = os.CreateObject<OurCompany>();
+            company.BasicData = Party(os, "Tvrtka d.o.o.", EORI, Country(os, "HR", "191"));
+            company.G2BData = os.CreateObject<OurCompanyG2BData>();
+            company.G2BData.GSIUser = "operater";
+            company.G2BData.GSIPwd = "lozinka";
+            company.G2BData.GSIModeIsTest = true;
+            os.CreateObject<CustomsOffice>().ReferenceNumber = "HR080594";
+            foreach (string code in new[] { "1", "2" }) os.CreateObject<IntrastatFlowOfGoods>().Code = code;
+            os.CreateObject<IntrastatReportType>().Code = "I";
+            os.CommitChanges();
+            litModule.CurrentUserBusinessEnvironmentObject = new CurrentUserBusinessEnvironment { Company = company };
+        }
+
+        public void Dispose() { customs.Stop(); gsi.Stop(); }
+
+        static Country Country(IObjectSpace os, string a2, string n3) =>
+            os.FindObject<Country>(new DevExpress.Data.Filtering.BinaryOperator("a2Code", a2)) ?? Set(os.CreateObject<Country>(), c => { c.a2Code = a2; c.n3Code = n3; c.Name = a2; });
+
+        static T Set<T>(T o, Action<T> set) { set(o); return o; }
+
+        static Party Party(IObjectSpace os, string name, string vat, Country country) => Set(os.CreateObject<Party>(), p =>
+        {
+            p.Name = name; p.VATID = vat; p.EORI = vat; p.NatId = vat.Substring(2); p.Country = country;
+            p.StreetName = "Ulica"; p.BuildingNumber = "1"; p.CityName = "Zagreb"; p.PostalZone = "10000";
+        });
+
+        T Load<T>(object key) => app.CreateObjectSpace(typeof(T)).GetObjectByKey<T>(key);
+
+        /// <summary>
+        /// Runs an action of the given controller on a list (or detail) view of the object. The
+        /// windows it opens are answered: a G2B preview with "Pošalji", a form that
+        /// <paramref name="answer"/> takes, the others closed after they are noted.
+        /// </summary>
+        List<Form> Run<TController>(object obj, string actionId, string itemId = null, Func<Form, bool> answer = null) where TController : Controller
+        {
+            var shown = new List<Form>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !shown.Contains(f)).ToList())
+                {
+                    shown.Add(f);
+                    if (answer != null && answer(f)) continue;
+                    var send = f is SendG2bPreviewForm || f is SendG2bPreviewAndSendForm ? All(f).OfType<Button>().FirstOrDefault(c => c.Text == "Pošalji") : null;
+                    if (send != null) send.PerformClick(); else f.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                Window window = app.CreateWindow(TemplateContext.ApplicationWindow, null, true);
+                ListView list = app.CreateListView(obj.GetType(), true);
+                window.SetView(list);
+                list.CurrentObject = list.ObjectSpace.GetObject(obj);
+                var action = Action<TController>(window, actionId);
+                if (action is SingleChoiceAction choice) choice.DoExecute(choice.Items.First(i => i.Id == itemId));
+                else if (action is PopupWindowShowAction popup) popup.DoExecute();
+                else ((SimpleAction)action).DoExecute();
+            }
+            finally { timer.Stop(); }
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !shown.Contains(f)).ToList()) { shown.Add(f); f.Close(); }
+            return shown;
+        }
+
+        static ActionBase Action<TController>(Frame frame, string id) where TController : Controller => frame.Controllers.Cast<Controller>().OfType<TController>().SelectMany(c => c.Actions).First(a => a.Id == id && a.Active);
+
+        static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))).ToList();
+
+        static void Click(Control root, string text) => All(root).OfType<Button>().First(b => b.Text == text).PerformClick();
+
+        /// <summary>The object of the view the last action opened, saved when asked.</summary>
+        object LastWindowObject(bool save = true)
+        {
+            var window = app.ShowViewStrategy.Windows.Last();
+            if (save) window.GetController<ModificationsController>().SaveAction.DoExecute();
+            return window.View.CurrentObject;
+        }
+
+        /// <summary>An invoice of March 2026 (the last month of the program's exchange rate table) from a German seller to the own company, typed in.</summary>
+        void Invoice()
+        {
+            IObjectSpace os = app.CreateObjectSpace(typeof(IntrastatInvoice));
+            var de = Country(os, "DE", "276");
+            var inv = os.CreateObject<IntrastatInvoice>();
+            inv.ID = "R-17/2026";
+            inv.Issuedate = new DateTime(2026, 3, 5);
+            inv.BuyerCustomerParty = os.GetObjectByKey<Party>(litModule.CurrentUserBusinessEnvironmentObject.Company.BasicData.Oid);
+            inv.SellerSupplierParty = Party(os, "Verkäufer GmbH", "DE999999999", de);
+            inv.CountryOfDispatch = de;
+            inv.DocumentCurrency = Set(os.CreateObject<Currency>(), c => { c.a3Code = "EUR"; c.n3Code = "978"; });
+            inv.DeliveryTermsCode = Set(os.CreateObject<RDDeliveryTerm>(), t => t.Code = "EXW");
+            inv.DeliveryTermsPlaceCode = Set(os.CreateObject<RDPlaceOfDelivery>(), c => c.Code = "1");
+            inv.NatureOfTransaction = Set(os.CreateObject<RDNatureOfTransaction>(), c => c.Code = "11");
+            inv.TransportMode = Set(os.CreateObject<RDTransportMode>(), c => c.Code = "3");
+            var cn = Set(os.CreateObject<TARICGoodsNomenclature>(), c => { c.SID = "1"; c.goodsNomenclatureCode = "8471300000"; c.CommodityCode = "84713000"; });
+            foreach (var (kg, amount, text) in new[] { (10.5, 1000m, "Laptop"), (4.5, 500m, "Monitor") })
+                inv.InvoiceLine.Add(Set(os.CreateObject<IntrastatInvoiceItem>(), i => { i.CommodityCode = cn; i.CountryOfOrigin = de; i.NetWeight = kg; i.LineExtensionAmount = amount; i.TaxExclusiveAmount = amount; i.Description = text; }));
+            os.CommitChanges();
+        }
+
+        /// <summary>The wizard of "Generate Intrastat report" answered: March 2026, arrival, the one party listed.</summary>
+        bool Wizard(Form f)
+        {
+            var w = f as lit.Module.Win.IntrastatGenerateWizard;
+            if (w == null) return false;
+            w.reportingMonth.Text = "3";
+            w.reportingYear.Text = "2026";
+            Click(w, "Next >");
+            w.flowofgoods.EditValue = "1";
+            Click(w, "Next >");
+            ((DevExpress.XtraGrid.Views.Grid.GridView)All(w).OfType<DevExpress.XtraGrid.GridControl>().Single().MainView).FocusedRowHandle = 0;
+            Click(w, "Next >");
+            Click(w, "Finish");
+            return true;
+        }
+
+        Intrastat Generated()
+        {
+            Invoice();
+            var any = app.CreateObjectSpace(typeof(Intrastat)).CreateObject<Intrastat>();
+            Run<lit.Module.Win.Controllers.WinINSTControler>(any, "IntrastatGenerateFormWin", answer: Wizard);
+            return (Intrastat)LastWindowObject();
+        }
+
+        /// <summary>INST-GEN, INST-SEND, INST-RECV, INST-SUPPDOC: the wizard's return is saved, sent, registered by the reply, and an invoice made from it.</summary>
+        [Fact]
+        public void INST_return_generated_by_the_wizard_is_sent_registered_and_invoiced()
+        {
+            var inst = Generated();
+            Assert.Equal((2026, 3, "1", "I"), (inst.ReferencePeriodYear, inst.ReferencePeriodMonth, inst.LookupFlowOfGoods.Code, inst.ReportType.Code));
+            Assert.Equal(15.0, inst.Items.Single().NetWeight);
+            Assert.Equal(1500m, inst.TotalInvoicedAmount);
+
+            Run<lit.Module.Win.Controllers.WinINSTControler>(inst, "sendINSTmsg", "IR002");
+            Assert.Equal(AcceptanceStatus.Accepted, app.CreateObjectSpace(typeof(CustomsG2BMessages)).GetObjects<CustomsG2BMessages>().Single(m => m.CorId == inst.Oid).Status);
+            Run<lit.Module.Win.Controllers.WinINSTControler>(inst, "recvINSTmsg", "RECV_SEL");
+            string number = Load<Intrastat>(inst.Oid).Registration?.RegistrationNumber;
+            Assert.False(string.IsNullOrEmpty(number));
+
+            Run<lit.Module.Controllers.INST.IntrastatViewController>(inst, "CreateINSTSupportingDocument", "INV");
+            var invoice = (Invoice)LastWindowObject(false);
+            Assert.Equal(number, invoice.GoodsDeclaration.MRN);
+            Assert.Equal(1500m, invoice.GoodsDeclaration.GoodsValue);
+            Assert.Equal(EORI, invoice.Customer.VATID);
+        }
+
+        /// <summary>INST-RECREATE, INST-CLEAR: "Obnovi" rebuilds the items from the invoices, "Ukloni sve stavke" empties them.</summary>
+        [Fact]
+        public void INST_detail_actions_rebuild_and_clear_the_items()
+        {
+            var inst = Generated();
+            Window window = app.CreateWindow(TemplateContext.ApplicationWindow, null, true);
+            IObjectSpace os = app.CreateObjectSpace(typeof(Intrastat));
+            window.SetView(app.CreateDetailView(os, os.GetObject(inst)));
+            ((SimpleAction)Action<lit.Module.Controllers.IntrastatDetailViewExtraActions>(window, "IntrastatRemoveAllItemsAction")).DoExecute();
+            Assert.Empty(((Intrastat)window.View.CurrentObject).Items);
+            Assert.True(os.IsModified);
+            ((SimpleAction)Action<lit.Module.Controllers.IntrastatDetailViewExtraActions>(window, "IntrastatRecreateAction")).DoExecute();
+            Assert.Equal(1500m, Load<Intrastat>(inst.Oid).Items.Single().InvoicedAmount);
+        }
+
+        /// <summary>INST-SUPPDOC on a return with no reply yet: the receipt has no MRN but the return's LRN and PSI.</summary>
+        [Fact]
+        public void INST_SUPPDOC_receipt_from_a_return_not_yet_registered()
+        {
+            var inst = Generated();
+            Run<lit.Module.Controllers.INST.IntrastatViewController>(inst, "CreateINSTSupportingDocument", "RCP");
+            var receipt = (Receipt)LastWindowObject(false);
+            Assert.Null(receipt.MRN);
+            Assert.Equal((Load<Intrastat>(inst.Oid).LRN, EORI), (receipt.LRN, receipt.Customer.VATID));
+        }
+    }
+}
