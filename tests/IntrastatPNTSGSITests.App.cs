@@ -38,6 +38,15 @@ namespace lit.Tests
         readonly CustomsG2BServer customs = new CustomsG2BServer();
         readonly GSIServer gsi = new GSIServer();
         readonly XafApplication app;
+        readonly Popups popups;
+
+        /// <summary>Modal views are filled in by the test, as a user would, before OK.</summary>
+        class Popups : ShowViewStrategyBase
+        {
+            public Popups(XafApplication app) : base(app) { }
+            public Action<object> Fill;
+            protected override void ShowModal(Window window, ShowViewParameters p) { Fill?.Invoke(window.View.CurrentObject); base.ShowModal(window, p); }
+        }
 
         public IntrastatPNTSGSIAppTests()
         {
@@ -53,9 +62,10 @@ namespace lit.Tests
             app = new XafApplication { ApplicationName = "lit", ModelDifferencesFile = model,
                 ObjectSpaceProvider = new XPObjectSpaceProvider(new ThreadSafeDataLayer(new ReflectionDictionary(), XpoDefault.GetConnectionProvider("XpoProvider=InMemoryDataStore;inst" + Guid.NewGuid(), AutoCreateOption.DatabaseAndSchema))) };
             app.Modules.Add(new lit.Module.Win.litWinModule());
+            app.ShowViewStrategy = popups = new Popups(app);
             app.Setup();
             IObjectSpace os = app.CreateObjectSpace(typeof(CustomsG2BMessageTypes));
-            foreach (string t in new[] { "IR001A-MSG.INST", "IR905A-MSG.INST", "IETS15P-MSG.PNTS", "IETS28P-MSG.PNTS", "IETS16P-MSG.PNTS" })
+            foreach (string t in new[] { "IR001A-MSG.INST", "IR905A-MSG.INST", "IETS15P-MSG.PNTS", "IETS28P-MSG.PNTS", "IETS16P-MSG.PNTS", "PR100A-MSG.PNTS", "GS001A-MSG.PNTS", "IETS13-MSG.PNTS", "IETS14-MSG.PNTS", "IETS43-MSG.PNTS", "IETS50-MSG.PNTS" })
             {
                 var type = os.CreateObject<CustomsG2BMessageTypes>();
                 type.DocType = t;
@@ -232,6 +242,70 @@ namespace lit.Tests
             var receipt = (Receipt)LastWindowObject(false);
             Assert.Null(receipt.MRN);
             Assert.Equal((Load<Intrastat>(inst.Oid).LRN, EORI), (receipt.LRN, receipt.Customer.VATID));
+        }
+
+        List<CustomsG2BMessages> Messages(Guid corId) => app.CreateObjectSpace(typeof(CustomsG2BMessages)).GetObjects<CustomsG2BMessages>().Where(m => m.CorId == corId).ToList();
+
+        /// <summary>A temporary storage declaration typed in: goods presented, one master consignment item.</summary>
+        PNTSHeader Declaration()
+        {
+            IObjectSpace os = app.CreateObjectSpace(typeof(PNTSHeader));
+            var d = os.CreateObject<PNTSHeader>();
+            d.GoodsPresentedIndicator = true;
+            d.Declarant = os.GetObjectByKey<Party>(litModule.CurrentUserBusinessEnvironmentObject.Company.BasicData.Oid);
+            d.EstimatedDateAndTimeOfPresentationOfTheGoods = DateTime.Today.AddHours(10);
+            d.SupervisingCustomsOffice = os.GetObjectByKey<CustomsOffice>("HR080594");
+            d.MasterConsignment = os.CreateObject<PNTSMasterConsignment>();
+            d.MasterConsignment.Consignor = Party(os, "Shipper Ltd", "GB123456789", Country(os, "GB", "826"));
+            d.MasterConsignment.PlaceOfLoadingLocation = "Rotterdam";
+            d.MasterConsignment.PlaceOfLoadingCountry = Country(os, "NL", "528");
+            d.MasterConsignment.ConsignmentItem.Add(Set(os.CreateObject<PNTSMasterConsignmentItem>(), i => { i.GoodsItemNumber = 1; i.DescriptionOfGoods = "Laptopi"; i.GrossMass = 120.5m;
+                i.CommodityCode = Set(os.CreateObject<TARICGoodsNomenclature>(), c => { c.SID = "1"; c.goodsNomenclatureCode = "8471300000"; c.CommodityCode = "84713000"; }); }));
+            os.CommitChanges();
+            return d;
+        }
+
+        /// <summary>PNTS-SEND, PNTS-RECV, PNTS-ATTACH, PNTS-PR100, PNTS-DOCVIEW: the declaration is sent and accepted with an MRN, a document attached, sent to customs and viewed.</summary>
+        [Fact]
+        public void PNTS_declaration_is_sent_answered_and_its_document_attached_sent_and_viewed()
+        {
+            var d = Declaration();
+            Run<lit.Module.Win.Controllers.WinPNTSController>(d, "sendPNTSmsg", "IETS15");
+            Assert.Equal("IETS15P-MSG.PNTS", Messages(d.Oid).Single().Type.DocType);
+            Run<lit.Module.Win.Controllers.WinPNTSController>(d, "recvPNTSmsg", "RECV_SEL");
+            d = Load<PNTSHeader>(d.Oid);
+            Assert.False(string.IsNullOrEmpty(d.MRN));
+            Assert.Equal("TS28P", d.CustomsStatus.StatusCode);
+
+            popups.Fill = o =>
+            {
+                if (!(o is PNTSAttachedDocument att)) return;
+                att.Type = Set(new RDDocumentTypeCommon(att.Session), t => t.Code = "N380");
+                att.Description = "Račun 1";
+                att.FileType = "pdf";
+                att.Document = new DevExpress.Persistent.BaseImpl.FileData(att.Session) { FileName = "racun.pdf", Content = System.Text.Encoding.ASCII.GetBytes("%PDF-1.4 racun") };
+            };
+            Run<lit.Module.Win.Controllers.WinPNTSController>(d, "attachPNTSDocument");
+            var doc = Load<PNTSHeader>(d.Oid).PNTSAttachedDocument.Single();
+            Assert.Equal("racun.pdf", doc.Document.FileName);
+
+            Run<lit.Module.Win.Controllers.PNTS.PNTSAttachedDocumentListViewController>(doc, "sendPR100A");
+            Assert.Equal(AcceptanceStatus.Accepted, Messages(d.Oid).Single(m => m.Type?.DocType == "GS001A-MSG.PNTS").Status);
+            Assert.Contains(Run<lit.Module.Win.Controllers.PNTS.PNTSAttachedDocumentListViewController>(doc, "viewPNTSDocument"), f => f is ViewPdfForm);
+        }
+
+        /// <summary>PNTS-SEND dialog items: an amendment needs the MRN; then amendment, additional information, write-off and invalidation are each sent from their dialog.</summary>
+        [Fact]
+        public void PNTS_SEND_dialog_messages_follow_the_MRN()
+        {
+            var d = Declaration();
+            Assert.Contains(Run<lit.Module.Win.Controllers.WinPNTSController>(d, "sendPNTSmsg", "IETS13"), f => f.GetType().Name == "MessageBoxForm");
+            Assert.Empty(Messages(d.Oid));
+            Run<lit.Module.Win.Controllers.WinPNTSController>(d, "sendPNTSmsg", "IETS15");
+            Run<lit.Module.Win.Controllers.WinPNTSController>(d, "recvPNTSmsg", "RECV_SEL");
+            foreach (var item in new[] { "IETS13", "IETS43", "IETS50", "IETS14" })
+                Run<lit.Module.Win.Controllers.WinPNTSController>(d, "sendPNTSmsg", item);
+            Assert.Equal(new[] { "IETS13", "IETS14", "IETS43", "IETS50" }, Messages(d.Oid).Where(m => m.Status == AcceptanceStatus.Accepted).Select(m => m.Type.Code).Where(c => !c.StartsWith("IETS15")).OrderBy(c => c));
         }
     }
 }
