@@ -307,5 +307,52 @@ namespace lit.Tests
                 Run<lit.Module.Win.Controllers.WinPNTSController>(d, "sendPNTSmsg", item);
             Assert.Equal(new[] { "IETS13", "IETS14", "IETS43", "IETS50" }, Messages(d.Oid).Where(m => m.Status == AcceptanceStatus.Accepted).Select(m => m.Type.Code).Where(c => !c.StartsWith("IETS15")).OrderBy(c => c));
         }
+
+        const string GSIAction = "fc857c40-8078-4617-a716-d1cb7d0a4d31";
+
+        /// <summary>GSI-CREATE, GSI-EXPORT, GSI-SEND: a sanitary request made from a transit declaration, completed and saved, exported to XML and sent to the local GSI server.</summary>
+        [Fact]
+        public void GSI_request_from_a_transit_declaration_is_exported_and_sent()
+        {
+            IObjectSpace os = app.CreateObjectSpace(typeof(NCTSTRAHeader));
+            var tra = os.CreateObject<NCTSTRAHeader>();
+            tra.CustomsOfficeOfDeparture = tra.CustomsOfficeOfDestinationDeclared = os.GetObjectByKey<CustomsOffice>("HR080594");
+            tra.MRN = "26HR00000000000017";
+            tra.Consignment.Consignee = Party(os, "Uvoznik d.o.o.", "HR98765432109", Country(os, "HR", "191"));
+            tra.Consignment.Carrier = Party(os, "Prijevoznik d.o.o.", "HR11111111111", Country(os, "HR", "191"));
+            var hc = os.CreateObject<NCTSTRAHouseConsignment>();
+            hc.HouseConsignmentNumber = 1;
+            tra.Consignment.HouseConsignment.Add(hc);
+            hc.ConsignmentItem.Add(Set(os.CreateObject<NCTSTRAConsignmentItem>(), i => { i.DescriptionOfGoods = "Riba"; i.GrossMass = 130; i.NetMass = 120;
+                i.CommodityCode = Set(os.CreateObject<TARICGoodsNomenclature>(), c => { c.SID = "2"; c.goodsNomenclatureCode = "0302430000"; c.CommodityCode = "03024300"; }); }));
+            os.CommitChanges();
+
+            Run<lit.Module.Controllers.NCTS.TRA.NCTSTRAListViewControler>(tra, "CreateNCTSTRASupportingDocument", "GSI");
+            var window = app.ShowViewStrategy.Windows.Last();
+            var request = (GSIRequestShipment)window.View.CurrentObject;
+            Assert.Equal(("26HR00000000000017", "Uvoznik d.o.o.", "Riba", 120m), (request.CustomsDeclarationReferenceNumber, request.Importer.Name, request.GSIRequestShipmentItem.Single().DescriptionOfGoods, (decimal)request.GSIRequestShipmentItem.Single().NetMass));
+            request.TypeofRequest = TypeofRequest.inspekcija_namirnica;
+            request.TransportMeansReferenceNumber = "ZG-123-AB";
+            request.DateOfArrival = DateTime.Today;
+            request.ConsignmentReferenceNumberUCR = "UCR1";
+            window.GetController<ModificationsController>().SaveAction.DoExecute();
+
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            Run<lit.Module.Win.Controllers.GSI.GSIController>(request, GSIAction, "EXPORT", f =>
+            {
+                var name = f.GetType().FullName.Contains("CommonDialog") ? All(f).Where(c => c.GetType() == typeof(ComboBox)).LastOrDefault() : null;
+                if (name == null) return false;
+                name.Text = file;
+                All(f).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                return true;
+            });
+            Assert.Equal("ZG-123-AB", System.Xml.Linq.XDocument.Load(file).Descendants().First(e => e.Value == "ZG-123-AB").Value);
+            File.Delete(file);
+
+            var shown = Run<lit.Module.Win.Controllers.GSI.GSIController>(request, GSIAction, "SEND");
+            Assert.DoesNotContain(shown, f => f is ShowXmlValidationResults);
+            string number = Load<GSIRequestShipment>(request.Oid).GSIReferenceNumber;
+            Assert.Equal("operater", gsi.Requests[int.Parse(number)][0]);
+        }
     }
 }
