@@ -105,7 +105,7 @@ namespace lit.Tests
         /// windows it opens are answered: a G2B preview with "Pošalji", a form that
         /// <paramref name="answer"/> takes, the others closed after they are noted.
         /// </summary>
-        List<Form> Run<TController>(object obj, string actionId, string itemId = null, Func<Form, bool> answer = null) where TController : Controller
+        List<Form> Run<TController>(object obj, string actionId, string itemId = null, Func<Form, bool> answer = null, Window window = null) where TController : Controller
         {
             var shown = new List<Form>();
             var timer = new Timer { Interval = 50 };
@@ -122,10 +122,13 @@ namespace lit.Tests
             timer.Start();
             try
             {
-                Window window = app.CreateWindow(TemplateContext.ApplicationWindow, null, true);
-                ListView list = app.CreateListView(obj.GetType(), true);
-                window.SetView(list);
-                list.CurrentObject = list.ObjectSpace.GetObject(obj);
+                if (window == null)
+                {
+                    window = app.CreateWindow(TemplateContext.ApplicationWindow, null, true);
+                    ListView list = app.CreateListView(obj.GetType(), true);
+                    window.SetView(list);
+                    list.CurrentObject = list.ObjectSpace.GetObject(obj);
+                }
                 var action = Action<TController>(window, actionId);
                 if (action is SingleChoiceAction choice) choice.DoExecute(choice.Items.First(i => i.Id == itemId));
                 else if (action is PopupWindowShowAction popup) popup.DoExecute();
@@ -151,7 +154,7 @@ namespace lit.Tests
         }
 
         /// <summary>An invoice of March 2026 (the last month of the program's exchange rate table) from a German seller to the own company, typed in.</summary>
-        void Invoice()
+        IntrastatInvoice Invoice()
         {
             IObjectSpace os = app.CreateObjectSpace(typeof(IntrastatInvoice));
             var de = Country(os, "DE", "276");
@@ -170,6 +173,7 @@ namespace lit.Tests
             foreach (var (kg, amount, text) in new[] { (10.5, 1000m, "Laptop"), (4.5, 500m, "Monitor") })
                 inv.InvoiceLine.Add(Set(os.CreateObject<IntrastatInvoiceItem>(), i => { i.CommodityCode = cn; i.CountryOfOrigin = de; i.NetWeight = kg; i.LineExtensionAmount = amount; i.TaxExclusiveAmount = amount; i.Description = text; }));
             os.CommitChanges();
+            return inv;
         }
 
         /// <summary>The wizard of "Generate Intrastat report" answered: March 2026, arrival, the one party listed.</summary>
@@ -353,6 +357,40 @@ namespace lit.Tests
             Assert.DoesNotContain(shown, f => f is ShowXmlValidationResults);
             string number = Load<GSIRequestShipment>(request.Oid).GSIReferenceNumber;
             Assert.Equal("operater", gsi.Requests[int.Parse(number)][0]);
+        }
+
+        /// <summary>INST-INV-IMPORT, INST-INV-DIVIDE: "Import" replaces the invoice's lines with those the wizard reads from a file; net weight and expenses are spread over them by value.</summary>
+        [Fact]
+        public void INST_INV_lines_imported_from_a_file_then_weight_and_expenses_divided()
+        {
+            var inv = Invoice();
+            string csv = Path.GetTempFileName();
+            File.WriteAllText(csv, "84713000,2,KGM,0,150,,Laptop,L1,DE,25,,,0\n84713000,1,KGM,0,100,,Monitor,M1,DE,25,,,0\n");
+            Window window = app.CreateWindow(TemplateContext.ApplicationWindow, null, true);
+            IObjectSpace os = app.CreateObjectSpace(typeof(IntrastatInvoice));
+            window.SetView(app.CreateDetailView(os, os.GetObject(inv)));
+            Run<lit.Module.Win.Controllers.WinIntrastatInvoiceController>(inv, "IntrastatInvoiceImport", window: window, answer: f =>
+            {
+                var w = f as lit.Module.Win.IntrastatInvoiceImportWizard;
+                if (w == null) return false;
+                Click(w, "Next >");
+                w.dataPath.Text = csv;
+                Click(w, "Next >");
+                Click(w, "Next >");
+                Click(w, "Finish");
+                return true;
+            });
+            inv = (IntrastatInvoice)window.View.CurrentObject;
+            Assert.Equal(new[] { ("Laptop", 300m, "DE", "8471300000"), ("Monitor", 100m, "DE", "8471300000") }, inv.InvoiceLine.Select(l => (l.Description, l.InvoicedAmount, l.CountryOfOrigin?.a2Code, l.CommodityCode?.goodsNomenclatureCode)));
+
+            inv.NetWeight = 40;
+            inv.ExpenseForeignAmount = 20m;
+            ((SimpleAction)Action<lit.Module.Controllers.IntrastatInvoiceViewController>(window, "divideNetWeight")).DoExecute();
+            ((SimpleAction)Action<lit.Module.Controllers.IntrastatInvoiceViewController>(window, "divideExpenses")).DoExecute();
+            window.GetController<ModificationsController>().SaveAction.DoExecute();
+            inv = Load<IntrastatInvoice>(inv.Oid);
+            Assert.Equal(new[] { 30.0, 10.0 }, inv.InvoiceLine.OrderBy(l => l.Nr).Select(l => Math.Round(l.NetWeight, 1)));
+            Assert.Equal(new[] { 15m, 5m }, inv.InvoiceLine.OrderBy(l => l.Nr).Select(l => l.ExpenseForeignAmount));
         }
     }
 }

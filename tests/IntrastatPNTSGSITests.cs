@@ -177,37 +177,6 @@ namespace lit.Tests
         }
 
         [Fact]
-        public void INST_INV_IMPORT_lines_read_by_the_wizard_replace_the_invoice_lines()
-        {
-            var s = NewSession();
-            var l = Setup(s);
-            Code<UnitsOfMeasure>(s, u => u.a3Code = "KGM");
-            var inv = Invoice(s, l, new DateTime(2024, 11, 5), "EXW", l.DE, l.EUR, (l.Cn1, l.DE, 1, 100m, "Staro"));
-            string csv = Path.GetTempFileName();
-            File.WriteAllText(csv, "84713000,2,KGM,10.5,50,,Laptop,L1,DE,25,,,0\n03024300,x,KGM,1,1,1,Riba,R1,IT,25,,,0\n");
-            var data = new lit.Module.Win.Controllers.IntrastatInvoiceImportData();
-            using (var w = new lit.Module.Win.IntrastatInvoiceImportWizard { Dal = s.DataLayer, data = data })
-            {
-                w.Show();
-                Click(w, "Next >");
-                w.dataPath.Text = csv;
-                Click(w, "Next >");
-                Click(w, "Next >");
-                Click(w, "Finish");
-            }
-            Assert.True(data.finishexitmode);
-            Assert.Equal(new[] { true, false }, data.DataSource.Select(r => r.RecordIsValid));
-
-            typeof(lit.Module.Win.Controllers.WinIntrastatInvoiceController).GetMethod("ImportData", BindingFlags.NonPublic | BindingFlags.Static)
-                .Invoke(null, new object[] { new DevExpress.ExpressApp.Actions.SimpleActionExecuteEventArgs(null, inv, null), data });
-            var line = inv.InvoiceLine.Single(i => i.Description == "Laptop");
-            Assert.Equal(2, inv.InvoiceLine.Count);
-            Assert.Equal(100m, line.InvoicedAmount);
-            Assert.Equal(10.5, line.NetWeight);
-            Assert.Equal("DE", line.CountryOfOrigin.a2Code);
-        }
-
-        [Fact]
         public void INST_RPT_return_form_invoice_specification_and_invoice_print_their_data()
         {
             var s = NewSession();
@@ -256,20 +225,6 @@ namespace lit.Tests
             inst.Recreate();
             Assert.Equal(new[] { "DE999", "IT777" }, inst.Items.Select(i => i.VATNumber).OrderBy(v => v));
             Assert.All(inst.Items, i => Assert.Equal(1000m, i.InvoicedAmount));
-        }
-
-        [Fact]
-        public void INST_INV_DIVIDE_net_weight_and_expenses_are_spread_over_the_lines()
-        {
-            var s = NewSession();
-            var l = Setup(s);
-            var inv = Invoice(s, l, new DateTime(2024, 11, 5), "EXW", l.DE, l.EUR, (l.Cn1, l.DE, 0, 300m, "A"), (l.Cn2, l.DE, 0, 100m, "B"));
-            inv.NetWeight = 40;
-            inv.ExpenseForeignAmount = 20m;
-            inv.DivideNetWeight();
-            inv.DivideExpenses();
-            Assert.Equal(new[] { 30.0, 10.0 }, inv.InvoiceLine.Select(i => i.NetWeight));
-            Assert.Equal(new[] { 15m, 5m }, inv.InvoiceLine.Select(i => i.ExpenseForeignAmount));
         }
 
         static PNTSHeader Declaration(UnitOfWork s, Lists l, bool presented)

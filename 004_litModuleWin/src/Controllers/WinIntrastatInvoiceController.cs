@@ -76,6 +76,9 @@ namespace lit.Module.Win.Controllers
             {
                 var invoideLiunes = new IntrastatInvoiceItem(invoice.Session);
                 invoideLiunes.Description = row.Name;
+                // The commodity code is matched as the export invoice import does: padded with
+                // spaces, else as a nomenclature code padded with zeros ("8471" -> "8471000000").
+                invoideLiunes.CommodityCode = uow.FindObject<TARICGoodsNomenclature>(new DevExpress.Data.Filtering.BinaryOperator("CommodityCode", row.CommodityCode.PadRight(10, ' '))) ?? uow.FindObject<TARICGoodsNomenclature>(new DevExpress.Data.Filtering.BinaryOperator("goodsNomenclatureCode", row.CommodityCode.PadRight(10, '0')));
                 
                 invoideLiunes.InvoicedQuantity = row.InvoicedQuantity;
                 // Set after the quantity: a new quantity re-derives the weight from the rate.
