@@ -392,5 +392,30 @@ namespace lit.Tests
             Assert.Equal(new[] { 30.0, 10.0 }, inv.InvoiceLine.OrderBy(l => l.Nr).Select(l => Math.Round(l.NetWeight, 1)));
             Assert.Equal(new[] { 15m, 5m }, inv.InvoiceLine.OrderBy(l => l.Nr).Select(l => l.ExpenseForeignAmount));
         }
+
+        /// <summary>INST-RPT, PNTS-RPT, GSI-RPT: the predefined reports are offered in place on the typed-in objects and open their preview.</summary>
+        [Fact]
+        public void Reports_are_offered_on_the_return_the_invoice_the_declaration_and_the_request()
+        {
+            app.UpdateDatabase();
+            var inst = Generated();
+            var pnts = Declaration();
+            IObjectSpace os = app.CreateObjectSpace(typeof(GSIRequestShipment));
+            var gsiRequest = Set(os.CreateObject<GSIRequestShipment>(), r => { r.TransportMeansReferenceNumber = "ZG-123-AB"; r.TypeofRequest = TypeofRequest.inspekcija_namirnica; });
+            os.CommitChanges();
+            foreach (var (obj, caption) in new (object, string)[] { (inst, "1. Intrastat - obrazac"), (inst, "Intrastat - specifikacija računa"),
+                (app.CreateObjectSpace(typeof(IntrastatInvoice)).GetObjects<IntrastatInvoice>().Single(), "1. Intrastat - račun"), (pnts, "Deklaracija"), (gsiRequest, "Zahtjev") })
+            {
+                Window window = app.CreateWindow(TemplateContext.ApplicationWindow, null, true);
+                IObjectSpace space = app.CreateObjectSpace(obj.GetType());
+                window.SetView(app.CreateDetailView(space, space.GetObject(obj)));
+                var print = window.GetController<DevExpress.ExpressApp.ReportsV2.PrintSelectionBaseController>().ShowInReportAction;
+                int before = Application.OpenForms.Count;
+                print.DoExecute(print.Items.Single(i => i.Caption == caption));
+                var preview = Application.OpenForms[before];
+                Assert.NotEmpty(preview.Controls);
+                preview.Close();
+            }
+        }
     }
 }
