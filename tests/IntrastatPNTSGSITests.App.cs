@@ -200,7 +200,7 @@ namespace lit.Tests
             return (Intrastat)LastWindowObject();
         }
 
-        /// <summary>INST-GEN, INST-SEND, INST-RECV, INST-SUPPDOC: the wizard's return is saved, sent, registered by the reply, and an invoice made from it.</summary>
+        /// <summary>INST-GEN, INST-SEND, INST-RECV, INST-SUPPDOC: the wizard's return is saved, sent, registered by the reply (and not sent again), and an invoice made from it.</summary>
         [Fact]
         public void INST_return_generated_by_the_wizard_is_sent_registered_and_invoiced()
         {
@@ -210,10 +210,12 @@ namespace lit.Tests
             Assert.Equal(1500m, inst.TotalInvoicedAmount);
 
             Run<lit.Module.Win.Controllers.WinINSTControler>(inst, "sendINSTmsg", "IR002");
-            Assert.Equal(AcceptanceStatus.Accepted, app.CreateObjectSpace(typeof(CustomsG2BMessages)).GetObjects<CustomsG2BMessages>().Single(m => m.CorId == inst.Oid).Status);
+            Assert.Equal(AcceptanceStatus.Accepted, Messages(inst.Oid).Single().Status);
             Run<lit.Module.Win.Controllers.WinINSTControler>(inst, "recvINSTmsg", "RECV_SEL");
             string number = Load<Intrastat>(inst.Oid).Registration?.RegistrationNumber;
             Assert.False(string.IsNullOrEmpty(number));
+            Assert.Contains(Run<lit.Module.Win.Controllers.WinINSTControler>(inst, "sendINSTmsg", "IR002"), f => f.GetType().Name == "MessageBoxForm");
+            Assert.Single(Messages(inst.Oid));
 
             Run<lit.Module.Controllers.INST.IntrastatViewController>(inst, "CreateINSTSupportingDocument", "INV");
             var invoice = (Invoice)LastWindowObject(false);
@@ -298,7 +300,7 @@ namespace lit.Tests
             Assert.Contains(Run<lit.Module.Win.Controllers.PNTS.PNTSAttachedDocumentListViewController>(doc, "viewPNTSDocument"), f => f is ViewPdfForm);
         }
 
-        /// <summary>PNTS-SEND dialog items: an amendment needs the MRN; then amendment, additional information, write-off and invalidation are each sent from their dialog.</summary>
+        /// <summary>PNTS-SEND dialog items: an amendment needs the MRN, a second declaration is refused once it is there; amendment, additional information, write-off and invalidation are each sent from their dialog.</summary>
         [Fact]
         public void PNTS_SEND_dialog_messages_follow_the_MRN()
         {
@@ -307,9 +309,11 @@ namespace lit.Tests
             Assert.Empty(Messages(d.Oid));
             Run<lit.Module.Win.Controllers.WinPNTSController>(d, "sendPNTSmsg", "IETS15");
             Run<lit.Module.Win.Controllers.WinPNTSController>(d, "recvPNTSmsg", "RECV_SEL");
+            Assert.Contains(Run<lit.Module.Win.Controllers.WinPNTSController>(d, "sendPNTSmsg", "IETS15"), f => f.GetType().Name == "MessageBoxForm");
             foreach (var item in new[] { "IETS13", "IETS43", "IETS50", "IETS14" })
                 Run<lit.Module.Win.Controllers.WinPNTSController>(d, "sendPNTSmsg", item);
-            Assert.Equal(new[] { "IETS13", "IETS14", "IETS43", "IETS50" }, Messages(d.Oid).Where(m => m.Status == AcceptanceStatus.Accepted).Select(m => m.Type.Code).Where(c => !c.StartsWith("IETS15")).OrderBy(c => c));
+            Assert.Equal(new[] { "IETS13", "IETS14", "IETS43", "IETS50" }, Messages(d.Oid).Where(m => m.Status == AcceptanceStatus.Accepted).Select(m => m.Type.Code).Where(c => c != "IETS15P").OrderBy(c => c));
+            Assert.Single(Messages(d.Oid), m => m.Type.Code == "IETS15P");
         }
 
         const string GSIAction = "fc857c40-8078-4617-a716-d1cb7d0a4d31";
