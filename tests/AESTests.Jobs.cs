@@ -212,8 +212,13 @@ namespace lit.Tests
             Run<WinAESEXPController>(typeof(AESEXPHeader), exp, "recvAESEXPmsg", "RECV_SEL");
             Assert.Equal("IE599", Load<AESEXPHeader>(exp).CustomsStatus.StatusCode);
             Assert.Contains(Run<WinAESEXPController>(typeof(AESEXPHeader), exp, "viewCC529C", "IE599"), f => f.Text == nameof(CC599CVisualiser.CC599CVisualisation));
-            // The movement has exited: a second arrival is rejected.
+            // The movement has exited: a second arrival is rejected, and the export's status stays
+            // IE599 though a later rejection (of an amendment) is its last message.
             Assert.Equal("IE556", Load<AESARRHeader>(Arrival(Load<AESEXPHeader>(exp).MRN)).CustomsStatus.StatusCode);
+            Run<WinAESEXPController>(typeof(AESEXPHeader), exp, "sendAESEXPmsg", "IE513");
+            Run<WinAESEXPController>(typeof(AESEXPHeader), exp, "recvAESEXPmsg", "RECV_SEL");
+            Assert.Equal("IE599", Load<AESEXPHeader>(exp).CustomsStatus.StatusCode);
+            Assert.Equal("IE556", Load<AESEXPHeader>(exp).CustomsStatus.LastMessage.Type.Name);
         }
 
         /// <summary>AES-MAN-SEND, AES-MAN-RECV: a manifest of released exports is released for exit, one naming an unknown MRN rejected.</summary>
@@ -320,7 +325,7 @@ namespace lit.Tests
             Assert.True(receipt.Session.IsNewObject(receipt));
         }
 
-        /// <summary>AES-EXP-ITEMS: invoice lines of one origin and code fold into one goods item with summed masses; another code gets its own.</summary>
+        /// <summary>AES-EXP-ITEMS: invoice lines of one origin and code fold into one goods item with summed masses; another code, or a line marked OwnItem, gets its own.</summary>
         [Fact]
         public void ITEMS_invoice_lines_fold_into_goods_items()
         {
@@ -337,9 +342,10 @@ namespace lit.Tests
             Func<string, TARICGoodsNomenclature> code = c => { var n = os.CreateObject<TARICGoodsNomenclature>(); n.SID = c; n.goodsNomenclatureCode = c + "0000"; n.CommodityCode = c; return n; };
             var chairs = code("94016100");
             var tables = code("94036010");
-            foreach (var (desc, cn, mass) in new[] { ("Stolci", chairs, 10.0), ("Stolci ", chairs, 5.0), ("Stolovi", tables, 20.0) })
+            foreach (var (desc, cn, mass) in new[] { ("Stolci", chairs, 10.0), ("Stolci ", chairs, 5.0), ("Stolovi", tables, 20.0), ("Stolci na sklapanje", chairs, 7.0) })
             {
                 var line = os.CreateObject<AESEXPInvoiceItem>();
+                line.OwnItem = desc.EndsWith("sklapanje");
                 line.Description = desc;
                 line.CommodityCode = cn;
                 line.CountryOfOrigin = it;
@@ -349,7 +355,7 @@ namespace lit.Tests
             os.CommitChanges();
             Run<WinAESEXPController>(typeof(AESEXPHeader), exp, "genAESEXPItems", detail: true);
             var items = ((AESEXPHeader)source.CurrentObject).GoodsShipment.GoodsShipmentItem.OrderBy(i => i.DeclarationGoodsItemNumber).ToList();
-            Assert.Equal(new[] { "1 Stolci 15", "2 Stolovi 20" }, items.Select(i => i.DeclarationGoodsItemNumber + " " + i.DescriptionOfGoods + " " + i.GrossMass));
+            Assert.Equal(new[] { "1 Stolci 15", "2 Stolovi 20", "3 Stolci na sklapanje 7" }, items.Select(i => i.DeclarationGoodsItemNumber + " " + i.DescriptionOfGoods + " " + i.GrossMass));
         }
 
         /// <summary>AES-EXP-ATTACH, AES-EXP-PR100, AES-EXP-DOCVIEW: a document attached to the export is uploaded (PR100A), announced (GS001A) and viewed.</summary>
@@ -427,6 +433,24 @@ namespace lit.Tests
             Run<WinAESEXPController>(typeof(AESEXPHeader), exp, "sendAESEXPmsg", "IE583");
             Run<WinAESEXPController>(typeof(AESEXPHeader), exp, "recvAESEXPmsg", "RECV_SEL");
             Assert.Equal("IE599", Load<AESEXPHeader>(exp).CustomsStatus.StatusCode);
+        }
+
+        /// <summary>The send rules: a first declaration is refused once it has an MRN, an amendment or an arrival until it has one; nothing goes out.</summary>
+        [Fact]
+        public void Sending_is_refused_where_the_MRN_rule_forbids_it()
+        {
+            Func<Guid, int> sent = oid => app.CreateObjectSpace(typeof(CustomsG2BMessages)).GetObjects<CustomsG2BMessages>().Count(m => m.CorId == oid);
+            Guid exp = Released();
+            Run<WinAESEXPController>(typeof(AESEXPHeader), exp, "sendAESEXPmsg", "IE515");
+            Assert.Equal(1, sent(exp));
+            Guid fresh = Export("Stolci");
+            Run<WinAESEXPController>(typeof(AESEXPHeader), fresh, "sendAESEXPmsg", "IE513");
+            Assert.Equal(0, sent(fresh));
+            IObjectSpace os = app.CreateObjectSpace(typeof(AESARRHeader));
+            var arr = os.CreateObject<AESARRHeader>();
+            os.CommitChanges();
+            Run<WinAESARRController>(typeof(AESARRHeader), arr.Oid, "sendAESARRmsg", "IE507");
+            Assert.Equal(0, sent(arr.Oid));
         }
     }
 }
