@@ -452,5 +452,29 @@ namespace lit.Tests
             Run<WinAESARRController>(typeof(AESARRHeader), arr.Oid, "sendAESARRmsg", "IE507");
             Assert.Equal(0, sent(arr.Oid));
         }
+
+        /// <summary>AES-RPT: "Osnovni podaci" is offered on the export and the exit summary and prints each.</summary>
+        [Fact]
+        public void RPT_basic_data_reports_are_offered_and_print_the_declarations()
+        {
+            app.UpdateDatabase();
+            IObjectSpace os = app.CreateObjectSpace(typeof(AESEXTHeader));
+            var ext = os.CreateObject<AESEXTHeader>();
+            ext.LRN = "HR26EXT0000003";
+            os.CommitChanges();
+            foreach (var (type, oid, report) in new[] { (typeof(AESEXPHeader), Export("Drveni stolci"), nameof(lit.Module.Reports.AES.AESEXPBasicData)), (typeof(AESEXTHeader), ext.Oid, nameof(lit.Module.Reports.AES.AESEXTBasicData)) })
+            {
+                Window main = app.CreateWindow(TemplateContext.ApplicationWindow, null, true);
+                IObjectSpace space = app.CreateObjectSpace(type);
+                main.SetView(app.CreateDetailView(space, space.GetObjectByKey(type, oid)));
+                var print = main.GetController<DevExpress.ExpressApp.ReportsV2.PrintSelectionBaseController>().ShowInReportAction;
+                int before = Application.OpenForms.Count;
+                print.DoExecute(print.Items.Single(i => i.Caption == "Osnovni podaci"));
+                Form preview = Application.OpenForms[before];
+                Assert.Equal(report, preview.Text);
+                Assert.Single(preview.Controls);
+                preview.Close();
+            }
+        }
     }
 }
