@@ -36,8 +36,9 @@ namespace lit.Tests
     {
         readonly CustomsG2BServer server = new CustomsG2BServer();
         readonly XafApplication app;
-        /// <summary>Fills the object of the next dialog before it is accepted.</summary>
+        /// <summary>Fills the object of the next dialog before it is accepted; answers a form the runner does not know (true when it did).</summary>
         static Action<object> fill;
+        static Func<Form, bool> answer;
 
         class Dialogs : ShowViewStrategyBase
         {
@@ -78,7 +79,7 @@ namespace lit.Tests
             litModule.CurrentUserBusinessEnvironmentObject = new CurrentUserBusinessEnvironment { Company = company };
         }
 
-        public void Dispose() { fill = null; server.Stop(); }
+        public void Dispose() { fill = null; answer = null; server.Stop(); }
 
         static Party NewParty(IObjectSpace os, string name, string eori)
         {
@@ -128,6 +129,7 @@ namespace lit.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !shown.Contains(f)).ToList())
                 {
                     shown.Add(f);
+                    if (answer != null && answer(f)) continue;
                     var controls = f.Controls.OfType<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.OfType<Control>()));
                     var send = controls.FirstOrDefault(c => f is SendG2bPreviewForm && c.Text == "Pošalji" || f is TARICMeasureForm && c.Name == "btnSelect") as Button;
                     if (send != null) send.PerformClick(); else f.Close();
@@ -475,6 +477,60 @@ namespace lit.Tests
                 Assert.Single(preview.Controls);
                 preview.Close();
             }
+        }
+
+        static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))).ToList();
+
+        /// <summary>AES-EXP-INVIMP: "Uvoz" on the export invoice replaces its lines with those the wizard reads from a partner file, and fills its header.</summary>
+        [Fact]
+        public void INVIMP_invoice_lines_are_imported_from_a_partner_file()
+        {
+            string csv = Path.GetTempFileName();
+            File.WriteAllLines(csv, new[] { "P&C Export GmbH", "Musterstrasse 1", "DE123456789", "Invoice Number,INV-77", "Date,2026-12-01", "net weight,12.5 kg", "gross weight,14 kg",
+                "value of goods,\"1200.00 EUR\"", "HS Code,Pos,Description,Origin,Qty,Unit,Net,,Gross,,Amount,Pref", "94016100,1,Stolci,IT,10,pcs,12.5,kg,14,kg,1200.00,yes", "Total,,,,,,,,,,1200.00," });
+            IObjectSpace os = app.CreateObjectSpace(typeof(AESEXPHeader));
+            var invoice = os.CreateObject<AESEXPInvoice>();
+            invoice.ID = "old";
+            invoice.DocumentType = os.CreateObject<RDDocumentTypeCommon>();
+            invoice.DocumentType.Code = "N380";
+            invoice.InvoiceLine.Add(os.CreateObject<AESEXPInvoiceItem>());
+            os.GetObjectByKey<AESEXPHeader>(Export()).Invoice.Add(invoice);
+            var it = os.CreateObject<Country>();
+            it.a2Code = "IT";
+            var chairs = os.CreateObject<TARICGoodsNomenclature>();
+            chairs.SID = "1";
+            chairs.goodsNomenclatureCode = "9401610000";
+            os.CommitChanges();
+            answer = f =>
+            {
+                var w = f as lit.Module.Win.AESEXPInvoiceImportWizard;
+                if (w == null) return false;
+                Func<string, Button> button = text => All(w).OfType<Button>().First(b => b.Text == text);
+                button("Next >").PerformClick();
+                w.dataFormat.EditValue = "PC001_CSV_1";
+                All(w).Single(c => c.Name == "dataPath").Text = csv;
+                button("Next >").PerformClick();
+                button("Next >").PerformClick();
+                button("Finish").PerformClick();
+                return true;
+            };
+            Assert.Single(Run<WinAESEXPInvoiceController>(typeof(AESEXPInvoice), invoice.Oid, "AESEXPInvoiceImport", detail: true).OfType<lit.Module.Win.AESEXPInvoiceImportWizard>());
+            var imported = (AESEXPInvoice)source.CurrentObject;
+            Assert.Equal("INV-77", imported.ID);
+            Assert.Equal(14, imported.GrossMass);
+            var line = Assert.Single(imported.InvoiceLine);
+            Assert.Equal(("Stolci", "IT", "9401610000", 1200m), (line.Description, line.CountryOfOrigin?.a2Code, line.CommodityCode?.goodsNomenclatureCode, line.InvoicedAmount));
+        }
+
+        /// <summary>AES-SYVANO: the export data dashboard's columns read members of the goods item (its calculated fields aside).</summary>
+        [Fact]
+        public void SYVANO_export_data_dashboard_reads_members_of_the_goods_item()
+        {
+            var grid = new lit.Module.Dashboards.AESEXPSyvano().Items.OfType<DevExpress.DashboardCommon.GridDashboardItem>().Single();
+            var calculated = grid.DataSource.CalculatedFields.Select(c => c.Name).ToList();
+            var paths = grid.DataItemRepository.Select(i => i.DataMember).Where(m => !calculated.Contains(m)).ToList();
+            Assert.Contains("GoodsShipment.Header.MRN", paths);
+            Assert.All(paths, path => Assert.NotNull(path.Split('.').Aggregate(typeof(AESEXPGoodsShipmentItem), (t, member) => t?.GetProperty(member)?.PropertyType)));
         }
     }
 }

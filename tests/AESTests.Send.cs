@@ -174,34 +174,6 @@ namespace lit.Tests
     public partial class AESTests
     {
         [Fact]
-        public void EXP_InvImp_partner_invoice_file_is_read_into_header_and_lines()
-        {
-            var path = Path.GetTempFileName();
-            File.WriteAllLines(path, new[]
-            {
-                "P&C Export GmbH", "Musterstrasse 1", "DE123456789",
-                "Invoice Number,INV-77", "Date,2026-12-01", "net weight,12.5 kg", "gross weight,14 kg", "value of goods,\"1200.00 EUR\"",
-                "HS Code,Pos,Description,Origin,Qty,Unit,Net,,Gross,,Amount,Pref",
-                "94016100,1,Stolci,IT,10,pcs,12.5,kg,14,kg,1200.00,yes",
-                "Total,,,,,,,,,,1200.00,",
-            });
-            var data = new AESEXPInvoiceImportBufferRecord();
-            lit.Module.Win.AESEXPInvoiceImportWizard.ParseP_C(path, data);
-            File.Delete(path);
-
-            Assert.Equal("INV-77", data.ID);
-            Assert.Equal(new DateTime(2026, 12, 1), data.Date);
-            Assert.Equal("EUR", data.Currency);
-            Assert.Equal(12.5f, data.NettoWeight);
-            var line = Assert.Single(data.Items);
-            Assert.True(line.RecordIsValid);
-            Assert.Equal("94016100", line.CommodityCode);
-            Assert.Equal("IT", line.CountryOfOriginCode);
-            Assert.Equal(1200m, line.InvoicedAmount);
-            Assert.True(line.HasPreferentialOrigin);
-        }
-
-        [Fact]
         public void EXP_PR100_attached_documents_are_uploaded_bare_and_announced_by_GS001A()
         {
             var s = NewSession(out var exporter);

@@ -190,7 +190,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 syncing = true;
                 try { t.CurrentCell = t.Rows[focused].Cells.Cast<DataGridViewCell>().First(c => c.Visible); } finally { syncing = false; }
             }
-            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, focused));
+            if (prev != focused || IsValidRowHandle(focused)) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, focused));
         }
 
         public void ClearSelection() => Table?.ClearSelection();
