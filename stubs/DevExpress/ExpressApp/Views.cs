@@ -87,17 +87,23 @@ namespace DevExpress.ExpressApp
         public DetailView(IObjectSpace os, object obj, bool isRoot) : base(os, obj.GetType(), obj.GetType().Name + "_DetailView", isRoot)
         {
             current = obj;
-            foreach (var p in Members.Visible(ObjectType, false)) AddItem(Editors.EditorFactory.Create(ObjectType, p));
-            foreach (var item in Items) item.CurrentObject = obj;
+            foreach (var p in Members.Visible(ObjectType, false))
+                // A reference whose members expand in detail views shows them in place of a lookup.
+                if (((p.GetCustomAttribute<DevExpress.Persistent.Base.ExpandObjectMembersAttribute>(true)?.ExpandingMode ?? 0) & DevExpress.Persistent.Base.ExpandObjectMembers.InDetailView) != 0)
+                    foreach (var q in Members.Visible(p.PropertyType, false)) { var item = Editors.EditorFactory.Create(p.PropertyType, q); expanded[item] = p; AddItem(item); }
+                else AddItem(Editors.EditorFactory.Create(ObjectType, p));
+            foreach (var item in Items) item.CurrentObject = ObjectOf(item, obj);
         }
+        readonly Dictionary<ViewItem, PropertyInfo> expanded = new Dictionary<ViewItem, PropertyInfo>();
+        object ObjectOf(ViewItem item, object obj) => obj != null && expanded.TryGetValue(item, out var p) ? p.GetValue(obj) : obj;
         public ViewEditMode ViewEditMode { get; set; } = ViewEditMode.Edit;
         public override object CurrentObject
         {
             get => current;
-            set { current = value; foreach (var item in Items) item.CurrentObject = value; OnCurrentObjectChanged(); }
+            set { current = value; foreach (var item in Items) item.CurrentObject = ObjectOf(item, value); OnCurrentObjectChanged(); }
         }
         public override IList SelectedObjects => current == null ? new object[0] : new[] { current };
-        public override void Refresh() { foreach (var e in GetItems<PropertyEditor>()) e.ReadValue(); }
+        public override void Refresh() { foreach (var e in GetItems<PropertyEditor>()) { if (expanded.ContainsKey(e)) e.CurrentObject = ObjectOf(e, current); e.ReadValue(); } }
         protected override object CreateControlsCore() => Win.ViewControls.CreateDetail(this);
     }
 
