@@ -91,7 +91,6 @@ namespace lit.Tests
             item.DescriptionOfGoods = "Vijci";
             item.GrossMass = 120;
             item.ItemAmountInvoiced = 1000m;
-            h.GoodsShipment.GoodsShipmentItem.Add(item);
             h.HRAIS2H1H5GoodsShipmentItem.Add(item);
             os.CommitChanges();
             return h.Oid;

@@ -141,6 +141,16 @@ namespace lit.Module.BusinessObjects
         private HRAIS2H1H5Header _HRAIS2H1H5Header;
         [Association("HRAIS2H1H5Header - HRAIS2H1H5GoodsShipmentItem")]
         [Browsable(false)]
-        public HRAIS2H1H5Header HRAIS2H1H5Header { get => _HRAIS2H1H5Header; set => SetPropertyValue(nameof(HRAIS2H1H5Header), ref _HRAIS2H1H5Header, value); }
+        public HRAIS2H1H5Header HRAIS2H1H5Header
+        {
+            get => _HRAIS2H1H5Header;
+            set
+            {
+                SetPropertyValue(nameof(HRAIS2H1H5Header), ref _HRAIS2H1H5Header, value);
+                // An item added to the declaration joins its main shipment, as the I1 item does.
+                if (!IsLoading && !IsSaving && value != null && GoodsShipment == null)
+                    GoodsShipment = value.GoodsShipment;
+            }
+        }
     }
 }
