@@ -70,6 +70,8 @@ namespace lit.Tests
             invoice.Code = Invoice;
             os.CreateObject<RDSupportingDocumentType>().Code = Invoice;
             os.CreateObject<RDDeclarationType>().Code = "IM";
+            os.CreateObject<RDProcedureRequested>().Code = "40";
+            os.CreateObject<RDPreviousProcedure>().Code = "00";
             foreach (string tax in new[] { "A00", "B00" })
                 os.CreateObject<RDTypeOfTax>().Code = tax;
             os.CommitChanges();
@@ -103,10 +105,12 @@ namespace lit.Tests
             h.Importer = h.Declarant = h.Representative = Own(os);
             h.CustomsOffice = os.GetObjectByKey<CustomsOffice>("HR010006");
             var item = os.CreateObject<HRAIS2I1GoodsShipmentItem>();
-            item.DeclarationGoodsItemNumber = "  1";
             item.DescriptionOfGoods = "Vijci";
             item.ItemAmountInvoiced = 1000m;
-            h.GoodsShipment.GoodsShipmentItem.Add(item);
+            h.HRAIS2I1GoodsShipmentItem.Add(item);
+            item.RequestedProcedure = os.GetObjectByKey<RDProcedureRequested>("40");
+            item.PreviousProcedure = os.GetObjectByKey<RDPreviousProcedure>("00");
+            h.GoodsShipment.TotalAmountInvoiced = 1000m;
             os.CommitChanges();
             return h.Oid;
         }
