@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using CC029AVisualiser;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
@@ -264,7 +265,7 @@ namespace lit.Tests
             Assert.False(header.GetController<NCTSTRACalculationOfTaxesControler1>().IsActive);
         }
 
-        /// <summary>NCTS-RPT: the disposition lists the declaration with its goods.</summary>
+        /// <summary>NCTS-RPT: the disposition lists the declaration with its goods, the unloading remarks report the arrival's remarks.</summary>
         [Fact]
         public void DispositionPrintsTheDeclarationAndItsGoods()
         {
@@ -275,6 +276,79 @@ namespace lit.Tests
             string text = Encoding.GetEncoding(1252).GetString(pdf.ToArray());
             Assert.Contains("(" + h.LRN + ")", text);
             Assert.Contains("(Vijci)", text);
+
+            IObjectSpace os = app.CreateObjectSpace(typeof(NCTSUNLHeader));
+            var unl = os.CreateObject<NCTSUNLHeader>();
+            unl.MRN = "26HR000000000000X1";
+            unl.UnloadingRemark = "Manjak";
+            pdf = new MemoryStream();
+            new NCTSUnloadingRemarks { DataSource = new[] { unl } }.ExportToPdf(pdf);
+            text = Encoding.GetEncoding(1252).GetString(pdf.ToArray());
+            Assert.Contains("(26HR000000000000X1)", text);
+            Assert.Contains("(Manjak)", text);
+        }
+
+        /// <summary>NCTS-TRA-SUPPDOC: an invoice made from a released declaration carries its MRN, LRN and mass, classed as NCTSTRA.</summary>
+        [Fact]
+        public void InvoiceIsMadeFromTheDeclaration()
+        {
+            NCTSTRAHeader h = Load<NCTSTRAHeader>(Released());
+            Window window = app.CreateWindow(TemplateContext.ApplicationWindow, null, true);
+            ListView list = app.CreateListView(typeof(NCTSTRAHeader), true);
+            window.SetView(list);
+            list.CurrentObject = list.ObjectSpace.GetObjectByKey<NCTSTRAHeader>(h.Oid);
+            var create = (SingleChoiceAction)window.Controllers.Cast<Controller>().SelectMany(c => c.Actions).First(a => a.Id == "CreateNCTSTRASupportingDocument");
+            object created = null;
+            create.Executed += (s, e) => created = e.ShowViewParameters.CreatedView.CurrentObject;
+            create.DoExecute(create.Items.First(i => i.Id == "INV"));
+
+            var invoice = (lit.Module.BusinessObjects.Sales.Invoice)created;
+            Assert.Equal(h.MRN, invoice.GoodsDeclaration.MRN);
+            Assert.Equal(h.LRN, invoice.GoodsDeclaration.LRN);
+            Assert.Equal(120m, invoice.GoodsDeclaration.GrossMass);
+            Assert.Equal("NCTSTRA", invoice.GoodsDeclaration.DeclarationType.Code);
+        }
+
+        /// <summary>NCTS-TRA-TARIC: the measures of a goods item open for its commodity code, as imported from outside the EU.</summary>
+        [Fact]
+        public void MeasuresOpenForTheItemsCommodityCode()
+        {
+            IObjectSpace os = app.CreateObjectSpace(typeof(NCTSTRAHeader));
+            var item = os.GetObjectByKey<NCTSTRAHeader>(Declare(os)).Consignment.HouseConsignment[0].ConsignmentItem[0];
+            item.CommodityCode = os.CreateObject<TARICGoodsNomenclature>();
+            item.CommodityCode.SID = "1";
+            item.CommodityCode.goodsNomenclatureCode = "7318150000";
+            os.CommitChanges();
+            var shown = new List<Form>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList()) { shown.Add(f); f.Close(); } };
+            timer.Start();
+            Window window = app.CreateWindow(TemplateContext.ApplicationWindow, null, true);
+            window.SetView(app.CreateDetailView(os, item));
+            window.GetController<WinNCTSTRAController>().Actions.OfType<SimpleAction>().First(a => a.Id == "NCTSTRAshowTARICMeasures").DoExecute();
+            timer.Stop();
+            Assert.Equal(item.CommodityCode.CommodityCode + " / XS / 100", shown.OfType<TARICMeasureForm>().Single().Text);
+        }
+
+        /// <summary>NCTS-DASH: on the transit dashboard the goods and house consignments follow the declarations selected.</summary>
+        [Fact]
+        public void DashboardShowsTheGoodsOfTheSelectedDeclaration()
+        {
+            Guid first = Declare(), second = Declare();
+            IObjectSpace os = app.CreateObjectSpace(typeof(NCTSTRAHeader));
+            var dash = new DashboardView(os, "NCTSTRADashView", true);
+            dash.AddItem(new DashboardViewItem("NCTSTRAViewHeader1", a => a.CreateListView(typeof(NCTSTRAHeader), false)));
+            dash.AddItem(new DashboardViewItem("NCTSTRAConsignmentItem1", a => a.CreateListView(typeof(NCTSTRAConsignmentItem), false)));
+            dash.AddItem(new DashboardViewItem("NCTSTRAHouseConsignment1", a => a.CreateListView(typeof(NCTSTRAHouseConsignment), false)));
+            app.ShowViewStrategy.ShowView(new ShowViewParameters { CreatedView = dash, TargetWindow = TargetWindow.NewWindow }, null);
+            if (dash.Control == null) dash.CreateControls();
+            ListView Inner(string id) => (ListView)((DashboardViewItem)dash.FindItem(id)).InnerView;
+            ListView headers = Inner("NCTSTRAViewHeader1");
+            headers.CurrentObject = headers.ObjectSpace.GetObjectByKey<NCTSTRAHeader>(second);
+
+            var items = Inner("NCTSTRAConsignmentItem1").CollectionSource.List.Cast<NCTSTRAConsignmentItem>().ToList();
+            Assert.Equal(second, items.Single().HouseConsignment.Consignment.Header.Oid);
+            Assert.Equal(second, Inner("NCTSTRAHouseConsignment1").CollectionSource.List.Cast<NCTSTRAHouseConsignment>().Single().Consignment.Header.Oid);
         }
 
         /// <summary>An arrival for a movement customs does not know is rejected (IE057), and no unloading is permitted.</summary>
