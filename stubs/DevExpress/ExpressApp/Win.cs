@@ -233,10 +233,10 @@ namespace DevExpress.ExpressApp.Win
             {
                 item.CreateControl();
                 if (!(item.Control is Control c)) continue;
-                if (item is ListPropertyEditor || item is DashboardViewItem)
+                if (item is ListPropertyEditor || item is DashboardViewItem || item is DetailPropertyEditor)
                 {
-                    c.Height = 220; c.Dock = DockStyle.Fill;
-                    var box = new GroupBox { Text = (item as PropertyEditor)?.Caption ?? item.Id, Dock = DockStyle.Fill, Height = 250 };
+                    c.Height = (item as DetailPropertyEditor)?.Frame != null ? 600 : 220; c.Dock = DockStyle.Fill;
+                    var box = new GroupBox { Text = (item as PropertyEditor)?.Caption ?? item.Id, Dock = DockStyle.Fill, Height = c.Height + 30 };
                     box.Controls.Add(c);
                     table.Controls.Add(box); table.SetColumnSpan(box, 2);
                 }
@@ -289,6 +289,7 @@ namespace DevExpress.ExpressApp.Editors
             if (alias != null && AliasEditors.TryGetValue(alias, out var editor)) return (ViewItem)Activator.CreateInstance(editor, objectType, model);
             if (Members.IsCollection(p.PropertyType)) return new ListPropertyEditor(objectType, model);
             var t = p.PropertyType;
+            if (t.IsClass && p.IsDefined(typeof(DevExpress.Xpo.AggregatedAttribute), true)) return new DetailPropertyEditor(objectType, model);
             if (t.IsClass && t != typeof(string) && t != typeof(byte[]) && t != typeof(Type)) return new LookupPropertyEditor(objectType, model);
             return new DXPropertyEditor(objectType, model);
         }
@@ -400,6 +401,23 @@ namespace DevExpress.ExpressApp.Win.Editors
         }
         protected override void ReadValueCore() { if (ListView?.CollectionSource is PropertyCollectionSource s) { s.MasterObject = CurrentObject; s.Reload(); } }
         protected override void OnControlCreated() { ReadValue(); base.OnControlCreated(); }
+    }
+
+    /// <summary>Aggregated reference member: the referenced object's detail view nested (with its own controllers) in the master's.</summary>
+    public class DetailPropertyEditor : PropertyEditor
+    {
+        public DetailPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) { }
+        public NestedFrame Frame { get; private set; }
+        protected override object CreateControlCore()
+        {
+            if (PropertyValue == null) return new Label();
+            Frame = View.Application.CreateNestedFrame(this, TemplateContext.View);
+            var dv = View.Application.CreateDetailView(View.ObjectSpace, PropertyValue, false);
+            Frame.SetView(dv);
+            dv.CreateControls();
+            return Win.ViewControls.CreateFrame(Frame);
+        }
+        protected override void ReadValueCore() { if (Frame?.View != null && PropertyValue != null) Frame.View.CurrentObject = PropertyValue; }
     }
 
     /// <summary>The list as a grid: one column per displayable property; double-click opens the object.</summary>
