@@ -34,6 +34,7 @@ namespace lit.Servers
 
         protected override void Handle(HttpListenerContext ctx)
         {
+            ctx.Response.KeepAlive = false;   // a kept-alive connection's next request is at times never read here
             var path = ctx.Request.Url.AbsolutePath.TrimEnd('/');
             var key = ctx.Request.Headers["Authorization"];
             if (!path.StartsWith("/api/v2/")) { Reply(ctx, 404, "application/json", Error("Not found", path)); return; }

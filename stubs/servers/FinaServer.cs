@@ -42,6 +42,7 @@ namespace lit.Servers
 
         protected override void Handle(HttpListenerContext ctx)
         {
+            ctx.Response.KeepAlive = false;   // a kept-alive connection's next request is at times never read here
             var body = XElement.Parse(ReadText(ctx.Request)).Elements(XName.Get("Body", SoapNs)).Single().Elements().First();
             object reply;
             lock (invoices) reply = Answer(body);

@@ -34,13 +34,15 @@ namespace lit.Servers
 
         protected override void Handle(HttpListenerContext ctx)
         {
+            ctx.Response.KeepAlive = false;   // a kept-alive connection's next request is at times never read here
             var path = ctx.Request.Url.AbsolutePath.TrimEnd('/');
             var body = ctx.Request.HttpMethod == "POST" ? JObject.Parse(ReadText(ctx.Request)) : new JObject();
             var company = (string)(body.Properties().FirstOrDefault(x => x.Name.Equals("companyId", StringComparison.OrdinalIgnoreCase))?.Value);
             lock (docs)
             {
                 if (path == "/apis/v2/Ping") { Json(ctx, 200, new { Status = "OK", Message = "pong " + DateTime.UtcNow.ToString("o") }); return; }
-                if (string.IsNullOrEmpty(company)) { Json(ctx, 400, new { error = "CompanyId missing", details = path }); return; }
+                // E-reporting carries no company id (the adapter sends the document and its API key alone).
+                if (string.IsNullOrEmpty(company) && path != "/apis/v2/ereporting/reportdocument") { Json(ctx, 400, new { error = "CompanyId missing", details = path }); return; }
                 switch (path)
                 {
                     case "/apis/v2/send":
@@ -93,10 +95,11 @@ namespace lit.Servers
                         }
                     case "/apis/v2/ereporting/reportdocument":
                         {
-                            try { UblDocument.Parse((string)body["document"]); }
+                            UblDocument ubl;
+                            try { ubl = UblDocument.Parse((string)body["document"]); }
                             catch (Exception e) { Json(ctx, 400, new { error = "Invalid document", details = e.Message }); return; }
                             var id = Guid.NewGuid().ToString();
-                            Reported.Add((id, company, (string)body["type"], (string)body["document"]));
+                            Reported.Add((id, company ?? ubl.SupplierOib, (string)body["type"], (string)body["document"]));
                             Json(ctx, 200, new { message = "Reported", responseId = id });
                             return;
                         }

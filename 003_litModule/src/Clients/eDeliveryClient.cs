@@ -614,7 +614,7 @@ namespace lit.Module.Clients
 
                 
                 string base64content = Encoding.UTF8.GetString(eDocument.Content.Content, 0, eDocument.Content.Content.Length);
-                (responseStatusCode, responseContent, errorResponse) = Adapter.RecordDocument(base64content, "", "", "");
+                (responseStatusCode, responseContent, errorResponse) = Adapter.RecordDocument(base64content, supplierId: eDocument.Company?.BasicData?.NatId ?? "", buyerId: eDocument.Party?.NatId ?? "", InvoiceId: eDocument.DocumentId);
                 switch (responseStatusCode)
                 {
                     case HttpStatusCode.OK:

@@ -193,6 +193,9 @@ namespace lit.Module.Clients.Adapters
                             // unmatched status code leaves response.status at its default value.
                             switch (pkiResponse.B2BOutgoingInvoiceStatus.DocumentStatus.OrderByDescending(x => x.StatusTimestamp).First().StatusCode)
                             {
+                                case Fina.B2B.PKI.DocumentStatusTypeStatusCode.RECEIVED:
+                                    response.status = DocumentStatusEnum.Sent;
+                                    break;
                                 case Fina.B2B.PKI.DocumentStatusTypeStatusCode.DELIVERY_CONFIRMED:
                                     response.status = DocumentStatusEnum.Delivered;
                                     break;
@@ -286,6 +289,7 @@ namespace lit.Module.Clients.Adapters
                             response.supplierPartyVATId = invoice.SupplierCompanyID;
                             switch (invoice.InvoiceStatus.StatusCode)
                             {
+                                case Fina.B2B.Invoice.InvoiceStatusTypeStatusCode.RECEIVED:
                                 case Fina.B2B.Invoice.InvoiceStatusTypeStatusCode.DELIVERY_CONFIRMED:
                                     response.status = DocumentStatusEnum.Delivered;
                                     break;
