@@ -121,6 +121,146 @@ namespace lit.Tests
             Assert.Equal(inv.Oid, transaction.LinkedRecord.Single().Id);
         }
 
+        /// <summary>Accepts each popup at once, after filling its object as the user would.</summary>
+        class Accepting : ShowViewStrategyBase
+        {
+            readonly Action<object> fill;
+            public Accepting(XafApplication app, Action<object> fill) : base(app) { this.fill = fill; }
+            protected override void ShowModal(Window window, ShowViewParameters p) { fill(window.View.CurrentObject); base.ShowModal(window, p); }
+        }
+
+        /// <summary>Runs an action with the forms it opens noted (their texts) and closed; a save dialog is given the path.</summary>
+        static string Answering(Action run, string savePath = null)
+        {
+            var noted = new StringBuilder();
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (o, e) =>
+            {
+                foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Visible).ToList())
+                {
+                    var name = All(f).Where(c => c.GetType() == typeof(System.Windows.Forms.ComboBox)).LastOrDefault(); // a save dialog's file name box
+                    noted.Append(f.Text).Append(name?.Text).Append(string.Concat(f.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f)))).Append('|');
+                    if (name == null || savePath == null) { f.Close(); continue; }
+                    name.Text = savePath;
+                    ((System.Windows.Forms.Button)All(f).First(b => b is System.Windows.Forms.Button && b.Text == "Save")).PerformClick();
+                }
+            };
+            timer.Start();
+            try { run(); } finally { timer.Stop(); }
+            return noted.ToString();
+        }
+        static System.Collections.Generic.IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control c) => c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+
+        /// <summary>The invoice made ready for e-invoicing as the user types it in: transfer payment, UBL profile and type code, Invoice R1 as its type's report.</summary>
+        static (XafApplication, IObjectSpace, Invoice) AppWithEInvoice()
+        {
+            var (app, aos, inv) = AppWithInvoice();
+            inv.PaymentType.Code = "T";
+            inv.Type.Report = aos.FindObject<DevExpress.Persistent.BaseImpl.ReportDataV2>(new DevExpress.Data.Filtering.BinaryOperator("DisplayName", "Račun R1"));
+            inv.Customization = aos.CreateObject<UBLCustomization>(); inv.Customization.Code = "HR"; inv.Customization.ID = "urn:cen.eu:en16931:2017";
+            inv.Profile = aos.CreateObject<UBLProfileID>(); inv.Profile.Code = "P1"; inv.Profile.ID = "P1";
+            inv.InvoiceTypeCode = aos.CreateObject<TypeOfDocument>(); inv.InvoiceTypeCode.Code = "380";
+            aos.CommitChanges();
+            return (app, aos, inv);
+        }
+
+        /// <summary>SAL-EINV-PREP: "Pripremi za slanje" with the invoice attached stores the UBL, Invoice R1 as its PDF attachment, ready to send.</summary>
+        [Fact]
+        public void PrepareForSendingStoresTheUblWithInvoiceR1AsPdf()
+        {
+            var (app, aos, inv) = AppWithEInvoice();
+            app.ShowViewStrategy = new Accepting(app, o => ((lit.Module.Controllers.Sales.eInvoiceSendPara)o).AttachInvoice = true);
+            ((DevExpress.ExpressApp.Actions.SimpleAction)Open(app, aos, inv).GetController<lit.Module.Controllers.Sales.eInvoicing>().Actions.Single()).DoExecute();
+
+            var delivery = app.CreateObjectSpace(typeof(Invoice)).GetObjectByKey<Invoice>(inv.Oid).eDelivery;
+            Assert.Equal(eDeliveryStatusCode.ReadyToSend, delivery.CurrentStatus.Code);
+            var attached = XElement.Load(new MemoryStream(delivery.Content.Content)).Element(cac + "AdditionalDocumentReference");
+            Assert.Equal("RN_15/POS1/2", (string)attached.Element(cbc + "ID"));
+            var pdf = Encoding.GetEncoding(1252).GetString(Convert.FromBase64String((string)attached.Element(cac + "Attachment").Element(cbc + "EmbeddedDocumentBinaryObject")));
+            Assert.StartsWith("%PDF", pdf);
+            Assert.Contains("(15/POS1/2) Tj", pdf);
+        }
+
+        /// <summary>SAL-AMS and SAL-EDEL-SEND through FINA: "AMS" finds the customer on the exchange only once "Pošalji" has sent it an e-invoice.</summary>
+        [Fact]
+        public void AmsFindsTheCustomerOnceAnEInvoiceIsSentToIt()
+        {
+            var fina = new lit.Servers.FinaServer();
+            fina.Start(lit.Servers.LocalServer.FreePort());
+            try
+            {
+                FINAConnector.Connector.PKITestUrl = fina.BaseUrl + "SendB2BOutgoingInvoicePKIWebService";
+                FINAConnector.Connector.WEBTestUrl = fina.BaseUrl + "B2BFinaInvoiceWebService";
+                var (app, aos, inv) = AppWithEInvoice();
+                var g2b = ((OurCompany)litModule.CurrentUserBusinessEnvironmentObject.Company).G2BData = aos.CreateObject<OurCompanyG2BData>();
+                g2b.eDeliveryProvider = eDeliveryProvider.FINA; g2b.eDeliveryModeIsTest = true;
+                g2b.eDeliveryProviderCertificate = aos.CreateObject<DevExpress.Persistent.BaseImpl.FileData>();
+                g2b.eDeliveryProviderCertificate.Content = File.ReadAllBytes(TestCertificate.PfxPath);
+                g2b.eDeliveryProviderCertificatePassword = TestCertificate.Password;
+                aos.CommitChanges();
+                app.ShowViewStrategy = new Accepting(app, o => { });
+                var invoiceWindow = Open(app, aos, inv);
+                ((DevExpress.ExpressApp.Actions.SimpleAction)invoiceWindow.GetController<lit.Module.Controllers.Sales.eInvoicing>().Actions.Single()).DoExecute();
+                var ams = (DevExpress.ExpressApp.Actions.SimpleAction)invoiceWindow.GetController<lit.Module.Controllers.Sales.InvoiceController>().Actions.First(a => a.Id == "9e9a7d9a-7cbe-41b1-8e62-4b0bdbeda7c4");
+                Assert.Contains("Identifikator kupca ne postoji u AMS", Answering(ams.DoExecute));
+
+                ((DevExpress.ExpressApp.Actions.SimpleAction)Open(app, aos, inv.eDelivery).GetController<lit.Module.Controllers.Sales.eDeliveryController>().Actions.First(a => a.Id == "946ab3e0-5b08-4cfc-a43d-80fa2f6f5818")).DoExecute();
+                Assert.Equal(eDeliveryStatusCode.Sent, app.CreateObjectSpace(typeof(eDelivery)).GetObjectByKey<eDelivery>(inv.eDelivery.Oid).CurrentStatus.Code);
+                Assert.Contains("Identifikator kupca postoji u AMS", Answering(ams.DoExecute));
+            }
+            finally { fina.Stop(); }
+        }
+
+        /// <summary>SAL-EDEL-EXPORT: "Export" saves the e-invoice's XML under the name the dialog is given (suggested RN_ and the number).</summary>
+        [Fact]
+        public void ExportSavesTheEInvoiceXml()
+        {
+            var (app, aos, inv) = AppWithEInvoice();
+            app.ShowViewStrategy = new Accepting(app, o => { });
+            ((DevExpress.ExpressApp.Actions.SimpleAction)Open(app, aos, inv).GetController<lit.Module.Controllers.Sales.eInvoicing>().Actions.Single()).DoExecute();
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            var export = Open(app, aos, inv.eDelivery).GetController<lit.Module.Controllers.Sales.eDeliveryController>().Actions.First(a => a.Id == "85823b61-3b31-462d-a07c-de413b1bd013");
+
+            Assert.Contains("RN_15-POS1-2.xml", Answering(((DevExpress.ExpressApp.Actions.SimpleAction)export).DoExecute, path));
+            Assert.Equal(inv.eDelivery.Content.Content, File.ReadAllBytes(path));
+            File.Delete(path);
+        }
+
+        /// <summary>SAL-PRINT: "Show in Report" on a fiscalised invoice opens its Invoice R1 preview.</summary>
+        [Fact]
+        public void ShowInReportPreviewsAFiscalisedInvoice()
+        {
+            var (app, aos, inv) = AppWithInvoice();
+            inv.ZKI = "520fdf87815ea11917979fd892c73e61";
+            aos.CommitChanges();
+            var print = (DevExpress.ExpressApp.Actions.SingleChoiceAction)Open(app, aos, inv).GetController<lit.Module.Controllers.Sales.InvoiceController>().Actions.First(a => a.Id == "InvoiceShowInReportV2");
+            Assert.Contains("InvoiceR1", Answering(() => { print.DoExecute(print.Items[0]); System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(300); System.Windows.Forms.Application.DoEvents(); }));
+        }
+
+        /// <summary>SAL-BILLSTAT: an invoice for a declaration's MRN, saved in its view, marks the declaration billed ("I").</summary>
+        [Fact]
+        public void SavedInvoiceMarksItsDeclarationBilled()
+        {
+            var (app, aos, inv) = AppWithInvoice();
+            var hos = app.CreateObjectSpace(typeof(lit.Module.BusinessObjects.AES.EXP.AESEXPHeader));
+            var declaration = hos.CreateObject<lit.Module.BusinessObjects.AES.EXP.AESEXPHeader>();
+            declaration.MRN = "26HR000001"; declaration.TotalAmountInvoiced = 1000m;
+            declaration.DeclarationType = hos.CreateObject<RDDeclarationType>(); declaration.DeclarationType.Code = "EX";
+            declaration.AdditionalDeclarationType = hos.CreateObject<RDAdditionalDeclarationType>(); declaration.AdditionalDeclarationType.Code = "A";
+            hos.CommitChanges();
+            inv.GoodsDeclaration.MRN = "26HR000001";
+            inv.GoodsDeclaration.DeclarationType = aos.CreateObject<DocumentClass>(); inv.GoodsDeclaration.DeclarationType.Code = "AESEXP";
+            Open(app, aos, inv);
+
+            aos.CommitChanges();
+            Assert.True(aos.IsModified);   // the status is set after the save: the view asks to save it
+            aos.CommitChanges();
+            var status = app.CreateObjectSpace(typeof(Invoice)).GetObjectByKey<lit.Module.BusinessObjects.AES.EXP.AESEXPHeader>(declaration.Oid).BillingStatus;
+            Assert.Equal("I", status.StatusAbbreviation);
+            Assert.Equal("15/POS1/2", status.DocumentReferenceNumber);
+        }
+
         public SalesObjectsTests() : this(null) { }
         SalesObjectsTests(IObjectSpace objectSpace) { if (objectSpace != null) os = objectSpace; }
 

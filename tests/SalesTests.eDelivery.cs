@@ -48,6 +48,7 @@ namespace lit.Tests
             var d = os.CreateObject<eDelivery>();
             d.Direction = eDeliveryDirectionType.Outgoing;
             d.DocumentId = id;
+            d.DocumentDate = new DateTime(2026, 12, 14);
             d.Content = os.CreateObject<eDeliveryContent>();
             d.Content.Content = Encoding.UTF8.GetBytes(Ubl(id, seller, buyer));
             var s = os.CreateObject<eDeliveryStatus>();
@@ -140,14 +141,38 @@ namespace lit.Tests
             doc.Company.BasicData.NatId = Seller;
             doc.Party = os.CreateObject<lit.Module.BusinessObjects.Party>();
             doc.Party.NatId = Buyer;
-            var client = new eDeliveryClient(new eDeliveryFinaAdapter(System.IO.File.ReadAllBytes(TestCertificate.PfxPath), TestCertificate.Password, true));
+            var client = Fina();
             client.SendOutgoingDocument(doc, os);
+            Assert.Equal(eDeliveryStatusCode.Sent, doc.CurrentStatus.Code);
+            client.GetDocumentStatus(doc, os);   // FINA's first status, RECEIVED, is the sent invoice's
             Assert.Equal(eDeliveryStatusCode.Sent, doc.CurrentStatus.Code);
 
             var ids = client.GetIncomingDocumentList(DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1), 0, 1000, 0, Buyer);
             Assert.Equal(new[] { doc.ProviderId }, ids);
             client.GetIncomingDocument(ids, os, Buyer, Buyer);
-            Assert.Equal("6/POS1/1", os.GetObjects<eDelivery>().Single(x => x.Direction == eDeliveryDirectionType.Incoming).DocumentId);
+            var incoming = os.GetObjects<eDelivery>().Single(x => x.Direction == eDeliveryDirectionType.Incoming);
+            Assert.Equal("6/POS1/1", incoming.DocumentId);
+            Assert.Equal(eDeliveryStatusCode.Received, incoming.CurrentStatus.Code);
+        }
+
+        eDeliveryClient Fina() => new eDeliveryClient(new eDeliveryFinaAdapter(System.IO.File.ReadAllBytes(TestCertificate.PfxPath), TestCertificate.Password, true));
+
+        /// <summary>SAL-EREPORT through FINA and moj-eRacun: the document goes to e-reporting with its supplier, buyer and number.</summary>
+        [Fact]
+        public void FinaAndMerRecordADocumentForEReporting()
+        {
+            var doc = Outgoing("10/POS1/1");
+            doc.Company = os.CreateObject<lit.Module.BusinessObjects.OurCompany>();
+            doc.Company.BasicData = os.CreateObject<lit.Module.BusinessObjects.Party>();
+            doc.Company.BasicData.NatId = Seller;
+            Fina().RecordDocument(doc, os);
+            Assert.Equal(eDeliveryStatusCode.SentAsEReporting, doc.CurrentStatus.Code);
+
+            var merDoc = Outgoing("11/POS1/1");
+            Mer(Seller).RecordDocument(merDoc, os);
+            Assert.Equal(eDeliveryStatusCode.SentAsEReporting, merDoc.CurrentStatus.Code);
+            Assert.Equal(Seller, mer.Reported.Single().Company);
+            Assert.Equal(new[] { "10/POS1/1", "11/POS1/1" }, os.GetObjects<eReporting>().Select(r => r.DocumentId).OrderBy(x => x));
         }
 
         /// <summary>SAL-AMS: an identifier is known once its company uses the exchange.</summary>
