@@ -49,7 +49,7 @@ namespace lit.Tests
 
         static SimpleAction Action(ShowCustomsG2BMessagesControler c, string id) => (SimpleAction)c.Actions.First(a => a.Id == id);
 
-        /// <summary>COM-MSG-SHOW: an accepted message opens in a view of its decoded content.</summary>
+        /// <summary>COM-MSG-SHOW: an accepted message opens in a view of its decoded content, as a normal view and in the popup.</summary>
         [Fact]
         public void AcceptedMessageOpensWithItsDecodedContent()
         {
@@ -62,6 +62,11 @@ namespace lit.Tests
             Action(actions, "ShowCustomsG2BMessageAction2").DoExecute();
             var shown = (CCDefault)app.ShowViewStrategy.Windows.Last().View.CurrentObject;
             Assert.Contains("26HR1", Encoding.UTF8.GetString(shown.Xml));
+            var popup = (PopupWindowShowAction)actions.Actions.First(a => a.Id == "ShowCustomsG2BMessageAction1");
+            View popupView = null;
+            popup.CustomizePopupWindowParams += (s, e) => popupView = e.View;
+            popup.DoExecute();
+            Assert.Contains("26HR1", Encoding.UTF8.GetString(((CCDefault)popupView.CurrentObject).Xml));
         }
 
         /// <summary>COM-MSG-REPROC: "Obradi" reads the subsystem and type of a stored message from its XML again.</summary>

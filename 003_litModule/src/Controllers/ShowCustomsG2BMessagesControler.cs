@@ -39,7 +39,7 @@ namespace lit.Module.Controllers {
             if(View == null) {return;}
             // Only the first selected row is shown; an empty selection would throw here, before
             // the try block.
-            CustomsG2BMessages c = ((CustomsG2BMessagesExchangeJobMessage) View.ObjectSpace.GetObject(e.View.SelectedObjects[0])).Message;
+            CustomsG2BMessages c = ((CustomsG2BMessagesExchangeJobMessage) View.ObjectSpace.GetObject(View.SelectedObjects[0])).Message;
             // The object space created here is not kept or used; each detail view below gets its
             // own new object space.
             Application.CreateObjectSpace();
