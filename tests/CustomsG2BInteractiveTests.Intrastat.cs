@@ -103,6 +103,7 @@ namespace lit.Tests
 
             Assert.Equal(AcceptanceStatus.Accepted, sent.Status);
             Assert.NotEqual(Guid.Empty, sent.DocUuid);
+            Assert.True(sent.DeliveredOn > DateTime.Now.AddMinutes(-5));
             Assert.Equal("IR001A-MSG.INST", sent.Type.DocType);
             ListView list = app.CreateListView(typeof(Intrastat), true);
             list.CurrentObject = list.ObjectSpace.GetObjectByKey<Intrastat>(returnOid);

@@ -157,7 +157,7 @@ namespace lit.Servers
             }
             XElement receipt = new XElement("DocumentReceipt", new XElement("DocUuid", sent.DocUuid),
                 new XElement("ReceiveTimestamp", XmlConvert.ToString(sent.Received, XmlDateTimeSerializationMode.Utc)));
-            Mtom(ctx, new XElement(Types + "sendDocumentResponse", Convert.ToBase64String(Encoding.UTF8.GetBytes(receipt.ToString(SaveOptions.DisableFormatting)))));
+            Mtom(ctx, new XElement(Types + "sendDocumentResponse", Convert.ToBase64String(Encoding.UTF8.GetBytes(receipt.ToString()))));
         }
 
         void Upload(HttpListenerContext ctx, byte[] xml)
