@@ -188,13 +188,17 @@ namespace lit.Tests
             Assert.Contains("<descriptionOfGoods>Vijci</descriptionOfGoods>", xml);
         }
 
-        /// <summary>NCTS-TRA-RECV: the acceptance gives the MRN, the release (IE029) the status.</summary>
+        /// <summary>NCTS-TRA-RECV: the acceptance gives the MRN, the release (IE029) the status; IE015 is then refused.</summary>
         [Fact]
         public void RepliesGiveTheMRNAndTheRelease()
         {
             NCTSTRAHeader h = Load<NCTSTRAHeader>(Released());
             Assert.Matches("^[0-9]{2}HR[0-9]{14}$", h.MRN);
             Assert.Equal("IE029", h.CustomsStatus.StatusCode);
+
+            // A declaration that has its MRN is not declared again.
+            Assert.DoesNotContain(Run(typeof(WinNCTSTRAController), typeof(NCTSTRAHeader), h.Oid, "sendNCTSTRAmsg", "IE015"), f => f is SendG2bPreviewForm);
+            Assert.Single(Messages(h.Oid));
         }
 
         /// <summary>NCTS-TRA-VIEWDEC: IE029 in its report, DM101 as the accompanying PDF from the reply.</summary>
