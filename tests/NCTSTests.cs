@@ -63,7 +63,7 @@ namespace lit.Tests
             a.Modules.Add(new lit.Module.Win.litWinModule());
             a.Setup();
             IObjectSpace os = a.CreateObjectSpace(typeof(CustomsG2BMessageTypes));
-            foreach (string t in new[] { "CC015C", "CC028C", "CC056C", "CC029C", "DM101C", "CC007C", "CC043C", "CC057C", "CC044C", "CC025C" })
+            foreach (string t in new[] { "CC015C", "CC028C", "CC056C", "CC029C", "DM101C", "CC007C", "CC043C", "CC057C", "CC044C", "CC025C", "CC014C", "CC009C" })
             {
                 var type = os.CreateObject<CustomsG2BMessageTypes>();
                 type.DocType = t + "-MSG.NCTS";
@@ -188,7 +188,7 @@ namespace lit.Tests
             Assert.Contains("<descriptionOfGoods>Vijci</descriptionOfGoods>", xml);
         }
 
-        /// <summary>NCTS-TRA-RECV: the acceptance gives the MRN, the release (IE029) the status; IE015 is then refused.</summary>
+        /// <summary>NCTS-TRA-RECV: the acceptance gives the MRN, the release (IE029) the status; IE015 is then refused, IE014 answered with the invalidation (IE009).</summary>
         [Fact]
         public void RepliesGiveTheMRNAndTheRelease()
         {
@@ -196,9 +196,14 @@ namespace lit.Tests
             Assert.Matches("^[0-9]{2}HR[0-9]{14}$", h.MRN);
             Assert.Equal("IE029", h.CustomsStatus.StatusCode);
 
-            // A declaration that has its MRN is not declared again.
+            // A declaration that has its MRN is not declared again; its invalidation is requested from the dialog.
             Assert.DoesNotContain(Run(typeof(WinNCTSTRAController), typeof(NCTSTRAHeader), h.Oid, "sendNCTSTRAmsg", "IE015"), f => f is SendG2bPreviewForm);
             Assert.Single(Messages(h.Oid));
+            Run(typeof(WinNCTSTRAController), typeof(NCTSTRAHeader), h.Oid, "sendNCTSTRAmsg", "IE014");
+            string cc014 = Encoding.UTF8.GetString(Messages(h.Oid).Single(m => m.Type?.DocType == "CC014C-MSG.NCTS").Message);
+            Assert.Contains("<MRN>" + h.MRN + "</MRN>", cc014);
+            Run(typeof(WinNCTSTRAController), typeof(NCTSTRAHeader), h.Oid, "recvNCTSTRAmsg", "RECV_SEL");
+            Assert.Equal("IE009", Load<NCTSTRAHeader>(h.Oid).CustomsStatus.StatusCode);
         }
 
         /// <summary>NCTS-TRA-VIEWDEC: IE029 in its report, DM101 as the accompanying PDF from the reply.</summary>

@@ -208,6 +208,8 @@ namespace lit.Servers
             }
             if (docType == "CC007C-MSG.NCTS" || docType == "CC044C-MSG.NCTS")
                 return AtDestination(docType, declaration, find, time, out replyType);
+            if (docType == "CC013C-MSG.NCTS" || docType == "CC014C-MSG.NCTS")
+                return DepartureFollowUp(docType, declaration, find, time, out replyType);
             string[] area = Areas.FirstOrDefault(r => r[0] == docType);
             if (area == null)
                 return null;
