@@ -103,11 +103,12 @@ namespace lit.Tests
         }
 
         /// <summary>An ICS entry summary declaration typed in: one goods item with its packages.</summary>
-        Guid Ens()
+        Guid Ens(string mrn = null)
         {
             IObjectSpace os = app.CreateObjectSpace(typeof(ICSENSHeader));
             var h = os.CreateObject<ICSENSHeader>();
             h.LRN = "HR26ICS" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            h.MRN = mrn;
             h.Consignor = Party(os, "Shipper Ltd", "GB123");
             h.Consignee = Party(os, "Uvoznik d.o.o.", "HR456");
             h.Carrier = Party(os, "Prijevoznik d.o.o.", "HR789");
@@ -467,6 +468,21 @@ namespace lit.Tests
             headers = Pane(dash, "ICS2PREViewHeader1");
             headers.CurrentObject = headers.ObjectSpace.GetObjectByKey<ICS2PREHeader>(pre);
             Assert.Equal(pre, Pane(dash, "ICS2PREHouseConsignment1").CollectionSource.List.Cast<ICS2PREHouseConsignment>().Single().MasterConsignment.Header.Oid);
+        }
+
+        /// <summary>A new declaration is refused once it has an MRN, an amendment or invalidation before it has one: nothing goes out.</summary>
+        [Fact]
+        public void Sends_are_refused_without_the_MRN_state_they_need()
+        {
+            Guid accepted = Ens(mrn: "26HR000000000012A1"), fresh = Ens(), fresh2 = Ens2(), accepted2 = Ens2("26HR000000000099B2");
+            string zip = Path.Combine(Path.GetTempPath(), "ics2-" + Guid.NewGuid() + ".zip");
+            Run(typeof(WinICSENSController), typeof(ICSENSHeader), accepted, "sendICSENSmsg", "IE315");
+            Run(typeof(WinICSENSController), typeof(ICSENSHeader), fresh, "sendICSENSmsg", "IE313");
+            Run(typeof(WinICS2ENSController), typeof(ICS2ENSHeader), fresh2, "sendICS2F50msg", "IE3Q04");
+            Run(typeof(WinICS2ENSController), typeof(ICS2ENSHeader), fresh2, "sendICS2F50msg", "IE3A50", zip);
+            Run(typeof(WinICS2ENSController), typeof(ICS2ENSHeader), accepted2, "sendICS2F50msg", "IE3F50", zip);
+            Assert.Empty(app.CreateObjectSpace(typeof(CustomsG2BMessages)).GetObjects<CustomsG2BMessages>());
+            Assert.False(File.Exists(zip));
         }
     }
 }
