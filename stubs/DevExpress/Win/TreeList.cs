@@ -63,6 +63,7 @@ namespace DevExpress.XtraTreeList
             View.AfterSelect += (s, e) => { var old = focused; focused = e.Node?.Tag as TreeListNode; FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, focused)); };
         }
 
+        protected override System.Drawing.Size DefaultSize => new System.Drawing.Size(400, 300);
         public TreeListNodes Nodes { get; }
         public TreeListColumnCollection Columns { get; } = new TreeListColumnCollection();
         public TreeListOptionsView OptionsView { get; } = new TreeListOptionsView();
