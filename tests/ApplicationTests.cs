@@ -72,7 +72,7 @@ namespace lit.Tests
         }
 
         /// <summary>The updater's "User" given a company, employee and unit, logged on; the startup popups accepted.</summary>
-        static void LogOn(XafApplication app)
+        internal static void LogOn(XafApplication app)
         {
             var os = app.CreateObjectSpace(typeof(AppUser));
             var user = os.FindObject<AppUser>(new BinaryOperator("UserName", "User"));

@@ -174,6 +174,19 @@ namespace DevExpress.ExpressApp
         public DetailView CreateDetailView(IObjectSpace os, object obj, bool isRoot) => new DetailView(os, obj, isRoot) { Application = this };
         public DetailView CreateDetailView(IObjectSpace os, object obj, View sourceView) => CreateDetailView(os, obj, true);
         public DetailView CreateDetailView(Type objectType, bool isRoot) { var os = CreateObjectSpace(objectType); return CreateDetailView(os, os.CreateObject(objectType), isRoot); }
+        /// <summary>A dashboard of the model (Views/id, its Items naming the list views "Type_ListView" they show), one nested list view per item.</summary>
+        public DashboardView CreateDashboardView(IObjectSpace os, string viewId, bool isRoot)
+        {
+            var node = (ModelNodeBase)Model.GetNode("Views")?.GetNode(viewId);
+            var dash = new DashboardView(os, viewId, isRoot) { Application = this, Caption = node?.GetValue("Caption") as string };
+            foreach (var item in ((ModelNodeBase)node?.GetNode("Items"))?.Children ?? new ModelNodeBase[0])
+            {
+                var name = ((string)item.GetValue("ViewId")).Replace("_ListView", "");
+                var type = ModuleAssemblies.Select(a => a.GetTypes().FirstOrDefault(t => t.Name == name)).First(t => t != null);
+                dash.AddItem(new Editors.DashboardViewItem(item.Id, a => a.CreateListView(type, false)));
+            }
+            return dash;
+        }
         public ListView CreateListView(Type objectType, bool isRoot) => CreateListView(CreateObjectSpace(objectType), objectType, isRoot);
         public ListView CreateListView(IObjectSpace os, Type objectType, bool isRoot) => new ListView(new CollectionSource(os, objectType), isRoot) { Application = this };
 

@@ -151,14 +151,20 @@ namespace DevExpress.ExpressApp.Win
                 var gn = nav.Nodes.Add(g.Key);
                 foreach (var p in g) gn.Nodes.Add(new TreeNode(Captions.Of(p.Value)) { Tag = p.Value });
             }
-            nav.AfterSelect += (s, e) => { if (e.Node.Tag is Type t) WinApplication.Run(() => window.SetView(CreateView(app, t))); };
+            // Views the model names in a navigation group (NavigationItems/group/item ViewId), e.g. dashboards.
+            foreach (var g in ((ModelNodeBase)app.Model.GetNode("NavigationItems"))?.Children ?? new ModelNodeBase[0])
+                foreach (var i in g.Children.Where(i => i.GetValue("ViewId") != null))
+                    (nav.Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text == g.Id) ?? nav.Nodes.Add(g.Id)).Nodes.Add(new TreeNode(i.GetValue("Caption") as string ?? i.Id) { Tag = i.GetValue("ViewId") });
+            nav.AfterSelect += (s, e) => { if (e.Node.Tag != null) WinApplication.Run(() => window.SetView(CreateView(app, e.Node.Tag))); };
             Controls.Add(nav);
             nav.BringToFront(); Body.BringToFront();
         }
 
-        /// <summary>An item with an ObjectKey in the model (NavigationItems/type name) opens that object's detail view, the others the type's list.</summary>
-        static View CreateView(XafApplication app, Type t)
+        /// <summary>An item with an ObjectKey in the model (NavigationItems/type name) opens that object's detail view, a view id that dashboard, the others the type's list.</summary>
+        static View CreateView(XafApplication app, object item)
         {
+            if (item is string id) return app.CreateDashboardView(app.CreateObjectSpace(typeof(object)), id, true);
+            var t = (Type)item;
             var key = ((ModelNodeBase)app.Model.GetNode("NavigationItems")?.GetNode(t.Name))?.GetValue("ObjectKey") as string;
             if (key == null) return app.CreateListView(t, true);
             var os = app.CreateObjectSpace(t);
