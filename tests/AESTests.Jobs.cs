@@ -183,6 +183,7 @@ namespace lit.Tests
         {
             AESEXPHeader h = Load<AESEXPHeader>(Released());
             Assert.Matches("^[0-9]{2}HR[0-9]{14}$", h.MRN);
+            Assert.Equal(h.MRN, ((AESEXPHeader)source.CurrentObject).MRN); // the list the receive ran on shows it at once
             Assert.Equal("IE529", h.CustomsStatus.StatusCode);
             Assert.Contains(Run<WinAESEXPController>(typeof(AESEXPHeader), h.Oid, "viewCC529C", "IE529"), f => f.Text == nameof(CC529AVisualiser.CC529AAVisualisation));
 

@@ -503,6 +503,17 @@ namespace DevExpress.Xpo
             ResetCollections();
             AfterRollbackTransaction?.Invoke(this, new SessionManipulationEventArgs(this));
         }
+        /// <summary>Reads the loaded objects that hold no unsaved change again from the store (an object space's or a view's refresh).</summary>
+        internal void ReloadUnchanged()
+        {
+            foreach (var e in map.ToList().Where(e => !modified.Contains(e.Value) && !deleted.Contains(e.Value)))
+            {
+                var row = SourceRow(e.Key.Item1, e.Key.Item2);
+                e.Value.isDeleted = row == null;
+                if (row != null) Fill(e.Value, row);
+            }
+            ResetCollections();
+        }
         public NestedUnitOfWork BeginNestedUnitOfWork() { return new NestedUnitOfWork(this); }
     }
 

@@ -232,5 +232,7 @@ namespace DevExpress.ExpressApp.Xpo
             OnCommitted();
         }
         public override void Rollback() { Uow.RollbackTransaction(); SetIsModified(false); }
+        /// <summary>Drops the changes and reads the loaded objects again from the store, where other object spaces may have changed them.</summary>
+        public override void Refresh() { Rollback(); Session.ReloadUnchanged(); }
     }
 }

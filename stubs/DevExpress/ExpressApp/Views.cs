@@ -50,7 +50,8 @@ namespace DevExpress.ExpressApp
         protected abstract object CreateControlsCore();
         /// <summary>Re-reads the current object(s) into the editors.</summary>
         public virtual void Refresh() { }
-        public virtual void RefreshDataSource() { Refresh(); }
+        /// <summary>Reads the view's objects again from the store (unless changed here), then shows them.</summary>
+        public virtual void RefreshDataSource() { (ObjectSpace as Xpo.XPObjectSpace)?.Session.ReloadUnchanged(); Refresh(); }
         public void Close() { Closing?.Invoke(this, EventArgs.Empty); Closed?.Invoke(this, EventArgs.Empty); }
         public void Dispose() { (Control as System.Windows.Forms.Control)?.Dispose(); }
     }
@@ -137,7 +138,7 @@ namespace DevExpress.ExpressApp
         public override object CurrentObject { get => current; set { current = value; selected = value == null ? new object[0] : new[] { value }; Editor?.Focus(value); OnCurrentObjectChanged(); } }
         public override IList SelectedObjects => selected;
         internal void SetSelection(object focused, IList sel) { current = focused; selected = sel; OnCurrentObjectChanged(); }
-        public override void RefreshDataSource() { CollectionSource.Reload(); }
+        public override void RefreshDataSource() { base.RefreshDataSource(); CollectionSource.Reload(); }
         public override void Refresh() { Editor?.Refresh(); }
         protected override object CreateControlsCore()
         {
