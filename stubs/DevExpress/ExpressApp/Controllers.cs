@@ -40,7 +40,7 @@ namespace DevExpress.ExpressApp
 
     public class Controller : Component
     {
-        public Controller() { Actions = new ActionList(this); Active.Changed += (s, e) => { if (Frame != null) UpdateActive(); }; }
+        public Controller() { Actions = new ActionList(this); Active.Changed += (s, e) => { if (Frame == null) return; var was = IsActive; UpdateActive(); if (was != IsActive) Frame.OnActionsChanged(); }; }
         public XafApplication Application { get; internal set; }
         public Frame Frame { get; private set; }
         public BoolList Active { get; } = new BoolList();
