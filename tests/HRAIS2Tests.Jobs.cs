@@ -521,5 +521,24 @@ namespace lit.Tests
             Assert.Contains("GoodsShipment.HRAIS2H1H5Header.MRN", paths);
             Assert.All(paths, path => Assert.NotNull(path.Split('.').Aggregate(typeof(HRAIS2H1H5GoodsShipmentItem), (t, member) => t?.GetProperty(member)?.PropertyType)));
         }
+
+        /// <summary>
+        /// An amendment is refused while the declaration has no MRN, and the declaration is not
+        /// sent again once it has one; the user is told, nothing goes out.
+        /// </summary>
+        [Fact]
+        public void Declaration_is_not_amended_before_and_not_sent_again_after_acceptance()
+        {
+            var c = typeof(WinHRAIS2H1H5Controller);
+            Guid h = DeclareH1H5();
+            Func<int> sent = () => app.CreateObjectSpace(typeof(CustomsG2BMessages)).GetObjects<CustomsG2BMessages>().Count(m => m.CorId == h);
+
+            Assert.Contains(Run(c, typeof(HRAIS2H1H5Header), h, "send", "IE413"), f => f.GetType().Name.Contains("MessageBox"));
+            Assert.Equal(0, sent());
+            SendAndReceive(c, typeof(HRAIS2H1H5Header), h, "send", "IE415", "recv");
+            Assert.Equal(1, sent());
+            Assert.Contains(Run(c, typeof(HRAIS2H1H5Header), h, "send", "IE415"), f => f.GetType().Name.Contains("MessageBox"));
+            Assert.Equal(1, sent());
+        }
     }
 }
