@@ -194,8 +194,8 @@ namespace DevExpress.ExpressApp.Win
                 else
                 {
                     item = new ToolStripButton(a.Caption);
-                    // A tool-strip button takes no focus: the editors write what is typed first.
-                    item.Click += (s, e) => { if (frame.View is DetailView dv) foreach (var pe in dv.GetItems<DXPropertyEditor>()) pe.Flush(); WinApplication.Run(() => { if (a is SimpleAction sa) sa.DoExecute(); else ((PopupWindowShowAction)a).DoExecute(); }); Refill(a); };
+                    // A tool-strip button takes no focus: the editors write what is typed first, and show what the action changed after.
+                    item.Click += (s, e) => { if (frame.View is DetailView dv) foreach (var pe in dv.GetItems<DXPropertyEditor>()) pe.Flush(); WinApplication.Run(() => { if (a is SimpleAction sa) sa.DoExecute(); else ((PopupWindowShowAction)a).DoExecute(); }); if (frame.View is DetailView dv2) foreach (var pe in dv2.GetItems<DXPropertyEditor>()) pe.ReadValue(); Refill(a); };
                 }
                 item.ToolTipText = a.ToolTip; item.Enabled = a.IsEnabled;
                 bar.Items.Add(item);
