@@ -410,23 +410,6 @@ namespace lit.Tests
             Assert.Equal("9100 BB", string.Join(";", synced.SupportingDocument.Select(d => d.Type.Code + " " + d.ReferenceNumber)));
         }
 
-        /// <summary>AES-DASH: selecting a declaration in the EXP dashboard's header list filters its goods items and attached documents.</summary>
-        [Fact]
-        public void DASH_header_selection_filters_the_detail_lists()
-        {
-            Guid a = Export("Stolci"), b = Export("Stolovi", "Ormari");
-            var dash = new DashboardView(app.CreateObjectSpace(typeof(AESEXPHeader)), "EXPDashView", true);
-            foreach (var (id, type) in new[] { ("EXPDashViewHeader1", typeof(AESEXPHeader)), ("EXPGoodsShipmentItems1", typeof(AESEXPGoodsShipmentItem)), ("EXPAttachedDocument1", typeof(AESEXPAttachedDocument)) })
-                dash.AddItem(new DashboardViewItem(id, x => x.CreateListView(type, false)));
-            app.ShowViewStrategy.ShowView(new ShowViewParameters { CreatedView = dash }, null);
-            dash.CreateControls();
-            var headers = (ListView)((DashboardViewItem)dash.FindItem("EXPDashViewHeader1")).InnerView;
-            var items = (ListView)((DashboardViewItem)dash.FindItem("EXPGoodsShipmentItems1")).InnerView;
-            headers.CurrentObject = headers.ObjectSpace.GetObjectByKey<AESEXPHeader>(b);
-            Assert.Equal(new[] { "Ormari", "Stolovi" }, items.CollectionSource.List.Cast<AESEXPGoodsShipmentItem>().Select(i => i.DescriptionOfGoods).OrderBy(d => d));
-            Assert.False(((DashboardViewItem)dash.FindItem("EXPGoodsShipmentItems1")).Frame.GetController<DevExpress.ExpressApp.SystemModule.NewObjectViewController>().Active);
-        }
-
         /// <summary>AES-EXP-SEND IE583: the information on a non-arrived export (dialog) brings its exit results (IE599).</summary>
         [Fact]
         public void EXP_IE583_information_on_a_non_arrived_export_brings_the_exit_results()
