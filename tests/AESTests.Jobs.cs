@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Actions;
-using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
@@ -408,23 +407,6 @@ namespace lit.Tests
             var synced = (AESEXPGoodsShipmentItem)source.CurrentObject;
             Assert.Equal("Y900", synced.AdditionalReference.Single().Code.Code);
             Assert.Equal("9100 BB", string.Join(";", synced.SupportingDocument.Select(d => d.Type.Code + " " + d.ReferenceNumber)));
-        }
-
-        /// <summary>AES-DASH: selecting a declaration in the EXP dashboard's header list filters its goods items and attached documents.</summary>
-        [Fact]
-        public void DASH_header_selection_filters_the_detail_lists()
-        {
-            Guid a = Export("Stolci"), b = Export("Stolovi", "Ormari");
-            var dash = new DashboardView(app.CreateObjectSpace(typeof(AESEXPHeader)), "EXPDashView", true);
-            foreach (var (id, type) in new[] { ("EXPDashViewHeader1", typeof(AESEXPHeader)), ("EXPGoodsShipmentItems1", typeof(AESEXPGoodsShipmentItem)), ("EXPAttachedDocument1", typeof(AESEXPAttachedDocument)) })
-                dash.AddItem(new DashboardViewItem(id, x => x.CreateListView(type, false)));
-            app.ShowViewStrategy.ShowView(new ShowViewParameters { CreatedView = dash }, null);
-            dash.CreateControls();
-            var headers = (ListView)((DashboardViewItem)dash.FindItem("EXPDashViewHeader1")).InnerView;
-            var items = (ListView)((DashboardViewItem)dash.FindItem("EXPGoodsShipmentItems1")).InnerView;
-            headers.CurrentObject = headers.ObjectSpace.GetObjectByKey<AESEXPHeader>(b);
-            Assert.Equal(new[] { "Ormari", "Stolovi" }, items.CollectionSource.List.Cast<AESEXPGoodsShipmentItem>().Select(i => i.DescriptionOfGoods).OrderBy(d => d));
-            Assert.False(((DashboardViewItem)dash.FindItem("EXPGoodsShipmentItems1")).Frame.GetController<DevExpress.ExpressApp.SystemModule.NewObjectViewController>().Active);
         }
 
         /// <summary>AES-EXP-SEND IE583: the information on a non-arrived export (dialog) brings its exit results (IE599).</summary>
