@@ -316,12 +316,12 @@ namespace DevExpress.ExpressApp.Win.Editors
             c.Enabled = AllowEdit && ValueType != typeof(byte[]);
             return c;
         }
-        internal void Flush() { if (Control is ButtonEdit) Changed(null, null); }
+        internal void Flush() { if (Control is ButtonEdit c && c.ContainsFocus) Changed(null, null); }
         void Changed(object sender, EventArgs e)
         {
             if (IsValueReading || CurrentObject == null) return;
             WinApplication.Run(() => { if (!Equals(GetControlValueCore(), PropertyValue)) { OnControlValueChanged(); WriteValue(); } });
-            ReadValue();
+            if (View is DetailView dv) dv.Refresh(); else ReadValue();
         }
         protected override void OnControlCreated() { ReadValue(); base.OnControlCreated(); }
         protected override void ReadValueCore()
@@ -375,7 +375,7 @@ namespace DevExpress.ExpressApp.Win.Editors
             var c = new LookupEdit { Enabled = AllowEdit };
             var os = View?.ObjectSpace;
             if (os != null && AllowEdit) c.SetItems(os.GetObjects(MemberInfo.PropertyType));
-            c.EditValueChanged += (s, e) => { if (!IsValueReading) { OnControlValueChanged(); WinApplication.Run(WriteValue); } };
+            c.EditValueChanged += (s, e) => { if (!IsValueReading) { OnControlValueChanged(); WinApplication.Run(WriteValue); (View as DetailView)?.Refresh(); } };
             return c;
         }
         protected override void ReadValueCore() => Control.EditValue = PropertyValue;
