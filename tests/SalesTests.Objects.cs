@@ -82,11 +82,12 @@ namespace lit.Tests
             Assert.NotNull(app.CreateObjectSpace(typeof(Invoice)).GetObjectByKey<Invoice>(inv.Oid));
         }
 
-        /// <summary>SAL-STORNO: the Storno action opens an unsaved copy with negated quantities and the reversal note.</summary>
+        /// <summary>SAL-STORNO: the Storno action opens an unsaved copy with negated quantities and the reversal note, which saves beside the fiscalised original.</summary>
         [Fact]
         public void StornoOpensAReversalCopy()
         {
             var (app, aos, inv) = AppWithInvoice();
+            inv.JIR = "0c3f2a9e-1b1c-4d6b-9d5e-2f7a8b9c0d1e";   // the original was fiscalised
             aos.CommitChanges();
             var storno = Open(app, aos, inv).GetController<lit.Module.Controllers.Sales.InvoiceController>().Actions.First(a => a.Id == "60a9d338-8ad0-44d7-b587-8b337d6a8d4f");
             ((DevExpress.ExpressApp.Actions.SimpleAction)storno).DoExecute();
@@ -96,6 +97,9 @@ namespace lit.Tests
             Assert.StartsWith("Storno računa broj 15/POS1/2", copy.Note);
             Assert.Equal(-2, copy.InvoiceLine.Single().InvoicedQuantity);
             Assert.Equal(-125m, copy.TaxInclusiveAmount);
+            var copySpace = app.ShowViewStrategy.Windows.Last().View.ObjectSpace;
+            copySpace.CommitChanges();   // the user saves the copy; the original stays as it was
+            Assert.Equal(2, app.CreateObjectSpace(typeof(Invoice)).GetObjects<Invoice>().Count);
         }
 
         /// <summary>SAL-DAYCLOSE: closing the day on the cash register makes one transaction over the unit's open invoices.</summary>

@@ -99,10 +99,18 @@ namespace DevExpress.Persistent.Base
     /// <summary>Copies a persistent object into a new object of the target type in the same session, skipping [NonCloneable] members and keys; aggregated children are cloned too.</summary>
     public class Cloner
     {
+        // Source objects already cloned in this call: a child's reference to its owner points at the owner's clone.
+        Dictionary<object, object> cloned;
         public virtual object CloneTo(object sourceObject, Type targetType)
         {
-            var src = (PersistentBase)sourceObject;
+            var top = cloned == null;
+            if (top) cloned = new Dictionary<object, object>();
+            try { return CloneOne((PersistentBase)sourceObject, targetType); } finally { if (top) cloned = null; }
+        }
+        object CloneOne(PersistentBase src, Type targetType)
+        {
             var target = (PersistentBase)Activator.CreateInstance(targetType, src.Session);
+            cloned[src] = target;
             var sci = src.ClassInfo;
             foreach (var tm in target.ClassInfo.Members)
             {
@@ -119,6 +127,7 @@ namespace DevExpress.Persistent.Base
                 {
                     var v = sm.GetValue(src);
                     if (tm.IsAggregated && v is PersistentBase part) v = CloneTo(part, part.GetType());
+                    else if (v != null && cloned.TryGetValue(v, out var copy)) v = copy;
                     tm.SetValue(target, v);
                 }
             }
