@@ -503,6 +503,17 @@ namespace DevExpress.Xpo
             ResetCollections();
             AfterRollbackTransaction?.Invoke(this, new SessionManipulationEventArgs(this));
         }
+        /// <summary>Reads the loaded objects that hold no unsaved change again from the store (an object space's or a view's refresh).</summary>
+        internal void ReloadUnchanged()
+        {
+            foreach (var e in map.ToList().Where(e => !modified.Contains(e.Value) && !deleted.Contains(e.Value)))
+            {
+                var row = SourceRow(e.Key.Item1, e.Key.Item2);
+                e.Value.isDeleted = row == null;
+                if (row != null) Fill(e.Value, row);
+            }
+            ResetCollections();
+        }
         public NestedUnitOfWork BeginNestedUnitOfWork() { return new NestedUnitOfWork(this); }
     }
 
@@ -751,7 +762,7 @@ namespace DevExpress.Xpo
         public ViewPropertiesCollection Properties { get; } = new ViewPropertiesCollection();
         List<ViewRecord> Rows()
         {
-            var rows = Session.GetObjects(ObjectType, Criteria).Cast<object>().Select(o => Properties.Select(p => ExpressionEvaluator.Evaluate(p.Property, o, null)).ToArray());
+            var rows = Session.GetObjects(ObjectType, Criteria).Cast<object>().Select(o => Properties.Select(p => ExpressionEvaluator.Evaluate(p.Property, o, null)).Select(v => v is PersistentBase ? Session.GetKeyValue(v) : v).ToArray());
             if (Properties.Any(p => p.Group)) rows = rows.GroupBy(r => string.Join("\u0001", r.Select(v => v?.ToString()))).Select(g => g.First());
             IOrderedEnumerable<object[]> sorted = null;
             for (int i = 0; i < Properties.Count; i++)

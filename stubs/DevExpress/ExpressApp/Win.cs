@@ -130,6 +130,8 @@ namespace DevExpress.ExpressApp.Win
             Body.Controls.Add(c);
             ActionBar.Fill(bar, Window);
         }
+        // Escape closes a window as its title bar's close button does.
+        protected override bool ProcessCmdKey(ref Message m, Keys k) { if (k == Keys.Escape && !(this is MainForm)) { Close(); return true; } return base.ProcessCmdKey(ref m, k); }
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             base.OnFormClosed(e);
@@ -149,9 +151,24 @@ namespace DevExpress.ExpressApp.Win
                 var gn = nav.Nodes.Add(g.Key);
                 foreach (var p in g) gn.Nodes.Add(new TreeNode(Captions.Of(p.Value)) { Tag = p.Value });
             }
-            nav.AfterSelect += (s, e) => { if (e.Node.Tag is Type t) WinApplication.Run(() => window.SetView(app.CreateListView(t, true))); };
+            // Views the model names in a navigation group (NavigationItems/group/item ViewId), e.g. dashboards.
+            foreach (var g in ((ModelNodeBase)app.Model.GetNode("NavigationItems"))?.Children ?? new ModelNodeBase[0])
+                foreach (var i in g.Children.Where(i => i.GetValue("ViewId") != null))
+                    (nav.Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text == g.Id) ?? nav.Nodes.Add(g.Id)).Nodes.Add(new TreeNode(i.GetValue("Caption") as string ?? i.Id) { Tag = i.GetValue("ViewId") });
+            nav.AfterSelect += (s, e) => { if (e.Node.Tag != null) WinApplication.Run(() => window.SetView(CreateView(app, e.Node.Tag))); };
             Controls.Add(nav);
             nav.BringToFront(); Body.BringToFront();
+        }
+
+        /// <summary>An item with an ObjectKey in the model (NavigationItems/type name) opens that object's detail view, a view id that dashboard, the others the type's list.</summary>
+        static View CreateView(XafApplication app, object item)
+        {
+            if (item is string id) return app.CreateDashboardView(app.CreateObjectSpace(typeof(object)), id, true);
+            var t = (Type)item;
+            var key = ((ModelNodeBase)app.Model.GetNode("NavigationItems")?.GetNode(t.Name))?.GetValue("ObjectKey") as string;
+            if (key == null) return app.CreateListView(t, true);
+            var os = app.CreateObjectSpace(t);
+            return app.CreateDetailView(os, os.GetObjectByKey(t, int.TryParse(key, out var k) ? (object)k : key));
         }
     }
 
@@ -183,7 +200,8 @@ namespace DevExpress.ExpressApp.Win
                 else
                 {
                     item = new ToolStripButton(a.Caption);
-                    item.Click += (s, e) => { WinApplication.Run(() => { if (a is SimpleAction sa) sa.DoExecute(); else ((PopupWindowShowAction)a).DoExecute(); }); Refill(a); };
+                    // A tool-strip button takes no focus: the editors write what is typed first, and show what the action changed after.
+                    item.Click += (s, e) => { if (frame.View is DetailView dv) foreach (var pe in dv.GetItems<DXPropertyEditor>()) pe.Flush(); WinApplication.Run(() => { if (a is SimpleAction sa) sa.DoExecute(); else ((PopupWindowShowAction)a).DoExecute(); }); if (frame.View is DetailView dv2) foreach (var pe in dv2.GetItems<DXPropertyEditor>()) pe.ReadValue(); Refill(a); };
                 }
                 item.ToolTipText = a.ToolTip; item.Enabled = a.IsEnabled;
                 bar.Items.Add(item);
@@ -221,10 +239,10 @@ namespace DevExpress.ExpressApp.Win
             {
                 item.CreateControl();
                 if (!(item.Control is Control c)) continue;
-                if (item is ListPropertyEditor || item is DashboardViewItem)
+                if (item is ListPropertyEditor || item is DashboardViewItem || item is DetailPropertyEditor)
                 {
-                    c.Height = 220; c.Dock = DockStyle.Fill;
-                    var box = new GroupBox { Text = (item as PropertyEditor)?.Caption ?? item.Id, Dock = DockStyle.Fill, Height = 250 };
+                    c.Height = (item as DetailPropertyEditor)?.Frame != null ? 600 : 220; c.Dock = DockStyle.Fill;
+                    var box = new GroupBox { Text = (item as PropertyEditor)?.Caption ?? item.Id, Dock = DockStyle.Fill, Height = c.Height + 30 };
                     box.Controls.Add(c);
                     table.Controls.Add(box); table.SetColumnSpan(box, 2);
                 }
@@ -277,6 +295,7 @@ namespace DevExpress.ExpressApp.Editors
             if (alias != null && AliasEditors.TryGetValue(alias, out var editor)) return (ViewItem)Activator.CreateInstance(editor, objectType, model);
             if (Members.IsCollection(p.PropertyType)) return new ListPropertyEditor(objectType, model);
             var t = p.PropertyType;
+            if (t.IsClass && p.IsDefined(typeof(DevExpress.Xpo.AggregatedAttribute), true)) return new DetailPropertyEditor(objectType, model);
             if (t.IsClass && t != typeof(string) && t != typeof(byte[]) && t != typeof(Type)) return new LookupPropertyEditor(objectType, model);
             return new DXPropertyEditor(objectType, model);
         }
@@ -304,6 +323,7 @@ namespace DevExpress.ExpressApp.Win.Editors
             c.Enabled = AllowEdit && ValueType != typeof(byte[]);
             return c;
         }
+        internal void Flush() { if (Control is ButtonEdit) Changed(null, null); }
         void Changed(object sender, EventArgs e)
         {
             if (IsValueReading || CurrentObject == null) return;
@@ -387,6 +407,23 @@ namespace DevExpress.ExpressApp.Win.Editors
         }
         protected override void ReadValueCore() { if (ListView?.CollectionSource is PropertyCollectionSource s) { s.MasterObject = CurrentObject; s.Reload(); } }
         protected override void OnControlCreated() { ReadValue(); base.OnControlCreated(); }
+    }
+
+    /// <summary>Aggregated reference member: the referenced object's detail view nested (with its own controllers) in the master's.</summary>
+    public class DetailPropertyEditor : PropertyEditor
+    {
+        public DetailPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) { }
+        public NestedFrame Frame { get; private set; }
+        protected override object CreateControlCore()
+        {
+            if (PropertyValue == null) return new Label();
+            Frame = View.Application.CreateNestedFrame(this, TemplateContext.View);
+            var dv = View.Application.CreateDetailView(View.ObjectSpace, PropertyValue, false);
+            Frame.SetView(dv);
+            dv.CreateControls();
+            return Win.ViewControls.CreateFrame(Frame);
+        }
+        protected override void ReadValueCore() { if (Frame?.View != null && PropertyValue != null) Frame.View.CurrentObject = PropertyValue; }
     }
 
     /// <summary>The list as a grid: one column per displayable property; double-click opens the object.</summary>
