@@ -181,12 +181,13 @@ namespace DevExpress.ExpressApp
             var dash = new DashboardView(os, viewId, isRoot) { Application = this, Caption = node?.GetValue("Caption") as string };
             foreach (var item in ((ModelNodeBase)node?.GetNode("Items"))?.Children ?? new ModelNodeBase[0])
             {
-                var name = ((string)item.GetValue("ViewId")).Replace("_ListView", "");
-                var type = ModuleAssemblies.Select(a => a.GetTypes().FirstOrDefault(t => t.Name == name)).First(t => t != null);
+                var type = ListViewType((string)item.GetValue("ViewId"));
                 dash.AddItem(new Editors.DashboardViewItem(item.Id, a => a.CreateListView(type, false)));
             }
             return dash;
         }
+        /// <summary>The business type of a list view id "Type_ListView" (the stand-in's own types, such as the reports, included).</summary>
+        internal Type ListViewType(string viewId) => ModuleAssemblies.Append(typeof(XafApplication).Assembly).Select(a => a.GetTypes().FirstOrDefault(t => t.Name + "_ListView" == viewId)).First(t => t != null);
         public ListView CreateListView(Type objectType, bool isRoot) => CreateListView(CreateObjectSpace(objectType), objectType, isRoot);
         public ListView CreateListView(IObjectSpace os, Type objectType, bool isRoot) => new ListView(new CollectionSource(os, objectType), isRoot) { Application = this };
 

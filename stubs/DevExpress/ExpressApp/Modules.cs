@@ -127,12 +127,24 @@ namespace DevExpress.ExpressApp.ReportsV2
         }
         /// <summary>Runs the report over the selected objects and shows its preview.</summary>
         protected virtual void ShowInReport(SingleChoiceActionExecuteEventArgs e, ReportDataInfo info)
+            => Preview(info.ReportType ?? AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(info.ReportTypeName)).FirstOrDefault(t => t != null), e.SelectedObjects);
+        internal static void Preview(Type type, object dataSource)
         {
-            var type = info.ReportType ?? AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(info.ReportTypeName)).FirstOrDefault(t => t != null);
             var report = Activator.CreateInstance(type);
-            type.GetProperty("DataSource")?.SetValue(report, e.SelectedObjects);
+            type.GetProperty("DataSource")?.SetValue(report, dataSource);
             var tool = type.Assembly.GetType("DevExpress.XtraReports.UI.ReportPrintTool") ?? typeof(PrintSelectionBaseController).Assembly.GetType("DevExpress.XtraReports.UI.ReportPrintTool");
             if (tool != null) { var t = Activator.CreateInstance(tool, report); tool.GetMethod("ShowPreview", Type.EmptyTypes)?.Invoke(t, null); }
+        }
+    }
+
+    /// <summary>The reports list: "Show Report" previews the chosen report over every object of its data type.</summary>
+    public class ReportServiceController : ViewController<ListView>
+    {
+        public ReportServiceController()
+        {
+            TargetObjectType = typeof(ReportDataV2);
+            var show = new SimpleAction(this, "ShowReportV2", "Reports") { Caption = "Show Report", SelectionDependencyType = SelectionDependencyType.RequireSingleObject };
+            show.Execute += (s, e) => { var r = (ReportDataV2)View.CurrentObject; PrintSelectionBaseController.Preview(r.PredefinedReportType, View.ObjectSpace.GetObjects(r.DataType)); };
         }
     }
 }

@@ -200,7 +200,7 @@ namespace DevExpress.ExpressApp
     {
         static readonly Assembly self = typeof(Members).Assembly;
         internal static IEnumerable<PropertyInfo> Visible(Type t, bool inList) => t.GetProperties(BindingFlags.Public | BindingFlags.Instance)
-            .Where(p => p.CanRead && p.GetIndexParameters().Length == 0 && p.DeclaringType.Assembly != self)
+            .Where(p => p.CanRead && p.GetIndexParameters().Length == 0 && (p.DeclaringType.Assembly != self || p.DeclaringType == t))
             .Where(p => p.GetCustomAttribute<BrowsableAttribute>()?.Browsable != false)
             .Where(p => Attr.Visible(p, inList) && (!inList || !IsCollection(p.PropertyType)))
             .GroupBy(p => p.Name).Select(g => g.First());

@@ -160,10 +160,10 @@ namespace DevExpress.ExpressApp.Win
             nav.BringToFront(); Body.BringToFront();
         }
 
-        /// <summary>An item with an ObjectKey in the model (NavigationItems/type name) opens that object's detail view, a view id that dashboard, the others the type's list.</summary>
+        /// <summary>An item with an ObjectKey in the model (NavigationItems/type name) opens that object's detail view, a view id that list or dashboard, the others the type's list.</summary>
         static View CreateView(XafApplication app, object item)
         {
-            if (item is string id) return app.CreateDashboardView(app.CreateObjectSpace(typeof(object)), id, true);
+            if (item is string id) return id.EndsWith("_ListView") ? (View)app.CreateListView(app.ListViewType(id), true) : app.CreateDashboardView(app.CreateObjectSpace(typeof(object)), id, true);
             var t = (Type)item;
             var key = ((ModelNodeBase)app.Model.GetNode("NavigationItems")?.GetNode(t.Name))?.GetValue("ObjectKey") as string;
             if (key == null) return app.CreateListView(t, true);
