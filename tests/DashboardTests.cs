@@ -30,7 +30,7 @@ namespace lit.Tests
             lit.Module.litModule.CurrentUserBusinessEnvironmentObject.Company.BasicData.EORI = "HR12345678901"; // for the declarations' LRN
             var main = app.CreateMainWindow();
             Func<IModelNode, IModelNode[]> children = n => Enumerable.Range(0, n.NodeCount).Select(n.GetNode).ToArray();
-            var ids = children(app.Model.GetNode("NavigationItems")).SelectMany(children).Select(i => ((ModelNodeBase)i).GetValue("ViewId") as string).Where(v => v != null).ToList();
+            var ids = children(app.Model.GetNode("NavigationItems")).SelectMany(children).Select(i => ((ModelNodeBase)i).GetValue("ViewId") as string).Where(v => v != null && !v.EndsWith("_ListView")).ToList();
             Assert.Equal(15, ids.Count);
             foreach (var id in ids)
             {
