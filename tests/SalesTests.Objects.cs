@@ -161,7 +161,7 @@ namespace lit.Tests
         {
             var (app, aos, inv) = AppWithInvoice();
             inv.PaymentType.Code = "T";
-            inv.Type.Report = aos.FindObject<DevExpress.Persistent.BaseImpl.ReportDataV2>(new DevExpress.Data.Filtering.BinaryOperator("DisplayName", "Račun R1"));
+            inv.Type.Report = aos.FindObject<lit.Module.BusinessObjects.Sales.InvoiceType>(new DevExpress.Data.Filtering.BinaryOperator("Code", "INV01")).Report;   // the updater's type prints Invoice R1
             inv.Customization = aos.CreateObject<UBLCustomization>(); inv.Customization.Code = "HR"; inv.Customization.ID = "urn:cen.eu:en16931:2017";
             inv.Profile = aos.CreateObject<UBLProfileID>(); inv.Profile.Code = "P1"; inv.Profile.ID = "P1";
             inv.InvoiceTypeCode = aos.CreateObject<TypeOfDocument>(); inv.InvoiceTypeCode.Code = "380";

@@ -122,7 +122,7 @@ namespace lit.Module
 
             pUpdater.AddPredefinedReport<lit.Module.Reports.CMR.CMR_1976>("CMR", typeof(lit.Module.BusinessObjects.CMR.CMRHeader), true);
 
-            return new ModuleUpdater[] { updater, pUpdater };
+            return new ModuleUpdater[] { pUpdater, updater };
         }
         public override void Setup(XafApplication application) {
             base.Setup(application);
