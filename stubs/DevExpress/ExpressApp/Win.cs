@@ -295,6 +295,7 @@ namespace DevExpress.ExpressApp.Editors
             if (alias != null && AliasEditors.TryGetValue(alias, out var editor)) return (ViewItem)Activator.CreateInstance(editor, objectType, model);
             if (Members.IsCollection(p.PropertyType)) return new ListPropertyEditor(objectType, model);
             var t = p.PropertyType;
+            if (typeof(DevExpress.Persistent.Base.IFileData).IsAssignableFrom(t)) return new FileDataPropertyEditor(objectType, model);
             if (t.IsClass && p.IsDefined(typeof(DevExpress.Xpo.AggregatedAttribute), true)) return new DetailPropertyEditor(objectType, model);
             if (t.IsClass && t != typeof(string) && t != typeof(byte[]) && t != typeof(Type)) return new LookupPropertyEditor(objectType, model);
             return new DXPropertyEditor(objectType, model);
@@ -370,6 +371,32 @@ namespace DevExpress.ExpressApp.Win.Editors
             Combo.SelectedIndex = items.IndexOf(v);
         }
         protected override void ValueFromInner() { }
+    }
+
+    /// <summary>File member: its file name, and a button that loads a file into it (a new file object when it has none).</summary>
+    public class FileDataPropertyEditor : PropertyEditor
+    {
+        public FileDataPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) { }
+        protected override object CreateControlCore()
+        {
+            var c = new ButtonEdit { ReadOnly = true, Enabled = !((View as DetailView)?.ViewEditMode == ViewEditMode.View) };
+            c.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton());
+            c.ButtonClick += (s, e) => WinApplication.Run(() =>
+            {
+                using (var d = new OpenFileDialog())
+                {
+                    if (CurrentObject == null || d.ShowDialog() != DialogResult.OK) return;
+                    var file = (DevExpress.Persistent.Base.IFileData)(PropertyValue ?? View.ObjectSpace.CreateObject(MemberInfo.PropertyType));
+                    using (var st = System.IO.File.OpenRead(d.FileName)) file.LoadFromStream(System.IO.Path.GetFileName(d.FileName), st);
+                    if (PropertyValue == null) MemberInfo.SetValue(CurrentObject, file);
+                    View.ObjectSpace.SetModified(CurrentObject);
+                    ReadValue();
+                }
+            });
+            return c;
+        }
+        protected override void OnControlCreated() { ReadValue(); base.OnControlCreated(); }
+        protected override void ReadValueCore() => ((ButtonEdit)Control).EditValue = (PropertyValue as DevExpress.Persistent.Base.IFileData)?.FileName;
     }
 
     /// <summary>Reference member: choose one of the objects of the member's type in the view's object space.</summary>
