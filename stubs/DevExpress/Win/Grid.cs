@@ -167,7 +167,7 @@ namespace DevExpress.XtraGrid.Views.Base
         DataGridView Table => GridControl?.MainView == this ? GridControl.Table : null;
 
         public int RowCount => rows.Count;
-        public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? rows[rowHandle] : null;
+        public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? (Table?.Rows.Count > rowHandle ? Table.Rows[rowHandle].DataBoundItem : null) ?? rows[rowHandle] : null;
         public object GetFocusedRow() => GetRow(focused);
         public object GetRowCellValue(int rowHandle, string fieldName) => XtraEditors.Rows.Field(GetRow(rowHandle), fieldName);
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count;
