@@ -415,7 +415,7 @@ namespace DevExpress.ExpressApp.Win.Editors
             foreach (var c in (View.CollectionSource.DisplayableProperties ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Distinct())
                 GridView.Columns.AddField(c).Caption = Attr.Caption(Members.Find(View.ObjectType, c)) ?? c;
             Table.SelectionChanged += (s, e) => View.SetSelection(GridView.GetFocusedRow(), GridView.GetSelectedRows().Select(GridView.GetRow).ToList());
-            Table.CellFormatting += (s, e) => { if (e.Value != null && !(e.Value is string || e.Value is IFormattable || e.Value is bool)) { e.Value = e.Value is byte[] b ? b.Length + " bytes" : ObjectSpaces.Text(e.Value); e.FormattingApplied = true; } };
+            Table.CellFormatting += (s, e) => { if (e.Value != null && !(e.Value is string || e.Value is IFormattable && !(e.Value is Enum) || e.Value is bool)) { e.Value = e.Value is byte[] b ? b.Length + " bytes" : e.Value is Enum ? e.Value.ToString() : ObjectSpaces.Text(e.Value); e.FormattingApplied = true; } };
             Table.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) WinApplication.Run(() => Open(GridView.GetRow(e.RowIndex))); };
             Control = grid;
             Refresh();
