@@ -360,7 +360,8 @@ namespace DevExpress.XtraReports.UI
 
         public void ShowPreview()
         {
-            var form = new Form { Text = report.Name ?? report.GetType().Name, AutoScroll = true, Width = 900, Height = 1000 };
+            var form = new Form { Text = report.Name ?? report.GetType().Name, AutoScroll = true, Width = 900, Height = 1000, KeyPreview = true };
+            form.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) form.Close(); };   // Escape closes the preview as it closes a view window
             float top = 0;
             foreach (var page in report.Document)
             {
