@@ -48,12 +48,7 @@ namespace lit.Tests
         public AESJobTests()
         {
             server.Start(LocalServer.FreePort());
-            string pfx = Path.GetFullPath("lit-tests-g2b.p12");
-            if (!File.Exists(pfx))
-                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("openssl", "pkcs12 -export -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1 -inkey key.pem -in cert.pem -out \"" + pfx + "\" -passout pass:")
-                { WorkingDirectory = Path.GetDirectoryName(TestCertificate.PfxPath), UseShellExecute = false }).WaitForExit();
-            string model = Path.GetTempFileName();
-            File.WriteAllText(model, string.Format("<Application><Settings><Customsg2b><Configurations><Test ServiceUrl=\"http://127.0.0.1:{0}/g2bservis\" ServiceGS1Url=\"http://127.0.0.1:{0}/g2bupload\" /></Configurations></Customsg2b></Settings></Application>", server.Port));
+            string model = TestCertificate.G2BModel(server.Port);
             app = new XafApplication { ApplicationName = "lit", ModelDifferencesFile = model, ObjectSpaceProvider = new XPObjectSpaceProvider(new ThreadSafeDataLayer(new ReflectionDictionary(),
                 XpoDefault.GetConnectionProvider("XpoProvider=InMemoryDataStore;aes" + Guid.NewGuid(), AutoCreateOption.DatabaseAndSchema))) };
             app.Modules.Add(new lit.Module.Win.litWinModule());

@@ -27,6 +27,20 @@ namespace lit.Tests
             }
         }
 
+        /// <summary>
+        /// A model differences file pointing the customs G2B test configuration at a local server on
+        /// the port, with the PIN-less PKCS#12 file (same key) that the tests' PKCS11:Test slot names.
+        /// </summary>
+        public static string G2BModel(int port)
+        {
+            string pfx = Path.GetFullPath("lit-tests-g2b.p12");
+            if (!File.Exists(pfx))
+                Run("pkcs12 -export -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1 -inkey key.pem -in cert.pem -out \"" + pfx + "\" -passout pass:", Path.GetDirectoryName(PfxPath));
+            string model = Path.GetTempFileName();
+            File.WriteAllText(model, string.Format("<Application><Settings><Customsg2b><Configurations><Test ServiceUrl=\"http://127.0.0.1:{0}/g2bservis\" ServiceGS1Url=\"http://127.0.0.1:{0}/g2bupload\" /></Configurations></Customsg2b></Settings></Application>", port));
+            return model;
+        }
+
         static void Run(string args, string dir)
         {
             var p = Process.Start(new ProcessStartInfo("openssl", args) { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardError = true });
