@@ -3,10 +3,13 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.Dashboards.Win;
 using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.Model.Core;
 using DevExpress.ExpressApp.Xpo;
+using DevExpress.Persistent.BaseImpl;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using DevExpress.Xpo.Metadata;
@@ -14,19 +17,14 @@ using Xunit;
 
 namespace lit.Tests
 {
-    /// <summary>The master-detail dashboards (AES/HRAIS2/NCTS/ICS/ICS2/PNTS-DASH) as the program opens them: from the navigation of the shipped model.</summary>
+    /// <summary>The master-detail dashboards (AES/HRAIS2/NCTS/ICS/ICS2/PNTS-DASH) as the program opens them: from the navigation of the shipped model; and the stored dashboards of the Dashboards module.</summary>
     public class DashboardTests
     {
         /// <summary>Each dashboard the navigation offers opens with its controller wired: choosing a header shows only that header's rows in every detail list.</summary>
         [Fact]
         public void Every_dashboard_of_the_navigation_filters_its_detail_lists_by_the_chosen_header()
         {
-            var app = new XafApplication { ApplicationName = "lit", ModelDifferencesFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Model.xafml"),
-                ObjectSpaceProvider = new XPObjectSpaceProvider(new ThreadSafeDataLayer(new ReflectionDictionary(), XpoDefault.GetConnectionProvider("XpoProvider=InMemoryDataStore;dash" + Guid.NewGuid(), AutoCreateOption.DatabaseAndSchema))) };
-            app.Modules.Add(new lit.Module.Win.litWinModule());
-            app.Setup();
-            app.UpdateDatabase();
-            ApplicationTests.LogOn(app);
+            var app = LoggedOn();
             lit.Module.litModule.CurrentUserBusinessEnvironmentObject.Company.BasicData.EORI = "HR12345678901"; // for the declarations' LRN
             var main = app.CreateMainWindow();
             Func<IModelNode, IModelNode[]> children = n => Enumerable.Range(0, n.NodeCount).Select(n.GetNode).ToArray();
@@ -54,6 +52,43 @@ namespace lit.Tests
                     Assert.False(((DashboardViewItem)pane.Key).Frame.GetController<DevExpress.ExpressApp.SystemModule.NewObjectViewController>().Active, id);
                 }
             }
+        }
+
+        /// <summary>A stored dashboard opened in its detail view: the viewer allows printing its items (WinDashboardCustomizeController);
+        /// the designer action opens the designer with ActionOnClose Ask (CustomizeDashboardDesigner), so closing it with a change asks first.</summary>
+        [Fact]
+        public void A_dashboard_opens_in_a_viewer_that_prints_items_and_a_designer_that_asks_before_closing()
+        {
+            var app = LoggedOn();
+            var os = app.CreateObjectSpace(typeof(DashboardData));
+            var saved = os.CreateObject<DashboardData>();
+            saved.Title = "Izvoz"; saved.Content = "<Dashboard />";
+            os.CommitChanges();
+            var dvos = app.CreateObjectSpace(typeof(DashboardData));
+            var view = app.CreateDetailView(dvos, dvos.GetObject(saved));
+            var window = app.CreateWindow(TemplateContext.View, null, false);
+            window.SetView(view);
+            view.CreateControls();
+            Assert.True(((WinDashboardViewerViewItem)view.FindItem("DashboardViewer")).Viewer.AllowPrintDashboardItems);
+            DevExpress.DashboardWin.DashboardDesigner designer = null;
+            window.GetController<WinShowDashboardDesignerController>().DashboardDesignerManager.DashboardDesignerCreated += (s, e) => designer = e.DashboardDesigner;
+            window.ActiveActions.OfType<SimpleAction>().Single(a => a.Id == "ShowDashboardDesigner").DoExecute();
+            Assert.Equal(DevExpress.DashboardWin.DashboardActionOnClose.Ask, designer.ActionOnClose);
+            designer.DashboardXml = "<Dashboard><Title Text=\"Izvoz 2024\" /></Dashboard>";
+            designer.FindForm().Close();
+            Assert.Contains(app.ShowViewStrategy.Messages, m => m.Contains("Save changes"));
+            Assert.Equal(designer.DashboardXml, app.CreateObjectSpace(typeof(DashboardData)).GetObjects<DashboardData>().Single().Content);
+        }
+
+        static XafApplication LoggedOn()
+        {
+            var app = new XafApplication { ApplicationName = "lit", ModelDifferencesFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Model.xafml"),
+                ObjectSpaceProvider = new XPObjectSpaceProvider(new ThreadSafeDataLayer(new ReflectionDictionary(), XpoDefault.GetConnectionProvider("XpoProvider=InMemoryDataStore;dash" + Guid.NewGuid(), AutoCreateOption.DatabaseAndSchema))) };
+            app.Modules.Add(new lit.Module.Win.litWinModule());
+            app.Setup();
+            app.UpdateDatabase();
+            ApplicationTests.LogOn(app);
+            return app;
         }
 
         /// <summary>A new object of the type that reaches the header through at most depth references (each a new object).</summary>

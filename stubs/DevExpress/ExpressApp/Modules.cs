@@ -16,7 +16,6 @@ namespace DevExpress.ExpressApp.Scheduler { public class SchedulerModuleBase : M
 namespace DevExpress.ExpressApp.TreeListEditors { public class TreeListEditorsModuleBase : ModuleBase { } }
 namespace DevExpress.ExpressApp.Validation { public class ValidationModule : ModuleBase { } }
 namespace DevExpress.ExpressApp.ViewVariantsModule { public class ViewVariantsModule : ModuleBase { } }
-namespace DevExpress.ExpressApp.Dashboards { public class DashboardsModule : ModuleBase { } }
 
 // Namespaces the code imports without using a type from them.
 namespace DevExpress.ExpressApp.Layout { static class XafLayoutNamespace { } }

@@ -93,6 +93,8 @@ namespace DevExpress.ExpressApp
                 if (((p.GetCustomAttribute<DevExpress.Persistent.Base.ExpandObjectMembersAttribute>(true)?.ExpandingMode ?? 0) & DevExpress.Persistent.Base.ExpandObjectMembers.InDetailView) != 0)
                     foreach (var q in Members.Visible(p.PropertyType, false)) { var item = Editors.EditorFactory.Create(p.PropertyType, q); expanded[item] = p; AddItem(item); }
                 else AddItem(Editors.EditorFactory.Create(ObjectType, p));
+            // A stored dashboard's view shows it in the Dashboards module's viewer item.
+            if (obj is DevExpress.Persistent.Base.IDashboardData) AddItem(new Dashboards.Win.WinDashboardViewerViewItem(ObjectType, "DashboardViewer"));
             foreach (var item in Items) item.CurrentObject = ObjectOf(item, obj);
         }
         readonly Dictionary<ViewItem, PropertyInfo> expanded = new Dictionary<ViewItem, PropertyInfo>();

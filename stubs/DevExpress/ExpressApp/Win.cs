@@ -239,7 +239,7 @@ namespace DevExpress.ExpressApp.Win
             {
                 item.CreateControl();
                 if (!(item.Control is Control c)) continue;
-                if (item is ListPropertyEditor || item is DashboardViewItem || item is DetailPropertyEditor)
+                if (item is ListPropertyEditor || !(item is PropertyEditor) || item is DetailPropertyEditor)
                 {
                     c.Height = (item as DetailPropertyEditor)?.Frame != null ? 600 : 220; c.Dock = DockStyle.Fill;
                     var box = new GroupBox { Text = (item as PropertyEditor)?.Caption ?? item.Id, Dock = DockStyle.Fill, Height = c.Height + 30 };

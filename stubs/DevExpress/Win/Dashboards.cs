@@ -1,6 +1,6 @@
 // Stand-in for the DevExpress dashboards (DashboardCommon / DashboardWin) and bars (XtraBars).
 // A dashboard keeps what its designer code assigns; the viewer shows its title and items by name
-// (the dashboard designer data is not rendered).
+// (the dashboard designer data is not rendered); the designer edits a dashboard's XML as text.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -126,9 +126,11 @@ namespace DevExpress.DashboardWin
     public class DashboardViewer : Control
     {
         readonly ListBox view = new ListBox { Dock = DockStyle.Fill };
+        // Printing is not rebuilt: the viewer only shows whether its items may be printed.
+        readonly CheckBox print = new CheckBox { Text = "Print dashboard items", Enabled = false, Dock = DockStyle.Top };
         DashboardCommon.Dashboard dashboard;
-        public DashboardViewer() { Controls.Add(view); }
-        public bool AllowPrintDashboardItems { get; set; }
+        public DashboardViewer() { Controls.Add(view); Controls.Add(print); }
+        public bool AllowPrintDashboardItems { get => print.Checked; set => print.Checked = value; }
         public DashboardCommon.Dashboard Dashboard
         {
             get => dashboard;
@@ -143,9 +145,13 @@ namespace DevExpress.DashboardWin
         }
     }
 
-    public class DashboardDesigner : DashboardViewer
+    /// <summary>The designer: the dashboard's XML as editable text (no visual designer).</summary>
+    public class DashboardDesigner : Panel
     {
+        readonly TextBox xml = new TextBox { Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false, Dock = DockStyle.Fill };
+        public DashboardDesigner() { Controls.Add(xml); }
         public DashboardActionOnClose ActionOnClose { get; set; }
+        public string DashboardXml { get => xml.Text; set => xml.Text = value; }
     }
 }
 
