@@ -185,6 +185,55 @@ namespace lit.Tests
             Assert.True(client.CheckIdentifier(Seller, Seller));
         }
 
+        /// <summary>The period popup of Status → "za period" filled in as a user would, before OK.</summary>
+        class Period : ShowViewStrategyBase
+        {
+            public Period(XafApplication app) : base(app) { }
+            protected override void ShowModal(Window window, ShowViewParameters p)
+            {
+                var period = (lit.Module.Controllers.Sales.getOutgoingDocumentStatusParameters)window.View.CurrentObject;
+                period.StartDate = new DateTime(2026, 12, 1);
+                period.EndDate = new DateTime(2026, 12, 5);
+                base.ShowModal(window, p);
+            }
+        }
+
+        /// <summary>SAL-EDEL-STATUS from the list: "za period" updates only the documents of the period, "za odabrane" the selected one.</summary>
+        [Fact]
+        public void StatusForAPeriodUpdatesOnlyThePeriodsDocuments()
+        {
+            var seller = EPoslovanje("seller-key");
+            var early = Outgoing("12/POS1/1");
+            var late = Outgoing("13/POS1/1");
+            early.Date = new DateTime(2026, 12, 1, 10, 0, 0);
+            late.Date = new DateTime(2026, 12, 10, 10, 0, 0);
+            seller.SendOutgoingDocument(new[] { early, late }, os);
+            var buyer = EPoslovanje("buyer-key");   // the buyer downloads both: the exchange marks them delivered (Received here)
+            buyer.SendOutgoingDocument(Outgoing("3/B/1", Buyer, "11111111119"), os);
+            buyer.GetIncomingDocument(buyer.GetIncomingDocumentList(null, null, 0, 1000, 0, Buyer), os, Buyer, Buyer);
+            os.CommitChanges();
+
+            var app = new XafApplication { ApplicationName = "lit", ObjectSpaceProvider = new XPObjectSpaceProvider(((XPObjectSpace)os).Session.DataLayer) };
+            app.Modules.Add(new lit.Module.Win.litWinModule());
+            app.Setup();
+            app.ShowViewStrategy = new Period(app);
+            var window = app.CreateWindow(TemplateContext.ApplicationWindow, null, true);
+            var list = app.CreateListView(typeof(eDelivery), true);
+            window.SetView(list);
+            var controller = window.GetController<lit.Module.Controllers.Sales.eDeliveryController>();
+            typeof(lit.Module.Controllers.Sales.eDeliveryController).GetProperty("Client", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(controller, seller);   // the client the controller builds reads its address from appSettings; this server has a free port
+            var status = (DevExpress.ExpressApp.Actions.SingleChoiceAction)controller.Actions.Single(a => a.Caption == "Status");
+            eDeliveryStatusCode Code(eDelivery d) => app.CreateObjectSpace().GetObjectByKey<eDelivery>(d.Oid).CurrentStatus.Code;
+
+            status.DoExecute(status.Items.Single(i => i.Id == "PER"));
+            Assert.Equal(eDeliveryStatusCode.Received, Code(early));
+            Assert.Equal(eDeliveryStatusCode.Sent, Code(late));
+
+            list.CurrentObject = list.ObjectSpace.GetObject(late);
+            status.DoExecute(status.Items.Single(i => i.Id == "SEL"));
+            Assert.Equal(eDeliveryStatusCode.Received, Code(late));
+        }
+
         /// <summary>A document the exchange refuses is marked Error and gets no provider id.</summary>
         [Fact]
         public void RefusedDocumentIsMarkedError()

@@ -163,10 +163,20 @@ namespace lit.Module.Controllers.Sales {
         }
 
         /// <summary>
-        /// The "SEL" and "PER" items both reach this handler, which always uses the current
-        /// selection.
+        /// "SEL" checks the current selection; "PER" asks for the period in Preuzmi's parameters
+        /// view and on OK runs the period handler above.
         /// </summary>
         private void getOutgoingDocumentStatus_Execute(object sender, SingleChoiceActionExecuteEventArgs e) {
+            if (e.SelectedChoiceActionItem.Id == "PER") {
+                DialogController dialogController = Application.CreateController<DialogController>();
+                CustomizePopupWindowParamsEventArgs popup = new CustomizePopupWindowParamsEventArgs(Application, dialogController);
+                getIncomingDocuments_CustomizePopupWindowParams(sender, popup);
+                e.ShowViewParameters.CreatedView = popup.View;
+                e.ShowViewParameters.TargetWindow = TargetWindow.NewModalWindow;
+                dialogController.Accepting += (s, a) => getOutgoingDocumentStatus_Execute(sender, new PopupWindowShowActionExecuteEventArgs(getOutgoingDocumentStatus, e.CurrentObject, e.SelectedObjects, popup.View));
+                e.ShowViewParameters.Controllers.Add(dialogController);
+                return;
+            }
             IObjectSpace os = Application.CreateObjectSpace();
 
             var eDeliveryClient = GeteDeliveryClient();
