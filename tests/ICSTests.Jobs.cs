@@ -322,22 +322,24 @@ namespace lit.Tests
             return h.Oid;
         }
 
-        /// <summary>ICS2-ENS-SEND: IE3F50 is written to the zip file chosen; IE3Q04 goes to customs.</summary>
+        /// <summary>ICS2-ENS-SEND: IE3F50, and the amendment IE3A50 once the MRN is there, are written to the zip file chosen; IE3Q04 goes to customs.</summary>
         [Fact]
-        public void ICS2_ENS_Send_IE3F50_writes_the_zip_chosen_and_IE3Q04_goes_to_customs()
+        public void ICS2_ENS_Send_IE3F50_and_IE3A50_write_the_zip_chosen_and_IE3Q04_goes_to_customs()
         {
-            Guid ens = Ens2();
-            string zip = Path.Combine(Path.GetTempPath(), "ics2-" + Guid.NewGuid() + ".zip");
-            Run(typeof(WinICS2ENSController), typeof(ICS2ENSHeader), ens, "sendICS2F50msg", "IE3F50", zip);
-            using (var archive = System.IO.Compression.ZipFile.OpenRead(zip))
+            Guid ens = Ens2(), accepted = Ens2("26HR000000000099B2");
+            foreach (var (oid, item, content) in new[] { (ens, "IE3F50", "Vijci"), (accepted, "IE3A50", "<MRN>26HR000000000099B2</MRN>") })
             {
-                var entry = archive.Entries.Single();
-                Assert.Equal("IE3F50_" + Load<ICS2ENSHeader>(ens).LRN + ".xml", entry.Name);
-                Assert.Contains("Vijci", new StreamReader(entry.Open()).ReadToEnd());
+                string zip = Path.Combine(Path.GetTempPath(), "ics2-" + Guid.NewGuid() + ".zip");
+                Run(typeof(WinICS2ENSController), typeof(ICS2ENSHeader), oid, "sendICS2F50msg", item, zip);
+                using (var archive = System.IO.Compression.ZipFile.OpenRead(zip))
+                {
+                    var entry = archive.Entries.Single();
+                    Assert.Equal(item + "_" + Load<ICS2ENSHeader>(oid).LRN + ".xml", entry.Name);
+                    Assert.Contains(content, new StreamReader(entry.Open()).ReadToEnd());
+                }
+                File.Delete(zip);
             }
-            File.Delete(zip);
 
-            Guid accepted = Ens2("26HR000000000099B2");
             Run(typeof(WinICS2ENSController), typeof(ICS2ENSHeader), accepted, "sendICS2F50msg", "IE3Q04");
             CustomsG2BMessages sent = Messages(accepted).Single();
             Assert.Equal(AcceptanceStatus.Accepted, sent.Status);

@@ -5,8 +5,13 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Model.Core;
+using DevExpress.ExpressApp.SystemModule;
+using DevExpress.ExpressApp.Xpo;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
+using DevExpress.Xpo.Metadata;
 using lit.Module.BusinessObjects;
 using lit.Module.BusinessObjects.ICS;
 using lit.Module.BusinessObjects.ICS2;
@@ -167,6 +172,33 @@ namespace lit.Tests
                 Assert.Equal("IE3Q04-MSG.ICS2", docType);
                 Assert.Equal("26HR000000000099B2", Leaf(q04, "MRN"));
                 Assert.Equal("2026-12-14", Leaf(q04, "documentIssueDate"));
+            }
+        }
+
+        /// <summary>
+        /// ICS2-CODES: the code lists an ENS (SpecificCircumstanceIndicator) and a PRE (TypeOfpresentation) require
+        /// open from CodeList in the shipped model's navigation, and a code typed in there is saved.
+        /// </summary>
+        [Fact]
+        public void ICS2_code_lists_open_from_the_CodeList_navigation_and_a_code_typed_in_is_saved()
+        {
+            var app = new XafApplication { ApplicationName = "lit", ModelDifferencesFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Model.xafml"),
+                ObjectSpaceProvider = new XPObjectSpaceProvider(new ThreadSafeDataLayer(new ReflectionDictionary(), XpoDefault.GetConnectionProvider("XpoProvider=InMemoryDataStore;codes" + Guid.NewGuid(), AutoCreateOption.DatabaseAndSchema))) };
+            app.Modules.Add(new lit.Module.Win.litWinModule());
+            app.Setup();
+            app.UpdateDatabase();
+            ApplicationTests.LogOn(app);
+            Window main = app.CreateMainWindow();
+            foreach (var (type, code) in new[] { (typeof(ICS2SpecificCircumstanceIndicator), "F50"), (typeof(ICS2TypeOfpresentation), "MRN") })
+            {
+                Assert.Equal(type.Name + "_ListView", ((ModelNodeBase)app.Model.GetNode("NavigationItems").GetNode("CodeList")?.GetNode(type.Name))?.GetValue("ViewId"));
+                main.SetView(app.CreateListView(type, true));
+                var add = main.GetController<NewObjectViewController>().NewObjectAction;
+                add.DoExecute(add.Items[0]);
+                Window detail = app.ShowViewStrategy.Windows.Last();
+                type.GetProperty("Code").SetValue(detail.View.CurrentObject, code);
+                detail.GetController<ModificationsController>().SaveAction.DoExecute();
+                Assert.Equal(code, type.GetProperty("Code").GetValue(app.CreateObjectSpace(type).GetObjects(type).Cast<object>().Single()));
             }
         }
 
