@@ -80,6 +80,17 @@ namespace lit.Tests
         }
     
         [Fact]
+        public void CriteriaRuleIsNotCheckedWhileItsUsedPropertiesAreEmpty()
+        {
+            var uow = new UnitOfWork(NewLayer());
+            var ens = new lit.Module.BusinessObjects.ICS2.ICS2ENSHeader(uow);
+            Func<RuleValidationResult> representative = () => Validator.RuleSet.Validate(new[] { ens }, DefaultContexts.Save).Single(r => r.Rule.Id == "ICS2-hd-R3005-Representative");
+            Assert.Equal(ValidationState.Valid, representative().State);   // no representative: its EORI is not asked for
+            ens.Representative = new Party(uow);
+            Assert.Equal(ValidationState.Invalid, representative().State);
+        }
+
+        [Fact]
         public void CriteriaAreEvaluatedAsTheCodeWritesThem()
         {
             var uow = new UnitOfWork(NewLayer());

@@ -144,6 +144,8 @@ namespace DevExpress.Persistent.Validation
         {
             var criteria = ((IRuleCriteriaProperties)Properties).Criteria;
             errorMessageTemplate = "The object does not meet the criteria: " + criteria;
+            // As for a property rule, a rule whose used properties are all empty is not checked unless SkipNullOrEmptyValues is off.
+            if (Properties.SkipNullOrEmptyValues && UsedProperties.Count > 0 && UsedProperties.All(n => RulePropertyValue.IsEmpty(ExpressionEvaluator.Evaluate(new OperandProperty(n), target, null)))) return true;
             return new ExpressionEvaluator(CriteriaOperator.Parse(criteria)).Fit(target);
         }
     }
