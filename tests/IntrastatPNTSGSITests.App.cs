@@ -219,7 +219,7 @@ namespace lit.Tests
             Assert.Equal(EORI, invoice.Customer.VATID);
         }
 
-        /// <summary>INST-RECREATE, INST-CLEAR: "Obnovi" rebuilds the items from the invoices, "Ukloni sve stavke" empties them.</summary>
+        /// <summary>INST-RECREATE, INST-CLEAR: "Obnovi" rebuilds the items from the invoices, "Ukloni sve stavke" empties them; the items list shows each at once.</summary>
         [Fact]
         public void INST_detail_actions_rebuild_and_clear_the_items()
         {
@@ -227,11 +227,15 @@ namespace lit.Tests
             Window window = app.CreateWindow(TemplateContext.ApplicationWindow, null, true);
             IObjectSpace os = app.CreateObjectSpace(typeof(Intrastat));
             window.SetView(app.CreateDetailView(os, os.GetObject(inst)));
+            window.View.CreateControls();
+            var items = ((DevExpress.ExpressApp.Win.Editors.GridListEditor)((DetailView)window.View).GetItems<DevExpress.ExpressApp.Win.Editors.ListPropertyEditor>().Single(e => e.PropertyName == "Items").ListView.Editor).GridView;
             ((SimpleAction)Action<lit.Module.Controllers.IntrastatDetailViewExtraActions>(window, "IntrastatRemoveAllItemsAction")).DoExecute();
             Assert.Empty(((Intrastat)window.View.CurrentObject).Items);
+            Assert.Equal(0, items.RowCount);
             Assert.True(os.IsModified);
             ((SimpleAction)Action<lit.Module.Controllers.IntrastatDetailViewExtraActions>(window, "IntrastatRecreateAction")).DoExecute();
             Assert.Equal(1500m, Load<Intrastat>(inst.Oid).Items.Single().InvoicedAmount);
+            Assert.Equal(((Intrastat)window.View.CurrentObject).Items.Cast<object>(), Enumerable.Range(0, items.RowCount).Select(items.GetRow));
         }
 
         /// <summary>INST-SUPPDOC on a return with no reply yet: the receipt has no MRN but the return's LRN and PSI.</summary>
@@ -313,6 +317,16 @@ namespace lit.Tests
 
         const string GSIAction = "fc857c40-8078-4617-a716-d1cb7d0a4d31";
 
+        /// <summary>"Izvezi u XML datoteku" of a GSI request, the file dialog answered with the file.</summary>
+        void Export(GSIRequestShipment request, string file) => Run<lit.Module.Win.Controllers.GSI.GSIController>(request, GSIAction, "EXPORT", f =>
+        {
+            var name = f.GetType().FullName.Contains("CommonDialog") ? All(f).Where(c => c.GetType() == typeof(ComboBox)).LastOrDefault() : null;
+            if (name == null) return false;
+            name.Text = file;
+            All(f).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            return true;
+        });
+
         /// <summary>GSI-CREATE, GSI-EXPORT, GSI-SEND: a sanitary request made from a transit declaration, completed and saved, exported to XML and sent to the local GSI server.</summary>
         [Fact]
         public void GSI_request_from_a_transit_declaration_is_exported_and_sent()
@@ -341,14 +355,7 @@ namespace lit.Tests
             window.GetController<ModificationsController>().SaveAction.DoExecute();
 
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
-            Run<lit.Module.Win.Controllers.GSI.GSIController>(request, GSIAction, "EXPORT", f =>
-            {
-                var name = f.GetType().FullName.Contains("CommonDialog") ? All(f).Where(c => c.GetType() == typeof(ComboBox)).LastOrDefault() : null;
-                if (name == null) return false;
-                name.Text = file;
-                All(f).OfType<Button>().First(b => b.Text == "Save").PerformClick();
-                return true;
-            });
+            Export(request, file);
             Assert.Equal("ZG-123-AB", System.Xml.Linq.XDocument.Load(file).Descendants().First(e => e.Value == "ZG-123-AB").Value);
             File.Delete(file);
 
@@ -356,6 +363,42 @@ namespace lit.Tests
             Assert.DoesNotContain(shown, f => f is ShowXmlValidationResults);
             string number = Load<GSIRequestShipment>(request.Oid).GSIReferenceNumber;
             Assert.Equal("operater", gsi.Requests[int.Parse(number)][0]);
+        }
+
+        /// <summary>GSI-SEND, GSI-EXPORT of a food request: the items' descriptions (hidden in the item's detail view for this type)
+        /// are typed in the items list's cells, then the request is exported to XML and sent.</summary>
+        [Fact]
+        public void GSI_food_request_items_typed_in_the_list_are_exported_and_sent()
+        {
+            Window window = app.CreateWindow(TemplateContext.ApplicationWindow, null, true);
+            IObjectSpace os = app.CreateObjectSpace(typeof(GSIRequestShipment));
+            var request = Set(os.CreateObject<GSIRequestShipment>(), r => { r.TypeofRequest = TypeofRequest.inspekcija_namirnica; r.TransportMeansReferenceNumber = "ZG-123-AB"; r.DateOfArrival = DateTime.Today; });
+            var cn = Set(os.CreateObject<TARICGoodsNomenclature>(), c => { c.SID = "3"; c.goodsNomenclatureCode = "0808108000"; c.CommodityCode = "08081080"; });
+            request.GSIRequestShipmentItem.AddRange(new[] { 120.0, 80.0 }.Select(kg => Set(os.CreateObject<GSIRequestShipmentItem>(), i => { i.NetMass = kg; i.CommodityCode = cn; })));
+            var detail = app.CreateDetailView(os, request);
+            window.SetView(detail);
+            detail.CreateControls();
+            using (var form = new Form { Controls = { (Control)detail.Control } })
+            {
+                form.Show();
+                var grid = All(form).OfType<DataGridView>().Single(g => g.Columns.Contains("DescriptionOfGoods"));
+                foreach (var (row, text) in new[] { (0, "Jabuke"), (1, "Kruške") })
+                {
+                    grid.CurrentCell = grid["DescriptionOfGoods", row];
+                    grid.BeginEdit(false);
+                    grid.EditingControl.Text = text;
+                    grid.CurrentCell = grid["NetMass", row];
+                }
+                window.GetController<ModificationsController>().SaveAction.DoExecute();
+            }
+
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            Export(request, file);
+            Assert.Equal(new[] { "Jabuke", "Kruške" }, System.Xml.Linq.XDocument.Load(file).Descendants("posiljka").Select(e => (string)e.Element("inspekcija_namirnica").Element("naziv")));
+            File.Delete(file);
+            Run<lit.Module.Win.Controllers.GSI.GSIController>(request, GSIAction, "SEND");
+            string sent = gsi.Requests[int.Parse(Load<GSIRequestShipment>(request.Oid).GSIReferenceNumber)][2];
+            Assert.True(sent.Contains("Jabuke") && sent.Contains("Kruške"), sent);
         }
 
         /// <summary>INST-INV-IMPORT, INST-INV-DIVIDE: "Import" replaces the invoice's lines with those the wizard reads from a file; net weight and expenses are spread over them by value.</summary>

@@ -137,6 +137,8 @@ namespace DevExpress.ExpressApp
         public event EventHandler<CustomizeDisplayablePropertiesEventArgs> CustomizeDisplayableProperties;
         public override object CurrentObject { get => current; set { current = value; selected = value == null ? new object[0] : new[] { value }; Editor?.Focus(value); OnCurrentObjectChanged(); } }
         public override IList SelectedObjects => selected;
+        /// <summary>Whether the list is edited in place: the DefaultListViewOptions of its class allow it (their second argument).</summary>
+        internal bool AllowEdit => ObjectType.GetCustomAttribute<DefaultListViewOptionsAttribute>(true)?.AllowLinkUnlink == true;
         internal void SetSelection(object focused, IList sel) { current = focused; selected = sel; OnCurrentObjectChanged(); }
         public override void RefreshDataSource() { base.RefreshDataSource(); CollectionSource.Reload(); }
         public override void Refresh() { Editor?.Refresh(); }
@@ -183,15 +185,28 @@ namespace DevExpress.ExpressApp
     /// <summary>The objects of a collection property of a master object (nested list in a detail view).</summary>
     public class PropertyCollectionSource : CollectionSourceBase
     {
+        DevExpress.Xpo.XPBaseCollection watched;
         public PropertyCollectionSource(IObjectSpace os, Type elementType, object master, PropertyInfo member) : base(os, elementType) { MasterObject = master; Member = member; }
         public object MasterObject { get; internal set; }
         public PropertyInfo Member { get; }
         public IList Collection => MasterObject == null ? null : Member.GetValue(MasterObject) as IList;
         protected override IList Load()
         {
-            var items = (Collection ?? new object[0]).Cast<object>();
+            var collection = Collection;
+            // A row added to or removed from the collection (by an action too) shows at once: the list reloads.
+            if (!ReferenceEquals(watched, collection))
+            {
+                if (watched != null) watched.CollectionChanged -= OnCollectionChanged;
+                watched = collection as DevExpress.Xpo.XPBaseCollection;
+                if (watched != null) watched.CollectionChanged += OnCollectionChanged;
+            }
+            var items = (collection ?? new object[0]).Cast<object>();
             var crit = Criteria.Combined;
             return (ReferenceEquals(crit, null) ? items : items.Where(o => ObjectSpaces.Fits(o, crit))).ToList();
+        }
+        void OnCollectionChanged(object sender, DevExpress.Xpo.XPCollectionChangedEventArgs e)
+        {
+            if (e.CollectionChangedType == DevExpress.Xpo.XPCollectionChangedType.AfterAdd || e.CollectionChangedType == DevExpress.Xpo.XPCollectionChangedType.AfterRemove) Reload();
         }
     }
 

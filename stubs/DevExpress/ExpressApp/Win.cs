@@ -200,12 +200,17 @@ namespace DevExpress.ExpressApp.Win
                 else
                 {
                     item = new ToolStripButton(a.Caption);
-                    // A tool-strip button takes no focus: the editors write what is typed first, and show what the action changed after.
-                    item.Click += (s, e) => { if (frame.View is DetailView dv) foreach (var pe in dv.GetItems<DXPropertyEditor>()) pe.Flush(); WinApplication.Run(() => { if (a is SimpleAction sa) sa.DoExecute(); else ((PopupWindowShowAction)a).DoExecute(); }); if (frame.View is DetailView dv2) foreach (var pe in dv2.GetItems<DXPropertyEditor>()) pe.ReadValue(); Refill(a); };
+                    // A tool-strip button takes no focus: the editors and grid cells write what is typed first, and show what the action changed after.
+                    item.Click += (s, e) => { Flush(frame.View); WinApplication.Run(() => { if (a is SimpleAction sa) sa.DoExecute(); else ((PopupWindowShowAction)a).DoExecute(); }); if (frame.View is DetailView dv2) foreach (var pe in dv2.GetItems<DXPropertyEditor>()) pe.ReadValue(); Refill(a); };
                 }
                 item.ToolTipText = a.ToolTip; item.Enabled = a.IsEnabled;
                 bar.Items.Add(item);
             }
+        }
+        static void Flush(View view)
+        {
+            if (view is ListView lv) (lv.Editor as GridListEditor)?.Flush();
+            if (view is DetailView dv) { foreach (var pe in dv.GetItems<DXPropertyEditor>()) pe.Flush(); foreach (var le in dv.GetItems<ListPropertyEditor>()) Flush(le.ListView); }
         }
         static readonly Dictionary<Frame, ToolStrip> bars = new Dictionary<Frame, ToolStrip>();
         // After an action ran its BoolLists may have changed: redraw the bar once the click is over.
@@ -453,7 +458,8 @@ namespace DevExpress.ExpressApp.Win.Editors
         protected override void ReadValueCore() { if (Frame?.View != null && PropertyValue != null) Frame.View.CurrentObject = PropertyValue; }
     }
 
-    /// <summary>The list as a grid: one column per displayable property; double-click opens the object.</summary>
+    /// <summary>The list as a grid: one column per displayable property; double-click opens the object. A list edited in place
+    /// lets its plain text and number cells be typed in (written to the object; a root list, which has no Save, commits).</summary>
     public class GridListEditor : ListEditor
     {
         GridControl grid;
@@ -464,10 +470,17 @@ namespace DevExpress.ExpressApp.Win.Editors
         {
             grid = new GridControl();
             foreach (var c in (View.CollectionSource.DisplayableProperties ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Distinct())
-                GridView.Columns.AddField(c).Caption = Attr.Caption(Members.Find(View.ObjectType, c)) ?? c;
+            {
+                var p = Members.Find(View.ObjectType, c);
+                var col = GridView.Columns.AddField(c);
+                col.Caption = Attr.Caption(p) ?? c;
+                var t = View.AllowEdit && p?.CanWrite == true && !string.Equals(Attr.ModelDefault(p, "AllowEdit"), "False", StringComparison.OrdinalIgnoreCase) ? p.PropertyType : typeof(object);
+                if (t == typeof(string) || !t.IsEnum && Type.GetTypeCode(t) >= TypeCode.SByte && Type.GetTypeCode(t) <= TypeCode.Decimal) col.EditType = t;
+            }
             Table.SelectionChanged += (s, e) => View.SetSelection(GridView.GetFocusedRow(), GridView.GetSelectedRows().Select(GridView.GetRow).ToList());
             Table.CellFormatting += (s, e) => { if (e.Value != null && !(e.Value is string || e.Value is IFormattable && !(e.Value is Enum) || e.Value is bool)) { e.Value = e.Value is byte[] b ? b.Length + " bytes" : e.Value is Enum ? e.Value.ToString() : ObjectSpaces.Text(e.Value); e.FormattingApplied = true; } };
             Table.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) WinApplication.Run(() => Open(GridView.GetRow(e.RowIndex))); };
+            Table.CellEndEdit += (s, e) => WinApplication.Run(() => Write(GridView.GetRow(e.RowIndex), Members.Find(View.ObjectType, Table.Columns[e.ColumnIndex].Name), Table[e.ColumnIndex, e.RowIndex].Value));
             Control = grid;
             Refresh();
             return grid;
@@ -488,6 +501,15 @@ namespace DevExpress.ExpressApp.Win.Editors
             app.ShowViewStrategy.ShowView(svp, new ShowViewSource(View.Frame, null));
             if (!View.IsRoot) View.RefreshDataSource();
         }
+        void Write(object obj, PropertyInfo p, object value)
+        {
+            value = value is DBNull ? null : value;
+            if (obj == null || Equals(p.GetValue(obj), value)) return;
+            p.SetValue(obj, value);
+            View.ObjectSpace.SetModified(obj);
+            if (View.IsRoot) View.ObjectSpace.CommitChanges();
+        }
+        internal void Flush() { if (grid != null) Table.EndEdit(); }
         public override void Refresh() { if (grid != null) grid.DataSource = View.CollectionSource.List; }
         public override void Focus(object obj)
         {

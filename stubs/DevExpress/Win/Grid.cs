@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress grid (XtraGrid): a GridControl shows the rows of its data source
-// in a read-only DataGridView; its GridView keeps the columns, the focused row and the selection
-// by row handle (the index of the row in the data source).
+// in a DataGridView (read-only but for the columns given a type to edit); its GridView keeps the
+// columns, the focused row and the selection by row handle (the index of the row in the data
+// source), and shows a row's changed values at once.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -22,7 +23,7 @@ namespace DevExpress.XtraGrid
         BaseView mainView;
         internal readonly DataGridView Table = new DataGridView
         {
-            Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
+            Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
             SelectionMode = DataGridViewSelectionMode.FullRowSelect, RowHeadersVisible = false, AutoGenerateColumns = false
         };
 
@@ -94,6 +95,8 @@ namespace DevExpress.XtraGrid.Columns
         public string Caption { get; set; }
         public bool Visible { get; set; } = true;
         public int VisibleIndex { get; set; }
+        /// <summary>The type the column's cells are typed in as; null: read-only.</summary>
+        internal Type EditType;
         public GridColumnSummaryItemCollection Summary { get; } = new GridColumnSummaryItemCollection();
     }
 
@@ -212,17 +215,27 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public override void RefreshData()
         {
-            rows = XtraEditors.Rows.Of(GridControl?.DataSource);
-            if (Columns.Count == 0 && rows.Count > 0) { PopulateColumns(); return; }
+            var fresh = XtraEditors.Rows.Of(GridControl?.DataSource);
             var t = Table;
+            var cols = Columns.Where(c => c.Visible && !string.IsNullOrEmpty(c.FieldName)).ToList();
+            // The same rows and columns again (a list reloaded unchanged): the cells are read again in place and the focus
+            // stays, so a reload while a cell is typed in or left does not pull the table away under it.
+            if (t != null && fresh.SequenceEqual(rows) && t.Rows.Count == rows.Count && t.Columns.Cast<DataGridViewColumn>().Select(c => c.Name).SequenceEqual(cols.Select(c => c.FieldName)))
+            {
+                for (var i = 0; i < rows.Count; i++) ShowRow(i);
+                return;
+            }
+            foreach (var r in rows.OfType<INotifyPropertyChanged>()) r.PropertyChanged -= OnRowChanged;
+            rows = fresh;
+            foreach (var r in rows.OfType<INotifyPropertyChanged>()) r.PropertyChanged += OnRowChanged;
+            if (Columns.Count == 0 && rows.Count > 0) { PopulateColumns(); return; }
             if (t != null)
             {
                 syncing = true;
                 try
                 {
                     t.Rows.Clear(); t.Columns.Clear();
-                    var cols = Columns.Where(c => c.Visible && !string.IsNullOrEmpty(c.FieldName)).ToList();
-                    foreach (var c in cols) t.Columns.Add(c.FieldName, c.Caption ?? c.FieldName);
+                    foreach (var c in cols) { var dc = t.Columns[t.Columns.Add(c.FieldName, c.Caption ?? c.FieldName)]; dc.ReadOnly = c.EditType == null; dc.ValueType = c.EditType; }
                     if (cols.Count > 0) foreach (var r in rows) t.Rows.Add(cols.Select(c => XtraEditors.Rows.Field(r, c.FieldName)).ToArray());
                     t.CurrentCellChanged -= OnCurrentCellChanged;
                     t.CurrentCellChanged += OnCurrentCellChanged;
@@ -230,6 +243,19 @@ namespace DevExpress.XtraGrid.Views.Base
                 finally { syncing = false; }
             }
             DoChangeFocusedRowInternal(rows.Count > 0 ? 0 : GridControl.InvalidRowHandle, true);
+        }
+
+        /// <summary>A row's object changed: its cells show the new values.</summary>
+        void OnRowChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (GridControl?.IsDisposed != false) { ((INotifyPropertyChanged)sender).PropertyChanged -= OnRowChanged; return; }
+            var i = rows.IndexOf(sender);
+            if (i >= 0 && i < (Table?.Rows.Count ?? 0)) ShowRow(i);
+        }
+        /// <summary>The cells of a row read from its object (those being typed in stay).</summary>
+        void ShowRow(int i)
+        {
+            foreach (DataGridViewCell c in Table.Rows[i].Cells) if (!c.IsInEditMode) c.Value = XtraEditors.Rows.Field(rows[i], Table.Columns[c.ColumnIndex].Name);
         }
 
         void OnCurrentCellChanged(object sender, EventArgs e)
