@@ -69,6 +69,33 @@ namespace lit.Tests
             Assert.Contains("26HR1", Encoding.UTF8.GetString(((CCDefault)popupView.CurrentObject).Xml));
         }
 
+        /// <summary>COM-MSG-SHOW: a received message whose response carries its content as one long Base64 line opens in its
+        /// detail view in seconds, its XML editors showing the whole response.</summary>
+        [Fact]
+        public void ReceivedMessageWithALongResponseOpensInSeconds()
+        {
+            var app = CreateApplication();
+            IObjectSpace os = app.CreateObjectSpace();
+            var msg = Stored(os, os.CreateObject<GoodsNamesLibrary>(), "IE529", "CC529C-MSG.AES", "<CC529C><ExportOperation><MRN>26HR1</MRN></ExportOperation></CC529C>");
+            var content = new byte[20000]; new Random(1).NextBytes(content);
+            string base64 = Convert.ToBase64String(content);
+            msg.ResponseBody = Encoding.UTF8.GetBytes("<soap:Envelope xmlns:soap=\"http://www.w3.org/2003/05/soap-envelope\"><soap:Body><getDocumentResponse>" + base64 + "</getDocumentResponse></soap:Body></soap:Envelope>");
+            var detail = app.CreateDetailView(os, msg);
+            app.CreateMainWindow().SetView(detail);
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            using (var form = new System.Windows.Forms.Form())
+            {
+                detail.CreateControls();
+                form.Controls.Add((System.Windows.Forms.Control)detail.Control);
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+            }
+            Assert.InRange(watch.Elapsed.TotalSeconds, 0, 15);
+            var memo = (DevExpress.XtraEditors.MemoEdit)detail.GetItems<DevExpress.ExpressApp.Editors.PropertyEditor>().Single(p => p.PropertyName == "ResponseXml").Control;
+            Assert.Contains("\n  <soap:Body>", memo.Text);
+            Assert.Contains(base64, memo.Text);
+        }
+
         /// <summary>COM-MSG-REPROC: "Obradi" reads the subsystem and type of a stored message from its XML again.</summary>
         [Fact]
         public void ReprocessReadsTheTypeAndSubsystemFromTheStoredMessage()

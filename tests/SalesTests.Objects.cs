@@ -169,7 +169,7 @@ namespace lit.Tests
             return (app, aos, inv);
         }
 
-        /// <summary>SAL-EINV-PREP: "Pripremi za slanje" with the invoice attached stores the UBL, Invoice R1 as its PDF attachment, ready to send.</summary>
+        /// <summary>SAL-EINV-PREP: "Pripremi za slanje" with the invoice attached stores the UBL, Invoice R1 as its PDF attachment (with the buyer's country by name), ready to send.</summary>
         [Fact]
         public void PrepareForSendingStoresTheUblWithInvoiceR1AsPdf()
         {
@@ -184,6 +184,7 @@ namespace lit.Tests
             var pdf = Encoding.GetEncoding(1252).GetString(Convert.FromBase64String((string)attached.Element(cac + "Attachment").Element(cbc + "EmbeddedDocumentBinaryObject")));
             Assert.StartsWith("%PDF", pdf);
             Assert.Contains("(15/POS1/2) Tj", pdf);
+            Assert.Contains("(HR - Hrvatska) Tj", pdf);   // the buyer's country as its default property shows it
         }
 
         /// <summary>SAL-AMS and SAL-EDEL-SEND through FINA: "AMS" finds the customer on the exchange only once "Pošalji" has sent it an e-invoice.</summary>

@@ -21,6 +21,8 @@ namespace DevExpress.Persistent.BaseImpl
         protected BaseObject(Session session) : base(session) { }
         [Key(true), Persistent("Oid"), VisibleInListView(false), VisibleInDetailView(false), VisibleInLookupListView(false)]
         public Guid Oid { get => oid; set => SetPropertyValue("Oid", ref oid, value); }
+        /// <summary>The value of the default property ([DefaultProperty]), else the type name with the key.</summary>
+        public override string ToString() { var p = TypeDescriptor.GetDefaultProperty(GetType()); return p != null ? Convert.ToString(p.GetValue(this)) : GetType().FullName + "(" + Oid + ")"; }
     }
 
     [DefaultProperty("FileName")]

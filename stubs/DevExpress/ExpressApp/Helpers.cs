@@ -37,14 +37,14 @@ namespace DevExpress.ExpressApp
         internal static bool Fits(object o, string criteria) => Fits(o, CriteriaOperator.Parse(criteria));
         internal static bool Fits(object o, CriteriaOperator criteria) => new ExpressionEvaluator(criteria).Fit(o);
         internal static object Evaluate(object o, string expression) => new ExpressionEvaluator(CriteriaOperator.Parse(expression)).Evaluate(o);
-        /// <summary>Display text of an object: its default property, else its own ToString(), else its first text property.</summary>
+        /// <summary>Display text of an object: its default property, else its own ToString() (not the type name, with or without the key), else its first text property.</summary>
         internal static string Text(object o)
         {
             if (o == null) return "";
             var m = XafTypesInfo.Instance.FindTypeInfo(o.GetType())?.DefaultMember;
             if (m != null) return Convert.ToString(m.GetValue(o));
             var s = o.ToString();
-            if (s != o.GetType().FullName && s != o.GetType().Name) return s;
+            if (!(s ?? "").StartsWith(o.GetType().FullName) && s != o.GetType().Name) return s;
             var p = Members.Visible(o.GetType(), true).FirstOrDefault(x => x.PropertyType == typeof(string));
             return p != null ? (string)p.GetValue(o) : s;
         }

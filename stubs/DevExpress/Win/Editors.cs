@@ -9,6 +9,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -36,7 +37,7 @@ namespace DevExpress.XtraEditors
             Inner.TextChanged += (s, e) => { if (!Syncing) ValueFromInner(); OnTextChanged(e); };
         }
 
-        protected virtual Control CreateInner() => new TextBox();
+        protected virtual Control CreateInner() => new LongTextBox();
         protected virtual RepositoryItem CreateRepositoryItem() => new RepositoryItem();
         public virtual string EditorTypeName => GetType().Name;
 
@@ -83,8 +84,22 @@ namespace DevExpress.XtraEditors
 
     public class MemoEdit : TextEdit
     {
-        protected override Control CreateInner() => new TextBox { Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false };
+        public MemoEdit() { Height = 200; }   // a few lines of text, not one
+        protected override Control CreateInner() => new LongTextBox { Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false };
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
+    }
+
+    /// <summary>A text box that shows a line of a thousand characters or more in lines of 64: Mono's TextBox measures each
+    /// character of a line from the line's start, so one long line (a message's Base64 content) stalls the window for minutes.
+    /// Text gives back what was set as long as the shown text is not edited.</summary>
+    class LongTextBox : TextBox
+    {
+        string text = "", shown = "";
+        public override string Text
+        {
+            get { var s = base.Text; return s == shown ? text : s; }
+            set { text = value ?? ""; base.Text = shown = Regex.Replace(text, "[^\r\n]{1000,}", m => Regex.Replace(m.Value, ".{64}(?!$)", "$0" + Environment.NewLine)); }
+        }
     }
 
     public class ButtonEdit : TextEdit
