@@ -80,7 +80,8 @@ namespace lit.Tests
             Assert.Equal(designer.DashboardXml, app.CreateObjectSpace(typeof(DashboardData)).GetObjects<DashboardData>().Single().Content);
         }
 
-        static XafApplication LoggedOn()
+        /// <summary>The application over the shipped model and a new in-memory database, logged on.</summary>
+        internal static XafApplication LoggedOn()
         {
             var app = new XafApplication { ApplicationName = "lit", ModelDifferencesFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Model.xafml"),
                 ObjectSpaceProvider = new XPObjectSpaceProvider(new ThreadSafeDataLayer(new ReflectionDictionary(), XpoDefault.GetConnectionProvider("XpoProvider=InMemoryDataStore;dash" + Guid.NewGuid(), AutoCreateOption.DatabaseAndSchema))) };

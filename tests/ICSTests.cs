@@ -8,10 +8,8 @@ using System.Xml.Linq;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Model.Core;
 using DevExpress.ExpressApp.SystemModule;
-using DevExpress.ExpressApp.Xpo;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
-using DevExpress.Xpo.Metadata;
 using lit.Module.BusinessObjects;
 using lit.Module.BusinessObjects.ICS;
 using lit.Module.BusinessObjects.ICS2;
@@ -182,12 +180,7 @@ namespace lit.Tests
         [Fact]
         public void ICS2_code_lists_open_from_the_CodeList_navigation_and_a_code_typed_in_is_saved()
         {
-            var app = new XafApplication { ApplicationName = "lit", ModelDifferencesFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Model.xafml"),
-                ObjectSpaceProvider = new XPObjectSpaceProvider(new ThreadSafeDataLayer(new ReflectionDictionary(), XpoDefault.GetConnectionProvider("XpoProvider=InMemoryDataStore;codes" + Guid.NewGuid(), AutoCreateOption.DatabaseAndSchema))) };
-            app.Modules.Add(new lit.Module.Win.litWinModule());
-            app.Setup();
-            app.UpdateDatabase();
-            ApplicationTests.LogOn(app);
+            var app = DashboardTests.LoggedOn();
             Window main = app.CreateMainWindow();
             foreach (var (type, code) in new[] { (typeof(ICS2SpecificCircumstanceIndicator), "F50"), (typeof(ICS2TypeOfpresentation), "MRN") })
             {
