@@ -102,6 +102,21 @@ namespace lit.Tests
             Assert.Equal(2, app.CreateObjectSpace(typeof(Invoice)).GetObjects<Invoice>().Count);
         }
 
+        /// <summary>SAL-RCP: receipts saved under a new receipt type left with its defaults are numbered one after the other.</summary>
+        [Fact]
+        public void ReceiptsUnderANewReceiptTypeAreNumberedInTurn()
+        {
+            var (app, aos, _) = AppWithInvoice();
+            var ou = aos.CreateObject<OurOrganisationalUnit>();
+            ou.AccntCode = "P1";
+            aos.CommitChanges();
+            litModule.CurrentUserBusinessEnvironmentObject.OrganisationalUnit = ou;
+            var type = aos.CreateObject<ReceiptType>();
+            var receipts = new[] { aos.CreateObject<Receipt>(), aos.CreateObject<Receipt>() };
+            foreach (var r in receipts) { r.Type = type; aos.CommitChanges(); }
+            Assert.Equal(new[] { "    1/" + DateTime.Now.Year + "/P1", "    2/" + DateTime.Now.Year + "/P1" }, receipts.Select(r => r.ReferenceNumber));
+        }
+
         /// <summary>SAL-DAYCLOSE: closing the day on the cash register makes one transaction over the unit's open invoices.</summary>
         [Fact]
         public void DayCloseMakesOneTransactionOverTheDaysInvoices()

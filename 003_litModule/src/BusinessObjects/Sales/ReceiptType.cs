@@ -254,9 +254,10 @@ namespace lit.Module.BusinessObjects.Sales
                 this.SeparatedByOU = true;
             }
             this.SeparatedByYear = true;
-            // Default reference number layout uses placeholders {0} to {3}; {0,5:#####}
+            // Default reference number layout uses the placeholders {0} = id, {1} = IssueDate and
+            // {2} = the unit's AccntCode that Receipt.GenerateReferenceNumber passes; {0,5:#####}
             // right-aligns the first argument in five characters, so 42 becomes "   42".
-            this.RefNumExp = "{0,5:#####}{3}{1}{3}{2}";
+            this.RefNumExp = "{0,5:#####}/{1:yyyy}/{2}";
         }
 
         /// <summary>
