@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using DevExpress.Data.Filtering;
+using DevExpress.Persistent.Base;
 using DevExpress.Persistent.Validation;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
@@ -107,6 +108,17 @@ namespace lit.Tests
             Assert.Equal("mid", eval("iif(TotalDutiesAndTaxesAmount > 5000, 'high', TotalDutiesAndTaxesAmount > 1000, 'mid', 'low')", new object[0]));
             Assert.Equal("1250.5-x--", eval("concat(ToStr(TotalDutiesAndTaxesAmount), '-', PadRight('x', 3, '-'))", new object[0]));
             Assert.Throws<FormatException>(() => CriteriaOperator.Parse("Consignee.AEO)"));
+        }
+
+        [Fact]
+        public void ClonerCopiesAPartHeldByAReferenceAndACollectionOnce()
+        {
+            var uow = new UnitOfWork(NewLayer());
+            var template = new HRAIS2I1Header(uow);
+            template.GoodsShipment.GrossMass = 7m;   // held by GoodsShipment and by HRAIS2I1GoodsShipments
+            var copy = (HRAIS2I1Header)new Cloner().CloneTo(template, typeof(HRAIS2I1Header));
+            Assert.Same(copy.GoodsShipment, copy.HRAIS2I1GoodsShipments.Single(s => s.GrossMass == 7m));
+            Assert.NotSame(template.GoodsShipment, copy.GoodsShipment);
         }
     }
 }

@@ -99,13 +99,13 @@ namespace DevExpress.Persistent.Base
     /// <summary>Copies a persistent object into a new object of the target type in the same session, skipping [NonCloneable] members and keys; aggregated children are cloned too.</summary>
     public class Cloner
     {
-        // Source objects already cloned in this call: a child's reference to its owner points at the owner's clone.
+        // Source objects already cloned in this call: each is cloned once, and every reference or collection holding it gets that copy.
         Dictionary<object, object> cloned;
         public virtual object CloneTo(object sourceObject, Type targetType)
         {
             var top = cloned == null;
             if (top) cloned = new Dictionary<object, object>();
-            try { return CloneOne((PersistentBase)sourceObject, targetType); } finally { if (top) cloned = null; }
+            try { return cloned.TryGetValue(sourceObject, out var copy) ? copy : CloneOne((PersistentBase)sourceObject, targetType); } finally { if (top) cloned = null; }
         }
         object CloneOne(PersistentBase src, Type targetType)
         {
