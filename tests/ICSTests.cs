@@ -155,6 +155,48 @@ namespace lit.Tests
             }
         }
 
+        /// <summary>ICS2-ENS-SEND: the transport means, information, actors, dangerous goods and sealed containers of the ENS are in IE3F50 and IE3A50.</summary>
+        [Fact]
+        public void ICS2_ENS_Send_IE3F50_and_IE3A50_carry_transport_means_information_actors_dangerous_goods_and_seals()
+        {
+            using (var s = NewSession())
+            {
+                var ens = Ens2(s);
+                ens.MRN = "26HR000000000099B2";
+                var (master, hr, role) = (ens.ConsignmentMasterLevel, new Country(s) { a2Code = "HR" }, new RDAdditionalSupplyChainActorRoleCode(s) { Code = "CS" });
+                var house = master.ConsignmentHouseLevel.Single();
+                var item = house.GoodsItem.Single();
+                ICS2ENSAdditionalSupplyChainActor Actor(string eori) => new ICS2ENSAdditionalSupplyChainActor(s) { Role = role, Actor = Party(s, "Konsolidator d.o.o.", eori) };
+                ICS2ENSPassiveBorderTransportMeans Means(string id) => new ICS2ENSPassiveBorderTransportMeans(s) { IdentificationNumber = id, Nationality = hr };
+                ICS2ENSAdditionalInformation Info(string text) => new ICS2ENSAdditionalInformation(s) { Code = new RDAdditionalInformation(s) { Code = text.Substring(0, 5) }, Text = text };
+                master.AdditionalSupplyChainActor.Add(Actor("HR301"));
+                house.AdditionalSupplyChainActor.Add(Actor("HR302"));
+                item.AdditionalSupplyChainActor.Add(Actor("HR303"));
+                house.PassiveBorderTransportMeans.Add(Means("RI-456-CD"));
+                item.PassiveBorderTransportMeans.Add(Means("RI-789-EF"));
+                house.AdditionalInformation.Add(Info("10600 hitno"));
+                item.AdditionalInformation.Add(Info("20300 krhko"));
+                item.DangerousGoods.Add(new ICS2ENSDangerousGoods(s) { UNNumber = new RDUnDangerousGoodsCode(s) { Code = "1203" } });
+                var box = new ICS2ENSTransportEquipment(s) { ContainerIdentificationNumber = "MSKU1234565", NumberOfSeals = 1 };
+                box.Seal.Add(new ICS2ENSSeal(s) { Identifier = "S-77" });
+                item.TransportEquipment.Add(box);
+                house.GoodsItem.Add(new ICS2ENSGoodsItem(s) { DescriptionOfGoods = "Matice", GrossMass = 5 });
+                foreach (var type in new[] { "IE3F50", "IE3A50" })
+                {
+                    var consignment = XDocument.Load(ICS2MessageGenerator.SerializeToIE3F50_A50(type, new ICS2IE3F50_A50Data { declaration = ens }, "", "")).Root.Elements().Single(e => e.Name.LocalName == "ConsignmentMasterLevel");
+                    foreach (var (path, value) in new[] { ("AdditionalSupplyChainActor/identificationNumber", "HR301"), ("AdditionalSupplyChainActor/role", "CS"),
+                        ("ConsignmentHouseLevel/AdditionalSupplyChainActor/identificationNumber", "HR302"), ("ConsignmentHouseLevel/GoodsItem/AdditionalSupplyChainActor/identificationNumber", "HR303"),
+                        ("ConsignmentHouseLevel/PassiveBorderTransportMeans/identificationNumber", "RI-456-CD"), ("ConsignmentHouseLevel/PassiveBorderTransportMeans/nationality", "HR"),
+                        ("ConsignmentHouseLevel/GoodsItem/PassiveBorderTransportMeans/identificationNumber", "RI-789-EF"),
+                        ("ConsignmentHouseLevel/AdditionalInformation/text", "10600 hitno"), ("ConsignmentHouseLevel/GoodsItem/AdditionalInformation/code", "20300"),
+                        ("ConsignmentHouseLevel/GoodsItem/Commodity/DangerousGoods/UNNumber", "1203"),
+                        ("ConsignmentHouseLevel/GoodsItem/TransportEquipment/containerIdentificationNumber", "MSKU1234565"), ("ConsignmentHouseLevel/GoodsItem/TransportEquipment/Seal/identifier", "S-77") })
+                        Assert.Equal(value, Leaf(consignment, path));
+                    Assert.Equal(new[] { "1", "2" }, consignment.Descendants().Where(e => e.Name.LocalName == "goodsItemNumber").Select(e => e.Value));
+                }
+            }
+        }
+
         [Fact]
         public void ICS2_ENS_amendment_carries_the_MRN_and_the_invalidation_goes_in_the_G2B_envelope()
         {

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Xml;
+using DevExpress.Xpo;
 using lit.Module.BusinessObjects;
 using lit.Module.BusinessObjects.ICS2;
 using lit.Module.BusinessObjects.ICS2.PRE;
@@ -196,10 +197,7 @@ namespace lit.Module.Generators.ICS2
 
         static void SerializeActiveBorderTransportMeansType06(XmlWriter writer, ActiveBorderTransportMeansType06 x)
         {
-            WriteNonEmptyTag(writer, "identificationNumber", x.IdentificationNumber);
-            WriteNonEmptyTag(writer, "typeOfIdentification", x.TypeOfIdentification);
-            WriteNonEmptyTag(writer, "typeOfMeansOfTransport", x.TypeOfMeansOfTransport);
-            WriteNonEmptyTag(writer, "nationality", x.Nationality);
+            SerializePassiveBorderTransportMeansType(writer, new PassiveBorderTransportMeansType(x.IdentificationNumber, x.TypeOfIdentification, x.TypeOfMeansOfTransport, x.Nationality));
             WriteNonEmptyTag(writer, "modeOfTransport", x.ModeOfTransport);
             WriteNonEmptyTag(writer, "actualDateAndTimeOfDeparture", x.actualDateAndTimeOfDeparture, "yyyy-MM-ddTHH:mm:ss");
             WriteNonEmptyTag(writer, "estimatedDateAndTimeOfDeparture", x.estimatedDateAndTimeOfDeparture, "yyyy-MM-ddTHH:mm:ss");
@@ -211,33 +209,37 @@ namespace lit.Module.Generators.ICS2
             });
         }
 
+        /// <summary>
+        /// The consignment, its house consignments and their goods items in the order of
+        /// ConsignmentMasterLevelType25, ConsignmentHouseLevelType17 and GoodsItemType15.
+        /// </summary>
         static void SerializeMasterConsignment(XmlWriter writer, ICS2ENSMasterConsignment m)
         {
-            WriteNonEmptyTag(writer, "referenceNumberUCR", m.ReferenceNumberUCR);
-            SerializeNonEmptyComplexType(writer, new TransportDocumentMasterLevelType(m.TransportDocumentType?.Code, m.TransportDocumentNumber), "TransportDocumentMasterLevel", SerializeTransportDocument);
-            SerializeNonEmptyComplexType(writer, ConvertToConsigneeType(m.Carrier), "Carrier", SerializeConsigneeType);
-            SerializeNonEmptyComplexType(writer, ConvertToConsigneeType(m.Consignor), "Consignor", SerializeConsigneeType);
-            SerializeNonEmptyComplexType(writer, ConvertToConsigneeType(m.Consignee), "Consignee", SerializeConsigneeType);
-            WriteNonEmptyTag(writer, "placeOfLoading", m.PlaceOfLoadingUNLOCODE ?? m.PlaceOfLoadingLocation);
-            WriteNonEmptyTag(writer, "placeOfUnloading", m.PlaceOfUnLoadingUNLOCODE ?? m.PlaceOfUnLoadingLocation);
+            SerializeNonEmptyComplexType(writer, new PlaceOfAcceptanceType(m.PlaceOfAcceptanceLocation, m.PlaceOfAcceptanceUNLOCODE, new AddressType02(m.PlaceOfAcceptanceAddressCountry?.a2Code)), "PlaceOfAcceptance", (w, x) => SerializePlace(w, x.Location, x.UNLOCODE, x.Address));
             SerializeSequence(writer, m.SupportingDocument.Select(d => new SupportingDocumentsType(d.Type?.Code, d.ReferenceNumber)).ToArray(), "SupportingDocuments", SerializeSupportingDocumentsType);
+            SerializeSequence(writer, Actors(m.AdditionalSupplyChainActor), "AdditionalSupplyChainActor", SerializeAdditionalSupplyChainActorType);
+            SerializeNonEmptyComplexType(writer, ConvertToConsigneeType(m.Carrier), "Carrier", SerializeConsigneeType);
+            SerializeNonEmptyComplexType(writer, ConvertToConsigneeType(m.Consignee), "Consignee", SerializeConsigneeType);
+            SerializeNonEmptyComplexType(writer, ConvertToConsigneeType(m.Consignor), "Consignor", SerializeConsigneeType);
+            SerializeNonEmptyComplexType(writer, new TransportChargesType(m.MethodOfPayment?.Code), "TransportCharges", SerializeTransportChargesType);
+            SerializeNonEmptyComplexType(writer, new PlaceOfDeliveryType(m.PlaceOfDeliveryLocation, m.PlaceOfDeliveryUNLOCODE, new AddressType02(m.PlaceOfDeliveryAddressCountry?.a2Code)), "PlaceOfDelivery", (w, x) => SerializePlace(w, x.Location, x.UNLOCODE, x.Address));
             SerializeSequence(writer, m.ConsignmentHouseLevel.OrderBy(h => h.HouseConsignmentNumber).ToArray(), "ConsignmentHouseLevel", (w, h) =>
             {
                 WriteTag(w, "containerIndicator", h.ContainerIndicator ? "1" : "0");
                 WriteTag(w, "totalGrossMass", h.TotalGrossMass);
-                WriteNonEmptyTag(w, "referenceNumberUCR", h.ReferenceNumberUCR);
-                SerializeNonEmptyComplexType(w, new TransportDocumentHouseLevelType(h.TransportDocumentType?.Code, h.TransportDocumentNumber), "TransportDocumentHouseLevel", SerializeTransportDocument);
-                SerializeSequence(w, h.CountriesOfRoutingOfConsignment.OrderBy(c => c.Seq).Select(c => new CountriesOfRoutingOfMeansOfTransportType(c.Seq, c.Country?.a2Code)).ToArray(),
-                    "CountriesOfRoutingOfConsignment", (w2, c) =>
-                    {
-                        WriteTag(w2, "sequenceNumber", c.SequenceNumber);
-                        WriteNonEmptyTag(w2, "country", c.Country);
-                    });
+                SerializeNonEmptyComplexType(w, new PlaceOfAcceptanceType02(h.PlaceOfAcceptanceLocation, h.PlaceOfAcceptanceUNLOCODE, new AddressType02(h.PlaceOfAcceptanceAddressCountry?.a2Code)), "PlaceOfAcceptance", (w2, x) => SerializePlace(w2, x.Location, x.UNLOCODE, x.Address));
+                SerializeSequence(w, h.SupportingDocument.Select(d => new SupportingDocumentsType(d.Type?.Code, d.ReferenceNumber)).ToArray(), "SupportingDocuments", SerializeSupportingDocumentsType);
+                SerializeSequence(w, h.AdditionalInformation.Select(a => new AdditionalInformationType(a.Code?.Code, a.Text)).ToArray(), "AdditionalInformation", SerializeAdditionalInformationType);
+                SerializeSequence(w, Actors(h.AdditionalSupplyChainActor), "AdditionalSupplyChainActor", SerializeAdditionalSupplyChainActorType);
                 SerializeSequence(w, h.GoodsItem.OrderBy(g => g.GoodsItemNumber).ToArray(), "GoodsItem", (w2, g) =>
                 {
                     WriteTag(w2, "goodsItemNumber", g.GoodsItemNumber);
+                    SerializeSequence(w2, g.SupportingDocument.Select(d => new SupportingDocumentsType(d.Type?.Code, d.ReferenceNumber)).ToArray(), "SupportingDocuments", SerializeSupportingDocumentsType);
+                    SerializeSequence(w2, g.AdditionalInformation.Select(a => new AdditionalInformationType02(a.Code?.Code, a.Text)).ToArray(), "AdditionalInformation", (w3, a) => SerializeAdditionalInformationType(w3, new AdditionalInformationType(a.Code, a.Text)));
+                    SerializeSequence(w2, Actors(g.AdditionalSupplyChainActor), "AdditionalSupplyChainActor", SerializeAdditionalSupplyChainActorType);
                     var code = g.CommodityCode?.goodsNomenclatureCode ?? "";
-                    SerializeComplexType(w2, new CommodityType(g.DescriptionOfGoods, g.CUSCode, new CommodityCodeType(code.Length >= 6 ? code.Substring(0, 6) : code, code.Length >= 8 ? code.Substring(6, 2) : null), null), "Commodity", (w3, c) =>
+                    SerializeComplexType(w2, new CommodityType(g.DescriptionOfGoods, g.CUSCode, new CommodityCodeType(code.Length >= 6 ? code.Substring(0, 6) : code, code.Length >= 8 ? code.Substring(6, 2) : null),
+                        g.DangerousGoods.Select(d => new DangerousGoodsType(d.UNNumber?.Code)).ToArray()), "Commodity", (w3, c) =>
                     {
                         WriteNonEmptyTag(w3, "descriptionOfGoods", c.DescriptionOfGoods);
                         WriteNonEmptyTag(w3, "cusCode", c.CUSCode);
@@ -246,6 +248,7 @@ namespace lit.Module.Generators.ICS2
                             WriteNonEmptyTag(w4, "harmonizedSystemSubHeadingCode", cc.HarmonizedSystemSubHeadingCode);
                             WriteNonEmptyTag(w4, "combinedNomenclatureCode", cc.CombinedNomenclatureCode);
                         });
+                        SerializeSequence(w3, c.DangerousGoods, "DangerousGoods", (w4, d) => WriteNonEmptyTag(w4, "UNNumber", d.UNNumber));
                     });
                     SerializeComplexType(w2, new WeightType(g.GrossMass), "Weight", (w3, x) => WriteTag(w3, "grossMass", x.GrossMass));
                     SerializeSequence(w2, g.Packaging.Select(p => new PackagingType02(p.TypeOfPackages?.Code, p.ShippingMarks, p.NumberOfPackages)).ToArray(), "Packaging", (w3, p) =>
@@ -254,9 +257,74 @@ namespace lit.Module.Generators.ICS2
                         WriteNonEmptyTag(w3, "numberOfPackages", p.NumberOfPackages);
                         WriteNonEmptyTag(w3, "typeOfPackages", p.TypeOfPackages);
                     });
-                    SerializeSequence(w2, g.SupportingDocument.Select(d => new SupportingDocumentsType(d.Type?.Code, d.ReferenceNumber)).ToArray(), "SupportingDocuments", SerializeSupportingDocumentsType);
+                    SerializeSequence(w2, PassiveBorderTransportMeans(g.PassiveBorderTransportMeans), "PassiveBorderTransportMeans", SerializePassiveBorderTransportMeansType);
+                    SerializeSequence(w2, g.TransportEquipment.Select(t => new TransportEquipmentType04(t.ContainerSizeAndType?.Code, t.ContainerPackedStatus?.Code, t.ContainerSupplierType?.Code, t.ContainerIdentificationNumber, t.NumberOfSeals, Seals(t))).ToArray(),
+                        "TransportEquipment", (w3, t) => SerializeTransportEquipmentType05(w3, new TransportEquipmentType05(t.ContainerSizeAndType, t.ContainerPackedStatus, t.ContainerSupplierType, t.ContainerIdentificationNumber, t.NumberOfSeals, t.Seal)));
                 });
+                SerializeNonEmptyComplexType(w, new TransportChargesType(h.MethodOfPayment?.Code), "TransportCharges", SerializeTransportChargesType);
+                SerializeNonEmptyComplexType(w, new PlaceOfDeliveryType02(h.PlaceOfDeliveryLocation, h.PlaceOfDeliveryUNLOCODE, new AddressType02(h.PlaceOfDeliveryAddressCountry?.a2Code)), "PlaceOfDelivery", (w2, x) => SerializePlace(w2, x.Location, x.UNLOCODE, x.Address));
+                var buyer = ConvertToConsigneeType(h.Buyer);
+                var seller = ConvertToConsigneeType(h.Seller);
+                SerializeNonEmptyComplexType(w, new GoodsShipmentType(new BuyerType(buyer.IdentificationNumber, buyer.Name, buyer.TypeOfPerson, buyer.Address, buyer.Communication),
+                    new SellerType(seller.IdentificationNumber, seller.Name, seller.TypeOfPerson, seller.Address, seller.Communication)), "GoodsShipment", (w2, x) =>
+                    {
+                        SerializeNonEmptyComplexType(w2, buyer, "Buyer", SerializeConsigneeType);
+                        SerializeNonEmptyComplexType(w2, seller, "Seller", SerializeConsigneeType);
+                    });
+                SerializeSequence(w, h.CountriesOfRoutingOfConsignment.OrderBy(c => c.Seq).Select(c => new CountriesOfRoutingOfMeansOfTransportType(c.Seq, c.Country?.a2Code)).ToArray(),
+                    "CountriesOfRoutingOfConsignment", (w2, c) =>
+                    {
+                        WriteTag(w2, "sequenceNumber", c.SequenceNumber);
+                        WriteNonEmptyTag(w2, "country", c.Country);
+                    });
+                SerializeSequence(w, PassiveBorderTransportMeans(h.PassiveBorderTransportMeans), "PassiveBorderTransportMeans", SerializePassiveBorderTransportMeansType);
+                SerializeNonEmptyComplexType(w, new TransportDocumentHouseLevelType(h.TransportDocumentType?.Code, h.TransportDocumentNumber), "TransportDocumentHouseLevel", SerializeTransportDocument);
+                SerializeSequence(w, h.TransportEquipment.Select(t => new TransportEquipmentType05(t.ContainerSizeAndType?.Code, t.ContainerPackedStatus?.Code, t.ContainerSupplierType?.Code, t.ContainerIdentificationNumber, t.NumberOfSeals, Seals(t))).ToArray(),
+                    "TransportEquipment", SerializeTransportEquipmentType05);
+                WriteNonEmptyTag(w, "referenceNumberUCR", h.ReferenceNumberUCR);
             });
+            SerializeNonEmptyComplexType(writer, new PlaceOfLoadingType(m.PlaceOfLoadingLocation, m.PlaceOfLoadingUNLOCODE, new AddressType02(m.PlaceOfLoadingAddressCountry?.a2Code)), "PlaceOfLoading", (w, x) => SerializePlace(w, x.Location, x.UNLOCODE, x.Address));
+            SerializeNonEmptyComplexType(writer, new TransportDocumentMasterLevelType(m.TransportDocumentType?.Code, m.TransportDocumentNumber), "TransportDocumentMasterLevel", SerializeTransportDocument);
+            WriteNonEmptyTag(writer, "referenceNumberUCR", m.ReferenceNumberUCR);
+            SerializeNonEmptyComplexType(writer, new PlaceOfUnloadingType(m.PlaceOfUnLoadingLocation, m.PlaceOfUnLoadingUNLOCODE, new AddressType02(m.PlaceOfUnLoadingAddressCountry?.a2Code)), "PlaceOfUnloading", (w, x) => SerializePlace(w, x.Location, x.UNLOCODE, x.Address));
+        }
+
+        static AdditionalSupplyChainActorType[] Actors(XPCollection<ICS2ENSAdditionalSupplyChainActor> actors) => actors.Select(a => new AdditionalSupplyChainActorType(a.Role?.Code, Id(a.Actor))).ToArray();
+
+        static PassiveBorderTransportMeansType[] PassiveBorderTransportMeans(XPCollection<ICS2ENSPassiveBorderTransportMeans> means) =>
+            means.OrderBy(p => p.Seq).Select(p => new PassiveBorderTransportMeansType(p.IdentificationNumber, p.Code?.Code, p.TypeOfMeansOfTransport?.Code, p.Nationality?.a2Code)).ToArray();
+
+        static SealType[] Seals(ICS2ENSTransportEquipment t) => t.Seal.Select(s => new SealType(s.Identifier)).ToArray();
+
+        static void SerializePlace(XmlWriter writer, string location, string unlocode, AddressType02 address)
+        {
+            WriteNonEmptyTag(writer, "location", location);
+            WriteNonEmptyTag(writer, "UNLocode", unlocode);
+            SerializeNonEmptyComplexType(writer, address, "Address", (w, a) => WriteTag(w, "country", a.Country));
+        }
+
+        static void SerializeTransportChargesType(XmlWriter writer, TransportChargesType x) => WriteTag(writer, "methodOfPayment", x.MethodOfPayment);
+
+        static void SerializeAdditionalInformationType(XmlWriter writer, AdditionalInformationType x) { WriteNonEmptyTag(writer, "code", x.Code); WriteNonEmptyTag(writer, "text", x.Text); }
+
+        static void SerializeAdditionalSupplyChainActorType(XmlWriter writer, AdditionalSupplyChainActorType x) { WriteNonEmptyTag(writer, "role", x.Role); WriteNonEmptyTag(writer, "identificationNumber", x.IdentificationNumber); }
+
+        static void SerializePassiveBorderTransportMeansType(XmlWriter writer, PassiveBorderTransportMeansType x)
+        {
+            WriteNonEmptyTag(writer, "identificationNumber", x.IdentificationNumber);
+            WriteNonEmptyTag(writer, "typeOfIdentification", x.TypeOfIdentification);
+            WriteNonEmptyTag(writer, "typeOfMeansOfTransport", x.TypeOfMeansOfTransport);
+            WriteNonEmptyTag(writer, "nationality", x.Nationality);
+        }
+
+        static void SerializeTransportEquipmentType05(XmlWriter writer, TransportEquipmentType05 x)
+        {
+            WriteNonEmptyTag(writer, "containerSizeAndType", x.ContainerSizeAndType);
+            WriteNonEmptyTag(writer, "containerPackedStatus", x.ContainerPackedStatus);
+            WriteNonEmptyTag(writer, "containerSupplierType", x.ContainerSupplierType);
+            WriteNonEmptyTag(writer, "containerIdentificationNumber", x.ContainerIdentificationNumber);
+            WriteTag(writer, "numberOfSeals", x.NumberOfSeals);
+            SerializeSequence(writer, x.Seal, "Seal", (w, s) => WriteTag(w, "identifier", s.Identifier));
         }
 
         static void SerializeSupportingDocumentsType(XmlWriter writer, SupportingDocumentsType x)
