@@ -92,6 +92,21 @@ namespace lit.Tests
         }
 
         [Fact]
+        public void ContainerOnAnICS2GoodsItemIsAskedForOnlyWhileItsHouseConsignmentHasNone()
+        {
+            var uow = new UnitOfWork(NewLayer());
+            var house = new lit.Module.BusinessObjects.ICS2.ICS2ENSHouseConsignment(uow) { ContainerIndicator = true };
+            var item = new lit.Module.BusinessObjects.ICS2.ICS2ENSGoodsItem(uow);
+            house.GoodsItem.Add(item);
+            Func<string, ValidationState> rule = id => Validator.RuleSet.Validate(new[] { item }, DefaultContexts.Save).Single(r => r.Rule.Id == id).State;
+            Assert.Equal(ValidationState.Invalid, rule("ICS2-gi-C3014-R"));
+            item.TransportEquipment.Add(new lit.Module.BusinessObjects.ICS2.ICS2ENSTransportEquipment(uow));
+            Assert.Equal((ValidationState.Valid, ValidationState.Skipped), (rule("ICS2-gi-C3014-R"), rule("ICS2-gi-C3014-N")));
+            house.TransportEquipment.Add(new lit.Module.BusinessObjects.ICS2.ICS2ENSTransportEquipment(uow));
+            Assert.Equal((ValidationState.Skipped, ValidationState.Invalid), (rule("ICS2-gi-C3014-R"), rule("ICS2-gi-C3014-N")));
+        }
+
+        [Fact]
         public void CriteriaAreEvaluatedAsTheCodeWritesThem()
         {
             var uow = new UnitOfWork(NewLayer());

@@ -158,8 +158,8 @@ namespace lit.Module.BusinessObjects.ICS2
         /// criteria hold.
         /// </summary>
         [Association("ICS2F50GoodsItem - ICS2F50TransportEquipment"), Aggregated, VisibleInListView(false), VisibleInDetailView(true), VisibleInLookupListView(false)]
-        [RuleValueComparison("ICS2-gi-C3014-R", DefaultContexts.Save, ValueComparisonType.GreaterThan, 0, TargetCollectionAggregate = Aggregate.Count, CustomMessageTemplate = @"Ako je postavljen indikator kontejnera i prijevoza oprema nije unešena na nivou kućne pošiljke, onda je ovaj podatak obavezan.", TargetCriteria = @"HouseConsignment.ContainerIndicator && TransportEquipment.Count() = 0")]
-        [RuleValueComparison("ICS2-gi-C3014-N", DefaultContexts.Save, ValueComparisonType.Equals, 0, TargetCollectionAggregate = Aggregate.Count, CustomMessageTemplate = @"Ako je nije postavljen indikator kontejnera ili je prijevozna oprema unešena na nivou kućne pošiljke, onda se ovaj podatak ne smije koristiti.", TargetCriteria = @"Not HouseConsignment.ContainerIndicator || TransportEquipment.Count() > 0")]
+        [RuleValueComparison("ICS2-gi-C3014-R", DefaultContexts.Save, ValueComparisonType.GreaterThan, 0, TargetCollectionAggregate = Aggregate.Count, CustomMessageTemplate = @"Ako je postavljen indikator kontejnera i prijevoza oprema nije unešena na nivou kućne pošiljke, onda je ovaj podatak obavezan.", TargetCriteria = @"HouseConsignment.ContainerIndicator && HouseConsignment.TransportEquipment.Count() = 0")]
+        [RuleValueComparison("ICS2-gi-C3014-N", DefaultContexts.Save, ValueComparisonType.Equals, 0, TargetCollectionAggregate = Aggregate.Count, CustomMessageTemplate = @"Ako je nije postavljen indikator kontejnera ili je prijevozna oprema unešena na nivou kućne pošiljke, onda se ovaj podatak ne smije koristiti.", TargetCriteria = @"Not HouseConsignment.ContainerIndicator || HouseConsignment.TransportEquipment.Count() > 0")]
         public XPCollection<ICS2ENSTransportEquipment> TransportEquipment
         {
             get { return GetCollection<ICS2ENSTransportEquipment>(); }
