@@ -229,13 +229,13 @@ namespace lit.Module.Generators.ICS2
                 WriteTag(w, "totalGrossMass", h.TotalGrossMass);
                 SerializeNonEmptyComplexType(w, new PlaceOfAcceptanceType02(h.PlaceOfAcceptanceLocation, h.PlaceOfAcceptanceUNLOCODE, new AddressType02(h.PlaceOfAcceptanceAddressCountry?.a2Code)), "PlaceOfAcceptance", (w2, x) => SerializePlace(w2, x.Location, x.UNLOCODE, x.Address));
                 SerializeSequence(w, h.SupportingDocument.Select(d => new SupportingDocumentsType(d.Type?.Code, d.ReferenceNumber)).ToArray(), "SupportingDocuments", SerializeSupportingDocumentsType);
-                SerializeSequence(w, h.AdditionalInformation.Select(a => new AdditionalInformationType(a.Code?.Code, a.Text)).ToArray(), "AdditionalInformation", SerializeAdditionalInformationType);
+                SerializeSequence(w, Information(h.AdditionalInformation), "AdditionalInformation", SerializeAdditionalInformationType);
                 SerializeSequence(w, Actors(h.AdditionalSupplyChainActor), "AdditionalSupplyChainActor", SerializeAdditionalSupplyChainActorType);
                 SerializeSequence(w, h.GoodsItem.OrderBy(g => g.GoodsItemNumber).ToArray(), "GoodsItem", (w2, g) =>
                 {
                     WriteTag(w2, "goodsItemNumber", g.GoodsItemNumber);
                     SerializeSequence(w2, g.SupportingDocument.Select(d => new SupportingDocumentsType(d.Type?.Code, d.ReferenceNumber)).ToArray(), "SupportingDocuments", SerializeSupportingDocumentsType);
-                    SerializeSequence(w2, g.AdditionalInformation.Select(a => new AdditionalInformationType02(a.Code?.Code, a.Text)).ToArray(), "AdditionalInformation", (w3, a) => SerializeAdditionalInformationType(w3, new AdditionalInformationType(a.Code, a.Text)));
+                    SerializeSequence(w2, Information(g.AdditionalInformation), "AdditionalInformation", SerializeAdditionalInformationType);
                     SerializeSequence(w2, Actors(g.AdditionalSupplyChainActor), "AdditionalSupplyChainActor", SerializeAdditionalSupplyChainActorType);
                     var code = g.CommodityCode?.goodsNomenclatureCode ?? "";
                     SerializeComplexType(w2, new CommodityType(g.DescriptionOfGoods, g.CUSCode, new CommodityCodeType(code.Length >= 6 ? code.Substring(0, 6) : code, code.Length >= 8 ? code.Substring(6, 2) : null),
@@ -258,8 +258,7 @@ namespace lit.Module.Generators.ICS2
                         WriteNonEmptyTag(w3, "typeOfPackages", p.TypeOfPackages);
                     });
                     SerializeSequence(w2, PassiveBorderTransportMeans(g.PassiveBorderTransportMeans), "PassiveBorderTransportMeans", SerializePassiveBorderTransportMeansType);
-                    SerializeSequence(w2, g.TransportEquipment.Select(t => new TransportEquipmentType04(t.ContainerSizeAndType?.Code, t.ContainerPackedStatus?.Code, t.ContainerSupplierType?.Code, t.ContainerIdentificationNumber, t.NumberOfSeals, Seals(t))).ToArray(),
-                        "TransportEquipment", (w3, t) => SerializeTransportEquipmentType05(w3, new TransportEquipmentType05(t.ContainerSizeAndType, t.ContainerPackedStatus, t.ContainerSupplierType, t.ContainerIdentificationNumber, t.NumberOfSeals, t.Seal)));
+                    SerializeSequence(w2, Equipment(g.TransportEquipment), "TransportEquipment", SerializeTransportEquipmentType05);
                 });
                 SerializeNonEmptyComplexType(w, new TransportChargesType(h.MethodOfPayment?.Code), "TransportCharges", SerializeTransportChargesType);
                 SerializeNonEmptyComplexType(w, new PlaceOfDeliveryType02(h.PlaceOfDeliveryLocation, h.PlaceOfDeliveryUNLOCODE, new AddressType02(h.PlaceOfDeliveryAddressCountry?.a2Code)), "PlaceOfDelivery", (w2, x) => SerializePlace(w2, x.Location, x.UNLOCODE, x.Address));
@@ -279,8 +278,7 @@ namespace lit.Module.Generators.ICS2
                     });
                 SerializeSequence(w, PassiveBorderTransportMeans(h.PassiveBorderTransportMeans), "PassiveBorderTransportMeans", SerializePassiveBorderTransportMeansType);
                 SerializeNonEmptyComplexType(w, new TransportDocumentHouseLevelType(h.TransportDocumentType?.Code, h.TransportDocumentNumber), "TransportDocumentHouseLevel", SerializeTransportDocument);
-                SerializeSequence(w, h.TransportEquipment.Select(t => new TransportEquipmentType05(t.ContainerSizeAndType?.Code, t.ContainerPackedStatus?.Code, t.ContainerSupplierType?.Code, t.ContainerIdentificationNumber, t.NumberOfSeals, Seals(t))).ToArray(),
-                    "TransportEquipment", SerializeTransportEquipmentType05);
+                SerializeSequence(w, Equipment(h.TransportEquipment), "TransportEquipment", SerializeTransportEquipmentType05);
                 WriteNonEmptyTag(w, "referenceNumberUCR", h.ReferenceNumberUCR);
             });
             SerializeNonEmptyComplexType(writer, new PlaceOfLoadingType(m.PlaceOfLoadingLocation, m.PlaceOfLoadingUNLOCODE, new AddressType02(m.PlaceOfLoadingAddressCountry?.a2Code)), "PlaceOfLoading", (w, x) => SerializePlace(w, x.Location, x.UNLOCODE, x.Address));
@@ -294,7 +292,10 @@ namespace lit.Module.Generators.ICS2
         static PassiveBorderTransportMeansType[] PassiveBorderTransportMeans(XPCollection<ICS2ENSPassiveBorderTransportMeans> means) =>
             means.OrderBy(p => p.Seq).Select(p => new PassiveBorderTransportMeansType(p.IdentificationNumber, p.Code?.Code, p.TypeOfMeansOfTransport?.Code, p.Nationality?.a2Code)).ToArray();
 
-        static SealType[] Seals(ICS2ENSTransportEquipment t) => t.Seal.Select(s => new SealType(s.Identifier)).ToArray();
+        static AdditionalInformationType[] Information(XPCollection<ICS2ENSAdditionalInformation> information) => information.Select(a => new AdditionalInformationType(a.Code?.Code, a.Text)).ToArray();
+
+        static TransportEquipmentType05[] Equipment(XPCollection<ICS2ENSTransportEquipment> equipment) =>
+            equipment.Select(t => new TransportEquipmentType05(t.ContainerSizeAndType?.Code, t.ContainerPackedStatus?.Code, t.ContainerSupplierType?.Code, t.ContainerIdentificationNumber, t.NumberOfSeals, t.Seal.Select(x => new SealType(x.Identifier)).ToArray())).ToArray();
 
         static void SerializePlace(XmlWriter writer, string location, string unlocode, AddressType02 address)
         {
