@@ -28,7 +28,7 @@ namespace FINAConnector
             message.Data.B2BOutgoingInvoiceEnvelope = new Fina.B2B.PKI.SendB2BOutgoingInvoiceMsgDataB2BOutgoingInvoiceEnvelope();
 
             var aaa = fc.sendB2BOutgoingInvoice(B2GSendInvoicePKIClient.Operations.PKI.SendInvoiceOperation
-                .GetSendInvoiceMsg(supplierId, buyerID, supplierInvoiceID, invoice, erpid));
+                .GetSendInvoiceMsg(supplierID, buyerID, supplierInvoiceID, invoice, erpid));
 
             return aaa;
         }
