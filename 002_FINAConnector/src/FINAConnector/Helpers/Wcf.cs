@@ -89,6 +89,12 @@ namespace FINAConnector.Helpers
             return new LoggingMessageEncoderFactory(innerFactory, _logPath);
         }
 
+        public override IChannelFactory<TChannel> BuildChannelFactory<TChannel>(BindingContext context)
+        {
+            context.BindingParameters.Add(this);
+            return context.BuildInnerChannelFactory<TChannel>();
+        }
+
         /// <summary>
         /// WCF clones binding elements when building channels, so the log path must be carried into
         /// the copy or logging would be lost.
