@@ -649,12 +649,12 @@ namespace lit.Module.BusinessObjects.AES.EXP
                 }
             }
         }
-        // The bare RuleRequiredField applies in every context. The class-level rules also require
-        // Consignee to stay empty when any goods item has its own consignee, so a shipment with
-        // item-level consignees cannot pass both rules.
+        // The RuleRequiredField applies in every context, but only when no goods item has its own
+        // consignee. The class-level rules require Consignee to stay empty when any goods item
+        // has its own consignee.
         [XafDisplayName("Consignee"), ToolTip("Consignee")]
         [DetailViewLayout(LayoutColumnPosition.Left, "Participants", 0)]
-        [RuleRequiredField(ResultType = ValidationResultType.Error)]
+        [RuleRequiredField(TargetCriteria = "GoodsShipmentItem[!Isnull(Consignee)].Count() = 0", ResultType = ValidationResultType.Error)]
         [Index(1)]
         public Party Consignee
         {
