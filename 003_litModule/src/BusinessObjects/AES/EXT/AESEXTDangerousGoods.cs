@@ -34,7 +34,7 @@ namespace lit.Module.BusinessObjects.AES.EXT
         {
             get
             {
-                return EvaluateAlias("DisplayName") as string;
+                return Convert.ToString(EvaluateAlias("DisplayName"));
             }
         }
 
