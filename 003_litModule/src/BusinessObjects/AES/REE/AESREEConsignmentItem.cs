@@ -109,10 +109,10 @@ namespace lit.Module.BusinessObjects.AES.REE
         // consignment keeps the old number.
         if (!IsLoading && !IsSaving && value != null)
         {
-          // Counts the other live items and adds one, so with three existing items, one of them
-          // deleted, the new item gets 3. Numbers of the remaining items are not shifted on
-          // delete, so gaps or duplicates can appear.
-          DeclarationGoodsItemNumber = value.ConsignmentItem.Where(x => !x.IsDeleted && x != this).Count() + 1;
+          // Takes the highest number among the other live items and adds one, so with items 1 to 3,
+          // item 1 deleted, the new item gets 4. Numbers of the remaining items are not shifted on
+          // delete, so gaps can appear.
+          DeclarationGoodsItemNumber = value.ConsignmentItem.Where(x => !x.IsDeleted && x != this).Select(x => x.DeclarationGoodsItemNumber).DefaultIfEmpty(0).Max() + 1;
         }
       }
 		}
