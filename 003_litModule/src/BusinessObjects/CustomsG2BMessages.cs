@@ -62,6 +62,7 @@ namespace lit.Module.BusinessObjects
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -165,9 +166,9 @@ namespace lit.Module.BusinessObjects
                     // list.
                     if (!reader.IsEmptyElement && reader.LocalName == "MsgInfo")
                     {
-                        reader.ReadStartElement("MsgInfo");
                         do
                         {
+                            reader.ReadStartElement("MsgInfo");
                             info = new G2BMsgInfo();
                             // Each MsgInfo must hold DocUuid, CorId, DocType and ReceiveTimestamp
                             // in exactly this order; a non-GUID value throws and stops the whole
@@ -178,7 +179,7 @@ namespace lit.Module.BusinessObjects
                             info.ReceiveTimestamp = reader.ReadElementContentAsDateTime("ReceiveTimestamp", "");
                             reader.ReadEndElement();
                             list.Add(info);
-                        } while (reader.ReadToNextSibling("MsgInfo"));
+                        } while (reader.IsStartElement("MsgInfo"));
                     }
                 }  
             }
@@ -209,7 +210,7 @@ namespace lit.Module.BusinessObjects
                 // Repairs a declaration written with a space, e.g. "<? xml version" becomes "<?xml
                 // version"; Remove(0, 6) drops the six characters "<? xml".
                 if (mess.StartsWith("<? xml", StringComparison.Ordinal))
-                    mess = "<?xml" + mess.Remove(0, 6).Trim();
+                    mess = "<?xml " + mess.Remove(0, 6).TrimStart();
                 XmlDocument document = new XmlDocument();
                 document.LoadXml(mess);
 
