@@ -290,7 +290,7 @@ namespace lit.Module.BusinessObjects.G2B.NCTS.Common {
     public enum phaseIDtype {
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlEnumAttribute(" NCTS5.1")]
+        [System.Xml.Serialization.XmlEnumAttribute("NCTS5.1")]
         NCTS51,
         
         /// <remarks/>
