@@ -16,7 +16,7 @@ namespace lit.Module.BusinessObjects.GSI
     [NavigationItem("Documents")]
     [XafDisplayName("GSI Request")]
     [DefaultProperty("GSIReferenceNumber")]
-    [RuleCriteria("GSI-basic-hdr-TypeOfRequest", DefaultContexts.Delete, "TypeofRequest > 0",
+    [RuleCriteria("GSI-basic-hdr-TypeOfRequest", DefaultContexts.Save, "TypeofRequest > 0",
     "Vrsta zahtjeva je obavezan podatak", SkipNullOrEmptyValues = false)]
     [Appearance("GSI-specific-hdr-ShippmentWillBePlaced",
        AppearanceItemType = "ViewItem",
