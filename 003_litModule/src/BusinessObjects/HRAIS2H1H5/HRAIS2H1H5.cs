@@ -296,7 +296,6 @@ namespace lit.Module.BusinessObjects.HRAIS2H1H5
         /// link.
         /// </summary>
         [Association(@"HRAIS2H1H5CalculationOfTaxesOfficial - HRAIS2H1H5DutiesAndTaxesOfficial")]
-        [DevExpress.Xpo.Aggregated]
         public HRAIS2H1H5CalculationOfTaxesOfficial CalculationOfTaxes { get { return _CalculationOfTaxes; } set { SetPropertyValue(nameof(CalculationOfTaxes), ref _CalculationOfTaxes, value); } }
         HRAIS2H1H5CalculationOfTaxesOfficial _CalculationOfTaxes;
     }
@@ -398,7 +397,6 @@ namespace lit.Module.BusinessObjects.HRAIS2H1H5
         /// relation by this name.
         /// </summary>
         [Association(@"HRAIS2H1H5CalculationOfTaxesItemOfficial - HRAIS2H1H5DutiesAndTaxesItemOfficial")]
-        [DevExpress.Xpo.Aggregated]
         public HRAIS2H1H5CalculationOfTaxesItemOfficial CalculationOfTaxes { get { return _CalculationOfTaxes; } set { SetPropertyValue(nameof(CalculationOfTaxes), ref _CalculationOfTaxes, value); } }
         HRAIS2H1H5CalculationOfTaxesItemOfficial _CalculationOfTaxes;
     }
