@@ -84,7 +84,7 @@ namespace lit.Module.BusinessObjects
         ResultType = ValidationResultType.Warning)]
         //Role-FR1, FR2, FR3, FR4 - an 14
         [RuleRegularExpression("HRAIS2H1H5-NP0023-addfisref-VATId", DefaultContexts.Save,
-        @"^\s*\b([0-9a-zA-Z]{14}){1}\b\s*$",
+        @"^\s*\b([0-9a-zA-Z]{1,14}){1}\b\s*$",
         Name = "NP0023",
         CustomMessageTemplate = "Ako je u PE 1316031 Dodatna porezna oznaka - Uloga, deklarirana oznaka 'FR1, FR2, FR3, ili FR4 onda u PE 1316034 mora biti upisan VATID u formatu an..14 i biti ispravan u VIES sustavu.",
         TargetCriteria = "Role.Code in ('FR1','FR2','FR3','FR4')",
