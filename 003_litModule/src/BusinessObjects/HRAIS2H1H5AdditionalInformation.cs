@@ -20,14 +20,14 @@ namespace lit.Module.BusinessObjects
     [DefaultProperty("DisplayName")]
     [DefaultListViewOptions(MasterDetailMode.ListViewOnly, true, NewItemRowPosition.Bottom)]
 
-    [RuleCriteria("HRAIS2H1H5-NP0013-addinf", DefaultContexts.Save, "Not Code in ( 'DT001','DT002','DT003','DT004','DT012')",
+    [RuleCriteria("HRAIS2H1H5-NP0013-addinf", DefaultContexts.Save, "Not Code.Code in ( 'DT001','DT002','DT003','DT004','DT012')",
     Name = "NP0013",
     CustomMessageTemplate = "Dodatna informacija DT001, DT002, DT003, DT004 i DT012 se može deklarirati isključivo na razini pošiljke.",
     UsedProperties = "Code",
     ResultType = ValidationResultType.Warning,
     TargetCriteria = "HRAIS2H1H5GoodsShipmentItem != null")]
 
-    [RuleCriteria("HRAIS2H1H5-NP0025-addinf", DefaultContexts.Save, "Not Code in ( '00100')",
+    [RuleCriteria("HRAIS2H1H5-NP0025-addinf", DefaultContexts.Save, "Not Code.Code in ( '00100')",
     Name = "NP0025",
     CustomMessageTemplate = "Šifra '00100' u PE 1202 Dodatni podaci može biti popunjena samo na razini pošiljke deklaracije (GS).",
     UsedProperties = "Code",
