@@ -165,6 +165,11 @@ namespace lit.Module.BusinessObjects
                     {
                         oldItem.CalculateValues("AdditionsAndDeductions");
                     }
+                    else
+                    {
+                        if (oldItem != null) oldItem.CalculateValues("AdditionsAndDeductions");
+                        if (_GoodsShipmentItem != null) _GoodsShipmentItem.CalculateValues("AdditionsAndDeductions");
+                    }
                 }
             }
         }
