@@ -173,7 +173,7 @@ namespace lit.Module.BusinessObjects {
                         return this.Guarantee.AccessCode == "J002" ? Regex.Match(this.Guarantee.OtherGuaranteeReference, @"^[0-9]{5}/[0-9]{4}/[0-9]{4}/6/" + @"HR[0-9]{11}").Success : true;
                     case "HRAIS2_NP0104":
                         if (new string[] { "J004", "J005", "J007", "J008", "J009", "J010", "J011", "J012", "J017" }.Contains(this.Guarantee.AccessCode))
-                            return Regex.Match(this.Guarantee.OtherGuaranteeReference, @"^[0-9]{5}/[0-9]{4}/[0-9]{4}/([A-Z]?[0-9]{1})/(?<eori>" + @"HR[0-9]{11})").Groups["eori"].Value == this.HRAIS2H1H5Header.Importer.EORI;
+                            return Regex.Match(this.Guarantee.OtherGuaranteeReference, @"^[0-9]{5}/[0-9]{4}/[0-9]{4}/([A-Z]?[0-9]{1}|[ACS])/(?<eori>" + @"HR[0-9]{11})").Groups["eori"].Value == this.HRAIS2H1H5Header.Importer.EORI;
                         else return true;
                     case "HRAIS2_NP0105":
                         if (new string[] { "J001", "J006", "J013", "J018" }.Contains(this.Guarantee.AccessCode))
