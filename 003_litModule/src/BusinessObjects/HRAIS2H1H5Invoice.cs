@@ -27,9 +27,9 @@ namespace lit.Module.BusinessObjects
         public override void AfterConstruction()
         {
             base.AfterConstruction();
-            // This block runs only when GoodsShipment is null, and inside it GoodsShipment is
+            // This block runs only when GoodsShipment is set, and inside it GoodsShipment is
             // dereferenced.
-            if (HRAIS2H1H5Header != null && HRAIS2H1H5Header.GoodsShipment == null)
+            if (HRAIS2H1H5Header != null && HRAIS2H1H5Header.GoodsShipment != null)
             {
                 if (SellerSupplierParty == null && HRAIS2H1H5Header.GoodsShipment.Exporter != null)
                 {
@@ -366,10 +366,11 @@ namespace lit.Module.BusinessObjects
                 return;
             }
             // The filter allows catalogues owned by the seller or by the buyer, plus catalogues
-            // with no owner. Refreshing also clears the selected catalogue, and that happens on
-            // every read of the list.
+            // with no owner. Refreshing clears the selected catalogue only when it is no longer
+            // in the filtered list.
             _AvailableGoodsCatalogues.Criteria = CriteriaOperator.Parse("[SellerSupplierParty] in (?,?) or IsNull([SellerSupplierParty]) ", SellerSupplierParty, BuyerCustomerParty);
-            GoodsCatalogue = null;
+            if (GoodsCatalogue != null && !_AvailableGoodsCatalogues.Contains(GoodsCatalogue))
+                GoodsCatalogue = null;
         }
 
         [XafDisplayName("GrossMass")]
