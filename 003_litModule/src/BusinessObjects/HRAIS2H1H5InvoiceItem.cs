@@ -580,7 +580,7 @@ namespace lit.Module.BusinessObjects {
             }
             set {
                 var invoice = _Invoice;
-                SetPropertyValue("HRAIS2H1H5Invoice", ref _Invoice, value);
+                SetPropertyValue("Invoice", ref _Invoice, value);
 
                 if (!IsLoading && !IsSaving && invoice != _Invoice) {
 
