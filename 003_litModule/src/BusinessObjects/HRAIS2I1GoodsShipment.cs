@@ -225,7 +225,7 @@ namespace lit.Module.BusinessObjects
         [ModelDefault("DisplayFormat", "n")]
         [ModelDefault("EditMask", "n")]
         [DetailViewLayout(LayoutColumnPosition.Right, "BasicInformation", 0)]
-        [RuleValueComparison("", DefaultContexts.Save, ValueComparisonType.GreaterThan, 0)]
+        [RuleValueComparison("", DefaultContexts.Save, ValueComparisonType.GreaterThan, 0, ResultType = ValidationResultType.Warning)]
         public decimal TotalAmountInvoiced
         {
             get { return _TotalAmountInvoiced; }
