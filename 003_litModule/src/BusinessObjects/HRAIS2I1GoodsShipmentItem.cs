@@ -35,7 +35,7 @@ namespace lit.Module.BusinessObjects {
         Name = "NP0089", CustomMessageTemplate = "Ako je u polju PE 1109001 Zatraženi postupak unesena šifra =46 ili 48, onda u PE 12 012 002 Vrsta odobrenja mora biti unesena šifra C019 .",
         TargetCriteria = "HRAIS2I1Header.DataSet.Code in ('H1', 'H2', 'H3', 'H4', 'H5','I1', 'I2')", UsedProperties = "HRAIS2I1Header.Authorisation",
         SkipNullOrEmptyValues = false, ResultType = ValidationResultType.Error)]
-    [RuleCriteria("HRAIS2I1-NP0090-gdi", DefaultContexts.Save, "Iif(RequestedProcedure.Code != '51' && PreviousProcedure.Code in ('51', '54'), HRAIS2I1Header.Authorisation[Type.Code = 'C601'].Count() = 1, true)",
+    [RuleCriteria("HRAIS2I1-NP0090-gdi", DefaultContexts.Save, "Iif(RequestedProcedure.Code = '51' || PreviousProcedure.Code in ('51', '54'), HRAIS2I1Header.Authorisation[Type.Code = 'C601'].Count() = 1, true)",
         Name = "NP0090", CustomMessageTemplate = "Ako je u PE 1109001 Zatraženi postupak ili u PE 11 09 002 Prethodni postupak unesena šifra = 51, ili ako je u PE 11 09 002 Prethodni postupak unesena šifra = 54,onda u PE 12 012 002 Vrsta odobrenja točno JEDNOM šifra C601 za tip odobrenja IPO.",
         TargetCriteria = "HRAIS2I1Header.DataSet.Code in ('H1', 'H2', 'H3', 'H4', 'H5','I1', 'I2')", UsedProperties = "RequestedProcedure, PreviousProcedure, HRAIS2I1Header.Authorisation",
         SkipNullOrEmptyValues = false, ResultType = ValidationResultType.Error)]
@@ -51,7 +51,7 @@ namespace lit.Module.BusinessObjects {
         Name = "NP0093", CustomMessageTemplate = "Ako je u PE 11 09 Postupak unesena jedan od sljedećih šifri: 4053, 4253, 4453, 5153, 5353 ili 7153 onda u PE 12 02 008 Dodatni podaci oznaka mora biti unesena oznaka 00900.",
         TargetCriteria = "HRAIS2I1Header.DataSet.Code in ('H1', 'H2', 'H3', 'H4', 'H5','I1', 'I2')", UsedProperties = "AdditionalInformation",
         SkipNullOrEmptyValues = false, ResultType = ValidationResultType.Error)]
-    [RuleCriteria("HRAIS2I1-NP0106-gdi", DefaultContexts.Save, "Iif(HRAIS2I1Header.Authorisation[Type.Code in ('C517','C518','C519','C600')].Count() > 0,RequestedProcedure.Code = '71' || Previousprocedure.Code = '71',true)",
+    [RuleCriteria("HRAIS2I1-NP0106-gdi", DefaultContexts.Save, "Iif(HRAIS2I1Header.Authorisation[Type.Code in ('C517','C518','C519','C600')].Count() > 0,RequestedProcedure.Code = '71' || PreviousProcedure.Code = '71',true)",
         Name = "NP0106", CustomMessageTemplate = "Za odobrenje u PE 12 12 002 Odobrenje Vrsta C600, C517, C518 ili C519 prethodni ili zatraženi postupak mora biti 71.",
         TargetCriteria = "HRAIS2I1Header.DataSet.Code in ('H1', 'H2', 'H3', 'H4', 'H5','I1', 'I2')", UsedProperties = "RequestedProcedure, PreviousProcedure ", ResultType = ValidationResultType.Error)]
     [RuleCriteria("HRAIS2I1-NP0151-gdi", DefaultContexts.Save, "Authorisation[Type.Code in ('C019','C506','C512','C514','C515','C516','C517','C518','C519','C601','C990','D019','N990','4ODM','40R1')].Count() = 0",
@@ -131,8 +131,8 @@ namespace lit.Module.BusinessObjects {
             // Renumbers the remaining items of the shipment from 1 in collection order, skipping
             // only this item, so the deleted position leaves no gap. Items already marked deleted
             // are not filtered here, unlike the numbering in the HRAIS2I1Header setter, so they
-            // would take a number too. GoodsShipment must be non-null at this point.
-            foreach (var item in GoodsShipment.GoodsShipmentItem.Where(x => x != this)) { item.DeclarationGoodsItemNumber = string.Format("{0,3}", i); i++; }
+            // would take a number too. Nothing is renumbered when GoodsShipment is null.
+            if (GoodsShipment != null) foreach (var item in GoodsShipment.GoodsShipmentItem.Where(x => x != this)) { item.DeclarationGoodsItemNumber = string.Format("{0,3}", i); i++; }
         }
         protected override void OnSaving() {
             // Header totals are recalculated before the base save so this item's current masses
