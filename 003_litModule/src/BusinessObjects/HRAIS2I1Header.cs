@@ -32,7 +32,7 @@ namespace lit.Module.BusinessObjects
 
     #region DSI1
     [RuleCriteria("HRAIS2I1-NP0008", DefaultContexts.Save,
-    "Authorisation[Type.Code = 'C512'].Count() > 0 && AdditionalDeclarationType.Code in ('C','F')",
+    "Iif(AdditionalDeclarationType.Code in ('C','F'), Authorisation[Type.Code = 'C512'].Count() > 0, True)",
     TargetCriteria = "DataSet.Code in ('I1')",
     CustomMessageTemplate = "I1 deklaracija mora imati odobrenje C512 za Vrstu dodatne deklaracije jednaku C ili F.", Name = "NP0008",
     UsedProperties = "Authorisation, AdditionalDeclarationType", ResultType = ValidationResultType.Warning)]
