@@ -332,8 +332,8 @@ namespace lit.Module.BusinessObjects
                     {
                         _AvailableGoodsCatalogues = new XPCollection<GoodsCatalogue>(Session);
                     }
-                    // Every read of this property refilters the list and also clears
-                    // GoodsCatalogue.
+                    // Every read of this property refilters the list; GoodsCatalogue is cleared
+                    // only when the filter no longer allows it.
                     RefreshAvailableGoodsCatalogues();
                 }
                 return _AvailableGoodsCatalogues;
@@ -347,8 +347,9 @@ namespace lit.Module.BusinessObjects
             // passed as parameters just as they are.
             _AvailableGoodsCatalogues.Criteria = DevExpress.Data.Filtering.CriteriaOperator.Parse(
                    "[SellerSupplierParty] in (?,?) or IsNull([SellerSupplierParty]) ", SellerSupplierParty, BuyerCustomerParty);
-            // A catalogue picked earlier may not match the new filter, so the selection is reset.
-            GoodsCatalogue = null;
+            // A catalogue picked earlier may not match the new filter, so the selection is reset then.
+            if (GoodsCatalogue != null && !_AvailableGoodsCatalogues.Contains(GoodsCatalogue))
+                GoodsCatalogue = null;
         }
 
         [XafDisplayName("GrossMass"), ToolTip("Gross Mass")]
