@@ -229,6 +229,8 @@ namespace lit.Module.BusinessObjects
                 SetPropertyValue<float>(nameof(InvoicedQuantity), ref _InvoicedQuantity, value);
                 if (!IsLoading && !IsSaving)
                 {
+                    var netMassRate = NetMassFactorRate;
+                    var suRate = SupplementaryUnitFactorRate;
                     // NetMass is derived from the current per-unit rate. For example, 10 units at
                     // 0.5 give NetMass 5. The NetMass setter then recomputes the rate as 5 / 10 =
                     // 0.5, which keeps the rate consistent up to float rounding.
@@ -236,6 +238,10 @@ namespace lit.Module.BusinessObjects
                     // The supplementary quantity is 0 whenever the commodity has no SU measure,
                     // even if a rate is stored.
                     QuantityInSU = SUMeasureCode != null ? value * SupplementaryUnitFactorRate : 0;
+                    // The per-unit rates are kept as they were, so a zero quantity does not
+                    // clear them.
+                    NetMassFactorRate = netMassRate;
+                    SupplementaryUnitFactorRate = suRate;
                 }
             }
         }
@@ -608,7 +614,7 @@ namespace lit.Module.BusinessObjects
                 // The previous invoice is captured before assignment, so the invoice the item
                 // leaves can still have its count and totals refreshed.
                 var deletedInvoice = _Invoice;
-                SetPropertyValue(nameof(HRAIS2I1Invoice), ref _Invoice, value);
+                SetPropertyValue(nameof(Invoice), ref _Invoice, value);
                 // Runs only when the parent actually changes outside load and save.
                 if (!IsLoading && !IsSaving && deletedInvoice != _Invoice)
                 {
