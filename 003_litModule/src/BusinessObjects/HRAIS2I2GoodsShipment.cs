@@ -80,7 +80,7 @@ namespace lit.Module.BusinessObjects
         [XafDisplayName("LocationOfGoodsType"), ToolTip("LocationOfGoods")]
         [VisibleInListView(false), VisibleInDetailView(true), VisibleInLookupListView(false)]
         [DetailViewLayout(LayoutColumnPosition.Left, "LocationOfGoods")]
-        [RuleRequiredField("HRAIS2I2-NP0062", DefaultContexts.Save, TargetCriteria = "HRAIS2I2Header.DataSet.Code in ('H1','H3','H4','H5','I1','I2')", Name = "NP0062", CustomMessageTemplate = "PE 1615 Lokacija robe obavezan je podatak za H1, H2, H3, H4, H5, I1 i I2.", ResultType = ValidationResultType.Error)]
+        [RuleRequiredField("HRAIS2I2-NP0062", DefaultContexts.Save, TargetCriteria = "HRAIS2I2Header.DataSet.Code in ('H1','H2','H3','H4','H5','I1','I2')", Name = "NP0062", CustomMessageTemplate = "PE 1615 Lokacija robe obavezan je podatak za H1, H2, H3, H4, H5, I1 i I2.", ResultType = ValidationResultType.Error)]
         public RDTypeOfLocation LocationOfGoodsType
         {
             get
