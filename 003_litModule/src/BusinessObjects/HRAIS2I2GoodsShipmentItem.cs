@@ -16,7 +16,7 @@ namespace lit.Module.BusinessObjects
     // whose header data set code is in its TargetCriteria list.
     [XafDisplayName("GoodsShipmentItem")]
     [DefaultProperty(nameof(DisplayName))]
-    [RuleCriteria("HRAIS2I2-NP0085-gdi", DefaultContexts.Save, @"PreviousDocument[Not Type.Code in ('7DH2', '7DH3', '7DH4', '7DI1', '7DI2', '7DBC', 'N355', 'N821', 'N822', 'N820', 'N825','N337')].Count() > 0"
+    [RuleCriteria("HRAIS2I2-NP0085-gdi", DefaultContexts.Save, @"PreviousDocument[Not Type.Code in ('7DH2', '7DH3', '7DH4', '7DI1', '7DI2', '7DBC', 'N355', 'N821', 'N822', 'N820', 'N825','N337')].Count() = 0"
             , Name = "NP0085", TargetCriteria = "HRAIS2I2Header.DataSet.Code in ('I1', 'I2')", UsedProperties = "PreviousDocument"
             , CustomMessageTemplate = "Za skup podataka I1 i I2 može se deklarirati u PE 1201002 samo šifre slijedećih dokumenata: 7DH2, 7DH3, 7DH4, 7DI1, 7DI2, 7DBC, N355, N821, N822, N820, N825 i N337.", ResultType = ValidationResultType.Warning)]
 
