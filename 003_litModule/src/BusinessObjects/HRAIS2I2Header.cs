@@ -62,7 +62,7 @@ namespace lit.Module.BusinessObjects
     #region HRAIS2 I2 Document All Customs declarations PE 1304017 ID BROJ UVOZNIKA – EORI broj NP0040 - drugačiji validator - ovaj validira i kad je uvoznik null
     [RuleCriteria("HRAIS2I2-NP0035",
     DefaultContexts.Save,
-    "Iif(Importer.EORI in ('HR1111111','HR2222222','HR3333333','HR4444444'), IsNullOrEmpty(Importer.Country.a2Code) || IsNullOrEmpty(Importer.Name) || IsNullOrEmpty(Importer.StreetName) || IsNullOrEmpty(Importer.PostalZone), True)",
+    "Iif(Importer.EORI in ('HR1111111','HR2222222','HR3333333','HR4444444'), Not (IsNullOrEmpty(Importer.Country.a2Code) || IsNullOrEmpty(Importer.Name) || IsNullOrEmpty(Importer.StreetName) || IsNullOrEmpty(Importer.PostalZone)), True)",
     TargetCriteria = "DataSet.Code in ('H1','H2','H3','H4','H5','I1','I2')",
     CustomMessageTemplate = "Ako je u PE 1304017 ID BROJ UVOZNIKA – EORI broj upisan ad hoc broj = HR1111111, HR2222222, HR3333333 ili HR4444444 onda je obavezan upis podataka: naziv, ulica i broj, poštanski broj, mjesto, zemlja.",
     UsedProperties = "Importer",
