@@ -313,7 +313,7 @@ namespace lit.Module.BusinessObjects
                         _AvailableGoodsCatalogues = new XPCollection<GoodsCatalogue>(Session);
                     }
                     // Each read re-applies the filter. Through RefreshAvailableGoodsCatalogues,
-                    // each read also sets GoodsCatalogue to null.
+                    // each read also clears a GoodsCatalogue that the filter no longer allows.
                     RefreshAvailableGoodsCatalogues();
                 }
                 return _AvailableGoodsCatalogues;
@@ -329,7 +329,8 @@ namespace lit.Module.BusinessObjects
             // Allows catalogues owned by the seller or the buyer, and catalogues with no owner.
             _AvailableGoodsCatalogues.Criteria = CriteriaOperator.Parse("[SellerSupplierParty] in (?,?) or IsNull([SellerSupplierParty]) ", SellerSupplierParty, BuyerCustomerParty);
 
-            GoodsCatalogue = null;
+            if (GoodsCatalogue != null && !_AvailableGoodsCatalogues.Contains(GoodsCatalogue))
+                GoodsCatalogue = null;
         }
 
         float _GrossMass;
