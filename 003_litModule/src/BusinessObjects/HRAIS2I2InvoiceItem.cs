@@ -453,7 +453,7 @@ namespace lit.Module.BusinessObjects {
                 // The previous invoice is captured before the assignment, so it can still be
                 // recomputed after the line leaves it.
                 var oldInvoice = _Invoice;
-                SetPropertyValue("HRAIS2I2Invoice", ref _Invoice, value);
+                SetPropertyValue(nameof(Invoice), ref _Invoice, value);
                 // The cascade runs only when the invoice actually changes.
                 if (!IsLoading && !IsSaving && oldInvoice != _Invoice) {
                     if (!IsDeleted && Invoice != null) {
@@ -461,8 +461,14 @@ namespace lit.Module.BusinessObjects {
                         // is written directly, so Nr raises no change notification of its own.
                         _Nr = Invoice.InvoiceLine.Count() + 1;
                     }
-                    (oldInvoice ?? _Invoice).UpdateItemsCount(true);
-                    (oldInvoice ?? _Invoice).UpdateLineExtensionAmount(true);
+                    if (oldInvoice != null) {
+                        oldInvoice.UpdateItemsCount(true);
+                        oldInvoice.UpdateLineExtensionAmount(true);
+                    }
+                    if (_Invoice != null) {
+                        _Invoice.UpdateItemsCount(true);
+                        _Invoice.UpdateLineExtensionAmount(true);
+                    }
                 }
             }
         }
