@@ -55,7 +55,7 @@ namespace lit.Module.BusinessObjects.ICS {
     TargetCriteria = "IsnullOrEmpty(ReferenceNumberUCR) && IsNullOrEmpty(Header.ReferenceNumberUCR) && Header.SpecificCircumstanceIndicator.Code != 'A'",
     SkipNullOrEmptyValues = false, Name = "C511",  UsedProperties = "ProducedDocumentCertificates", ResultType = ValidationResultType.Warning )]
 
-    [ RuleCriteria("ICS-C585-gi-CommodityCode", DefaultContexts.Save, "IsNullOrEmpty(CommodityCode.CommodityCode)", 
+    [ RuleCriteria("ICS-C585-gi-CommodityCode", DefaultContexts.Save, "Not IsNullOrEmpty(CommodityCode.CommodityCode)", 
     CustomMessageTemplate = "Tarifni broj je obavezan podatak, ako nije upisan opis robe.",
     SkipNullOrEmptyValues = false, Name = "C585",
     TargetCriteria = "IsnullOrEmpty(DescriptionOfGoods)", UsedProperties = "CommodityCode", ResultType = ValidationResultType.Warning)]
@@ -377,12 +377,12 @@ namespace lit.Module.BusinessObjects.ICS {
                 SetPropertyValue<ICSENSHeader>(nameof(Header), ref _Header, value);
                 // fill item number automaticaly
                 if (!IsLoading && !IsSaving && value != null) {
-                    // Numbers this line one past the count of other live lines on the header, not
-                    // past the highest number in use. If the header holds lines 1 and 3 (after a
-                    // gap), a new line gets 3 and duplicates an existing number. Excluding this
+                    // Numbers this line one past the highest number in use among the other live
+                    // lines on the header. If the header holds lines 1 and 3 (after a gap), a new
+                    // line gets 4. Excluding this
                     // object keeps the result stable when the setter runs again for a line already
                     // in the collection.
-                    var max_number = value.GoodsItem.Where(x => !x.IsDeleted  && x != this).Count() + 1;
+                    var max_number = value.GoodsItem.Where(x => !x.IsDeleted  && x != this).Select(x => x.GoodsItemNumber).DefaultIfEmpty(0).Max() + 1;
                     GoodsItemNumber = max_number;
                 }
             }
