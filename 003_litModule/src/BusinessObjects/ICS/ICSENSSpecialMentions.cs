@@ -31,7 +31,7 @@ namespace lit.Module.BusinessObjects.ICS
         [PersistentAlias(expression: "Code")]
         public string DisplayName
         {
-            get => (string)(EvaluateAlias(aliasName: nameof(DisplayName)));
+            get => EvaluateAlias(aliasName: nameof(DisplayName))?.ToString();
         }
     
         /// <summary>
