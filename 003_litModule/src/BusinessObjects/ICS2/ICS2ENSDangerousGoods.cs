@@ -7,6 +7,7 @@ using DevExpress.Persistent.Validation;
 using DevExpress.Xpo.DB;
 using System.ComponentModel;
 using DevExpress.ExpressApp;
+using System;
 
 namespace lit.Module.BusinessObjects.ICS2 {
     /// <summary>
@@ -21,7 +22,7 @@ namespace lit.Module.BusinessObjects.ICS2 {
         [VisibleInDetailView(false)]
         [PersistentAlias("UNNumber")]
         public string DisplayName {
-            get { return (string)(EvaluateAlias("DisplayName")); }
+            get { return Convert.ToString(EvaluateAlias("DisplayName")); }
         }
 
         private RDUnDangerousGoodsCode _UNNumber;
