@@ -52,7 +52,7 @@ namespace lit.Module.BusinessObjects.ICS2
     #endregion
     #region R3040 M1 - broj telefona ili email deklaranta
     [RuleCriteria("ICS2-hd-Declarant-Communication-M1", DefaultContexts.Save,
-        @"!IsNullOrEmpty(Declarant.PhoneNumber) || !IsNullOrEmpty(Declarant.EmailAddress)",
+        @"!IsNullOrEmpty(Declarant.PhoneNumber) || !IsNullOrEmpty(Declarant.EmailAddress) || !IsNullOrEmpty(DeclarantContactPerson.PhoneNumber) && !IsNullOrEmpty(DeclarantContactPerson.EmailAddress)",
         CustomMessageTemplate = "E-mail adresa ili broj telefona deklaranta ili kontakt osobe je obavezan podatak",
         UsedProperties = nameof(Declarant) + ", " + nameof(DeclarantContactPerson), Name = "Declarant")]
     #endregion
@@ -112,9 +112,9 @@ namespace lit.Module.BusinessObjects.ICS2
     #endregion
     #region 3035
     [RuleCriteria("ICS2-hd-R3035",
-        DefaultContexts.Save, "!IsNullOrEmpty(ActualDateAndTimeOfDeparture) OR !IsNullOrEmpty(EstimatedDateAndTimeOfDeparture)", CustomMessageTemplate = "Očekivani ili stvarni datum i vrijeme polaska moraju biti popunjeni.",
+        DefaultContexts.Save, "ActualDateAndTimeOfDeparture > #0001-01-01# OR EstimatedDateAndTimeOfDeparture > #0001-01-01#", CustomMessageTemplate = "Očekivani ili stvarni datum i vrijeme polaska moraju biti popunjeni.",
         UsedProperties = nameof(EstimatedDateAndTimeOfDeparture) + ", " + nameof(ActualDateAndTimeOfDeparture)
-        , Name = "R3035")]
+        , SkipNullOrEmptyValues = false, Name = "R3035")]
     #endregion
 
     public class ICS2ENSHeader : BaseObject
@@ -736,7 +736,7 @@ namespace lit.Module.BusinessObjects.ICS2
                     ConsignmentMasterLevel?.PlaceOfLoadingAddressCountry?.a2Code ?? "";
                 // An unknown place of loading makes the rule pass instead of failing.
                 if (string.IsNullOrEmpty(PoLN)) return true; //nepoznato                  
-                return (Seq1 == PoLN);
+                return PoLN.StartsWith(Seq1, StringComparison.Ordinal);
             }
         }
         [Browsable(false)]
