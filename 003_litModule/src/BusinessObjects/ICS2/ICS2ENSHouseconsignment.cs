@@ -411,11 +411,11 @@ namespace lit.Module.BusinessObjects.ICS2
                 // Without the container indicator this rule has nothing to check and passes. The
                 // C3014_N rule covers that case instead.
                 if (!ContainerIndicator) return true;
-                // With the indicator set, this passes only when the house level has no equipment
-                // and at least one goods item carries equipment. For example, zero house-level
-                // entries and two goods items with equipment passes. One house-level entry fails
+                // With the indicator set, this passes when the house level has equipment or at
+                // least one goods item carries equipment. For example, zero house-level entries
+                // and two goods items with equipment passes. One house-level entry passes
                 // regardless of the goods items.
-                return (thcc == 0 && gicc > 0);
+                return (thcc > 0 || gicc > 0);
             }
         }
 
@@ -438,11 +438,11 @@ namespace lit.Module.BusinessObjects.ICS2
                 // read. Clearing the master leaves the old number in place.
                 if (!IsLoading && !IsSaving && value != null)
                 {
-                    // The new number is one more than the count of the other sibling house
-                    // consignments under the new master that are not deleted. For example, with
-                    // two live siblings this consignment gets 3. The check excludes this object,
-                    // so re-assigning the same master does not count it twice.
-                    int iHouseConsignmentNumber = value.ConsignmentHouseLevel.Where(x => !x.IsDeleted && x != this).Count() + 1;
+                    // The new number is one more than the highest number among the other sibling
+                    // house consignments under the new master that are not deleted. For example,
+                    // with live siblings numbered 1 and 2 this consignment gets 3. The check
+                    // excludes this object, so re-assigning the same master does not count it.
+                    int iHouseConsignmentNumber = value.ConsignmentHouseLevel.Where(x => !x.IsDeleted && x != this).Select(x => x.HouseConsignmentNumber).DefaultIfEmpty(0).Max() + 1;
                     HouseConsignmentNumber = iHouseConsignmentNumber;
                 }
             }
