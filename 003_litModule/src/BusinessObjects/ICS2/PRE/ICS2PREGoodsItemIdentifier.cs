@@ -22,7 +22,7 @@ namespace lit.Module.BusinessObjects.ICS2.PRE
         [VisibleInListView(false)]
         [VisibleInDetailView(false)]
         [PersistentAlias("Identifier")]
-        public string DisplayName => (string)(EvaluateAlias("DisplayName"));
+        public string DisplayName => EvaluateAlias("DisplayName")?.ToString();
 
         /// <summary>
         /// There is no required rule, so a default of 0 is saved without a warning.
