@@ -95,7 +95,7 @@ prethodno navedenih oznaka.",
     Visibility = ViewItemVisibility.Hide)]
 
     [RuleCriteria("ICS2PRE-NR0026-hd-mc-LocationOfGoodsGNSS", DefaultContexts.Save,
-    "(IsNullOrEmpty(ConsignmentMasterLevel.LocationOfGoodsGNSSLatitude) == IsNullOrEmpty(ConsignmentMasterLevel.LocationOfGoodsGNSSLongitude)) == (ConsignmentMasterLevel.LocationOfGoodsQualifierOfIdentification.Code != 'W')",
+    "(IsNullOrEmpty(ConsignmentMasterLevel.LocationOfGoodsGNSSLatitude) == IsNullOrEmpty(ConsignmentMasterLevel.LocationOfGoodsGNSSLongitude)) AND (IsNullOrEmpty(ConsignmentMasterLevel.LocationOfGoodsGNSSLatitude) == (ConsignmentMasterLevel.LocationOfGoodsQualifierOfIdentification.Code != 'W'))",
     CustomMessageTemplate = @"Ako je kvalifikator lokacije = 'W', obavezan je unos zemljopisne dužine i širine, inače se ne smije koristiti.",
     UsedProperties = "ConsignmentMasterLevel.LocationOfGoodsGNSSLongitude, ConsignmentMasterLevel.LocationOfGoodsGNSSLatitude",
     SkipNullOrEmptyValues = false,
@@ -117,7 +117,7 @@ prethodno navedenih oznaka.",
 
     [Appearance("ICS2PRE-NR0031-hd-mc-LocationOfGoodsGNSSEconomicOperator",
     Context = "DetailView", AppearanceItemType = "ViewItem", TargetItems = "ConsignmentMasterLevel.LocationOfGoodsGNSSEconomicOperator",
-    Criteria = "ConsignmentMasterLevel.LocationOfGoodsQualifierOfIdentification.Code != 'X' && IsNull(ConsignmentMasterLevel.LocationOfGoodsGNSSEconomicOperator)",
+    Criteria = "ConsignmentMasterLevel.LocationOfGoodsQualifierOfIdentification.Code != 'X' && ConsignmentMasterLevel.LocationOfGoodsType.Code != 'B' && IsNull(ConsignmentMasterLevel.LocationOfGoodsGNSSEconomicOperator)",
     Visibility = ViewItemVisibility.Hide)]
 
     [RuleCriteria("ICS2PRE-NR0027-hd-mc-LocationOfGoodsAuthorisationNumber", DefaultContexts.Save,
