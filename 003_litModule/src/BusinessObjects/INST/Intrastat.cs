@@ -196,7 +196,7 @@ namespace lit.Module.BusinessObjects.INST
             var enDate = new DateTime(ReferencePeriodYear, ReferencePeriodMonth, DateTime.DaysInMonth(ReferencePeriodYear, ReferencePeriodMonth));
 
             var tchgs = qxChgs.Where(exchg => exchg.ValidFrom >= stDate && exchg.ValidThru <= enDate);
-            var chgs = tchgs.ToDictionary(t => t.Currency.a3Code, t => new { t.Currency, t.Unit, t.ExchangeRate, exchg = t });
+            var chgs = tchgs.ToLookup(t => t.Currency.a3Code, t => new { t.Currency, t.Unit, t.ExchangeRate, exchg = t });
 
             // Grouping also includes the document currency and both expense currencies, so each
             // aggregated row can be converted with a single exchange rate. Several rows can still
@@ -342,11 +342,14 @@ namespace lit.Module.BusinessObjects.INST
                 // Rates are looked up for the first day of the reference month, and the amount is
                 // divided by the rate. For example, 1000 at a rate of 7.5 gives 133.33. When the
                 // rate is zero or negative, nothing is added for this row.
+                decimal prevInvoicedAmount = newIt.InvoicedAmount;
                 exchRate = IntrastatExchangerate.GetExchangeRate(stDate, it.DocumentCurrency, Session);
                 if (exchRate > 0)
                     newIt.InvoicedAmount += Math.Round(it.TaxExclusiveAmount / exchRate, 2, MidpointRounding.AwayFromZero); ;
                 newIt.QuantityInSU += it.QuantityInSU;
                 newIt.StatisticalValue += 0;
+                // The switch below adds the running InvoicedAmount, so the part from earlier groups is taken off here.
+                newIt.StatisticalValue -= prevInvoicedAmount;
 
                 decimal chargeFC = 0;
                 decimal chargeDC = 0;
@@ -374,9 +377,9 @@ namespace lit.Module.BusinessObjects.INST
                         // then the lists, and any code not listed throws.
                         if (it.DeliveryTermsCode.Code == "DAF")
                         {
-                            // The item's running InvoicedAmount is added here, not this group's
-                            // converted amount. When several groups merge into one item, the
-                            // amounts already accumulated from earlier groups are included again.
+                            // The item's running InvoicedAmount is added here. The part from
+                            // earlier groups was taken off before the switch, so only this
+                            // group's converted amount counts.
                             newIt.StatisticalValue += newIt.InvoicedAmount + chargeFC;
                             break;
                         }
@@ -473,7 +476,7 @@ namespace lit.Module.BusinessObjects.INST
             var enDate = new DateTime(ReferencePeriodYear, ReferencePeriodMonth, DateTime.DaysInMonth(ReferencePeriodYear, ReferencePeriodMonth));
 
             var tchgs = qxChgs.Where(exchg => exchg.ValidFrom >= stDate && exchg.ValidThru <= enDate);
-            var chgs = tchgs.ToDictionary(t => t.Currency.a3Code, t => new { t.Currency, t.Unit, t.ExchangeRate, exchg = t });
+            var chgs = tchgs.ToLookup(t => t.Currency.a3Code, t => new { t.Currency, t.Unit, t.ExchangeRate, exchg = t });
 
             var qReportDataAgg = qItems.Join(qInvs, itm => itm.IntrastatInvoice, inv => inv, (itm, inv) => new { itm, inv })
                                        .Where(h => inKeys.Contains(h.inv.Oid))
@@ -602,11 +605,14 @@ namespace lit.Module.BusinessObjects.INST
 
                 decimal exchRate;
 
+                decimal prevInvoicedAmount = newIt.InvoicedAmount;
                 exchRate = IntrastatExchangerate.GetExchangeRate(stDate, it.DocumentCurrency, Session);
                 if (exchRate > 0)
                     newIt.InvoicedAmount += Math.Round(it.TaxExclusiveAmount / exchRate, 2, MidpointRounding.AwayFromZero); ;
                 newIt.QuantityInSU += it.QuantityInSU;
                 newIt.StatisticalValue += 0;
+                // The switch below adds the running InvoicedAmount, so the part from earlier groups is taken off here.
+                newIt.StatisticalValue -= prevInvoicedAmount;
 
                 decimal chargeFC = 0;
                 decimal chargeDC = 0;
