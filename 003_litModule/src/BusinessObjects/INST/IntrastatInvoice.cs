@@ -137,6 +137,10 @@ namespace lit.Module.BusinessObjects.INST
             // This must use the same condition as the loop below. Otherwise the last-line test
             // never matches, and the rounding remainder is lost.
             int countOfAllCalculatedItems = InvoiceLine.Where(x => x.NetWeightIsCalculated == true || x.NetWeight == 0).Count();
+            if (tmp_amount == 0 && countOfAllCalculatedItems > 1)
+            {
+                return;
+            }
             int currentCalculatedItems = 1;
             foreach (IntrastatInvoiceItem item in InvoiceLine.Where(x => (x.NetWeightIsCalculated == true) || (x.NetWeight == 0)))
             {
@@ -181,14 +185,14 @@ namespace lit.Module.BusinessObjects.INST
                 // remaining base. For example, an allowance of 10 over three lines of 1 gives
                 // 3.33, then 3.34 (6.67/2 rounded away from zero), then 3.33, for a total of
                 // 10.00.
-                tmpMultiplicatorA = tmpSummandA / tmpSummandDenominatorA;
+                tmpMultiplicatorA = tmpSummandDenominatorA != 0 ? tmpSummandA / tmpSummandDenominatorA : 0;
                 item.AllowanceAmountDocumentLevelPart = Decimal.Round(item.LineExtensionAmount * tmpMultiplicatorA, 2, MidpointRounding.AwayFromZero);
                 // Removing the part just assigned, together with its line amount, carries the
                 // rounding error forward into the later lines.
                 tmpSummandA -= item.AllowanceAmountDocumentLevelPart;
                 tmpSummandDenominatorA -= item.LineExtensionAmount;
 
-                tmpMultiplicatorC = tmpSummandC / tmpSummandDenominatorC;
+                tmpMultiplicatorC = tmpSummandDenominatorC != 0 ? tmpSummandC / tmpSummandDenominatorC : 0;
                 item.ChargeAmountDocumentLevelPart = Decimal.Round(item.LineExtensionAmount * tmpMultiplicatorC, 2, MidpointRounding.AwayFromZero);
                 tmpSummandC -= item.ChargeAmountDocumentLevelPart;
                 tmpSummandDenominatorC -= item.LineExtensionAmount;
