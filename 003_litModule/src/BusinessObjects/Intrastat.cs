@@ -272,6 +272,7 @@ namespace lit.Module.BusinessObjects
         // Each group is converted and rounded to 2 decimals before being added. For example,
         // 100.005 at a rate of 7.5 gives 750.0375, stored as 750.04. Rounding per group means an
         // item's total can differ from rounding the sum once.
+        itm.StatisticalValue -= itm.InvoicedAmount;
         itm.InvoicedAmount += Math.Round((i.TaxExclusiveAmount * Convert.ToDecimal(exchgSJ[i.DocumentCurrency].ExchangeRate)), 2, MidpointRounding.AwayFromZero);
         itm.QuantityInSU += i.QuantityInSU;
         itm.StatisticalValue += decimal.Zero;
