@@ -549,12 +549,12 @@ namespace lit.Module.BusinessObjects {
                 // and the parts add up to AllowanceAmount. For example, 10.00 over three lines of
                 // 1.00 gives 3.33, then 6.67/2 = 3.335 which rounds to 3.34, then 3.33, for a
                 // total of 10.00.
-                ratio = totalAllowance / totalExtensionAmount1;
+                ratio = totalExtensionAmount1 != 0 ? totalAllowance / totalExtensionAmount1 : 0;
                 rLine.AllowanceAmountDocumentLevelPart = Math.Round(rLine.LineExtensionAmount * ratio, 2, MidpointRounding.AwayFromZero);
                 totalAllowance -= rLine.AllowanceAmountDocumentLevelPart;
                 totalExtensionAmount1 -= rLine.LineExtensionAmount;
-                chargeratio = totalCharge / totalExtensionAmount2;
-                rLine.SetCalculatedExpenseDomestic(Math.Round(rLine.LineExtensionAmount * chargeratio, 2, MidpointRounding.AwayFromZero));
+                chargeratio = totalExtensionAmount2 != 0 ? totalCharge / totalExtensionAmount2 : 0;
+                rLine.ChargeAmountDocumentLevelPart = Math.Round(rLine.LineExtensionAmount * chargeratio, 2, MidpointRounding.AwayFromZero);
                 totalCharge -= rLine.ChargeAmountDocumentLevelPart;
                 totalExtensionAmount2 -= rLine.LineExtensionAmount;
             }
