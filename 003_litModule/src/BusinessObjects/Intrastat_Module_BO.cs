@@ -37,14 +37,14 @@ namespace lit.Module.BusinessObjects {
                 // Old and new parents differ, so at least one is non-null; the totals refresh only
                 // on a real reassignment made outside loading and saving.
                 if (!IsLoading && !IsSaving && _oldIntrastat != _Intrastat) {
-                    // Only one parent is refreshed: when moving from one report to another, the
-                    // old report's totals are recomputed and the new report's totals are left as
-                    // they were until another change triggers them.
-                    var parent = _oldIntrastat ?? _Intrastat;
-                    parent.UpdateItemsCount(true);
-                    parent.UpdateTotalInvoicedAmount(true);
-                    parent.UpdateTotalNettoMass(true);
-                    parent.UpdateTotalStatisticalValue(true);
+                    // Both the old and the new report, where present, have their totals recomputed.
+                    foreach (var parent in new[] { _oldIntrastat, _Intrastat }) {
+                        if (parent == null) continue;
+                        parent.UpdateItemsCount(true);
+                        parent.UpdateTotalInvoicedAmount(true);
+                        parent.UpdateTotalNettoMass(true);
+                        parent.UpdateTotalStatisticalValue(true);
+                    }
                 }
             }
         }
