@@ -346,7 +346,7 @@ namespace lit.Module.BusinessObjects.NCTS.TRA {
         [VisibleInListView(false)]
         [VisibleInDetailView(true)]
         [VisibleInLookupListView(false)]
-        [DataSourceProperty("_ExciseList")]
+        [DataSourceProperty(nameof(ExciseList))]
         public RDNationalAdditionalCode Excise {
             get { return _Excise; }
             set {
@@ -364,7 +364,7 @@ namespace lit.Module.BusinessObjects.NCTS.TRA {
         [VisibleInListView(false)]
         [VisibleInDetailView(true)]
         [VisibleInLookupListView(false)]
-        [DataSourceProperty("_VATList")]
+        [DataSourceProperty(nameof(VATList))]
         public RDNationalAdditionalCode VAT {
             get { return _VAT; }
             set {
