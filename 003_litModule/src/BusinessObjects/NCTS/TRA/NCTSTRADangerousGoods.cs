@@ -36,7 +36,7 @@ namespace lit.Module.BusinessObjects.NCTS.TRA {
         [VisibleInListView(false)]
         [VisibleInDetailView(false)]
         public string DisplayName {
-            get { return (string)EvaluateAlias(nameof(DisplayName)); }
+            get { return EvaluateAlias(nameof(DisplayName))?.ToString(); }
         }
 
         [XafDisplayName(nameof(UNNumber))]
