@@ -16,6 +16,7 @@ using DevExpress.Persistent.Base.General;
 using lit.Module.BusinessObjects;
 using DevExpress.ExpressApp.SystemModule;
 using DevExpress.Data.Filtering;
+using System.Collections.Generic;
 
 namespace lit.Module.BusinessObjects.NCTS.TRA
 {
@@ -43,10 +44,11 @@ namespace lit.Module.BusinessObjects.NCTS.TRA
         protected override void OnDeleting()
         {
             base.OnDeleting();
-            if (Consignment?.DepartureTransportMeans != null)
+            IEnumerable<NCTSTRADepartureTransportMeans> siblings = Consignment?.DepartureTransportMeans ?? HouseConsignment?.DepartureTransportMeans;
+            if (siblings != null)
             {
                 int seq = 1;
-                foreach (ISeq item in Consignment.DepartureTransportMeans.Where(x => x != this).OrderBy(x => x.Seq))
+                foreach (ISeq item in siblings.Where(x => x != this).OrderBy(x => x.Seq))
                 {
                     if (item.Seq != seq)
                     {
@@ -178,10 +180,10 @@ namespace lit.Module.BusinessObjects.NCTS.TRA
                 if (!IsLoading && !IsSaving && value != null)
                 {
                     // For inland mode "3", the first means gets code "30" and any later ones get
-                    // "31". The count is read before this item has joined the collection.
+                    // "31". The count leaves this item out.
                     if (value?.InlandModeOfTransport?.Code.Trim() == "3")
                     {
-                        if (value.DepartureTransportMeans.Count == 0)
+                        if (value.DepartureTransportMeans.Where(x => x != this).Count() == 0)
                         {
                             Code = Session.FindObject<RDTypeOfIdentificationOfMeansOfTransport>(new BinaryOperator("Code", "30"));
                         }
@@ -223,7 +225,7 @@ namespace lit.Module.BusinessObjects.NCTS.TRA
                 {
                     if (value?.Consignment?.InlandModeOfTransport?.Code.Trim() == "3")
                     {
-                        if (value.DepartureTransportMeans.Count == 0)
+                        if (value.DepartureTransportMeans.Where(x => x != this).Count() == 0)
                         {
                             Code = Session.FindObject<RDTypeOfIdentificationOfMeansOfTransport>(new BinaryOperator("Code", "30"));
                         }
