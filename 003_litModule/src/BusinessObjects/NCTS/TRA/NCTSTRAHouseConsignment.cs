@@ -185,7 +185,7 @@ namespace lit.Module.BusinessObjects.NCTS.TRA
     )]
     [DevExpress.Persistent.Validation.RuleCriteria("NCTSTRA-C0502-hcs-R", DevExpress.Persistent.Validation.DefaultContexts.Save
         , "!IsNullOrEmpty(ReferenceNumberUCR)"
-        , TargetCriteria = "GetDate(Consignment.Header.IssueDate) > #2025-01-20# && IsNullOrEmpty(Consignment.ReferenceNumberUCR) && (Consignment.TransportDocument.Count() = 0) && (TransportDocument.Count() = 0)"
+        , TargetCriteria = "GetDate(Consignment.Header.IssueDate) > #2025-01-20# && IsNullOrEmpty(Consignment.ReferenceNumberUCR) && (ConsignmentItem[Not IsNullOrEmpty(ReferenceNumberUCR)].Count()=0) && (Consignment.TransportDocument.Count() = 0) && (TransportDocument.Count() = 0)"
         , CustomMessageTemplate = "Ako nije popunjen PE 12 05 Prijevozna isprava i PE 12 08 Referentni broj/UCR nije popunjen na nivou pošiljke ili stavke, onda je na nivou kućne pošiljke obavezan podatak."
         , Name = "C0502"
         , ResultType = DevExpress.Persistent.Validation.ValidationResultType.Error
