@@ -221,9 +221,11 @@ namespace lit.Module.BusinessObjects.NCTS.UNL {
                     if(!string.IsNullOrWhiteSpace(value)) {
                         FillWithIE043Data(value.Trim());
                     } else {
-                        // After this the header still points at the deleted consignment, and no
-                        // new one is created here.
+                        // The deleted consignment is replaced by a new empty one, so the header
+                        // always has a live consignment.
                         this.Consignment.Delete();
+                        this.Consignment = new NCTSUNLConsignment(Session);
+                        this.Consignment.Header = this;
                     }
                 }
             }
