@@ -73,9 +73,9 @@ namespace lit.Module.BusinessObjects.NCTS.UNL
 
             // The double sum is converted to decimal and rounded to 6 places, matching the
             // "#.######" display format. For example, 1.1 + 2.2 gives 3.3000000000000003 as a
-            // double, which is stored as 3.300000. This call goes through the setter, so outside
-            // saving it also sets GrossMassDE.
-            this.GrossMass = Math.Round((decimal)grossMass, 6);
+            // double, which is stored as 3.300000. This call bypasses the setter, so it never
+            // sets GrossMassDE.
+            SetPropertyValue(nameof(GrossMass), ref _GrossMass, Math.Round((decimal)grossMass, 6));
         }
 
         private int _HouseConsignmentNumber;
@@ -104,12 +104,11 @@ namespace lit.Module.BusinessObjects.NCTS.UNL
         {
             get { return _GrossMass; }
             set 
-            { SetPropertyValue(nameof(GrossMass), ref _GrossMass, value);
+            { bool changed = SetPropertyValue(nameof(GrossMass), ref _GrossMass, value);
 
-                // Only a change made outside load and save marks it discrepant. A recalculation
-                // triggered while an item is saving counts as such a change, because it is this
-                // object's IsSaving that is tested.
-                if (!this.IsSaving && !this.IsLoading)
+                // Only a change made outside load and save marks it discrepant. Recalculations
+                // in UpdateTotals do not go through this setter, so they never mark it.
+                if (changed && !this.IsSaving && !this.IsLoading)
                 {
                     GrossMassDE = true;
                 }
