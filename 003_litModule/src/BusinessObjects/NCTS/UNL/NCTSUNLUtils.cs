@@ -27,10 +27,11 @@ namespace lit.Module.BusinessObjects.NCTS.UNL
                 new BinaryOperator("CorId", hdr.Oid));
             foreach (CustomsG2BMessages m in xpc_msgs)
             {
-                // FindObject returns a single match, so when several messages share this CorId
-                // only one of them is checked for the CC043C type here.
+                // Several messages may share this CorId, so the CC043C type is part of the
+                // criteria and FindObject returns the matching reply among them.
                 msg = (CustomsG2BMessages)sess.FindObject(typeof(CustomsG2BMessages), 
-                    new BinaryOperator("CorId", m.DocUuid));
+                    CriteriaOperator.And(new BinaryOperator("CorId", m.DocUuid),
+                        new BinaryOperator("Type.DocType", "CC043C-MSG.NCTS")));
                 if (msg != null) {
                     // A missing Type or DocType is compared as an empty string, so such messages
                     // are skipped rather than throwing.
@@ -446,11 +447,11 @@ namespace lit.Module.BusinessObjects.NCTS.UNL
         {
             if (ci?.Commodity?.CommodityCode != null)
             {
-                // The harmonized system subheading code is preferred; the combined nomenclature
-                // code is used only when the first is null. An empty string skips the lookup,
+                // The harmonized system subheading code is followed by the combined nomenclature
+                // extension when present. An empty string skips the lookup,
                 // leaving CommodityCode unset.
-                string code = ci?.Commodity?.CommodityCode?.harmonizedSystemSubHeadingCode ??
-                    ci?.Commodity?.CommodityCode?.combinedNomenclatureCode ?? "";
+                string code = (ci?.Commodity?.CommodityCode?.harmonizedSystemSubHeadingCode ?? "") +
+                    (ci?.Commodity?.CommodityCode?.combinedNomenclatureCode ?? "");
                 if (!string.IsNullOrEmpty(code))
                 {
                     // Codes are right-padded with zeros to the 10-digit length used for lookup,
