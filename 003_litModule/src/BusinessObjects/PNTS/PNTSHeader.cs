@@ -399,7 +399,7 @@ namespace lit.Module.BusinessObjects.PNTS
         [ToolTip("EstimatedDateAndTimeOfPresentationOfTheGoods.")]
         [VisibleInLookupListView(true)]
         [RuleRequiredField(DefaultContexts.Save, ResultType = ValidationResultType.Warning, TargetCriteria = "Not GoodsPresentedIndicator")]
-        [Appearance("gds", AppearanceItemType = "ViewItem", Criteria = "GoodsPresentedIndicator OR not IsNullOrEmpty(GoodsPresentedIndicator)", Visibility = ViewItemVisibility.Hide)]
+        [Appearance("gds", AppearanceItemType = "ViewItem", Criteria = "GoodsPresentedIndicator", Visibility = ViewItemVisibility.Hide)]
         public DateTime EstimatedDateAndTimeOfPresentationOfTheGoods
         {
             get { return _EstimatedDateAndTimeOfPresentationOfTheGoods; }
