@@ -220,11 +220,10 @@ namespace lit.Module.BusinessObjects.PNTS
                 // the database or is being saved, so stored numbers are not rewritten.
                 if (!IsLoading && !IsSaving && value != null)
                 {
-                    // The number is one more than the live consignments already under this master,
-                    // not counting this one. With three of them it becomes 4. Deleted consignments
-                    // are skipped, so removing one and adding another can repeat a number that is
-                    // still in use.
-                    int HouseConsignmentNumber = value.HouseConsignment.Where(x => !x.IsDeleted && x != this).Count() + 1;
+                    // The number is one more than the highest number among the live consignments
+                    // already under this master, not counting this one. With numbers 1, 2 and 3 it
+                    // becomes 4, and with none it is 1. Deleted consignments are skipped.
+                    int HouseConsignmentNumber = value.HouseConsignment.Where(x => !x.IsDeleted && x != this).Select(x => x.HouseConsignmentNumber).DefaultIfEmpty(0).Max() + 1;
                     this.HouseConsignmentNumber = HouseConsignmentNumber;
                 }
             }
