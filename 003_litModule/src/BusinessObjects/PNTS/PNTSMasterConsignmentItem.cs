@@ -47,9 +47,9 @@ namespace lit.Module.BusinessObjects.PNTS
         protected override void OnDeleting() {
             base.OnDeleting();
             int number = 1;
-            // Only this item is excluded, so siblings that were already deleted in the same
-            // session still take a number.
-            System.Collections.Generic.IEnumerable<PNTSMasterConsignmentItem> mcis = MasterConsignment.ConsignmentItem.Where(x => x != this);
+            // This item and siblings that were already deleted in the same session are
+            // excluded, so they take no number.
+            System.Collections.Generic.IEnumerable<PNTSMasterConsignmentItem> mcis = MasterConsignment.ConsignmentItem.Where(x => x != this && !x.IsDeleted);
             foreach (PNTSMasterConsignmentItem mci in mcis)
             {
                 mci.GoodsItemNumber = number;
