@@ -72,17 +72,17 @@ namespace lit.Module.BusinessObjects.Sales
         /// <summary>
         /// Rebuilds both sequence patterns from Code and the two flags, overwriting any manual
         /// edit. Placeholders follow string.Format: {0} is the year and {1} the unit. For Code " K1
-        /// " with both flags set, the payment pattern is "CASHREG_P_K1_Y{0:YY}_OU{1}". Throws if
+        /// " with both flags set, the payment pattern is "CASHREG_P_K1_Y{0:yy}_OU{1}". Throws if
         /// Code is null.
         /// </summary>
         private void GenerateSeqIdExp()
         {
             SeqIdExpP = "CASHREG_P_" + Code.Trim()
-                + (SeparatedByYear ? "_Y{0:YY}" : "")
+                + (SeparatedByYear ? "_Y{0:yy}" : "")
                 + (SeparatedByOU ? "_OU{1}" : "");
 
             SeqIdExpW = "CASHREG_W_" + Code.Trim()
-                + (SeparatedByYear ? "_Y{0:YY}" : "")
+                + (SeparatedByYear ? "_Y{0:yy}" : "")
                 + (SeparatedByOU ? "_OU{1}" : "");
         }
 
@@ -118,9 +118,9 @@ namespace lit.Module.BusinessObjects.Sales
                     return 0.00M;
                 }
 
-                // LessOrEqual compares the full DateTime, so with a midnight day, transactions
-                // later that same day are left out.
-                OF.CriteriaOperator filter_d = new OF.BinaryOperator("IssueDate", day, OF.BinaryOperatorType.LessOrEqual);
+                // Everything before the start of the next day counts, so transactions at any time
+                // of that same day are included.
+                OF.CriteriaOperator filter_d = new OF.BinaryOperator("IssueDate", day.Date.AddDays(1), OF.BinaryOperatorType.Less);
 
                 OF.CriteriaOperator filter_cr = new OF.BinaryOperator("CashRegister", csh, OF.BinaryOperatorType.Equal);
                 OF.CriteriaOperator filter_cu = new OF.BinaryOperator("Currency", curr, OF.BinaryOperatorType.Equal);
