@@ -128,9 +128,9 @@ namespace lit.Module.BusinessObjects.Sales
         /// </summary>
         void GenerateSeqIdExp()
         {
-            // Throws if Code is null; the Code setter calls this only for non-null values, while
+            // A null Code counts as empty; the Code setter calls this only for non-null values, while
             // the flag setters call it whatever Code holds.
-            SeqIdExp = "INVOICE_" + Code.Trim() ;
+            SeqIdExp = "INVOICE_" + Code?.Trim() ;
             // "{0:yy}" keeps two digits of the year, so issue years 2024 and 2124 both give "24".
             SeqIdExp += (SeparatedByYear ? "_Y{0:yy}" : "");
             SeqIdExp += (SeparatedByOU ? "_OU{1}" : "");
