@@ -62,7 +62,7 @@ namespace lit.Module.BusinessObjects.Sales
         [XafDisplayName("Rate")]
         [ToolTip("Rate")]
         [ModelDefault("DisplayFormat", "{0:n2}%")]
-        [ModelDefault("EditMask", "P2")]
+        [ModelDefault("EditMask", "n2")]
         [DetailViewLayout(LayoutColumnPosition.Left, "Commercial data")]
         public decimal Rate
         {
