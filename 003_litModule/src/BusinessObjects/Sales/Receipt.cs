@@ -49,7 +49,7 @@ namespace lit.Module.BusinessObjects.Sales
 
                 // The seller is the current company's basic-data party. Setting it runs the seller
                 // setter, which copies that party's name and address into the seller fields.
-                if (cube.Company != null) { SellerSupplierParty = this.Session.GetObjectByKey<Party>(cube.Company.BasicData.Oid); }
+                if (cube.Company?.BasicData != null) { SellerSupplierParty = this.Session.GetObjectByKey<Party>(cube.Company.BasicData.Oid); }
 
                 // The place is taken from the organisational unit's city, falling back to the
                 // company's city, and then to an empty string.
@@ -71,7 +71,7 @@ namespace lit.Module.BusinessObjects.Sales
         protected override void OnSaving()
         {
             base.OnSaving();
-            if (string.IsNullOrWhiteSpace(ReferenceNumber))
+            if (string.IsNullOrWhiteSpace(ReferenceNumber) && Type != null)
             {
                 GenerateReferenceNumber();
             }
@@ -80,8 +80,8 @@ namespace lit.Module.BusinessObjects.Sales
         /// <summary>
         /// Type.SeqIdExp is a format string filled with {0} = IssueDate and {1} = the unit's
         /// AccntCode ("" when there is no unit), and its result names the sequence. Distinct units
-        /// or date parts can therefore count separately. Type must be set before saving reaches
-        /// this point.
+        /// or date parts can therefore count separately. Type must be set before this is called;
+        /// a save without a Type leaves the number blank.
         /// </summary>
         public void GenerateReferenceNumber()
         {
