@@ -472,15 +472,20 @@ namespace lit.Module.BusinessObjects.Sales
                 // saves the object.
                 if (!IsLoading && !IsSaving && backup != _Receipt)
                 {
-                    if (!IsDeleted)
+                    if (!IsDeleted && _Receipt != null)
                         _Nr = Receipt.ReceiptLine.Count() + 1;
 
                     // When the item moves from no receipt to a receipt, the new receipt is the one
                     // whose counts and totals get updated. Otherwise the previous receipt is
-                    // updated.
+                    // updated, and the new receipt too when there is one.
                     if (backup == null) backup = _Receipt;
                     backup.UpdateItemsCount(true);
                     backup.UpdateLineExtensionAmount(true);
+                    if (_Receipt != null && _Receipt != backup)
+                    {
+                        _Receipt.UpdateItemsCount(true);
+                        _Receipt.UpdateLineExtensionAmount(true);
+                    }
                 }
             }
         }
