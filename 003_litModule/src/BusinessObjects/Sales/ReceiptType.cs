@@ -267,9 +267,9 @@ namespace lit.Module.BusinessObjects.Sales
         /// </summary>
         private void GenerateSeqIdExp()
         {
-            // Throws if Code is null, because Trim is called on it; setting Code to null through
+            // A null Code is treated as empty before Trim is called; setting Code to null through
             // the UI reaches this line.
-            this.SeqIdExp = "RECEIPT_" + this.Code.Trim();
+            this.SeqIdExp = "RECEIPT_" + (this.Code ?? String.Empty).Trim();
             this.SeqIdExp = this.SeqIdExp + (this.SeparatedByYear ? "_Y{0:yy}" : "");
             this.SeqIdExp = this.SeqIdExp + (this.SeparatedByOU ? "_OU{1}" : "");
         }
