@@ -53,9 +53,9 @@ namespace lit.Module.BusinessObjects.Sales {
         public UnitsOfMeasure InvoicedMeasure
         {
             get { return _Measure; }
-            // The persisted property name passed here is "Measure" while the public property is
-            // InvoicedMeasure; change notifications are raised under "Measure".
-            set { SetPropertyValue<UnitsOfMeasure>("Measure", ref _Measure, value); }
+            // The property name passed here matches the public property InvoicedMeasure; change
+            // notifications are raised under "InvoicedMeasure".
+            set { SetPropertyValue<UnitsOfMeasure>("InvoicedMeasure", ref _Measure, value); }
         }
 
         private HRClassOfProdByAct _HRClassOfProdByAct;
