@@ -95,7 +95,7 @@ namespace lit.Module.BusinessObjects.Sales
         [XafDisplayName("Rate %")]
 		[ToolTip("Tax rate in %")]
 		[ModelDefault("DisplayFormat", "{0:0.####} %")]
-		[ModelDefault("EditMask", "P4")]
+		[ModelDefault("EditMask", "N4")]
 		public decimal Rate
         {
             get => _Rate;
