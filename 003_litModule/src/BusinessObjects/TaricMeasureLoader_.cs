@@ -5,6 +5,7 @@ using DevExpress.Xpo;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 
@@ -92,7 +93,7 @@ namespace lit.Module.BusinessObjects
         {
             // The cache key holds the date only to the day, so two calls on the same day with
             // different times share one entry.
-            string key = $"{tmc}{gnc}{cty}{pref}{vsd.Date:yyyyMMdd}";
+            string key = $"{tmc}{gnc}{cty}{pref}{vsd.Date:yyyyMMdd}{OnlyControlMeasures}";
 
             if (string.IsNullOrWhiteSpace(gnc) && string.IsNullOrWhiteSpace(cty) && string.IsNullOrWhiteSpace(pref)) return new List<TARICMeasureView>();
 
@@ -110,9 +111,9 @@ namespace lit.Module.BusinessObjects
             CriteriaOperatorCollection coc = new CriteriaOperatorCollection();
             // Matches the padded code and its parent headings. For example, "0101211234" also
             // matches 0101211200, 0101210000, 0101000000 and 0100000000.
-            coc.Add(new InOperator("gnc", GetGncTree(gnc.PadRight(10, '0'))));
+            if (!string.IsNullOrWhiteSpace(gnc)) coc.Add(new InOperator("gnc", GetGncTree(gnc.PadRight(10, '0'))));
 
-            coc.Add(new InOperator("ga", GetGeoZones(cty)));
+            if (!string.IsNullOrWhiteSpace(cty)) coc.Add(new InOperator("ga", GetGeoZones(cty)));
 
             switch (tmc)
             {
@@ -150,6 +151,9 @@ namespace lit.Module.BusinessObjects
 
             IList TARICMeasureList = CreateCollection<TARICMeasure>(co3);
 
+            string fieldPref = this.pref;
+            this.pref = pref;
+
             List<TARICMeasureView> ltmv = new List<TARICMeasureView>();
             foreach (TARICMeasure item in TARICMeasureList)
             {
@@ -163,6 +167,8 @@ namespace lit.Module.BusinessObjects
                         CreateMcdsList(item.mcds), CreateMcpsList(item.mcps), CreateFnasList(item.fnas), IsApplicable(item.mt)));
                 }
             }
+
+            this.pref = fieldPref;
 
             // The measure cache is replaced on every database lookup. Only the most recent result
             // stays cached.
@@ -685,10 +691,10 @@ namespace lit.Module.BusinessObjects
             decimal val = 0;
             try
             {
-                // The dot is swapped for a comma before parsing with the current culture. Text
+                // A comma is swapped for a dot before parsing with the invariant culture. Text
                 // that fails to parse gives zero.
-                string x = GetTagValue(s, tag).Replace('.', ',');
-                if (!decimal.TryParse(x, out val))
+                string x = GetTagValue(s, tag).Replace(',', '.');
+                if (!decimal.TryParse(x, NumberStyles.Number, CultureInfo.InvariantCulture, out val))
                 {
                     val = decimal.Zero;
                 }
@@ -936,13 +942,13 @@ namespace lit.Module.BusinessObjects
 
             decimal da;
             List<mcp> l = new List<mcp>();
-            // Each component's "da" is parsed with the dot swapped for a comma. Unparsable amounts
+            // Each component's "da" is parsed with the invariant culture, a comma read as a dot. Unparsable amounts
             // become zero.
             string[] arr = mcpstxt.Replace("</mcp><mcp>", "?").Replace($"<mcp>", "").Replace("</mcp>", "").Split(new char[] { '?' });
             mcp m;
             foreach (var item in arr)
             {
-                if (!decimal.TryParse(GetTagValue(item, "da").Replace('.', ','), out da))
+                if (!decimal.TryParse(GetTagValue(item, "da").Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out da))
                 {
                     da = decimal.Zero;
                 }
