@@ -5,6 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Globalization;
 using DevExpress.ExpressApp;
 using System.Data;
 using SBClient;
@@ -98,7 +99,7 @@ namespace lit.Module.BusinessObjects
             // for the same inputs on different times of the same day share one entry.
             string key = string.Format("{0}{1}{2}{3}{4:yyyyMMdd}", tmc, gnc, cty, pref, vsd.Date);
             // Only an all-blank request short-circuits; a blank gnc with a country still
-            // continues, and gnc.PadRight below then requires gnc to be non-null.
+            // continues, and the goods filter below is then left out.
             if(string.IsNullOrWhiteSpace(gnc) && string.IsNullOrWhiteSpace(cty) && string.IsNullOrWhiteSpace(pref))
             {
                 return new List<TARICMeasureView>();
@@ -111,7 +112,7 @@ namespace lit.Module.BusinessObjects
             this.ved = vsd;
             // Codes shorter than ten digits are padded with zeros so GetGncTree gets a full
             // ten-digit code and adds its ancestors. Example: "8471" becomes "8471000000".
-            CriteriaOperator griteria = new InOperator("gnc", GetGncTree(gnc.PadRight(10, '0')));
+            CriteriaOperator griteria = string.IsNullOrWhiteSpace(gnc) ? null : new InOperator("gnc", GetGncTree(gnc.PadRight(10, '0')));
 
             // Matches measures whose geographical area is the country itself or any group the
             // country belongs to, as collected by GetGeoZones.
@@ -348,10 +349,8 @@ namespace lit.Module.BusinessObjects
             IList il = objectSpace.CreateCollection(typeof(TARICMeasureCondition));
             foreach (TARICMeasureCondition tmc in il)
             {
-                // The existence check uses the untrimmed code while the key added is trimmed, so
-                // two codes that differ only in surrounding spaces would make Add throw on a
-                // duplicate key.
-                if (!cacheTARICMeasureCondition.ContainsKey(tmc.Code))
+                // The existence check and the key added both use the trimmed code.
+                if (!cacheTARICMeasureCondition.ContainsKey(tmc.Code.Trim()))
                     cacheTARICMeasureCondition.Add(tmc.Code.Trim(), string.Format("{0} {1}", tmc.Code.Trim(), tmc.Description.Trim()));
             }
             if(!cacheTARICMeasureCondition.ContainsKey(key))
@@ -368,7 +367,7 @@ namespace lit.Module.BusinessObjects
             IList il = objectSpace.CreateCollection(typeof(TARICMeasureType));
             foreach (TARICMeasureType tmt in il)
             {
-                if (!cacheTARICMeasureTypeDescription.ContainsKey(tmt.id))
+                if (!cacheTARICMeasureTypeDescription.ContainsKey(tmt.id.Trim()))
                     cacheTARICMeasureTypeDescription.Add(tmt.id.Trim(), string.Format("{0} {1}", tmt.id.Trim(), tmt.Description.Trim()));
             }
             
@@ -423,7 +422,7 @@ namespace lit.Module.BusinessObjects
             IList il = objectSpace.CreateCollection(typeof(TARICCertificate));
             foreach (TARICCertificate tc in il)
             {
-                if (!cacheTARICCertificate.ContainsKey(tc.Code))
+                if (!cacheTARICCertificate.ContainsKey(tc.Code.Trim()))
                     cacheTARICCertificate.Add(tc.Code.Trim(), string.Format("{0} {1}", tc.Code.Trim(), tc.Description.Trim()));
             }
             if(!cacheTARICCertificate.ContainsKey(key))
@@ -722,7 +721,7 @@ namespace lit.Module.BusinessObjects
 
 
                 // Amounts that fail to parse are recorded as 0 rather than rejected.
-                if (!decimal.TryParse(GetTagValue(row, "da").Replace('.', ','), out vrijednost))
+                if (!decimal.TryParse(GetTagValue(row, "da"), NumberStyles.Number, CultureInfo.InvariantCulture, out vrijednost))
                 {
                     vrijednost = 0;
                 }
