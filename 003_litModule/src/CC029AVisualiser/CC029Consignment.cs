@@ -18,10 +18,11 @@ namespace CC029AVisualiser
     {
       // The current row comes from objectDataSource1, whose data type is ConsignmentType04.
       ConsignmentType04 consignmentType04 = GetCurrentRow() as ConsignmentType04;
-      // On a null list the assignment is skipped, and the subreport keeps the DataSource it
-      // already had.
+      // On a null list the subreport is not printed for this row.
       if (consignmentType04.AdditionalSupplyChainActor != null)
         ((XtraReportBase) AdditionalSupplyChainActor.ReportSource).DataSource = (object) consignmentType04.AdditionalSupplyChainActor;
+      else
+        e.Cancel = true;
     }
 
     private void PreviousDocument_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
