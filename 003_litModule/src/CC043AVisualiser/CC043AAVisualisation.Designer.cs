@@ -663,7 +663,7 @@ partial class CC043AAVisualisation
         // 
         xrLabel7.Borders = DevExpress.XtraPrinting.BorderSide.None;
         xrLabel7.CanShrink = true;
-        xrLabel7.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] { new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Visible", "Not IsNull([Representative])") });
+        xrLabel7.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] { new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Visible", "Not IsNull([TraderAtDestination])") });
         xrLabel7.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
         xrLabel7.LocationFloat = new DevExpress.Utils.PointFloat(10.0000086F, 24.8844452F);
         xrLabel7.Multiline = true;
