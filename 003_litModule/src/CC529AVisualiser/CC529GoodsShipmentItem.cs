@@ -82,10 +82,12 @@ namespace CC529AVisualiser
     private void TARICAdditionalCode_BeforePrint(object sender, PrintEventArgs e)
     {
       GoodsItemType13 currentRow = this.GetCurrentRow() as GoodsItemType13;
-      // Commodity and CommodityCode may each be absent; the null-conditional chain then skips the
-      // binding instead of throwing.
+      // Commodity and CommodityCode may each be absent; the null-conditional chain then hides the
+      // subreport instead of throwing.
       if(currentRow?.Commodity?.CommodityCode?.TARICAdditionalCode != null)
         this.TARICAdditionalCode.ReportSource.DataSource = (object) currentRow.Commodity.CommodityCode.TARICAdditionalCode;
+      else
+        e.Cancel = true;
     }
 
     private void NationalAdditionalCode_BeforePrint(object sender, PrintEventArgs e)
@@ -93,6 +95,8 @@ namespace CC529AVisualiser
       GoodsItemType13 currentRow = this.GetCurrentRow() as GoodsItemType13;
       if(currentRow?.Commodity?.CommodityCode?.NationalAdditionalCode != null)
         this.NationalAdditionalCode.ReportSource.DataSource = (object) currentRow.Commodity.CommodityCode.NationalAdditionalCode;
+      else
+        e.Cancel = true;
     }
 
     private void CalculationOfTaxes_BeforePrint(object sender, PrintEventArgs e)
@@ -117,6 +121,8 @@ namespace CC529AVisualiser
       GoodsItemType13 currentRow = this.GetCurrentRow() as GoodsItemType13;
       if(currentRow?.PreviousDocument != null)
         this.PreviousDocument.ReportSource.DataSource = (object) currentRow.PreviousDocument;
+      else
+        e.Cancel = true;
     }
 
     private void SupportingDocument_BeforePrint(object sender, PrintEventArgs e)
@@ -124,6 +130,8 @@ namespace CC529AVisualiser
       GoodsItemType13 currentRow = this.GetCurrentRow() as GoodsItemType13;
       if(currentRow?.SupportingDocument != null)
         this.SupportingDocument.ReportSource.DataSource = (object) currentRow.SupportingDocument;
+      else
+        e.Cancel = true;
     }
 
     private void AdditionalReference_BeforePrint(object sender, PrintEventArgs e)
@@ -131,6 +139,8 @@ namespace CC529AVisualiser
       GoodsItemType13 currentRow = this.GetCurrentRow() as GoodsItemType13;
       if(currentRow?.AdditionalReference != null)
         this.AdditionalReference.ReportSource.DataSource = (object) currentRow.AdditionalReference;
+      else
+        e.Cancel = true;
     }
 
     private void TransportDocument_BeforePrint(object sender, PrintEventArgs e)
@@ -138,6 +148,8 @@ namespace CC529AVisualiser
       GoodsItemType13 currentRow = this.GetCurrentRow() as GoodsItemType13;
       if(currentRow?.TransportDocument != null)
         this.TransportDocument.ReportSource.DataSource = (object) currentRow.TransportDocument;
+      else
+        e.Cancel = true;
     }
 
     private void AdditionalInformation_BeforePrint(object sender, PrintEventArgs e)
@@ -145,6 +157,8 @@ namespace CC529AVisualiser
       GoodsItemType13 currentRow = this.GetCurrentRow() as GoodsItemType13;
       if(currentRow?.AdditionalInformation != null)
         this.AdditionalInformation.ReportSource.DataSource = (object) currentRow.AdditionalInformation;
+      else
+        e.Cancel = true;
     }
 
     private void Packaging_BeforePrint(object sender, PrintEventArgs e)
@@ -152,6 +166,8 @@ namespace CC529AVisualiser
       GoodsItemType13 currentRow = this.GetCurrentRow() as GoodsItemType13;
       if(currentRow?.Packaging != null)
         this.Packaging.ReportSource.DataSource = (object) currentRow.Packaging;
+      else
+        e.Cancel = true;
     }
 
     /// <summary>
