@@ -23,9 +23,8 @@ namespace lit.Module.Clients
     {
         IeDeliveryAdapter Adapter = null;
         /// <summary>
-        /// Stores the credentials and mode on this instance. The adapter is always built here with
-        /// empty credentials and test mode on, so these fields only reach the private Core_
-        /// helpers.
+        /// Stores the credentials and mode on this instance. The adapter is built here with the
+        /// same credentials and mode.
         /// </summary>
         public eDeliveryClient(string user = "", string password = "", string aPIKey = "", bool testMode = true)
         {
@@ -34,7 +33,7 @@ namespace lit.Module.Clients
             APIKey = aPIKey;
             TestMode = testMode;
             
-            Adapter = new eDeliveryPondiAdapter("","","",true);
+            Adapter = new eDeliveryPondiAdapter(user, password, aPIKey, testMode);
 
         }
 
