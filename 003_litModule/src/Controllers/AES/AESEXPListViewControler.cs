@@ -58,7 +58,7 @@ namespace lit.Module.Controllers.AES
           if (AES?.GoodsShipment?.ActiveBorderTransportMeansTypeOfIdentification?.Code != null)
                 obj.TransportMeansTypeOfIdentification = obj.Session.GetObjectByKey<RDTypeOfIdentificationOfMeansOfTransport>(AES.GoodsShipment.ActiveBorderTransportMeansTypeOfIdentification.Code);
 
-            obj.TransportMeansIdentificationNumber = AES.GoodsShipment.ActiveBorderTransportMeansIdentificationNumber;
+            obj.TransportMeansIdentificationNumber = AES.GoodsShipment?.ActiveBorderTransportMeansIdentificationNumber;
 
             if (AES?.GoodsShipment?.ActiveBorderTransportMeansNationality != null)
                 obj.TransportMeansNationality = obj.Session.GetObjectByKey<Country>(AES.GoodsShipment.ActiveBorderTransportMeansNationality.Oid);
@@ -124,13 +124,13 @@ namespace lit.Module.Controllers.AES
             if (AES?.GoodsShipment?.Carrier?.Oid != null)
                 objCMR.Carrier = objCMR.Session.GetObjectByKey<Party>(AES.GoodsShipment.Carrier.Oid);
 
-            string NAD44t3 = objCMR.CarrierTxt + System.Environment.NewLine + AES.GoodsShipment.ActiveBorderTransportMeansIdentificationNumber;
+            string NAD44t3 = objCMR.CarrierTxt + System.Environment.NewLine + AES.GoodsShipment?.ActiveBorderTransportMeansIdentificationNumber;
 
             // Label 18
             objCMR.DirectionsToFreightPayment = string.Format(@"{0} {1}", AES?.GoodsShipment?.DeliveryTermsCode?.Code ?? "", AES?.GoodsShipment?.DeliveryTermsLocation ?? "");
 
             // Label 16
-            if (AES?.GoodsShipment.Consignor?.Oid != null)
+            if (AES?.GoodsShipment?.Consignor?.Oid != null)
             {
                 Party party = objCMR.Session.GetObjectByKey<Party>(AES.GoodsShipment.Consignor.Oid);
                 // Format "{1}{0}{2}" puts the city first, a line break, then the country code,
@@ -183,7 +183,7 @@ namespace lit.Module.Controllers.AES
 
             // Only the first transport equipment entry supplies the container number; further
             // containers are not listed.
-            if (AES.GoodsShipment.TransportEquipment?.Count > 0)
+            if (AES.GoodsShipment?.TransportEquipment?.Count > 0)
                 objCMR.Item.MarksAndNumbers = AES.GoodsShipment.TransportEquipment[0].ContainerIdentificationNumber;
 
             if (AES.GoodsShipment != null)
@@ -225,7 +225,7 @@ namespace lit.Module.Controllers.AES
             if (AES?.GoodsShipment?.ActiveBorderTransportMeansTypeOfIdentification?.Code != null)
                 obj.TransportMeansTypeOfIdentification = obj.Session.GetObjectByKey<RDTypeOfIdentificationOfMeansOfTransport>(AES.GoodsShipment.ActiveBorderTransportMeansTypeOfIdentification.Code);
 
-            obj.TransportMeansIdentificationNumber = AES.GoodsShipment.ActiveBorderTransportMeansIdentificationNumber;
+            obj.TransportMeansIdentificationNumber = AES.GoodsShipment?.ActiveBorderTransportMeansIdentificationNumber;
 
             if (AES?.GoodsShipment?.ActiveBorderTransportMeansNationality != null)
                 obj.TransportMeansNationality = obj.Session.GetObjectByKey<Country>(AES.GoodsShipment.ActiveBorderTransportMeansNationality.Oid);
@@ -262,8 +262,8 @@ namespace lit.Module.Controllers.AES
             if (AES?.GoodsShipment?.DeliveryTermsCode?.Code != null)
                 obj.DeliveryTermsCode = obj.Session.GetObjectByKey<RDDeliveryTerm>(AES?.GoodsShipment?.DeliveryTermsCode?.Code);
 
-            obj.DeliveryTermsLocation = AES.GoodsShipment.DeliveryTermsLocation;
-            obj.DeliveryTermsUN_LOCODE = AES.GoodsShipment.DeliveryTermsUN_LOCODE;
+            obj.DeliveryTermsLocation = AES.GoodsShipment?.DeliveryTermsLocation;
+            obj.DeliveryTermsUN_LOCODE = AES.GoodsShipment?.DeliveryTermsUN_LOCODE;
             if (AES?.GoodsShipment?.DeliveryTermsCountry != null)
                 obj.DeliveryTermsCountry = obj.Session.GetObjectByKey<Country>(AES.GoodsShipment.DeliveryTermsCountry.Oid);
             if (AES?.GoodsShipment?.Consignor?.Oid != null)
@@ -275,7 +275,7 @@ namespace lit.Module.Controllers.AES
             if (AES?.GoodsShipment?.ActiveBorderTransportMeansTypeOfIdentification?.Code != null)
                 obj.TransportMeansTypeOfIdentification = obj.Session.GetObjectByKey<RDTypeOfIdentificationOfMeansOfTransport>(AES.GoodsShipment.ActiveBorderTransportMeansTypeOfIdentification.Code);
 
-            obj.TransportMeansIdentificationNumber = AES.GoodsShipment.ActiveBorderTransportMeansIdentificationNumber;
+            obj.TransportMeansIdentificationNumber = AES.GoodsShipment?.ActiveBorderTransportMeansIdentificationNumber;
 
             if (AES?.GoodsShipment?.ActiveBorderTransportMeansNationality != null)
                 obj.TransportMeansNationality = obj.Session.GetObjectByKey<Country>(AES.GoodsShipment.ActiveBorderTransportMeansNationality.Oid);
