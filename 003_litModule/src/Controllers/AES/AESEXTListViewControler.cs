@@ -124,7 +124,8 @@ namespace lit.Module.Controllers.AES
             var inv = os.CreateObject<Invoice>();
             inv.GoodsDeclaration.MRN = hdr.MRN;
             inv.GoodsDeclaration.LRN = hdr.LRN;
-            inv.GoodsDeclaration.GrossMass = hdr.Consignment.GrossMass;
+            if (hdr.Consignment != null)
+                inv.GoodsDeclaration.GrossMass = hdr.Consignment.GrossMass;
             if (hdr?.Consignment?.Carrier?.Oid != null)
                 inv.Customer = inv.Session.GetObjectByKey<lit.Module.BusinessObjects.Party>(hdr.Consignment.Carrier.Oid);
 
