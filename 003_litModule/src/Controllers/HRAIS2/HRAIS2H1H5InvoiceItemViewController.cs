@@ -119,8 +119,10 @@ namespace lit.Module.Controllers.HRAIS2
                     GoodsCatalogueItem it = os.GetObject<GoodsCatalogueItem>(item.CatalogueCode);
                     it.Name = item.Description;
                     it.NetWeightFactorRate = item.NetMassFactorRate;
-                    it.CommodityCode = it.Session.GetObjectByKey<TARICGoodsNomenclature>(item.CommodityCode.SID);
-                    it.OriginCountry = it.Session.GetObjectByKey<Country>(item.CountryOfOrigin.Oid);
+                    if (item.CommodityCode != null)
+                        it.CommodityCode = it.Session.GetObjectByKey<TARICGoodsNomenclature>(item.CommodityCode.SID);
+                    if (item.CountryOfOrigin != null)
+                        it.OriginCountry = it.Session.GetObjectByKey<Country>(item.CountryOfOrigin.Oid);
                     it.SupplementaryUnitFactorRate = (float)item.SupplementaryUnitFactorRate;
                 }
             }
