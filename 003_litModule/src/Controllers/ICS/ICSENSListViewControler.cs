@@ -98,7 +98,7 @@ namespace lit.Module.Controllers.ICS
             receipt.TransportMeansTypeOfIdentification = receipt.Session.GetObjectByKey<RDTypeOfIdentificationOfMeansOfTransport>(((ICSENSHeader)ics).TransportModeAtTheBorder.Code);
             // A missing transport identity is stored as an empty string, not null.
             receipt.TransportMeansIdentificationNumber =  ((ICSENSHeader)ics).MeansOfTransportCrossingBorderIdentity ?? "";
-            receipt.TransportMeansNationality = receipt.Session.GetObjectByKey<Country>(((ICSENSHeader)ics).MeansOfTransportCrossingBorderNationality.Oid);
+            if (ics?.MeansOfTransportCrossingBorderNationality?.Oid != null) receipt.TransportMeansNationality = receipt.Session.GetObjectByKey<Country>(((ICSENSHeader)ics).MeansOfTransportCrossingBorderNationality.Oid);
 
             // The mode of transport is set only when the border transport mode has a non-empty
             // code.
@@ -134,7 +134,7 @@ namespace lit.Module.Controllers.ICS
             var tenvtype = ics?.TransportModeAtTheBorder;
             invoice.TransportMeansTypeOfIdentification = invoice.Session.GetObjectByKey<RDTypeOfIdentificationOfMeansOfTransport>(((ICSENSHeader)ics).TransportModeAtTheBorder.Code);
             invoice.TransportMeansIdentificationNumber = ((ICSENSHeader)ics).MeansOfTransportCrossingBorderIdentity ?? "";
-            invoice.TransportMeansNationality = invoice.Session.GetObjectByKey<Country>(((ICSENSHeader)ics).MeansOfTransportCrossingBorderNationality.Oid);
+            if (ics?.MeansOfTransportCrossingBorderNationality?.Oid != null) invoice.TransportMeansNationality = invoice.Session.GetObjectByKey<Country>(((ICSENSHeader)ics).MeansOfTransportCrossingBorderNationality.Oid);
 
             if (!string.IsNullOrEmpty(ics?.TransportModeAtTheBorder.Code))
             {
@@ -265,9 +265,8 @@ namespace lit.Module.Controllers.ICS
 
             String[] tdocarr = { "N730" };
             // Collects the certificates of all goods items whose type code is in tdocarr, keyed by
-            // type code, so two certificates of the same type anywhere in the header make
-            // ToDictionary throw.
-            var td = ics!=null ? ics.GoodsItem.SelectMany(x => x.ProducedDocumentCertificates).Where(x => tdocarr.Contains(x.Type.Code)).Select(x => new { Type = x.Type, ReferenceNumber = x.ReferenceNumber }).ToDictionary(x => x.Type.Code, x => x.ReferenceNumber) : null;
+            // type code, keeping the first certificate of each type found in the header.
+            var td = ics!=null ? ics.GoodsItem.SelectMany(x => x.ProducedDocumentCertificates).Where(x => tdocarr.Contains(x.Type.Code)).Select(x => new { Type = x.Type, ReferenceNumber = x.ReferenceNumber }).GroupBy(x => x.Type.Code).ToDictionary(g => g.Key, g => g.First().ReferenceNumber) : null;
 
             if (td != null)
             {
