@@ -92,12 +92,12 @@ namespace lit.Module.Controllers.ICS2
                 invoice.Customer = invoice.Session.GetObjectByKey<Party>(ens.ConsignmentMasterLevel.Carrier.Oid);
             if (ens?.ActiveBorderTransportMeansTypeOfMeansOfTransport != null)
             {
-                invoice.TransportMeansTypeOfIdentification = invoice.Session.GetObjectByKey<RDTypeOfIdentificationOfMeansOfTransport>(ens.ActiveBorderTransportMeansTypeOfIdentification.Code);
+                invoice.TransportMeansTypeOfIdentification = ens.ActiveBorderTransportMeansTypeOfIdentification != null ? invoice.Session.GetObjectByKey<RDTypeOfIdentificationOfMeansOfTransport>(ens.ActiveBorderTransportMeansTypeOfIdentification.Code) : null;
                 invoice.TransportMeansIdentificationNumber = ens.ActiveBorderTransportMeansIdentity ?? "";
-                invoice.TransportMeansNationality = invoice.Session.GetObjectByKey<Country>(ens.ActiveBorderTransportMeansNationality.Oid);
+                invoice.TransportMeansNationality = ens.ActiveBorderTransportMeansNationality != null ? invoice.Session.GetObjectByKey<Country>(ens.ActiveBorderTransportMeansNationality.Oid) : null;
             }
 
-            if (!string.IsNullOrEmpty(ens?.ActiveBorderTransportMeansModeOfTransport.Code))
+            if (!string.IsNullOrEmpty(ens?.ActiveBorderTransportMeansModeOfTransport?.Code))
                 invoice.ModeOfTransport = invoice.Session.GetObjectByKey<RDTransportMode>(ens.ActiveBorderTransportMeansModeOfTransport.Code);
             invoice.DeclarationType = SetDocumentClass(invoice.Session);
 
@@ -125,12 +125,12 @@ namespace lit.Module.Controllers.ICS2
                 invoice.Customer = invoice.Session.GetObjectByKey<Party>(ens.ConsignmentMasterLevel.Carrier.Oid);
             if (ens?.ActiveBorderTransportMeansTypeOfMeansOfTransport != null)
             {
-                invoice.TransportMeansTypeOfIdentification = invoice.Session.GetObjectByKey<RDTypeOfIdentificationOfMeansOfTransport>(ens.ActiveBorderTransportMeansTypeOfIdentification.Code);
+                invoice.TransportMeansTypeOfIdentification = ens.ActiveBorderTransportMeansTypeOfIdentification != null ? invoice.Session.GetObjectByKey<RDTypeOfIdentificationOfMeansOfTransport>(ens.ActiveBorderTransportMeansTypeOfIdentification.Code) : null;
                 invoice.TransportMeansIdentificationNumber = ens.ActiveBorderTransportMeansIdentity ?? "";
-                invoice.TransportMeansNationality = invoice.Session.GetObjectByKey<Country>(ens.ActiveBorderTransportMeansNationality.Oid);
+                invoice.TransportMeansNationality = ens.ActiveBorderTransportMeansNationality != null ? invoice.Session.GetObjectByKey<Country>(ens.ActiveBorderTransportMeansNationality.Oid) : null;
             }
 
-            if (!string.IsNullOrEmpty(ens?.ActiveBorderTransportMeansModeOfTransport.Code))
+            if (!string.IsNullOrEmpty(ens?.ActiveBorderTransportMeansModeOfTransport?.Code))
                 invoice.ModeOfTransport = invoice.Session.GetObjectByKey<RDTransportMode>(ens.ActiveBorderTransportMeansModeOfTransport.Code);
             // The document class is resolved in the invoice's session, so the same record is
             // shared with the invoice being created.
@@ -239,7 +239,7 @@ namespace lit.Module.Controllers.ICS2
             }
             if (ens?.ConsignmentMasterLevel?.Carrier?.Oid != null)
             {
-                if (i1Header.GoodsShipment.SupportingDocument.Count < 2)
+                while (i1Header.GoodsShipment.SupportingDocument.Count < 2)
                     i1Header.GoodsShipment.SupportingDocument.Add(new HRAIS2I1SupportingDocument(i1Header.GoodsShipment.SupportingDocument.Session));
                 i1Header.GoodsShipment.SupportingDocument[1].Seq = 2;
                 i1Header.GoodsShipment.SupportingDocument[1].Type = i1Header.Session.FindObject<RDSupportingDocumentType>(new BinaryOperator(nameof(RDSupportingDocumentType.Code), "7REG"));
