@@ -165,6 +165,7 @@ namespace lit.Module.Controllers
         static void SetCertificateProvider()
         {
             bool ok = true;
+            int activeSlot = 0;
             List<String> installedproviders = g2bClient.FindInstalledProviders();
             String selectedprovider = null;
 
@@ -203,11 +204,13 @@ namespace lit.Module.Controllers
                 catch (Exception)
                 {
                     XtraMessageBox.Show(CaptionHelper.GetLocalizedText(@"Messages", @"OpenPKCS11StorageFailed"),"", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                    ok = false;
                 }
             }
             else
             {
                 XtraMessageBox.Show(CaptionHelper.GetLocalizedText(@"Messages", @"NoCertificateProvider"),"", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ok = false;
             }
 
             // storageisOpen may be true from an earlier call, so slot selection can repeat against
@@ -246,20 +249,28 @@ namespace lit.Module.Controllers
                         // set.
                         int nslot = Array.FindIndex(slotz, row => row.Contains(result.ToString()));
                         g2bClient.certificateManager.SetActiveSlot(nslot + 1);
+                        activeSlot = nslot;
+                    }
+                    else
+                    {
+                        ok = false;
                     }
                 }
             }
+            else
+            {
+                ok = false;
+            }
 
-            // ok only turns false when no slots were found; a failed provider or cancelled slot
-            // dialog still reaches OpenSession.
+            // ok turns false when no provider, storage or slot is available, or the slot dialog
+            // was cancelled.
             if (ok)
             {
                 g2bClient.certificateManager.OpenSession();
                 if (!g2bClient.certificateManager.IsLoggedIn())
                 {
-                    // PIN need and login state are always read from the first slot, whichever slot
-                    // was made active.
-                    int slot_no = 0;
+                    // PIN need and login state are read from the slot that was made active.
+                    int slot_no = activeSlot;
                     TElPKCS11SlotInfo SlotInfo = g2bClient.certificateManager.GetSlots()[slot_no];
                     bool pug = SlotInfo.PinNeeded();
                     // At most two attempts: the second exists only to retry with a PIN when the
