@@ -94,7 +94,7 @@ namespace lit.Module.Controllers.NCTS.TRA {
                 nctsreceipt.TransportMeansTypeOfIdentification = nctsreceipt.Session.GetObjectByKey<RDTypeOfIdentificationOfMeansOfTransport>(
                nctstra.Consignment.ActiveBorderTransportMeans[0].Code.Code);
                 nctsreceipt.TransportMeansIdentificationNumber = nctstra.Consignment.ActiveBorderTransportMeans[0].IdentificationNumber ?? "";
-                nctsreceipt.TransportMeansNationality = nctsreceipt.Session.GetObjectByKey<Country>(
+                nctsreceipt.TransportMeansNationality = nctstra.Consignment.ActiveBorderTransportMeans[0].Nationality == null ? null : nctsreceipt.Session.GetObjectByKey<Country>(
                nctstra.Consignment.ActiveBorderTransportMeans[0].Nationality.Oid);
             }
 
@@ -131,7 +131,7 @@ namespace lit.Module.Controllers.NCTS.TRA {
                 invoice.TransportMeansTypeOfIdentification = invoice.Session.GetObjectByKey<RDTypeOfIdentificationOfMeansOfTransport>(
                nctstra.Consignment.ActiveBorderTransportMeans[0].Code.Code);
                 invoice.TransportMeansIdentificationNumber = nctstra.Consignment.ActiveBorderTransportMeans[0].IdentificationNumber ?? "";
-                invoice.TransportMeansNationality = invoice.Session.GetObjectByKey<Country>(
+                invoice.TransportMeansNationality = nctstra.Consignment.ActiveBorderTransportMeans[0].Nationality == null ? null : invoice.Session.GetObjectByKey<Country>(
                nctstra.Consignment.ActiveBorderTransportMeans[0].Nationality.Oid);
             }
 
@@ -193,6 +193,7 @@ namespace lit.Module.Controllers.NCTS.TRA {
 
             // Items come from the first house consignment only. Each new item is created in the
             // shipment's session so the collection accepts it.
+            if ((nctstra.Consignment?.HouseConsignment?.Count ?? 0) > 0)
             foreach (var nctsitem in nctstra.Consignment.HouseConsignment[0].ConsignmentItem) {
                 GSIRequestShipmentItem gsiitem = new GSIRequestShipmentItem(gsishipment.GSIRequestShipmentItem.Session);
                 gsiitem.DescriptionOfGoods = nctsitem.DescriptionOfGoods;
@@ -273,7 +274,7 @@ namespace lit.Module.Controllers.NCTS.TRA {
             var itemlist = new List<string>();
             cmrh.Item.GrossMass = nctstra.GrossMass;
             // Only the first transport equipment's container number is used as marks and numbers.
-            if ((nctstra.Consignment.TransportEquipment?.Count??0) > 0) {
+            if ((nctstra.Consignment?.TransportEquipment?.Count??0) > 0) {
                 cmrh.Item.MarksAndNumbers = nctstra.Consignment.TransportEquipment[0].ContainerIdentificationNumber;
             }
             int cnofpacks = 0;
