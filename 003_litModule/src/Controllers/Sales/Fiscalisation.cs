@@ -321,14 +321,14 @@ namespace lit.Module.Controllers.Sales
             // a category goes into the "X" (not subject) group.
             List<PDV> pdvlist = inv.InvoiceLine.Where(x => x.TaxTariff.Scheme.Code == "VAT").GroupBy(t => new { t?.TaxTariff?.Category?.Code, t.TaxPercent }).Select(t => new PDV(t.Key?.Code ?? "X", t.Key.TaxPercent, t.Sum(ta => ta.LineExtensionAmount), t.Sum(ta => ta.TaxAmount))).ToList();
 
-            // Once any S or Z group exists, the Pdv list is filled with every group, including
-            // exempt and not-subject ones.
+            // Once any S or Z group exists, the Pdv list is filled with the S and Z groups only;
+            // exempt and not-subject ones are reported in their own totals below.
             if (pdvlist.Count(x => pdvcat.Contains(x.Category)) > 0)
             {
                 rn.Pdv = new List<Raverus.FiskalizacijaDEV.Schema.PorezType>();
 
                 Raverus.FiskalizacijaDEV.Schema.PorezType porezType;
-                foreach (var pdv_cat in pdvlist)
+                foreach (var pdv_cat in pdvlist.Where(x => pdvcat.Contains(x.Category)))
                 {
                     porezType = new Raverus.FiskalizacijaDEV.Schema.PorezType();
                     porezType.Osnovica = pdv_cat.Osnovica.ToString("#0.00", System.Globalization.CultureInfo.InvariantCulture);
