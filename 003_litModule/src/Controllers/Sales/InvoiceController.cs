@@ -103,9 +103,15 @@ namespace lit.Module.Controllers.Sales
                 return;
             }
 
-            // GeteDeliveryClient returns null when the provider is set to No, so this call assumes
-            // a provider is configured.
-            if (GeteDeliveryClient().CheckIdentifier(_invoice.SellerSupplierParty?.NatId ?? "", customernatid))
+            // GeteDeliveryClient returns null when the provider is set to No, and then nothing
+            // is checked.
+            var _client = GeteDeliveryClient();
+            if (_client == null)
+            {
+                return;
+            }
+
+            if (_client.CheckIdentifier(_invoice.SellerSupplierParty?.NatId ?? "", customernatid))
             {
                 XtraMessageBox.Show($"Identifikator kupca postoji u AMS{System.Environment.NewLine}","", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
