@@ -41,6 +41,7 @@ namespace DevExpress.ExpressApp
 
     public class WinMessageOptions { public string Caption { get; set; } public WinMessageType Type { get; set; } }
     public class WebMessageOptions { public InformationPosition Position { get; set; } }
+    public class UserFriendlyException : Exception { public UserFriendlyException(string message) : base(message) { } }
     public class MessageOptions
     {
         public string Message { get; set; }

@@ -64,8 +64,7 @@ namespace lit.Module.Controllers.Sales {
 
         /// <summary>
         /// Builds the client from the current user's company G2B data. When the provider is None no
-        /// client is created and null is returned, and each call retries the setup because Client
-        /// stays null; callers dereference the result without a check.
+        /// client is created and a UserFriendlyException is thrown, so callers never receive null.
         /// </summary>
         private IeDeliveryClient GeteDeliveryClient() {
             if (Client == null) {
@@ -90,9 +89,10 @@ namespace lit.Module.Controllers.Sales {
                         _g2bdata.eDeliveryProviderApiKey,
                         _g2bdata.eDeliveryModeIsTest);
 
-                if (_provider != eDeliveryProvider.None) {
-                    Client = new eDeliveryFactory().Create(_Client);
+                if (_provider == eDeliveryProvider.None) {
+                    throw new UserFriendlyException("No eDelivery provider is set for the company.");
                 }
+                Client = new eDeliveryFactory().Create(_Client);
 
                 return Client;
             }
