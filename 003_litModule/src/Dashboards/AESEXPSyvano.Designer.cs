@@ -296,7 +296,7 @@ namespace lit.Module.Dashboards {
             // 
             dimension5.DataMember = "GoodsShipment.Header.IssueDate";
             dimension5.DateTimeFormat.DateFormat = DevExpress.DashboardCommon.DateFormat.Short;
-            dimension5.DateTimeGroupInterval = DevExpress.DashboardCommon.DateTimeGroupInterval.WeekYear;
+            dimension5.DateTimeGroupInterval = DevExpress.DashboardCommon.DateTimeGroupInterval.DayMonthYear;
             resources.ApplyResources(dimension5, "dimension5");
             // 
             // gridDimensionColumn5
