@@ -147,7 +147,6 @@ namespace lit.Module.DatabaseUpdate
             /// so lookups by those fields can match more than one row.
             /// </summary>
             public static List<_extCountry> data = new List<_extCountry>() {
-              new _extCountry() { a3Code = "HRK"   ,a2Code = "HR",  n3Code = "191"  , Name = "Republika Hrvatska"},
               new _extCountry() { a3Code = "DEU"   ,a2Code = "DE",  n3Code = "276"  , Name = "Savezna republika Njemačka"},
               new _extCountry() { a3Code = "AUT"   ,a2Code = "AT",  n3Code = "040"  , Name = "Austrija"},
               new _extCountry() { a3Code = "BEL"   ,a2Code = "BE",  n3Code = "056"  , Name = "Belgija"},
@@ -610,7 +609,7 @@ namespace lit.Module.DatabaseUpdate
             /// </summary>
             public static List<_extInvoiceType_data> data = new List<_extInvoiceType_data>() {
               new _extInvoiceType_data() { Code = "INV01"   , Name = "Redovne isporuke"            , DueDay = 0  ,SeparatedByYear = true, SeparatedByOU = true, SeparatedByDev = true,
-                  SeqIdExp = "INVOICE_INV01_Y{0:YY}_OU{1}", RefNumExp = "{0,5:#####}{3}{1}{3}{2}", RefNumExpSep = "/", TraceabilityLevel = 1,
+                  SeqIdExp = "INVOICE_INV01_Y{0:yy}_OU{1}", RefNumExp = "{0,5:#####}{3}{1}{3}{2}", RefNumExpSep = "/", TraceabilityLevel = 1,
                   PaymentType = "G", DebitCashRegister = "", Report = "Račun R1"
                 , CreditorModel = "HR00", CreditorReferenceGenExp = "{0}"}
               };
