@@ -20,7 +20,7 @@ namespace lit.Module.Generators.AES
         /// </summary>
         public bool IsEmpty()
         {
-            return string.IsNullOrWhiteSpace(Type) && TransportDocument.Length == 0;
+            return string.IsNullOrWhiteSpace(Type) && (TransportDocument == null || TransportDocument.Length == 0);
         }
     }       //AlternativeEvidenceType03
 }       //namespace
