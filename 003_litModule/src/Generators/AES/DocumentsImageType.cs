@@ -28,12 +28,12 @@ namespace lit.Module.Generators.AES
             DocumentImage = documentImage;
         }
         /// <summary>
-        /// Tests the Length of the file type and of the bytes, so null values are not treated as
+        /// Tests the Length of the file type and of the bytes; null values are treated as
         /// empty here.
         /// </summary>
         public bool IsEmpty()
         {
-            return FileType.Length == 0 && DocumentImage.Length == 0;
+            return string.IsNullOrEmpty(FileType) && (DocumentImage == null || DocumentImage.Length == 0);
         }
     }   //DocumentsImageType
 }       //namespace
