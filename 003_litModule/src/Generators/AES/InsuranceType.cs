@@ -18,7 +18,7 @@ namespace lit.Module.Generators.AES
         /// </summary>
         public bool IsEmpty()
         {
-            return string.IsNullOrWhiteSpace(GuaranteeType) && GuaranteeReference.Length == 0;
+            return string.IsNullOrWhiteSpace(GuaranteeType) && (GuaranteeReference == null || GuaranteeReference.Length == 0);
         }
     }   //InsuranceType
 }       //namespace
