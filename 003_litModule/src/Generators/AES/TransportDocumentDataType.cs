@@ -41,7 +41,7 @@ namespace lit.Module.Generators.AES
         {
             return string.IsNullOrWhiteSpace(TransportDocumentReference) && string.IsNullOrWhiteSpace(ShippingMarks) && string.IsNullOrWhiteSpace(TypeOfPackages) 
                 && NumberOfPackages == 0 && GrossMass == 0 && string.IsNullOrWhiteSpace(HarmonizedSystemSubHeading) && string.IsNullOrWhiteSpace(ShippingMarks) && string.IsNullOrWhiteSpace(DescriptionOfGoods)
-                && CustomsData.Count() == 0;
+                && (CustomsData == null || CustomsData.Count() == 0);
         }
     }   //TransportDocumentDataType
 }       //namespace
