@@ -431,9 +431,8 @@ namespace lit.Module.Generators
 
         public static void WriteTag(XmlWriter writer, string localName, decimal value)
         {
-            // The text comes from ToString, which follows the current culture. The namespaced
-            // overload uses XmlConvert instead.
-            writer.WriteElementString(localName, null, value.ToString());
+            // The text comes from XmlConvert, the same as in the namespaced overload.
+            writer.WriteElementString(localName, null, XmlConvert.ToString(value));
         }
 
         public static void WriteTag(XmlWriter writer, string prefix, string localName, string ns, decimal value)
@@ -453,7 +452,7 @@ namespace lit.Module.Generators
 
         public static void WriteTag(XmlWriter writer, string localName, double value)
         {
-            writer.WriteElementString(localName, null, value.ToString());
+            writer.WriteElementString(localName, null, XmlConvert.ToString(value));
         }
 
         public static void WriteTag(XmlWriter writer, string prefix, string localName, string ns, float value)
