@@ -155,7 +155,7 @@ namespace lit.Module.Generators
             // gives "010121", "00" and "00". A code shorter than 10 characters throws here.
             if (item.CommodityCode == null) CommodityCode = new CommodityCodeType("", "", "", new string[0], new string[0]);
             else CommodityCode = new CommodityCodeType(item.CommodityCode.goodsNomenclatureCode.Substring(0, 6), item.CommodityCode.goodsNomenclatureCode.Substring(6, 2),
-                           item.CommodityCode.goodsNomenclatureCode.Substring(8, 2), item.TARICAdditionalCode.Select(x => x.Code == null ? "" : x.Code.Code).ToArray(), item.NationalAdditionalCode.Select(x => x.Code.Code).ToArray());
+                           item.CommodityCode.goodsNomenclatureCode.Substring(8, 2), item.TARICAdditionalCode.Select(x => x.Code == null ? "" : x.Code.Code).ToArray(), item.NationalAdditionalCode.Select(x => x.Code == null ? "" : x.Code.Code).ToArray());
             GoodsMeasure = new GoodsMeasureType(item.GrossMass, item.NetMass, item.SupplementaryUnits);
             InvoiceLine = new InvoiceLineType(item.ItemAmountInvoiced);
             // Tax base that holds only the item's customs value, used just below to extend the
