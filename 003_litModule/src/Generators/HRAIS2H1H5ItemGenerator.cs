@@ -302,9 +302,8 @@ namespace lit.Module.Generators
 
             foreach (var gddate in invdates)
             {
-                // This compares the full DateTime while invdates holds only the date part, so
-                // invoices whose date carries a time of day are left out.
-                var invarr = d.HRAIS2H1H5Invoice.Where(x => x.PreviousDocumentDate == gddate).OrderBy(x => x.Seq).ToArray();
+                // This compares the date part only, matching how invdates was built.
+                var invarr = d.HRAIS2H1H5Invoice.Where(x => x.PreviousDocumentDate.Date == gddate).OrderBy(x => x.Seq).ToArray();
 
                 HRAIS2H1H5GoodsShipment g;
 
@@ -341,13 +340,13 @@ namespace lit.Module.Generators
                 }
 
                 // Items are regenerated per shipment with that date's invoices in Seq order.
-                genItemsShipment(d, g, d.HRAIS2H1H5Invoice.Where(x => x.PreviousDocumentDate == gddate).OrderBy(x => x.Seq).ToArray());
+                genItemsShipment(d, g, d.HRAIS2H1H5Invoice.Where(x => x.PreviousDocumentDate.Date == gddate).OrderBy(x => x.Seq).ToArray());
 
 
 
                 // Previous documents are attached per shipment, once per type and reference
                 // number, only for invoices with a non-empty previous document type.
-                var gaarr = d.HRAIS2H1H5Invoice.Where(x => !String.IsNullOrEmpty(x.PreviousDocumentType?.Code) && x.PreviousDocumentDate == gddate).OrderBy(x => x.PreviousDocumentDate).ToArray();
+                var gaarr = d.HRAIS2H1H5Invoice.Where(x => !String.IsNullOrEmpty(x.PreviousDocumentType?.Code) && x.PreviousDocumentDate.Date == gddate).OrderBy(x => x.PreviousDocumentDate).ToArray();
                 for(int z = 0; z < gaarr.Length; z++)
                 {
                     var inv = gaarr[z];
