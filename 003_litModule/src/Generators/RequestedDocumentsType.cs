@@ -22,7 +22,7 @@ namespace lit.Module.Generators
 
         public bool IsEmpty()
         {
-            // This relies on DocumentsImage.IsEmpty, which throws on null fields.
+            // This relies on DocumentsImage.IsEmpty, which treats null fields as empty.
             return string.IsNullOrWhiteSpace(Type) && string.IsNullOrWhiteSpace(Description) && string.IsNullOrWhiteSpace(CCQualifier) && DocumentsImage.IsEmpty();
         }
     }
@@ -43,9 +43,9 @@ namespace lit.Module.Generators
 
         public bool IsEmpty()
         {
-            // Both FileType and DocumentImage must be non-null. This uses Length and not
+            // Null FileType or DocumentImage counts as empty. This uses IsNullOrEmpty and not
             // IsNullOrWhiteSpace, so a whitespace file type is not empty.
-            return FileType.Length == 0 && DocumentImage.Length == 0;
+            return string.IsNullOrEmpty(FileType) && (DocumentImage == null || DocumentImage.Length == 0);
         }
     }
 }
