@@ -265,12 +265,13 @@ namespace lit.Module.Generators.Sales {
     public AddressType[] OriginAddress;
 
     /// <summary>
-    /// The Description parameter is never stored, so Description stays null whatever is passed in.
+    /// The Description parameter is stored as given, so Description stays null when none is passed in.
     /// Arrays other than CommodityClassification and ClassifiedTaxCategory also stay null.
     /// </summary>
     public ItemType(string name, string[] Description = null) {
       this = default(ItemType);
       Name = name;
+      this.Description = Description;
       OriginCountry = new CountryType();
       CommodityClassification = new CommodityClassificationType[0];
       ClassifiedTaxCategory = new TaxCategoryType[0];
