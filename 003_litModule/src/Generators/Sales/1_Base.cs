@@ -342,8 +342,8 @@ namespace lit.Module.Generators.Sales {
     }
 
     /// <summary>
-    /// ValidityPeriod.IsEmpty reads DescriptionCode.Length, so it throws when PriceList was
-    /// default-constructed and the period's arrays are null.
+    /// ValidityPeriod.IsEmpty treats null arrays as empty, so a default-constructed PriceList
+    /// reads as empty.
     /// </summary>
     public Boolean IsEmpty() {
       return String.IsNullOrWhiteSpace(ID) &&

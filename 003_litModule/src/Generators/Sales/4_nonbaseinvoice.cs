@@ -35,8 +35,8 @@ namespace lit.Module.Generators.Sales {
     }
 
     /// <summary>
-    /// Reads DescriptionCode.Length and Description.Length directly, so it throws on a
-    /// default(PeriodType).
+    /// Treats null DescriptionCode and Description arrays as empty, so a default(PeriodType)
+    /// reads as empty.
     /// </summary>
     public Boolean IsEmpty() {
       return string.IsNullOrWhiteSpace(StartDate) &&
@@ -44,8 +44,8 @@ namespace lit.Module.Generators.Sales {
              string.IsNullOrWhiteSpace(EndDate) &&
              string.IsNullOrWhiteSpace(EndTime) &&
              DurationMeasure == 0 &&
-             DescriptionCode.Length == 0 &&
-             Description.Length == 0;
+             (DescriptionCode == null || DescriptionCode.Length == 0) &&
+             (Description == null || Description.Length == 0);
     }
 
   }
