@@ -604,7 +604,7 @@ namespace lit.Module.Generators.Sales
                                 new TaxCategoryType[] { new TaxCategoryType(src.AllowanceTaxTariff.Category.Code,
                                                                             src.AllowanceTaxTariff.Rate,
                                                                             new TaxSchemeType(src.AllowanceTaxTariff.Scheme.Code),
-                                                                            new string[] { src.AllowanceTaxTariff.ExemptionCode.TaxExemptionReason}
+                                                                            string.IsNullOrEmpty(src.AllowanceTaxTariff.ExemptionCode?.TaxExemptionReason) ? new string[0] : new string[] { src.AllowanceTaxTariff.ExemptionCode.TaxExemptionReason}
                                                                         )});
                 list.Add(item);
             }
@@ -618,7 +618,7 @@ namespace lit.Module.Generators.Sales
                                 new TaxCategoryType[] { new TaxCategoryType(src.ChargeTaxTariff.Category.Code,
                                                                             src.ChargeTaxTariff.Rate,
                                                                             new TaxSchemeType(src.ChargeTaxTariff.Scheme.Code),
-                                                                            new string[] { src.ChargeTaxTariff.ExemptionCode.TaxExemptionReason}
+                                                                            string.IsNullOrEmpty(src.ChargeTaxTariff.ExemptionCode?.TaxExemptionReason) ? new string[0] : new string[] { src.ChargeTaxTariff.ExemptionCode.TaxExemptionReason}
                                                                         )});
                 // Only the charge's tax category is given the HR category name; the allowance's
                 // category keeps none.
@@ -1128,7 +1128,7 @@ namespace lit.Module.Generators.Sales
             item.PaymentID = new string[] { $"{src.Payment.CreditorModel} {src.Payment.CreditorReference}" };
             // The description is split on the full newline sequence, and blank lines are removed,
             // each remaining line becoming an InstructionNote.
-            item.InstructionNote = src.Payment.Description.Split(new string[] { Environment.NewLine }, StringSplitOptions.None).Where(s => !string.IsNullOrWhiteSpace(s)).ToArray();
+            item.InstructionNote = (src.Payment.Description ?? "").Split(new string[] { Environment.NewLine }, StringSplitOptions.None).Where(s => !string.IsNullOrWhiteSpace(s)).ToArray();
 
             return new PaymentMeansType[] { item };
         }
@@ -1222,7 +1222,7 @@ namespace lit.Module.Generators.Sales
                     src.AllowanceTaxTariff?.Category?.Code ?? "",
                     src.AllowanceTaxTariff?.CategoryName ?? "",
                     -src.AllowanceAmount,
-                    -Math.Round(src.AllowanceAmount * (src.AllowanceTaxTariff?.Rate ?? 0m),2),
+                    -Math.Round(src.AllowanceAmount * (src.AllowanceTaxTariff?.Rate ?? 0m) / 100m,2),
                     src.AllowanceTaxTariff?.ExemptionCode?.TaxExemptionReasonCode,
                     src.AllowanceTaxTariff?.ExemptionCode?.TaxExemptionReason));
             }
@@ -1238,7 +1238,7 @@ namespace lit.Module.Generators.Sales
                     src.ChargeTaxTariff?.Category?.Code ?? "",
                     src.ChargeTaxTariff?.CategoryName ?? "",
                     src.ChargeAmount, 
-                    Math.Round(src.ChargeAmount * (src.ChargeTaxTariff?.Rate ?? 0m),2),
+                    Math.Round(src.ChargeAmount * (src.ChargeTaxTariff?.Rate ?? 0m) / 100m,2),
                     src.ChargeTaxTariff?.ExemptionCode?.TaxExemptionReasonCode,
                     src.ChargeTaxTariff?.ExemptionCode?.TaxExemptionReason));
             }
@@ -1390,7 +1390,7 @@ namespace lit.Module.Generators.Sales
                     src.AllowanceTaxTariff?.HRCategory?.Code ?? "",
                     src.AllowanceTaxTariff?.HRCategoryName ?? "",
                     -src.AllowanceAmount,
-                    -Math.Round(src.AllowanceAmount * (src.AllowanceTaxTariff?.Rate ?? 0m), 2),
+                    -Math.Round(src.AllowanceAmount * (src.AllowanceTaxTariff?.Rate ?? 0m) / 100m, 2),
                     src.AllowanceTaxTariff?.ExemptionCode?.TaxExemptionReasonCode,
                     src.AllowanceTaxTariff?.ExemptionCode?.TaxExemptionReason));
             }
@@ -1404,7 +1404,7 @@ namespace lit.Module.Generators.Sales
                     src.ChargeTaxTariff?.HRCategory?.Code ?? "",
                     src.ChargeTaxTariff?.HRCategoryName ?? "",
                     src.ChargeAmount,
-                    Math.Round(src.ChargeAmount * (src.ChargeTaxTariff?.Rate ?? 0m), 2),
+                    Math.Round(src.ChargeAmount * (src.ChargeTaxTariff?.Rate ?? 0m) / 100m, 2),
                     src.ChargeTaxTariff?.ExemptionCode?.TaxExemptionReasonCode,
                     src.ChargeTaxTariff?.ExemptionCode?.TaxExemptionReason));
             }
