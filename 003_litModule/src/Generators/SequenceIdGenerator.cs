@@ -85,8 +85,9 @@ namespace lit.Module.Generators
                 {
                     sequenceGenerator = new SequenceGenerator(sequencesToGenerate);
                 }
-                // The handlers are added on every call, so repeated calls on one session add
-                // duplicate handlers.
+                // Handlers from an earlier call are removed first, so one session holds a single
+                // set of handlers.
+                UnSubscribeFromEvents();
                 SubscribeToEvents();
                 string sequenceToGenerate = GetSequenceName();
                 OnSequenceGenerated(sequenceGenerator.GetNextSequence(sequenceToGenerate));
