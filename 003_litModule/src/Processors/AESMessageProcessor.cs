@@ -283,9 +283,10 @@ namespace lit.Module.Processors
                         if (reader.IsEmptyElement != true)
                         {
                             reader.ReadStartElement("ErrorList", appNamespace);
+                            reader.MoveToContent();
 
                             // Only continues if the first child after ErrorList is an Error.
-                            // Whitespace is skipped by the MoveToContent inside ReadStartElement.
+                            // Whitespace is skipped by the MoveToContent call above.
                             if (reader.LocalName == "Error")
                             {
                                 do
@@ -315,9 +316,10 @@ namespace lit.Module.Processors
                                             case "ElementRefName":
                                                 ie906Error.ElementRefName = reader.ReadElementContentAsString("ElementRefName", appNamespace);
                                                 break;
-                                            // An unknown child is not consumed here, so the loop
-                                            // would keep revisiting the same element.
+                                            // An unknown child is skipped so the loop moves on
+                                            // to the next element.
                                             default:
+                                                reader.Skip();
                                                 break;
                                         }
                                     } while (reader.IsStartElement());
@@ -386,6 +388,7 @@ namespace lit.Module.Processors
                                             ie917Error.ErrorReason = reader.ReadElementContentAsString("ErrorReason", appNamespace);
                                             break;
                                         default:
+                                            reader.Skip();
                                             break;
                                     }
                                 } while (reader.IsStartElement());
