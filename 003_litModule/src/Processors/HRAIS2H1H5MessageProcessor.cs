@@ -284,7 +284,7 @@ namespace lit.Module.Processors
                                     IE906Error ie906Error = new IE906Error();
 
                                     // The inner loop stops at the Error end tag. A child not
-                                    // handled by the switch is left unconsumed.
+                                    // handled by the switch is skipped.
                                     do
                                     {
                                         switch (reader.LocalName)
@@ -302,6 +302,7 @@ namespace lit.Module.Processors
                                                 ie906Error.ElementRefName = reader.ReadElementContentAsString("ElementRefName", appNamespace);
                                                 break;
                                             default:
+                                                reader.Skip();
                                                 break;
                                         }
                                     } while (reader.IsStartElement());
@@ -365,6 +366,7 @@ namespace lit.Module.Processors
                                             ie917Error.ErrorReason = reader.ReadElementContentAsString("ErrorReason", appNamespace);
                                             break;
                                         default:
+                                            reader.Skip();
                                             break;
                                     }
                                 } while (reader.IsStartElement());
