@@ -240,7 +240,7 @@ namespace lit.Module.Processors {
                                     xri.ReadStartElement("Error", namespaceURI);
                                     // Inner loop: each case consumes one child element and moves
                                     // on, so the loop ends at the end tag of Error. Children with
-                                    // other names are not consumed.
+                                    // other names are skipped.
                                     xri.MoveToElement();
                                     var err = new IE906Error();
                                     do {
@@ -251,6 +251,7 @@ namespace lit.Module.Processors {
                                             // an integer.
                                             case "ItemNrRef": err.ItemNrRef = xri.ReadElementContentAsInt("ItemNrRef", namespaceURI); break;
                                             case "ElementRefName": err.ElementRefName = xri.ReadElementContentAsString("ElementRefName", namespaceURI); break;
+                                            default: xri.Skip(); break;
                                         }
                                     } while (xri.IsStartElement());
                                     ReferenceTarget1.ErrorList.Add(err);
@@ -294,8 +295,7 @@ namespace lit.Module.Processors {
                                 xri.MoveToElement();
                                 var err = new IE917Error();
                                 // Each recognised child is consumed by ReadElementContentAs*. A
-                                // child with any other name is not consumed, so IsStartElement
-                                // keeps returning true on the same element.
+                                // child with any other name is skipped.
                                 do {
                                     switch (xri.LocalName) {
                                         // Line and column must be integers, or
@@ -303,6 +303,7 @@ namespace lit.Module.Processors {
                                         case "ErrorLineNumber": err.ErrorLineNumber = xri.ReadElementContentAsInt("ErrorLineNumber", namespaceURI); break;
                                         case "ErrorColumnNumber": err.ErrorColumnNumber = xri.ReadElementContentAsInt("ErrorColumnNumber", namespaceURI); break;
                                         case "ErrorReason": err.ErrorReason = xri.ReadElementContentAsString("ErrorReason", namespaceURI); break;
+                                        default: xri.Skip(); break;
                                     }
                                 } while (xri.IsStartElement());
                                 ReferenceTarget1.ErrorList.Add(err);
