@@ -221,6 +221,7 @@ namespace lit.Module.Processors {
                                             case "Description": err.Description = xri.ReadElementContentAsString("Description", namespaceURI); break;
                                             case "ItemNrRef": err.ItemNrRef = xri.ReadElementContentAsInt("ItemNrRef", namespaceURI); break;
                                             case "ElementRefName": err.ElementRefName = xri.ReadElementContentAsString("ElementRefName", namespaceURI); break;
+                                            default: xri.Skip(); break;
                                         }
                                     } while (xri.IsStartElement());
                                     ReferenceTarget1.ErrorList.Add(err);
@@ -261,6 +262,7 @@ namespace lit.Module.Processors {
                                         case "ErrorLineNumber": err.ErrorLineNumber = xri.ReadElementContentAsInt("ErrorLineNumber", namespaceURI); break;
                                         case "ErrorColumnNumber": err.ErrorColumnNumber = xri.ReadElementContentAsInt("ErrorColumnNumber", namespaceURI); break;
                                         case "ErrorReason": err.ErrorReason = xri.ReadElementContentAsString("ErrorReason", namespaceURI); break;
+                                        default: xri.Skip(); break;
                                     }
                                 } while (xri.IsStartElement());
                                 ReferenceTarget1.ErrorList.Add(err);
