@@ -87,6 +87,7 @@ namespace lit.Module.Processors
                                     error.ElementRefName = reader.ReadElementContentAsString("ErrorPointer", nsCT);
                                     reader.ReadToFollowing("ErrorReason", nsCT);
                                     error.Description = reader.ReadElementContentAsString("ErrorReason", nsCT);
+                                    reader.MoveToContent();
                                     e.ErrorList.Add(error);
                                 } while (reader.ReadToNextSibling("FunctionalError", ns));
                             }
@@ -176,9 +177,7 @@ namespace lit.Module.Processors
                                 IE917Error ie917Error = new IE917Error();
                                 do
                                 {
-                                    // Unknown children fall to default without being read; the
-                                    // reader does not move, so an unexpected child element would
-                                    // loop forever.
+                                    // Unknown children fall to default and are skipped.
                                     switch (reader.LocalName)
                                     {
                                         case "ErrorLineNumber":
@@ -191,6 +190,7 @@ namespace lit.Module.Processors
                                             ie917Error.ErrorReason = reader.ReadElementContentAsString("ErrorReason", ns);
                                             break;
                                         default:
+                                            reader.Skip();
                                             break;
                                     }
                                 } while (reader.IsStartElement());
