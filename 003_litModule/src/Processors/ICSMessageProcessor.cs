@@ -105,7 +105,7 @@ namespace lit.Module.Processors
                                     reader.ReadToFollowing("ErrorReason", nsCT);
                                     error.Description = reader.ReadElementContentAsString("ErrorReason", nsCT);
                                     e.ErrorList.Add(error);
-                                } while (reader.ReadToNextSibling("FunctionalError", ns));
+                                } while (reader.ReadToFollowing("FunctionalError", ns));
                             }
                         }
                     }
@@ -193,9 +193,8 @@ namespace lit.Module.Processors
                                 IE917Error ie917Error = new IE917Error();
                                 do
                                 {
-                                    // Unknown children fall to default without being read; the
-                                    // reader does not move, so an unexpected child element would
-                                    // loop forever.
+                                    // Unknown children fall to default and are skipped whole, so
+                                    // the reader always moves on.
                                     switch (reader.LocalName)
                                     {
                                         case "ErrorLineNumber":
@@ -208,6 +207,7 @@ namespace lit.Module.Processors
                                             ie917Error.ErrorReason = reader.ReadElementContentAsString("ErrorReason", ns);
                                             break;
                                         default:
+                                            reader.Skip();
                                             break;
                                     }
                                 } while (reader.IsStartElement());
