@@ -80,7 +80,7 @@ namespace lit.Module.Processors
                         reader.MoveToElement();
                         // Optional elements between the timestamp and StatusCode are skipped by
                         // jumping ahead to StatusCode.
-                        if (reader.Name != "StatusCode")
+                        if (reader.LocalName != "StatusCode")
                         {
                             reader.ReadToFollowing("StatusCode", ns);
                         }
@@ -113,8 +113,8 @@ namespace lit.Module.Processors
             {
                 using (MemoryStream ms = new MemoryStream(messageXml)) //read raw/bin data
                 {
-                    // No whitespace skipping here, so the LocalName test below depends on Error
-                    // following ErrorList directly, with no whitespace between.
+                    // No whitespace skipping here, so the reader is moved to content before the
+                    // LocalName test below.
                     using (XmlReader reader = XmlReader.Create(ms))
                     {
                         //IR906
@@ -127,6 +127,7 @@ namespace lit.Module.Processors
                             // Steps inside ErrorList; when there is no Error child, no error
                             // entries are added.
                             reader.ReadStartElement("ErrorList", ns);
+                            reader.MoveToContent();
                             if (reader.LocalName =="Error")
                             {
                              
@@ -139,9 +140,7 @@ namespace lit.Module.Processors
                                     var error = new IR906Error();
                                     do
                                     {
-                                        // Unknown children fall to default without being read; the
-                                        // reader does not move, so an unexpected child element
-                                        // would loop forever.
+                                        // Unknown child elements fall to default and are skipped.
                                         switch (reader.LocalName)
                                         {
                                             case "ErrorCode":
@@ -159,6 +158,8 @@ namespace lit.Module.Processors
                                                 error.ElementRefName = reader.ReadElementContentAsString("ElementRefName", ns);
                                                 break;
                                             default:
+                                                if (reader.NodeType == XmlNodeType.Element)
+                                                    reader.Skip();
                                                 break;
                                         }
                                     } while (reader.IsStartElement());
@@ -207,9 +208,7 @@ namespace lit.Module.Processors
                                 IE917Error ie917Error = new IE917Error();
                                 do
                                 {
-                                    // Unknown children fall to default without being read; the
-                                    // reader does not move, so an unexpected child element would
-                                    // loop forever.
+                                    // Unknown child elements fall to default and are skipped.
                                     switch (reader.LocalName)
                                     {
                                         case "ErrorLineNumber":
@@ -222,6 +221,8 @@ namespace lit.Module.Processors
                                             ie917Error.ErrorReason = reader.ReadElementContentAsString("ErrorReason", ns);
                                             break;
                                         default:
+                                            if (reader.NodeType == XmlNodeType.Element)
+                                                reader.Skip();
                                             break;
                                     }
                                 } while (reader.IsStartElement());
