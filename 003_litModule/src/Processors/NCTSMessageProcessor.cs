@@ -167,8 +167,8 @@ namespace lit.Module.Processors
                                 IE917Error in917 = new IE917Error();
                                 do
                                 {
-                                    // Unknown children are not consumed, so an unexpected element
-                                    // stops progress in this loop.
+                                    // Unknown children are skipped whole, so an unexpected element
+                                    // does not stop progress in this loop.
                                     switch (reader.LocalName)
                                     {
                                         case "ErrorLineNumber":
@@ -179,6 +179,9 @@ namespace lit.Module.Processors
                                             break;
                                         case "ErrorReason":
                                             in917.ErrorReason = reader.ReadElementContentAsString("ErrorReason", targetNameSpace);
+                                            break;
+                                        default:
+                                            reader.Skip();
                                             break;
                                     }
                                 } while (reader.IsStartElement());
