@@ -303,8 +303,8 @@ namespace lit.Module.Processors.PNTS
                                 IE917Error in917 = new IE917Error();
                                 do
                                 {
-                                    // Unknown child elements are not consumed, which can stop this
-                                    // loop from moving on.
+                                    // Unknown child elements are skipped so this loop keeps
+                                    // moving on.
                                     switch (reader.LocalName)
                                     {
                                         case "ErrorLineNumber":
@@ -315,6 +315,9 @@ namespace lit.Module.Processors.PNTS
                                             break;
                                         case "ErrorReason":
                                             in917.ErrorReason = reader.ReadElementContentAsString("ErrorReason", targetNameSpace);
+                                            break;
+                                        default:
+                                            reader.Skip();
                                             break;
                                     }
                                 } while (reader.IsStartElement());
