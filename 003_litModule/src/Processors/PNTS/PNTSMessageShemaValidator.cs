@@ -81,11 +81,11 @@ namespace lit.Module.Processors.PNTS
         private void AddShemas(string msgType, System.Xml.Schema.XmlSchemaSet shemas)
         {
             string curDir = System.IO.Directory.GetCurrentDirectory();
-            // A UNC current directory is replaced by a fixed local folder when resolving the
+            // A UNC current directory is replaced by the application's base folder when resolving the
             // schema files.
             if (curDir.Substring(0, 2).Equals("\\\\"))
             {
-                curDir = "c:\\test";
+                curDir = AppDomain.CurrentDomain.BaseDirectory;
             }
 
             // A list allows several schema files under the same namespace key.
