@@ -103,7 +103,7 @@ namespace lit.Module.Reports.HRAIS2
         }
         /// <summary>
         /// Reads every IE429 or IE493 message prepared in the date range and builds one row per
-        /// message, in PreparedOn order; the importers filter is never applied.
+        /// message, in PreparedOn order; when importers are given, only their rows are kept.
         /// </summary>
         public static List<DutiesAndTaxesData> LoadTestData2(IObjectSpace objectspace, DateTime startdate, DateTime enddate, Guid[] importers)
         {
@@ -182,6 +182,9 @@ namespace lit.Module.Reports.HRAIS2
 
                 ret.Add(data);
             }
+
+            if (importers != null && importers.Length > 0)
+            { ret = ret.Where(x => x.Importer != null && importers.Contains(x.Importer.Oid)).ToList(); }
 
             // The MRN to importer dictionary is built but not used, so the rows keep the importer
             // found per message above.
@@ -266,7 +269,7 @@ namespace lit.Module.Reports.HRAIS2
 
             List<Guid> ImporterKey = new List<Guid>();
             foreach (ViewRecord m in view)
-            {ImporterKey.Add((Guid) m["Importer"]);}
+            { if (m["Importer"] is Guid) {ImporterKey.Add((Guid) m["Importer"]);} }
 
             // Loads all importer parties in one call instead of one query per header.
             ICollection data = session.GetObjectsByKey(session.GetClassInfo<Party>(), ImporterKey, false);
@@ -282,11 +285,12 @@ namespace lit.Module.Reports.HRAIS2
             {
                 string pommrn = (string)m["MRN"];
 
-                if (!ret.ContainsKey(pommrn))
+                Party pomimporter;
+                if (!ret.ContainsKey(pommrn) && m["Importer"] is Guid && dataIndexed.TryGetValue((Guid)m["Importer"], out pomimporter))
                 {
-                    // Throws KeyNotFoundException when a header points to a party that
-                    // GetObjectsByKey did not return.
-                    ret.Add(pommrn, dataIndexed[(Guid)m["Importer"]]);
+                    // Headers without an importer, or whose party GetObjectsByKey did not
+                    // return, are skipped.
+                    ret.Add(pommrn, pomimporter);
                 }
             }
 
