@@ -95,8 +95,8 @@ namespace lit.Module.Reports.Sales
         /// </summary>
         private DevExpress.XtraReports.UI.CalculatedField TaxBase25;
         /// <summary>
-        /// Sums TaxAmount over the same 25% lines. The 'Ukupno s porezom' row shows only when this
-        /// is non-zero.
+        /// Sums TaxAmount over the same 25% lines. The 'Ukupno s porezom' row shows whenever
+        /// TaxInclusiveAmount is non-zero.
         /// </summary>
         private DevExpress.XtraReports.UI.CalculatedField TaxAmount25;
         private XRTable xrTable2;
@@ -1670,7 +1670,7 @@ namespace lit.Module.Reports.Sales
             // xrTableRow4
             // 
             xrTableRow4.Cells.AddRange(new XRTableCell[] { xrTableCell9, xrTableCell10 });
-            xrTableRow4.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] { new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Visible", "[TaxAmount25] != 0m") });
+            xrTableRow4.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] { new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Visible", "[TaxInclusiveAmount] != 0m") });
             xrTableRow4.Name = "xrTableRow4";
             xrTableRow4.Weight = 1.1652036694138694D;
             // 
