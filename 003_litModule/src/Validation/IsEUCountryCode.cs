@@ -26,6 +26,7 @@ namespace lit.Module.Validation {
         /// </summary>
         public object Evaluate(params object[] operands)
         {                     
+                bool result = false;
                 if (operands[0] is Country)
                 {
                     result = EUCountryCodeList.Contains((operands[0] as Country).a2Code);
