@@ -35,6 +35,7 @@ namespace lit.Module.Validation
             return String.Format(CultureInfo.InvariantCulture, "CAST({1} AT TIME ZONE 'UTC' AT TIME ZONE '{0}' AS DATETIME)", timezone, expr);
         }
         public static DateTime ToLocalTime(DateTime utc) {
+            utc = DateTime.SpecifyKind(utc, DateTimeKind.Unspecified);
             int minutes = GetTimeZoneOffset(utc);
             return utc.AddMinutes(minutes);
         }
