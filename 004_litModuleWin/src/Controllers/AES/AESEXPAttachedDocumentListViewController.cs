@@ -44,6 +44,7 @@ namespace lit.Module.Win.Controllers.AES
             foreach (object o in View.SelectedObjects)
             {
                 aeg = ((AESEXPAttachedDocument)os.GetObject(o));
+                if (aeg.Document == null) { continue; }
                 // Sizes are summed as int; the 60 MB check below runs on this running total.
                 selectedDocumentsSize += aeg.Document.Size;
                 selectedDocumentsCount++;
