@@ -724,7 +724,7 @@ namespace lit.Module.Win.Controllers.AES
 					{
 						if (invitem.GoodsShipmentItem != null && usedgsi.Contains(invitem.GoodsShipmentItem))
 						{
-							q = invitem.GoodsShipmentItem;
+							q = src.FillAndReturnGsi(invitem.GoodsShipmentItem);
 						}
 						else
 						{
@@ -735,7 +735,7 @@ namespace lit.Module.Win.Controllers.AES
 					{
 						// Lines that are not OwnItem reuse the first existing item with a matching
 						// key, so several lines can fold into one item.
-						q = avgsis.Where(x => src.IsEqual(x)).FirstOrDefault();
+						q = avgsis.Where(x => src.IsEqual(x) && !usedgsi.Contains(x)).FirstOrDefault();
 					};
 					if (q == null)
 					{
@@ -914,7 +914,7 @@ namespace lit.Module.Win.Controllers.AES
 			tmf.quota = quota; tmf.cert = cert; tmf.vsd = DateTime.Now; tmf.tmc = lit.Module.BusinessObjects.TradeDirection.Outbound;
 			tmf.FillData();
 			tmf.ShowDialog();
-			if (tmf.isSelected)
+			if (tmf.isSelected && item != null)
 			{
 				tarAddCod = tmf.taraddcod;
 				// Codes not chosen in the form are deleted from the session, then removed from the
