@@ -101,7 +101,7 @@ namespace lit.Module.Win.Controllers.AES
                     if (itemIdentifications.ContainsKey(impitem.GoodsCode))
                     {
                         var itemIdentification = itemIdentifications[impitem.GoodsCode];
-                        newitem.CatalogueCode = invoice.Session.FindObject<GoodsCatalogueItem>(new DevExpress.Data.Filtering.BinaryOperator("SellersItemIdentification", impitem.GoodsCode));
+                        newitem.CatalogueCode = itemIdentification;
                         if (itemIdentification.CommodityCode != null)
                         {
                             newitem.CommodityCode = invoice.Session.GetObjectByKey<TARICGoodsNomenclature>(itemIdentification.CommodityCode.SID);
