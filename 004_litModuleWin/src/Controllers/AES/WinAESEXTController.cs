@@ -277,7 +277,7 @@ namespace lit.Module.Win.Controllers.AES
                 DevExpress.XtraEditors.XtraMessageBox.Show(DevExpress.LookAndFeel.UserLookAndFeel.Default, CaptionHelper.GetLocalizedText("Messages", "UndefinedDeclarantContactPerson"));
                 return;
             }
-            if (declaration.Declarant.EORI.Length == 0)
+            if (string.IsNullOrEmpty(declaration.Declarant.EORI))
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(DevExpress.LookAndFeel.UserLookAndFeel.Default, CaptionHelper.GetLocalizedText("Messages", "UndefinedDeclarant"));
                 return;
