@@ -64,7 +64,8 @@ namespace lit.Module.Win.Controllers.AES
                 XtraMessageBox.Show(UserLookAndFeel.Default, CaptionHelper.GetLocalizedText("Messages", "MRNAssigned"));
                 return false;
                 }
-            // An empty delegator id is used both as the message subject and in the send call.
+            // The delegator id, empty when none applies, is used both as the message subject and
+            // in the send call.
             string delegatorId = GetDelegatorId(xdata.declaration.Declarant, xdata.declaration.Representative, currEnvir.Company);
             string messId = "CC570C";
             string strSubject = delegatorId;
@@ -171,7 +172,7 @@ namespace lit.Module.Win.Controllers.AES
                 }
 
             // Declarant is checked for null first, because EORI is read from it here.
-            if (declaration.Declarant.EORI.Length == 0)
+            if (string.IsNullOrEmpty(declaration.Declarant.EORI))
                 {
                 XtraMessageBox.Show(UserLookAndFeel.Default, CaptionHelper.GetLocalizedText("Messages", "UndefinedDeclarant"));
                 return;
@@ -459,6 +460,7 @@ namespace lit.Module.Win.Controllers.AES
             // Substring, is rethrown with the id-creation message prefixed.
             try
                 {
+                isRepresentative = Declarant != null && Declarant.EORI != MessageSender.BasicData.EORI;
                 if (!isRepresentative)
                     {
                     delegatorId = "";
