@@ -67,8 +67,8 @@ namespace lit.Module.Win.Controllers
 
 
         /// <summary>
-        /// With an existing control, SetButtons runs from both calls below, so the editor ends up
-        /// with two pairs of buttons and two click subscriptions.
+        /// With an existing control, SetButtons runs from both calls below; the second call finds
+        /// the buttons already added and leaves the editor as it is.
         /// </summary>
         public void TrySetupLookUpEditor()
         {
@@ -129,6 +129,7 @@ namespace lit.Module.Win.Controllers
             // Only lookup editors get buttons; any other editor type is left untouched.
             var lpropertyEditor = propertyEditor as LookupPropertyEditor;
             if (lpropertyEditor==null) return;
+            if (((RepositoryItemButtonEdit)lpropertyEditor.Control.Properties).Buttons.Cast<EditorButton>().Any(b => Convert.ToString(b.Tag) == "ShowNomenclatureTag")) return;
             EditorButton showButton = new EditorButton(ButtonPredefines.Zoom);
             // The Tag string is how properties_ButtonClick tells the two added buttons apart, so
             // it must match there.
@@ -147,7 +148,7 @@ namespace lit.Module.Win.Controllers
             showURL.Enabled = true;
             showURL.Caption = "T";
             showURL.ToolTip = CaptionHelper.GetLocalizedText("Controls/LookupPropertyEditorEx", "ShowNomenclatureToolTip");
-            showURL.Shortcut = new DevExpress.Utils.KeyShortcut(Keys.U);
+            showURL.Shortcut = new DevExpress.Utils.KeyShortcut(Keys.Control | Keys.U);
             ((RepositoryItemButtonEdit)lpropertyEditor.Control.Properties).Buttons.Add(showURL);
         }
 
