@@ -101,6 +101,8 @@ namespace lit.Module.Win.Controllers.HRAIS2 {
 
             if (string.IsNullOrWhiteSpace(ie446.declaration.LRN)) {
                 ie446.declaration.AssignLRN();
+                ie446.LRN = ie446.declaration.LRN;
+                ((UnitOfWork)ie446.declaration.Session).CommitChanges();
             }
 
             // If the declaration still has no LRN after AssignLRN, nothing is serialized,
