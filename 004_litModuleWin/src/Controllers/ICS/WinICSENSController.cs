@@ -530,7 +530,7 @@ namespace lit.Module.Win.Controllers.ICS
             {
                 if (src.Carrier?.Oid != null)
                 {
-                    if (dst.GoodsShipment.SupportingDocument.Count < 2)
+                    while (dst.GoodsShipment.SupportingDocument.Count < 2)
                     {
                         dst.GoodsShipment.SupportingDocument.Add(new HRAIS2I1SupportingDocument(dst.GoodsShipment.SupportingDocument.Session));
                     }
@@ -554,13 +554,14 @@ namespace lit.Module.Win.Controllers.ICS
             // per-item supporting documents below.
             String[] tdocarr = { "N730" };
 
-            // The dictionary is keyed by type code, so two N730 certificates across the items
-            // would make ToDictionary throw.
+            // The dictionary is keyed by type code, keeping the first certificate of each type
+            // found across the items.
             var tdocs = src == null ? null : src.GoodsItem
                 .SelectMany(x => x.ProducedDocumentCertificates)
                 .Where(x => tdocarr.Contains<String>(x.Type.Code))
                 .Select(x => new { Type = x.Type, ReferenceNumber = x.ReferenceNumber })
-                .ToDictionary(x => x.Type.Code, x => x.ReferenceNumber);
+                .GroupBy(x => x.Type.Code)
+                .ToDictionary(x => x.Key, x => x.First().ReferenceNumber);
 
             // All transport documents except the first are dropped before refilling.
             while (dst.GoodsShipment.TransportDocument.Count > 1)
