@@ -752,7 +752,7 @@ namespace lit.Module.Win.Controllers.ICS2
             if (src != null && src.ConsignmentMasterLevel?.Carrier?.Oid !=null)
             {
 
-                if (dst.GoodsShipment.SupportingDocument.Count < 2)
+                while (dst.GoodsShipment.SupportingDocument.Count < 2)
                     dst.GoodsShipment.SupportingDocument.Add(new HRAIS2I1SupportingDocument(dst.GoodsShipment.SupportingDocument.Session));
 
 
@@ -826,7 +826,7 @@ namespace lit.Module.Win.Controllers.ICS2
 
 
                 //*neto masa (za odredene vrste pakiranja)
-                if (hrais2gsitem.Packaging.Count > 0 && packtponn.Contains(hrais2gsitem?.Packaging[0]?.TypeOfPackages?.Code ?? ""))
+                if (item.Packaging.Count > 0 && packtponn.Contains(item.Packaging[0]?.TypeOfPackages?.Code ?? ""))
                     hrais2gsitem.NetMass = (float)item.GrossMass;
                 else hrais2gsitem.NetMass = 0;
 
