@@ -148,9 +148,9 @@ namespace lit.Module.Win.Controllers.ICS2
                 XtraMessageBox.Show(DevExpress.LookAndFeel.UserLookAndFeel.Default, CaptionHelper.GetLocalizedText("Messages", "UndefinedDeclarantContactPerson"));
                 return false;
             }
-            // Declarant must be non-null for EORI to be read; this check assumes a non-null EORI
-            // string.
-            if (data.declaration.Declarant.EORI.Length == 0)
+            // Declarant must be non-null for EORI to be read; this check treats a null EORI
+            // string as empty.
+            if (String.IsNullOrEmpty(data.declaration.Declarant.EORI))
             {
                 XtraMessageBox.Show(DevExpress.LookAndFeel.UserLookAndFeel.Default, CaptionHelper.GetLocalizedText("Messages", "UndefinedDeclarant"));
                 return false;
