@@ -925,7 +925,7 @@ namespace lit.Module.Win.Controllers.NCTS
       tmf.OnlyControlMeasures = true;
       tmf.FillData();
       tmf.ShowDialog();
-      if (tmf.isSelected)
+      if (tmf.isSelected && item != null)
       {
         // Only additional reference codes starting with "Y" or "9" are candidates to be added as
         // additional references.
@@ -933,7 +933,7 @@ namespace lit.Module.Win.Controllers.NCTS
           CriteriaOperator.Parse("StartsWith([Code], 'Y') OR StartsWith([Code], '9')"), null)) as XafDataView;
         var addreflst = GetAddRefLst(addrefview);
         var certs = tmf.cert;
-        // These lists decide where a selected certificate code is stored. Codes in certhcaddref
+        // These lists decide where a selected certificate code is stored. Codes in certincaddref
         // become additional references on the item, codes in certincisuppdoc become supporting
         // documents on the item, and codes in certinhcsuppdoc become supporting documents on the
         // house consignment.
@@ -954,7 +954,7 @@ namespace lit.Module.Win.Controllers.NCTS
         };
         // Codes the item already has are skipped, so running this action again adds no duplicates.
         var icert = item.AdditionalReference.Select(x => x.Code.Code).ToList();
-        foreach (var code in certs.Where(x => !icert.Contains(x) && addreflst.Contains(x) && certhcaddref.Contains(x)))
+        foreach (var code in certs.Where(x => !icert.Contains(x) && addreflst.Contains(x) && certincaddref.Contains(x)))
         {
           {
             NCTSTRAAdditionalReference aref = new NCTSTRAAdditionalReference(item.Session);
