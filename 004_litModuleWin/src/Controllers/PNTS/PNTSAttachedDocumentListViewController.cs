@@ -49,8 +49,9 @@ namespace lit.Module.Win.Controllers.PNTS
 
             IObjectSpace os = Application.CreateObjectSpace(typeof(PR100Data));
             PR100Data data = getPR100AData();
+            if (data == null) return;
 
-            e.ShowViewParameters.CreatedView = Application.CreateDetailView(os, data);
+            e.ShowViewParameters.CreatedView = Application.CreateDetailView(os, os.GetObject(data));
             e.ShowViewParameters.TargetWindow = TargetWindow.NewModalWindow;
             e.ShowViewParameters.Context = TemplateContext.PopupWindow;
             DialogController dialogController = Application.CreateController<DialogController>();
