@@ -58,7 +58,13 @@ namespace lit.Module.Win.Controllers.Sales
                             obj.Content = new Byte[str.Length];
                             // The buffer is sized from the stream length, so files over int range
                             // fail at the cast.
-                            str.Read(obj.Content, 0, (int)str.Length);
+                            int read = 0;
+                            while (read < (int)str.Length)
+                            {
+                                int n = str.Read(obj.Content, read, (int)str.Length - read);
+                                if (n <= 0) break;
+                                read += n;
+                            }
                         }
                         // Name keeps only the file name, while Path keeps the full local path.
                         obj.Name = Path.GetFileName(ofd.FileName);
