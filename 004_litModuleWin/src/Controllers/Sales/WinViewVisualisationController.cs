@@ -52,7 +52,12 @@ namespace lit.Module.Win.Controllers.Sales
             }
             // The company national ID and the party ID go to the provider beside the provider
             // document ID and direction.
-            var visualisationBase64 = GeteDeliveryClient().GetVisualisation(providerId,obj.Direction, currenUserBusinessEnvironmentObject.Company.BasicData.NatId, obj.PartyID);
+            var client = GeteDeliveryClient();
+            if (client == null)
+            {
+                return;
+            }
+            var visualisationBase64 = client.GetVisualisation(providerId,obj.Direction, currenUserBusinessEnvironmentObject.Company.BasicData.NatId, obj.PartyID);
             // An empty reply shows nothing; a non-Base64 reply throws from FromBase64String.
             if (!string.IsNullOrEmpty(visualisationBase64))
             {
