@@ -116,6 +116,8 @@ namespace lit.Module.Win.Controllers
             // they are.
             if (propertyEditor is LookupPropertyEditor lookupEditor)
             {
+                if (lookupEditor.Control.Properties.Buttons.Cast<EditorButton>().Any(b => Convert.ToString(b.Tag) == "ShowNomenclatureTag"))
+                    return;
                 EditorButton button = new EditorButton(ButtonPredefines.Glyph);
                 // The tag is how properties_ButtonClick tells this button apart from the editor's
                 // own buttons.
