@@ -657,7 +657,7 @@ namespace lit.Module.Win.Controllers
             if (tmc.isSelected)
             {
                 taraddcod = tmc.taraddcod;
-                foreach (var item in gsi.TARICAdditionalCode.Where(x => !taraddcod.Contains(x.Code.Code)))
+                foreach (var item in gsi.TARICAdditionalCode.Where(x => (x.Code == null) || (!taraddcod.Contains(x.Code.Code))).ToList())
                 {
                     item.Delete();
                 }
