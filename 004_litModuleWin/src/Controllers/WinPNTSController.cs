@@ -34,9 +34,8 @@ namespace lit.Module.Win.Controllers
 				XtraMessageBox.Show(DevExpress.LookAndFeel.UserLookAndFeel.Default, CaptionHelper.GetLocalizedText("Messages", "UndefinedDeclarant"));
 				return false;
 			}
-			// Only the null case is caught above, so a declarant whose EORI is null throws here
-			// rather than showing a message.
-			if (data.declaration.Declarant.EORI.Length == 0)
+			// A declarant whose EORI is null or empty is refused with a message.
+			if (string.IsNullOrEmpty(data.declaration.Declarant.EORI))
 			{
 				XtraMessageBox.Show(DevExpress.LookAndFeel.UserLookAndFeel.Default, CaptionHelper.GetLocalizedText("Messages", "UndefinedDeclarantEORI"));
 				return false;
@@ -205,7 +204,7 @@ namespace lit.Module.Win.Controllers
 				XtraMessageBox.Show(DevExpress.LookAndFeel.UserLookAndFeel.Default, CaptionHelper.GetLocalizedText("Messages", "UndefinedDeclarantContactPerson"));
 				return;
 			}
-			if (data.Declarant.EORI.Length == 0)
+			if (string.IsNullOrEmpty(data.Declarant.EORI))
 			{
 				XtraMessageBox.Show(DevExpress.LookAndFeel.UserLookAndFeel.Default, CaptionHelper.GetLocalizedText("Messages", "UndefinedDeclarant"));
 				return;
@@ -402,7 +401,7 @@ namespace lit.Module.Win.Controllers
 			IObjectSpace os = Application.CreateObjectSpace(typeof(lit.Module.BusinessObjects.PNTS.PNTSIETS50Data));
 			lit.Module.BusinessObjects.PNTS.PNTSIETS50Data data = os.CreateObject<lit.Module.BusinessObjects.PNTS.PNTSIETS50Data>();
 			data.MRN = declaration.MRN;
-			data.SupervisingCustomsOffice = declaration.SupervisingCustomsOffice;
+			data.SupervisingCustomsOffice = os.GetObject<CustomsOffice>(declaration.SupervisingCustomsOffice);
 			data.declaration = os.GetObject<lit.Module.BusinessObjects.PNTS.PNTSHeader>(declaration);
 			os.CommitChanges();
 			e.ShowViewParameters.CreatedView = Application.CreateDetailView(os, data);
