@@ -98,16 +98,31 @@ namespace lit.Module.Win.Editors
             base.Dispose(disposing);
         }
         /// <summary>
-        /// Edited text is stored as UTF-8 bytes with no byte-order mark, whatever encoding the
-        /// message originally declared.
+        /// Edited text is stored with no byte-order mark, in the encoding its XML declaration
+        /// names, or as UTF-8 when that encoding cannot be read.
         /// </summary>
         protected override object GetControlValueCore()
         {
             if (control != null)
             {
-                return Encoding.UTF8.GetBytes(control.Text);
+                return GetDeclaredEncoding(control.Text).GetBytes(control.Text);
             }
             return null;
+        }
+
+        private static Encoding GetDeclaredEncoding(string text)
+        {
+            try
+            {
+                XmlDocument xml = new XmlDocument();
+                xml.XmlResolver = null;
+                xml.LoadXml(text);
+                return Encoding.GetEncoding(((XmlDeclaration)xml.FirstChild).Encoding);
+            }
+            catch (Exception)
+            {
+                return Encoding.UTF8;
+            }
         }
 
         /// <summary>
