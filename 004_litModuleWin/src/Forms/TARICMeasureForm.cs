@@ -223,8 +223,8 @@ namespace lit.Module.Win.Forms
                 ved = vsd;
                 // The goods code is padded to ten digits so GetGncTree can add its parent codes;
                 // for example "0101" becomes "0101000000".
-                CriteriaOperator coGoods = new InOperator("gnc", GetGncTree(gnc.PadRight(10, '0')));
-                CriteriaOperator coZemlja = new InOperator("ga", GetGeoZones(cty));
+                CriteriaOperator coGoods = string.IsNullOrWhiteSpace(gnc) ? null : new InOperator("gnc", GetGncTree(gnc.PadRight(10, '0')));
+                CriteriaOperator coZemlja = string.IsNullOrWhiteSpace(cty) ? null : new InOperator("ga", GetGeoZones(cty));
                 CriteriaOperator coVrstaMjere = null;
                 switch (tmc)
                 {
@@ -245,7 +245,7 @@ namespace lit.Module.Win.Forms
                 var end = new BinaryOperator("ved", ved, BinaryOperatorType.GreaterOrEqual);
                 var endOpen = new NullOperator("ved");
                 CriteriaOperator coOkvir = new GroupOperator(GroupOperatorType.Or, end, endOpen);
-                CriteriaOperator co = new GroupOperator(GroupOperatorType.And, new CriteriaOperator[] { coGoods, coZemlja, start, coVrstaMjere, coOkvir });
+                CriteriaOperator co = GroupOperator.Combine(GroupOperatorType.And, new CriteriaOperator[] { coGoods, coZemlja, start, coVrstaMjere, coOkvir });
                 IList ilstARTMeasure = objectSpace.CreateCollection(typeof(TARICMeasure), co);
                 List<TARICMeasureView> l_tmv = new List<TARICMeasureView>();
                 foreach (TARICMeasure item in ilstARTMeasure)
@@ -440,7 +440,7 @@ namespace lit.Module.Win.Forms
         private List<string> GetGeoZones(string cty)
         {
             List<string> lt = null;
-            // An empty country gives a null list, which goes into the InOperator as is.
+            // An empty country gives a null list; CreateList then leaves out the area filter.
             if (string.IsNullOrWhiteSpace(cty))
                 return null;
             if (cacheGeoZones.ContainsKey(cty))
