@@ -760,7 +760,7 @@ namespace lit.Module.BusinessObjects.ICS2
                 var PlU = ConsignmentMasterLevel.PlaceOfLoadingUNLOCODE ??
                     ConsignmentMasterLevel?.PlaceOfLoadingAddressCountry?.a2Code ?? "";
                 if (string.IsNullOrEmpty(PlU)) return true; //nepoznato
-                return (SeqCnt == PlU);
+                return PlU.StartsWith(SeqCnt, StringComparison.Ordinal);
             }
         }
         #endregion
