@@ -249,7 +249,7 @@ namespace lit.Module.Controllers.ICS
             if (ics?.Carrier?.Oid != null)
             {
                 // Slot 1 carries the carrier name as its reference number.
-                if (hraisi1.GoodsShipment.SupportingDocument.Count < 2)
+                while (hraisi1.GoodsShipment.SupportingDocument.Count < 2)
                     hraisi1.GoodsShipment.SupportingDocument.Add(new HRAIS2I1SupportingDocument(hraisi1.GoodsShipment.SupportingDocument.Session));
                 hraisi1.GoodsShipment.SupportingDocument[1].Seq = 2;
                 hraisi1.GoodsShipment.SupportingDocument[1].Type = hraisi1.Session.FindObject<RDSupportingDocumentType>(new BinaryOperator("Code", "7REG"));
