@@ -608,10 +608,10 @@ namespace lit.Module.Win.Controllers.ICS
                 nset.GrossMass = (float)src2.GrossMass;
                 nset.ItemAmountInvoiced = src2.ItemAmountInvoiced;
 
-                // This is checked before packaging is copied, so it looks at the template's first
-                // packaging, not the source's. Net mass equals gross mass only for the listed
-                // packaging codes; otherwise it is 0.
-                if (nset.Packaging.Count > 0 && tpackaging.Contains(nset?.Packaging[0]?.TypeOfPackages?.Code ?? ""))
+                // This is checked before packaging is copied, so it reads the source's first
+                // packaging, not the template's stale one. Net mass equals gross mass only for
+                // the listed packaging codes; otherwise it is 0.
+                if (src2.Packaging.Count > 0 && tpackaging.Contains(src2.Packaging[0]?.KindOfPackages?.Code ?? ""))
                 {
                     nset.NetMass = (float)src2.GrossMass;
                 }
