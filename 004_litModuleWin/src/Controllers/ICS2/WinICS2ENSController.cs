@@ -775,8 +775,8 @@ namespace lit.Module.Win.Controllers.ICS2
             string[] tdocarr = new string[]{"N730"};
             
             // ToDictionary keys the entries by type code, so at most one transport document per
-            // code is carried over, and a repeated code throws.
-            var docs_wout_t = src?.ConsignmentMasterLevel.ConsignmentHouseLevel.Where(x => tdocarr.Contains(x.TransportDocumentType?.Code)).Select(x => new { Type = x.TransportDocumentType, ReferenceNumber = x.TransportDocumentNumber }).ToDictionary(x => x.Type.Code, y => y.ReferenceNumber);
+            // code is carried over: the first one of each code.
+            var docs_wout_t = src?.ConsignmentMasterLevel.ConsignmentHouseLevel.Where(x => tdocarr.Contains(x.TransportDocumentType?.Code)).Select(x => new { Type = x.TransportDocumentType, ReferenceNumber = x.TransportDocumentNumber }).GroupBy(x => x.Type.Code).ToDictionary(x => x.Key, y => y.First().ReferenceNumber);
 
             // The template's transport documents are cut down to at most one before being refilled
             // from index 0.
