@@ -379,7 +379,7 @@ namespace lit.Module.Win.Controllers.ICS2
                 XtraMessageBox.Show(DevExpress.LookAndFeel.UserLookAndFeel.Default, DevExpress.ExpressApp.Utils.CaptionHelper.GetLocalizedText("Messages", "UndefinedDeclarantContactPerson"));
                 return;
             }
-            if (declaration.Declarant.EORI.Length == 0)
+            if (String.IsNullOrEmpty(declaration.Declarant.EORI))
             {
                 XtraMessageBox.Show(DevExpress.LookAndFeel.UserLookAndFeel.Default, DevExpress.ExpressApp.Utils.CaptionHelper.GetLocalizedText("Messages", "UndefinedDeclarant"));
                 return;
