@@ -176,10 +176,10 @@ namespace lit.Module.BusinessObjects.ICS2
                 if (!IsLoading && !IsSaving && value != null)
                 {
                     // Numbering is skipped while loading or saving, so stored numbers are not
-                    // overwritten when an object is materialised. The new line takes the count of
-                    // the consignment's other non-deleted lines plus one; with three such lines it
-                    // becomes number 4.
-                    int number = value.GoodsItem.Where(x => !x.IsDeleted && x != this).Count() + 1;
+                    // overwritten when an object is materialised. The new line takes the highest
+                    // number among the consignment's other non-deleted lines plus one; with lines
+                    // 1 and 3 it becomes number 4.
+                    int number = value.GoodsItem.Where(x => !x.IsDeleted && x != this).Select(x => x.GoodsItemNumber).DefaultIfEmpty(0).Max() + 1;
                     GoodsItemNumber = number;
                 }
             }
