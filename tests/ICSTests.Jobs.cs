@@ -98,7 +98,7 @@ namespace lit.Tests
         }
 
         /// <summary>An ICS entry summary declaration typed in: one goods item with its packages.</summary>
-        Guid Ens(string mrn = null)
+        Guid Ens(string mrn = null, string identity = "RI-123-AB")
         {
             IObjectSpace os = app.CreateObjectSpace(typeof(ICSENSHeader));
             var h = os.CreateObject<ICSENSHeader>();
@@ -109,7 +109,7 @@ namespace lit.Tests
             h.Carrier = Party(os, "Prijevoznik d.o.o.", "HR789");
             h.GrossMass = 120.5; h.NumberOfGoodsItems = 1; h.NumberOfPackages = 4;
             h.TransportModeAtTheBorder = Code<RDTransportMode>(os, "3");
-            h.MeansOfTransportCrossingBorderIdentity = "RI-123-AB";
+            h.MeansOfTransportCrossingBorderIdentity = identity;
             h.MeansOfTransportCrossingBorderNationality = os.CreateObject<Country>();
             h.MeansOfTransportCrossingBorderNationality.a2Code = "HR";
             var item = os.CreateObject<ICSENSGoodsItem>();
@@ -229,6 +229,16 @@ namespace lit.Tests
             Assert.Equal("Bicikli", item.DescriptionOfGoods);
             Assert.Equal(4, item.Packaging.Single().NumberOfPackages);
             Assert.Null(app.CreateObjectSpace(typeof(HRAIS2I1Header)).GetObjects<HRAIS2I1Header>().Single().Importer); // the template stays as it was
+        }
+
+        /// <summary>ICS-I1: with a carrier but no border transport identity, the carrier still fills the second document.</summary>
+        [Fact]
+        public void ICS_I1_from_an_ENS_without_border_transport_identity_carries_the_carrier()
+        {
+            Guid ens = Ens(identity: null);
+            Template();
+            var i1 = (HRAIS2I1Header)Run(typeof(WinICSENSController), typeof(ICSENSHeader), ens, "a5f85ae8-fd46-4dab-9bfc-6e6d60824cef").CurrentObject;
+            Assert.Equal("Prijevoznik d.o.o.", i1.GoodsShipment.SupportingDocument[1].ReferenceNumber);
         }
 
         /// <summary>ICS-SUPPDOC: invoice, receipt, GSI request and I1 made from the ENS carry its references and parties.</summary>

@@ -8,6 +8,7 @@ using System.Xml.Linq;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Model.Core;
 using DevExpress.ExpressApp.SystemModule;
+using DevExpress.Persistent.Validation;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using lit.Module.BusinessObjects;
@@ -106,6 +107,12 @@ namespace lit.Tests
             Assert.Equal("12", rejected.ErrorList.Single().ErrorCode);
             Assert.Equal("HEAHEA.RefNumHEA4", rejected.ErrorList.Single().ElementRefName);
             Assert.Equal("LRN is missing.", rejected.ErrorList.Single().Description);
+
+            // A CC906B rejection as indented by the service: ICS and ICS2 read each of its functional errors.
+            string cc906 = "<?xml version=\"1.0\"?>\n<CC906B xmlns=\"http://apisit.hr/b25/ics/ed/CC906B\" xmlns:ct=\"http://apisit.hr/b25/ics/complexTypes\">\n" + string.Concat(new[] { "12", "13" }.Select(c =>
+                "  <FunctionalError>\n    <ct:ErrorType>" + c + "</ct:ErrorType>\n    <ct:ErrorPointer>HEAHEA.RefNumHEA4</ct:ErrorPointer>\n    <ct:ErrorReason>LRN is missing.</ct:ErrorReason>\n  </FunctionalError>\n")) + "</CC906B>";
+            foreach (object reply in new[] { ICSMessageProcessor.processG2BMessage("CC906B-MSG.ICS", Encoding.UTF8.GetBytes(cc906)), ICS2MessageProcessor.processG2BMessage("CC3N99-MSG.ICS2", Encoding.UTF8.GetBytes(cc906)) })
+                Assert.Equal(new[] { "12", "13" }, ((IE906)reply).ErrorList.Select(x => x.ErrorCode));
         }
 
         /// <summary>The texts a report prints, as its PDF export carries them.</summary>
@@ -194,6 +201,19 @@ namespace lit.Tests
                         Assert.Equal(value, Leaf(consignment, path));
                     Assert.Equal(new[] { "1", "2" }, consignment.Descendants().Where(e => e.Name.LocalName == "goodsItemNumber").Select(e => e.Value));
                 }
+            }
+        }
+
+        [Fact]
+        public void ICS2_ENS_without_a_departure_date_breaks_R3035()
+        {
+            using (var s = NewSession())
+            {
+                var ens = new ICS2ENSHeader(s);
+                Func<ValidationState> r3035 = () => Validator.RuleSet.Validate(new[] { ens }, DefaultContexts.Save).Single(r => r.Rule.Id == "ICS2-hd-R3035").State;
+                Assert.Equal(ValidationState.Invalid, r3035());
+                ens.EstimatedDateAndTimeOfDeparture = new DateTime(2026, 12, 14, 8, 0, 0);
+                Assert.Equal(ValidationState.Valid, r3035());
             }
         }
 
