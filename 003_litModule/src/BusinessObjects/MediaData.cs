@@ -430,7 +430,7 @@ namespace lit.Module.BusinessObjects
         /// Each pattern applies only to its listed role codes. Format is checked, but not whether
         /// the number is registered in any outside system, despite what the messages say. FR5
         /// expects IM plus 10 digits, for example IM0123456789, which is 12 characters. FR7 expects
-        /// HR plus 11 digits, 13 characters. FR1 to FR4 expect exactly 14 letters or digits.
+        /// HR plus 11 digits, 13 characters. FR1 to FR4 expect up to 14 letters or digits.
         /// Size(17) is wide enough for all three. Roles outside these codes are not format-checked
         /// at all.
         /// </summary>
@@ -439,7 +439,7 @@ namespace lit.Module.BusinessObjects
         [RuleRequiredField(DefaultContexts.Save)]
         [RuleRegularExpression("HRAIS2I1-NP0019-addinf", DefaultContexts.Save, @"^\b((IM){1}[0-9]{10}){1}\b$", TargetCriteria = "Role.Code in ('FR5')", Name = "NP0019", ResultType = ValidationResultType.Warning, CustomMessageTemplate = "Ako je u PE ADDITIONAL FISCAL REFERENCE ROLE deklarirana šifra FR5 tada vrijednost PE ADDITIONAL FISCAL REFERENCE VAT IDENTIFICATION NUMBER uz tu šifru mora biti u formatu IM + n10 (npr.IM4524584563) i biti validan u VAT IOSS sustavu na datum provjere.")]
         [RuleRegularExpression("HRAIS2I1-NP0020-addinf", DefaultContexts.Save, @"^\b((HR){1}[0-9]{11}){1}\b$", TargetCriteria = "Role.Code in ('FR7')", Name = "NP0020", ResultType = ValidationResultType.Warning, CustomMessageTemplate = "Ako je u PE ADDITIONAL FISCAL REFERENCE ROLE deklarirana šifra FR7 tada vrijednost PE ADDITIONAL FISCAL REFERENCE VAT IDENTIFICATION NUMBER uz tu šifru mora biti u formatu HR + OIB i validan sustavu obračunskog PDV - a i glasiti na PE IMPORTER IDENTIFICATION NUMBER.")]
-        [RuleRegularExpression("HRAIS2I1-NP0023-addinf", DefaultContexts.Save, @"^\b([0-9a-zA-Z]{14}){1}\b$", TargetCriteria = "Role.Code in ('FR1','FR2','FR3','FR4')", Name = "NP0023", ResultType = ValidationResultType.Warning, CustomMessageTemplate = "Ako je u PE 1316031 Dodatna porezna oznaka - Uloga, deklarirana oznaka 'FR1, FR2, FR3, ili FR4 onda u PE 1316034 mora biti upisan VATID u formatu an..14 i biti ispravan u VIES sustavu.")]
+        [RuleRegularExpression("HRAIS2I1-NP0023-addinf", DefaultContexts.Save, @"^\b([0-9a-zA-Z]{1,14}){1}\b$", TargetCriteria = "Role.Code in ('FR1','FR2','FR3','FR4')", Name = "NP0023", ResultType = ValidationResultType.Warning, CustomMessageTemplate = "Ako je u PE 1316031 Dodatna porezna oznaka - Uloga, deklarirana oznaka 'FR1, FR2, FR3, ili FR4 onda u PE 1316034 mora biti upisan VATID u formatu an..14 i biti ispravan u VIES sustavu.")]
         [Size(17)]
         public string VATIdentificationNumber
         { //HRAIS22
