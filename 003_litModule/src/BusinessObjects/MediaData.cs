@@ -470,8 +470,8 @@ namespace lit.Module.BusinessObjects
     [System.ComponentModel.DefaultProperty("DisplayName")]
     [DefaultListViewOptions(MasterDetailMode.ListViewOnly, true, NewItemRowPosition.Bottom)]
     [XafDisplayName("AdditionalInformation")]
-    [RuleCriteria("HRAIS2I1-NP0013-addinf", DefaultContexts.Save, "Not(Code in ( 'DT001','DT002','DT003','DT004','DT012'))", TargetCriteria = "HRAIS2I1GoodsShipmentItem != null", CustomMessageTemplate = "Dodatna informacija DT001, DT002, DT003, DT004 i DT012 se može deklarirati isključivo na razini pošiljke.", Name = "NP0013", UsedProperties = "Code", ResultType = ValidationResultType.Warning)]
-    [RuleCriteria("HRAIS2I1-NP0025-addinf", DefaultContexts.Save, "Not(Code in ( '00100'))", TargetCriteria = "HRAIS2I1GoodsShipmentItem != null", CustomMessageTemplate = "Šifra '00100' u PE 1202 Dodatni podaci može biti popunjena samo na razini pošiljke deklaracije (GS).", Name = "NP0025", UsedProperties = "Code", ResultType = ValidationResultType.Warning)]
+    [RuleCriteria("HRAIS2I1-NP0013-addinf", DefaultContexts.Save, "Not(Code.Code in ( 'DT001','DT002','DT003','DT004','DT012'))", TargetCriteria = "HRAIS2I1GoodsShipmentItem != null", CustomMessageTemplate = "Dodatna informacija DT001, DT002, DT003, DT004 i DT012 se može deklarirati isključivo na razini pošiljke.", Name = "NP0013", UsedProperties = "Code", ResultType = ValidationResultType.Warning)]
+    [RuleCriteria("HRAIS2I1-NP0025-addinf", DefaultContexts.Save, "Not(Code.Code in ( '00100'))", TargetCriteria = "HRAIS2I1GoodsShipmentItem != null", CustomMessageTemplate = "Šifra '00100' u PE 1202 Dodatni podaci može biti popunjena samo na razini pošiljke deklaracije (GS).", Name = "NP0025", UsedProperties = "Code", ResultType = ValidationResultType.Warning)]
     public class HRAIS2I1AdditionalInformation : BaseObject
     {
         public HRAIS2I1AdditionalInformation(Session session) : base(session) { }
