@@ -323,6 +323,35 @@ namespace lit.Tests
             Assert.Contains("Racun 77", pdf.Controls.OfType<TextBox>().Single().Text);
         }
 
+        #region H1H5 goods item and invoice data
+        /// <summary>An addition given to a goods item counts in the item's customs value at once.</summary>
+        [Fact]
+        public void H1H5_addition_given_to_a_goods_item_counts_in_its_customs_value()
+        {
+            IObjectSpace os = app.CreateObjectSpace(typeof(HRAIS2H1H5GoodsShipmentItem));
+            var item = os.CreateObject<HRAIS2H1H5GoodsShipmentItem>();
+            item.ItemAmountInvoiced = 1000m;
+            var freight = os.CreateObject<HRAIS2H1H5AdditionsAndDeductions>();
+            freight.Amount = 50m;
+            freight.GoodsShipmentItem = item;
+            Assert.Equal(1050m, item.CustomsValue);
+        }
+
+        /// <summary>The goods catalogue chosen on an invoice stays when its list of catalogues is read again.</summary>
+        [Fact]
+        public void H1H5_invoice_keeps_its_goods_catalogue_when_the_catalogues_are_listed()
+        {
+            IObjectSpace os = app.CreateObjectSpace(typeof(HRAIS2H1H5Invoice));
+            var catalogue = os.CreateObject<GoodsCatalogue>();
+            catalogue.Name = "Vijci";
+            os.CommitChanges();
+            var invoice = os.CreateObject<HRAIS2H1H5Invoice>();
+            invoice.GoodsCatalogue = catalogue;
+            Assert.Contains(catalogue, invoice.AvailableGoodsCatalogues);
+            Assert.Same(catalogue, invoice.GoodsCatalogue);
+        }
+        #endregion
+
         /// <summary>Runs the item generation on the declaration's detail view; the declaration as the view then shows it.</summary>
         T GenerateItems<T>(Type controller, Guid oid, string actionId)
         {
@@ -473,6 +502,13 @@ namespace lit.Tests
         {
             Guid h = SendAndReceive(typeof(WinHRAIS2H1H5Controller), typeof(HRAIS2H1H5Header), DeclareH1H5(), "send", "IE415", "recv");
             var d = Load<HRAIS2H1H5Header>(h);
+            IObjectSpace os = app.CreateObjectSpace(typeof(HRAIS2H1H5Header));
+            var other = os.GetObjectByKey<HRAIS2H1H5Header>(DeclareH1H5());
+            other.Importer = os.CreateObject<Party>();
+            other.Importer.Name = "Drugi uvoznik d.o.o.";
+            other.Importer.EORI = "HR98765432109";
+            os.CommitChanges();
+            SendAndReceive(typeof(WinHRAIS2H1H5Controller), typeof(HRAIS2H1H5Header), other.Oid, "send", "IE415", "recv");
 
             var basic = HRAIS2Tests.Printed(new lit.Module.Reports.HRAIS2H1H5BasicData { DataSource = new[] { d } });
             Assert.Contains(d.LRN, basic);
@@ -482,6 +518,7 @@ namespace lit.Tests
             Assert.Contains(d.MRN, duties);
             Assert.Contains("40.00", duties);
             Assert.Contains("260.00", duties);
+            Assert.DoesNotContain(Load<HRAIS2H1H5Header>(other.Oid).MRN, duties);
         }
 
         /// <summary>HRAIS2-DASH: choosing a declaration in the dashboard's header list shows only its goods items, with no New there.</summary>
