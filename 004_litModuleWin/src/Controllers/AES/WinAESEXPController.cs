@@ -122,7 +122,7 @@ namespace lit.Module.Win.Controllers.AES
 				DevExpress.XtraEditors.XtraMessageBox.Show(DevExpress.LookAndFeel.UserLookAndFeel.Default, DevExpress.ExpressApp.Utils.CaptionHelper.GetLocalizedText("Messages", "UndefinedDeclarantContactPerson"));
 				return;
 			}
-			if (data.Declarant.EORI.Length == 0)
+			if (string.IsNullOrEmpty(data.Declarant.EORI))
 			{
 				DevExpress.XtraEditors.XtraMessageBox.Show(DevExpress.LookAndFeel.UserLookAndFeel.Default, DevExpress.ExpressApp.Utils.CaptionHelper.GetLocalizedText("Messages", "UndefinedDeclarant"));
 				return;
@@ -162,7 +162,7 @@ namespace lit.Module.Win.Controllers.AES
 				DevExpress.XtraEditors.XtraMessageBox.Show(DevExpress.LookAndFeel.UserLookAndFeel.Default, DevExpress.ExpressApp.Utils.CaptionHelper.GetLocalizedText("Messages", "UndefinedDeclarantContactPerson"));
 				return;
 			}
-			if (declaration.Declarant.EORI.Length == 0)
+			if (string.IsNullOrEmpty(declaration.Declarant.EORI))
 			{
 				DevExpress.XtraEditors.XtraMessageBox.Show(DevExpress.LookAndFeel.UserLookAndFeel.Default, DevExpress.ExpressApp.Utils.CaptionHelper.GetLocalizedText("Messages", "UndefinedDeclarant"));
 				return;
@@ -202,7 +202,7 @@ namespace lit.Module.Win.Controllers.AES
 				DevExpress.XtraEditors.XtraMessageBox.Show(DevExpress.LookAndFeel.UserLookAndFeel.Default, DevExpress.ExpressApp.Utils.CaptionHelper.GetLocalizedText("Messages", "UndefinedDeclarantContactPerson"));
 				return;
 			}
-			if (declaration.Declarant.EORI.Length == 0)
+			if (string.IsNullOrEmpty(declaration.Declarant.EORI))
 			{
 				DevExpress.XtraEditors.XtraMessageBox.Show(DevExpress.LookAndFeel.UserLookAndFeel.Default, DevExpress.ExpressApp.Utils.CaptionHelper.GetLocalizedText("Messages", "UndefinedDeclarant"));
 				return;

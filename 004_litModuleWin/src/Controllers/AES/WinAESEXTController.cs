@@ -186,8 +186,7 @@ namespace lit.Module.Win.Controllers.AES
                 DevExpress.XtraEditors.XtraMessageBox.Show(DevExpress.LookAndFeel.UserLookAndFeel.Default, CaptionHelper.GetLocalizedText("Messages", "UndefinedDeclarantContactPerson"));
                 return;
             }
-            // EORI.Length throws if EORI is null; only the empty string is caught here.
-            if (data.Declarant.EORI.Length == 0)
+            if (string.IsNullOrEmpty(data.Declarant.EORI))
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(DevExpress.LookAndFeel.UserLookAndFeel.Default, CaptionHelper.GetLocalizedText("Messages", "UndefinedDeclarant"));
                 return;
