@@ -1436,7 +1436,7 @@ namespace lit.Module.Win.Controllers.AES
 			tmf.quota = quota; tmf.cert = new List<string>(); tmf.vsd = DateTime.Now; tmf.tmc = lit.Module.BusinessObjects.TradeDirection.Outbound;
 			tmf.FillData();
 			tmf.ShowDialog();
-			if (tmf.isSelected)
+			if (tmf.isSelected && item != null)
 			{
 				quota = tmf.quota;
 				item.QuotaOrderNumber = quota;
