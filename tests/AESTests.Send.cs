@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Xml.Linq;
+using DevExpress.Persistent.Validation;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using DevExpress.Xpo.Metadata;
@@ -87,6 +88,21 @@ namespace lit.Tests
                 "<CC556C xmlns=\"http://ecs.dgtaxud.ec\"><ExportOperation><LRN>HR26EXP0000042</LRN><rejectionDateAndTime>2026-12-14T10:00:00</rejectionDateAndTime><rejectionCode>12</rejectionCode><rejectionReason>Nedostaje izvoznik</rejectionReason></ExportOperation></CC556C>"));
             Assert.Equal("12", rejected.RejectionCode);
             Assert.Equal("Nedostaje izvoznik", rejected.RejectionReason);
+
+            var read = System.Threading.Tasks.Task.Run(() => (IE917)AESMessageProcessor.processG2BMessage("CC917A", Encoding.UTF8.GetBytes(
+                "<?xml version=\"1.0\" encoding=\"UTF-8\"?><CC917A xmlns=\"http://www.carina.hr/b2g/CC917A\">\n  <XmlError><ErrorLineNumber>3</ErrorLineNumber><ErrorColumnNumber>7</ErrorColumnNumber><OriginalAttributeValue>EX</OriginalAttributeValue><ErrorReason>Nepoznata vrijednost</ErrorReason></XmlError></CC917A>")));
+            Assert.True(read.Wait(10000));
+            Assert.Equal("Nepoznata vrijednost", read.Result.ErrorList.Single().ErrorReason);
+        }
+
+        [Fact]
+        public void EXP_Save_shipment_whose_goods_items_name_their_own_consignee_needs_none_of_its_own()
+        {
+            var s = NewSession(out var exporter);
+            var decl = new AESEXPHeader(s) { Exporter = exporter };
+            decl.GoodsShipment.GoodsShipmentItem.Add(new AESEXPGoodsShipmentItem(s) { Consignee = exporter });
+            var consignee = Validator.RuleSet.Validate(new[] { decl.GoodsShipment }, DefaultContexts.Save).Where(r => r.Rule.UsedProperties.Contains("Consignee"));
+            Assert.DoesNotContain(consignee, r => r.State == ValidationState.Invalid && r.Rule.Properties.ResultType == ValidationResultType.Error);
         }
 
         [Fact]
