@@ -30,6 +30,8 @@ namespace CC029AVisualiser
       ConsignmentType04 consignmentType04 = GetCurrentRow() as ConsignmentType04;
       if (consignmentType04.PreviousDocument != null)
         ((XtraReportBase) PreviousDocument.ReportSource).DataSource = (object) consignmentType04.PreviousDocument;
+      else
+        e.Cancel = true;
     }
 
     private void SupportingDocument_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
@@ -37,6 +39,8 @@ namespace CC029AVisualiser
       ConsignmentType04 consignmentType04 = GetCurrentRow() as ConsignmentType04;
       if (consignmentType04.SupportingDocument != null)
         ((XtraReportBase) SupportingDocument.ReportSource).DataSource = (object) consignmentType04.SupportingDocument;
+      else
+        e.Cancel = true;
     }
 
     private void TransportDocument_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
@@ -44,6 +48,8 @@ namespace CC029AVisualiser
       ConsignmentType04 consignmentType04 = GetCurrentRow() as ConsignmentType04;
       if (consignmentType04.TransportDocument != null)
         ((XtraReportBase) TransportDocument.ReportSource).DataSource = (object) consignmentType04.TransportDocument;
+      else
+        e.Cancel = true;
     }
 
     private void AdditionalReference_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
@@ -51,6 +57,8 @@ namespace CC029AVisualiser
       ConsignmentType04 consignmentType04 = GetCurrentRow() as ConsignmentType04;
       if (consignmentType04.AdditionalReference != null)
         ((XtraReportBase) AdditionalReference.ReportSource).DataSource = (object) consignmentType04.AdditionalReference;
+      else
+        e.Cancel = true;
     }
 
     private void TransportEquipment_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
@@ -69,6 +77,8 @@ namespace CC029AVisualiser
       ConsignmentType04 consignmentType04 = GetCurrentRow() as ConsignmentType04;
       if (consignmentType04.HouseConsignment != null)
         ((XtraReportBase) HouseConsignment.ReportSource).DataSource = (object) consignmentType04.HouseConsignment;
+      else
+        e.Cancel = true;
     }
   }
 }
