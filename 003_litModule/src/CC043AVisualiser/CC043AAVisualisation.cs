@@ -50,20 +50,23 @@ public partial class CC043AAVisualisation : DevExpress.XtraReports.UI.XtraReport
             CC043CType dd = GetCurrentRow() as CC043CType;
             if (dd.Consignment.PreviousDocument != null)
                 PreviousDocument.ReportSource.DataSource = dd.Consignment.PreviousDocument;
+            else
+                e.Cancel = true;
         }
 
         /// <summary>
         /// Binds the subreport to this row's collection. When the collection is null, the
-        /// assignment is skipped and the subreport keeps its existing DataSource. The same pattern
-        /// is used by the handlers below.
+        /// subreport is not printed for this row. The same pattern is used by the handlers below.
         /// </summary>
         private void SupportingDocument_BeforePrint(object sender, PrintEventArgs e)
         {
-            // The as-cast yields null for a row of another type, and the ?. chain then skips
-            // binding.
+            // The as-cast yields null for a row of another type, and the ?. chain then hides the
+            // subreport.
             CC043CType dd = GetCurrentRow() as CC043CType;
             if (dd?.Consignment?.SupportingDocument != null)
                 SupportingDocument.ReportSource.DataSource = dd.Consignment.SupportingDocument;
+            else
+                e.Cancel = true;
         }
 
         private void Authorisation_BeforePrint(object sender, PrintEventArgs e)
@@ -79,6 +82,8 @@ public partial class CC043AAVisualisation : DevExpress.XtraReports.UI.XtraReport
             CC043CType dd = GetCurrentRow() as CC043CType;
             if (dd?.Consignment?.AdditionalReference != null)
                 AdditionalReference.ReportSource.DataSource = dd.Consignment.AdditionalReference;
+            else
+                e.Cancel = true;
         }
 
         private void TransportEquipment_BeforePrint(object sender, PrintEventArgs e)
@@ -86,6 +91,8 @@ public partial class CC043AAVisualisation : DevExpress.XtraReports.UI.XtraReport
             CC043CType dd = GetCurrentRow() as CC043CType;
             if (dd?.Consignment?.TransportEquipment != null)
                 TransportEquipment.ReportSource.DataSource = dd.Consignment.TransportEquipment;
+            else
+                e.Cancel = true;
         }
 
         private void TransportDocument_BeforePrint(object sender, PrintEventArgs e)
@@ -93,6 +100,8 @@ public partial class CC043AAVisualisation : DevExpress.XtraReports.UI.XtraReport
             CC043CType dd = GetCurrentRow() as CC043CType;
             if (dd?.Consignment?.TransportDocument != null)
                 TransportDocument.ReportSource.DataSource = dd.Consignment.TransportDocument;
+            else
+                e.Cancel = true;
         }
 
         private void AdditionalInformation_BeforePrint(object sender, PrintEventArgs e)
@@ -100,6 +109,8 @@ public partial class CC043AAVisualisation : DevExpress.XtraReports.UI.XtraReport
             CC043CType dd = GetCurrentRow() as CC043CType;
             if (dd?.Consignment?.AdditionalInformation != null)
                 AdditionalInformation.ReportSource.DataSource = dd.Consignment.AdditionalInformation;
+            else
+                e.Cancel = true;
         }
 
         private void HouseConsignment_BeforePrint(object sender, PrintEventArgs e)
@@ -107,6 +118,8 @@ public partial class CC043AAVisualisation : DevExpress.XtraReports.UI.XtraReport
             CC043CType dd = GetCurrentRow() as CC043CType;
             if (dd?.Consignment?.HouseConsignment != null)
                 HouseConsignment.ReportSource.DataSource = dd.Consignment.HouseConsignment;
+            else
+                e.Cancel = true;
         }
 
 	/// <summary>
@@ -132,6 +145,8 @@ public partial class CC043AAVisualisation : DevExpress.XtraReports.UI.XtraReport
             CC043CType dd = GetCurrentRow() as CC043CType;
             if (dd?.Consignment?.DepartureTransportMeans != null)
                 DepartureTransportMeans.ReportSource.DataSource = dd.Consignment.DepartureTransportMeans;
+            else
+                e.Cancel = true;
         }
     }
 }
