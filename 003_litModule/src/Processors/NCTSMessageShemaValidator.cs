@@ -82,11 +82,11 @@ namespace lit.Module.Processors
         private void AddShemas(string msgType, System.Xml.Schema.XmlSchemaSet shemas)
         {
             string curDir = System.IO.Directory.GetCurrentDirectory();
-            // A UNC current directory is swapped for a fixed local folder before the schema paths
-            // are built.
+            // A UNC current directory is swapped for the application's base folder before the
+            // schema paths are built.
             if(curDir.Substring(0,2).Equals("\\\\"))
             {
-                curDir = "c:\\test";
+                curDir = AppDomain.CurrentDomain.BaseDirectory;
             }
 
             // A list, not a dictionary, because every schema shares the same target namespace and
