@@ -16,6 +16,7 @@ using DevExpress.Data.Filtering;
 using DevExpress.Persistent.Base.General;
 using lit.Module.BusinessObjects;
 using System.Linq.Expressions;
+using System.Linq;
 
 namespace lit.Module.BusinessObjects.NCTS.TRA
 {
@@ -176,7 +177,7 @@ namespace lit.Module.BusinessObjects.NCTS.TRA
 
                         // For the first border means, the first departure means is copied over it.
                         // When there is one, its Code replaces the "30" set above.
-                        if (value.ActiveBorderTransportMeans.Count == 0 && value.DepartureTransportMeans.Count > 0)
+                        if (value.ActiveBorderTransportMeans.Where(x => x != this).Count() == 0 && value.DepartureTransportMeans.Count > 0)
                         {
                             Code = value.DepartureTransportMeans[0].Code;
                             IdentificationNumber = value.DepartureTransportMeans[0].IdentificationNumber;
