@@ -213,7 +213,7 @@ namespace lit.Module.BusinessObjects.PNTS
             // Renumbers the remaining items 1, 2, 3 in collection order so no gap is left where
             // this item was; deleting item 2 of 3 turns the old item 3 into item 2. The order
             // follows the collection, not the previous numbers.
-            foreach (var item in HouseConsignment.ConsignmentItem.Where(x => x != this))
+            foreach (var item in HouseConsignment.ConsignmentItem.Where(x => x != this && !x.IsDeleted))
             {
                 item.GoodsItemNumber = index;
                 index++;
