@@ -314,6 +314,12 @@ namespace lit.Tests
             var no = reply(XDocument.Load(PNTSMessageGenerator.SerializeToIETS15("IETS15", new PNTSIETS15_13_Data { declaration = d }, "", "m-6")).Descendants().Single(e => e.Name.LocalName == "IETS15D"));
             var rejected = (IETS16Data)PNTSMessageProcessor.processG2BMessage((string)no[2], System.Text.Encoding.UTF8.GetBytes(no[1].ToString()));
             Assert.Equal("12", rejected.FunctionalError.Single().ErrorCode);
+
+            // A schema error report is read to its reason also when an error carries an element not read.
+            var report = System.Threading.Tasks.Task.Run(() => (IE917)PNTSMessageProcessor.processG2BMessage("CC917A", System.Text.Encoding.UTF8.GetBytes(
+                "<?xml version=\"1.0\"?><CC917A xmlns=\"http://www.carina.hr/b2g/CC917A\"><B2GDocumentInfo><RequestHeader><AppId>PNTS</AppId></RequestHeader></B2GDocumentInfo><XmlError><ErrorLineNumber>3</ErrorLineNumber><ErrorCode>12</ErrorCode><ErrorReason>LRN nije ispravan</ErrorReason></XmlError></CC917A>")));
+            Assert.True(report.Wait(5000));
+            Assert.Equal("LRN nije ispravan", report.Result.ErrorList.Single().ErrorReason);
         }
 
         static GSIRequestShipment Request(UnitOfWork s)

@@ -297,6 +297,14 @@ namespace lit.Tests
         public void InvoiceIsMadeFromTheDeclaration()
         {
             NCTSTRAHeader h = Load<NCTSTRAHeader>(Released());
+            // The border means has its type and number but no nationality.
+            IObjectSpace os = app.CreateObjectSpace(typeof(NCTSTRAHeader));
+            var means = os.CreateObject<NCTSTRAActiveBorderTransportMeans>();
+            means.Consignment = os.GetObjectByKey<NCTSTRAHeader>(h.Oid).Consignment;
+            means.Code = os.CreateObject<RDTypeOfIdentificationOfMeansOfTransport>();
+            means.Code.Code = "41";
+            means.IdentificationNumber = "9A-BCD";
+            os.CommitChanges();
             Window window = app.CreateWindow(TemplateContext.ApplicationWindow, null, true);
             ListView list = app.CreateListView(typeof(NCTSTRAHeader), true);
             window.SetView(list);
@@ -311,6 +319,8 @@ namespace lit.Tests
             Assert.Equal(h.LRN, invoice.GoodsDeclaration.LRN);
             Assert.Equal(120m, invoice.GoodsDeclaration.GrossMass);
             Assert.Equal("NCTSTRA", invoice.GoodsDeclaration.DeclarationType.Code);
+            Assert.Equal("9A-BCD", invoice.TransportMeansIdentificationNumber);
+            Assert.Null(invoice.TransportMeansNationality);
         }
 
         /// <summary>NCTS-TRA-TARIC: the measures of a goods item open for its commodity code, as imported from outside the EU.</summary>
@@ -353,6 +363,16 @@ namespace lit.Tests
             var items = Inner("NCTSTRAConsignmentItem1").CollectionSource.List.Cast<NCTSTRAConsignmentItem>().ToList();
             Assert.Equal(second, items.Single().HouseConsignment.Consignment.Header.Oid);
             Assert.Equal(second, Inner("NCTSTRAHouseConsignment1").CollectionSource.List.Cast<NCTSTRAHouseConsignment>().Single().Consignment.Header.Oid);
+        }
+
+        /// <summary>A schema error report (CC917A) is read to its reason also when an error carries an element not read.</summary>
+        [Fact]
+        public void ErrorReportWithAnElementNotReadIsRead()
+        {
+            string xml = "<?xml version=\"1.0\"?><CC917A xmlns=\"http://www.carina.hr/b2g/CC917A\"><B2GDocumentInfo><RequestHeader><AppId>NCTS</AppId></RequestHeader></B2GDocumentInfo><XmlError><ErrorLineNumber>3</ErrorLineNumber><ErrorCode>12</ErrorCode><ErrorReason>LRN nije ispravan</ErrorReason></XmlError></CC917A>";
+            var read = System.Threading.Tasks.Task.Run(() => (IE917)lit.Module.Processors.NCTSMessageProcessor.processG2BMessage("CC917A", Encoding.UTF8.GetBytes(xml)));
+            Assert.True(read.Wait(5000));
+            Assert.Equal("LRN nije ispravan", read.Result.ErrorList.Single().ErrorReason);
         }
 
         /// <summary>An arrival for a movement customs does not know is rejected (IE057), and no unloading is permitted.</summary>
