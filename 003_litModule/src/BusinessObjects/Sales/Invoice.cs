@@ -268,7 +268,7 @@ namespace lit.Module.BusinessObjects.Sales
 
 			// Dodaj razliku iz doplate i popusta
 
-            _TaxAmount = taxAmountTotal + (Math.Round((ChargeAmount * (this.ChargeTaxTariff?.Rate)) ?? 0m, 2) - Math.Round((AllowanceAmount * (this.AllowanceTaxTariff?.Rate)) ?? 0m, 2));
+            _TaxAmount = taxAmountTotal + (Math.Round((ChargeAmount * (this.ChargeTaxTariff?.Rate) / 100) ?? 0m, 2) - Math.Round((AllowanceAmount * (this.AllowanceTaxTariff?.Rate) / 100) ?? 0m, 2));
 
             if (forceChangeEvents)
 			{
@@ -290,7 +290,7 @@ namespace lit.Module.BusinessObjects.Sales
             // Net of charge and allowance, plus their rounded tax, is added to the line totals.
             // For example, lines 1250.00 + 100 + 25.00 − 10 − 2.50 gives 1362.50. This uses the
             // same rounding as UpdateTaxAmount, so the totals stay consistent.
-            _TaxInclusiveAmount = taxinclusiveAmountTotal + (ChargeAmount + Math.Round((ChargeAmount * (this.ChargeTaxTariff?.Rate)) ?? 0m, 2) - this.AllowanceAmount - Math.Round((AllowanceAmount * (this.AllowanceTaxTariff?.Rate)) ?? 0m, 2));
+            _TaxInclusiveAmount = taxinclusiveAmountTotal + (ChargeAmount + Math.Round((ChargeAmount * (this.ChargeTaxTariff?.Rate) / 100) ?? 0m, 2) - this.AllowanceAmount - Math.Round((AllowanceAmount * (this.AllowanceTaxTariff?.Rate) / 100) ?? 0m, 2));
 
             if (forceChangeEvents)
 				OnChanged(nameof(TaxInclusiveAmount), @taxAmount, this._TaxInclusiveAmount);
