@@ -338,6 +338,17 @@ namespace lit.Tests
             Assert.Equal("125.00", (string)xml.Element(cac + "LegalMonetaryTotal").Element(cbc + "PayableAmount"));
         }
 
+        /// <summary>SAL-EINV-PREP: a charge under the 25 % tariff is taxed at 25 % in the invoice's totals and in the UBL.</summary>
+        [Fact]
+        public void ChargeIsTaxedAtItsTariffsRate()
+        {
+            var inv = TypedInvoice();
+            inv.ChargeTaxTariff = inv.InvoiceLine.Single().TaxTariff; inv.ChargeAmount = 20m;
+            var xml = XElement.Load(eInvoiceMessageGenerator.SerializeToeInvoice(eInvoiceMessageGenerator.ConvertToInvoiceType(inv)));
+            Assert.Equal("30.00", (string)xml.Element(cac + "TaxTotal").Element(cac + "TaxSubtotal").Element(cbc + "TaxAmount"));
+            Assert.Equal("150.00", (string)xml.Element(cac + "LegalMonetaryTotal").Element(cbc + "PayableAmount"));
+        }
+
         /// <summary>SAL-RPT: the invoice report prints the invoice and its lines.</summary>
         [Fact]
         public void InvoiceReportPrintsTheInvoiceAndItsLines()
