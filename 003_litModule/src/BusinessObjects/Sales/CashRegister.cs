@@ -52,8 +52,8 @@ namespace lit.Module.BusinessObjects.Sales
             // Default currency
             Currency = Session.FindObject<Currency>(new OF.BinaryOperator("a3Code", "EUR"));
 
-            // Code must be non-null before the flag setters below run, because each of them calls
-            // GenerateSeqIdExp, which calls Code.Trim().
+            // Code starts empty before the flag setters below run; each of them calls
+            // GenerateSeqIdExp.
             Code = "";
             // Numbering is split by organisational unit only when the user's unit has an
             // accounting code; a null environment or unit counts as empty.
@@ -72,16 +72,16 @@ namespace lit.Module.BusinessObjects.Sales
         /// <summary>
         /// Rebuilds both sequence patterns from Code and the two flags, overwriting any manual
         /// edit. Placeholders follow string.Format: {0} is the year and {1} the unit. For Code " K1
-        /// " with both flags set, the payment pattern is "CASHREG_P_K1_Y{0:yy}_OU{1}". Throws if
-        /// Code is null.
+        /// " with both flags set, the payment pattern is "CASHREG_P_K1_Y{0:yy}_OU{1}". A null Code
+        /// counts as empty.
         /// </summary>
         private void GenerateSeqIdExp()
         {
-            SeqIdExpP = "CASHREG_P_" + Code.Trim()
+            SeqIdExpP = "CASHREG_P_" + Code?.Trim()
                 + (SeparatedByYear ? "_Y{0:yy}" : "")
                 + (SeparatedByOU ? "_OU{1}" : "");
 
-            SeqIdExpW = "CASHREG_W_" + Code.Trim()
+            SeqIdExpW = "CASHREG_W_" + Code?.Trim()
                 + (SeparatedByYear ? "_Y{0:yy}" : "")
                 + (SeparatedByOU ? "_OU{1}" : "");
         }
