@@ -69,10 +69,16 @@ namespace lit.Module.BusinessObjects.PNTS
             Guard.ArgumentNotNullOrEmpty(fileName, "fileName");
             this.FileName = fileName;
 
-            // Sizes the buffer from stream.Length, so the stream must be seekable; a single Read
-            // may return fewer bytes than requested, leaving the tail zeroed.
+            // Sizes the buffer from stream.Length, so the stream must be seekable; Read is repeated
+            // until the buffer is full or the stream ends.
             byte[] buff = new byte[stream.Length];
-            stream.Read(buff, 0, buff.Length);
+            int read = 0;
+            while (read < buff.Length)
+            {
+                int n = stream.Read(buff, read, buff.Length - read);
+                if (n <= 0) break;
+                read += n;
+            }
             this.Content = buff;
         }
         public void SaveToStream(Stream stream)
