@@ -58,6 +58,8 @@ namespace lit.Tests
                 g2b.FiscalCertificate.Content = File.ReadAllBytes(TestCertificate.PfxPath);
                 g2b.FisCertPwd = TestCertificate.Password;
                 g2b.FiscalModeIsTest = true;
+                var exempt = aos.CreateObject<TaxTariff>(); exempt.Code = "PDV0"; exempt.Scheme = inv.InvoiceLine[0].TaxTariff.Scheme; exempt.Category = aos.CreateObject<TaxCategory>(); exempt.Category.Code = "E";
+                var line = aos.CreateObject<InvoiceItem>(); inv.InvoiceLine.Add(line); line.Name = "Izvoz"; line.TaxTariff = exempt; line.InvoicedQuantity = 1; line.Price = 10m;
                 aos.CommitChanges();
 
                 ((DevExpress.ExpressApp.Actions.SimpleAction)Open(app, aos, inv).GetController<lit.Module.Controllers.Sales.Fiscalisation>().Actions.Single()).DoExecute();
@@ -65,6 +67,9 @@ namespace lit.Tests
                 var saved = app.CreateObjectSpace(typeof(Invoice)).GetObjectByKey<Invoice>(inv.Oid);
                 Assert.Equal(32, saved.ZKI.Length);
                 Assert.True(server.Fiscalised.ContainsKey(saved.JIR));
+                const string f73 = "http://www.apis-it.hr/fin/2012/types/f73";   // the exempt line only in its own total, not as a VAT rate
+                Assert.Equal(new[] { "25.00" }, server.Fiscalised[saved.JIR].GetElementsByTagName("Stopa", f73).Cast<System.Xml.XmlNode>().Select(x => x.InnerText));
+                Assert.Equal("10.00", server.Fiscalised[saved.JIR].GetElementsByTagName("IznosOslobPdv", f73)[0].InnerText);
             }
             finally { server.Stop(); }
         }
