@@ -48,10 +48,14 @@ namespace lit.Module.BusinessObjects.INST
                 // saving avoids touching the header as the object is materialised or committed.
                 if (!IsLoading && !IsSaving && oldValue != _Intrastat)
                 {
-                    (oldValue ?? _Intrastat).UpdateItemsCount(true);
-                    (oldValue ?? _Intrastat).UpdateTotalInvoicedAmount(true);
-                    (oldValue ?? _Intrastat).UpdateTotalNettoMass(true);
-                    (oldValue ?? _Intrastat).UpdateTotalStatisticalValue(true);
+                    foreach (Intrastat parent in new[] { oldValue, _Intrastat })
+                    {
+                        if (parent == null) continue;
+                        parent.UpdateItemsCount(true);
+                        parent.UpdateTotalInvoicedAmount(true);
+                        parent.UpdateTotalNettoMass(true);
+                        parent.UpdateTotalStatisticalValue(true);
+                    }
                 }
             }
         }
