@@ -116,7 +116,7 @@ namespace lit.Module.BusinessObjects
 
             // Matches measures whose geographical area is the country itself or any group the
             // country belongs to, as collected by GetGeoZones.
-            CriteriaOperator criteria = new InOperator("ga", GetGeoZones(cty));
+            CriteriaOperator criteria = string.IsNullOrWhiteSpace(cty) ? null : new InOperator("ga", GetGeoZones(cty));
 
             CriteriaOperator ckrit;
             switch (tmc)
@@ -644,7 +644,7 @@ namespace lit.Module.BusinessObjects
         {
 
             List<string> geozones = null;
-            // A blank country yields null, which is passed straight into the area InOperator.
+            // A blank country yields null; the caller then leaves out the area filter.
             if (string.IsNullOrWhiteSpace(cty)) return null;
             if (cacheGeoZones.ContainsKey(cty)) return cacheGeoZones[cty];
 
