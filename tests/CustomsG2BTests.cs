@@ -5,6 +5,7 @@ using System.Text;
 using System.Xml;
 using System.Xml.Linq;
 using customsg2bclient;
+using lit.Module.Processors;
 using lit.Module.utils;
 using lit.Servers;
 using Xunit;
@@ -108,6 +109,9 @@ namespace lit.Tests
         {
             var reply = ReplyTo(Send(IR001A("")), "IR906A-MSG.INST");
             Assert.Contains("ReferencePeriod", reply.ToString());
+            var ir906a = reply.Descendants().Single(e => e.Name.LocalName == "IR906A");
+            var errors = INSTG2BMessageProcessor.processIR906A(Encoding.UTF8.GetBytes(ir906a.ToString())).ErrorList;
+            Assert.Equal("IR001", Assert.Single(errors).ErrorCode);
         }
 
         [Fact]
