@@ -203,6 +203,9 @@ namespace lit.Tests
             var inst = Return(s, l, "1");
             inst.Recreate();
             Assert.Equal(1070m, inst.Items.Single().StatisticalValue);
+            Invoice(s, l, new DateTime(2024, 11, 6), "CPT", l.DE, l.USD, (l.Cn1, l.DE, 1, 1088.2m, "Laptop"));
+            inst.Recreate();
+            Assert.Equal(2070m, inst.Items.Single().StatisticalValue);
 
             inv.DeliveryTermsCode = Code<RDDeliveryTerm>(s, t => t.Code = "XXX");
             Assert.Throws<ArgumentOutOfRangeException>(() => inst.Recreate());
