@@ -47,5 +47,18 @@ namespace lit.Tests
             memo.Text = "<Doc>č</Doc>";
             Assert.Equal(Encoding.UTF8.GetBytes("<Doc>č</Doc>"), holder.Message);
         }
+
+        [Fact]
+        public void MessageMemoWritesEditsBackInTheEncodingTheMessageDeclares()
+        {
+            var cp1250 = Encoding.GetEncoding("windows-1250");
+            var holder = new Holder { Message = cp1250.GetBytes("<?xml version=\"1.0\" encoding=\"windows-1250\"?><Doc>č</Doc>") };
+            var editor = new CustomsG2BMessageEditor(typeof(Holder), Member("Message"));
+            editor.CreateControl();
+            editor.CurrentObject = holder;
+            var memo = (MemoEdit)editor.Control;
+            memo.Text = memo.Text.Replace("č", "čć");
+            Assert.Contains("<Doc>čć</Doc>", cp1250.GetString(holder.Message));
+        }
     }
 }
