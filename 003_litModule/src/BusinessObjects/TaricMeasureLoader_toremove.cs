@@ -521,9 +521,9 @@ namespace lit.Module.BusinessObjects
             decimal d = 0;
             try
             {
-                // Dots are turned into commas before parsing, so the value only parses as intended
-                // under a culture with a comma decimal separator; unparseable values become 0.
-                if (!decimal.TryParse(GetTagValue(s, tag).Replace('.', ','), out d))
+                // Commas are turned into dots before parsing with the invariant culture;
+                // unparseable values become 0.
+                if (!decimal.TryParse(GetTagValue(s, tag).Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out d))
                 {
                     d = 0;
                 }

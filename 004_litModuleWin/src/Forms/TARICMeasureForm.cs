@@ -7,6 +7,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -504,9 +505,9 @@ namespace lit.Module.Win.Forms
             decimal da;
             foreach (string item in mcpstxt.Replace("</mcp><mcp>", "?").Replace("<mcp>", "").Replace("</mcp>", "").Split('?'))
             {
-                // The decimal point is swapped for a comma before parsing, which assumes a culture
-                // that uses comma as decimal separator; an unparsable value becomes 0.
-                if (!decimal.TryParse(GetTagValue(item, "da").Replace('.', ','), out da)) da = 0;
+                // A comma is swapped for a dot before parsing with the invariant culture; an
+                // unparsable value becomes 0.
+                if (!decimal.TryParse(GetTagValue(item, "da").Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out da)) da = 0;
                 m = new mcp(GetTagValue(item, "dei"), da, GetTagValue(item, "mouc"), GetTagValue(item, "meuc"), GetTagValue(item, "meuqc"));
                 l.Add(m);
             }
@@ -764,7 +765,7 @@ namespace lit.Module.Win.Forms
             result = 0;
             try
             {
-                if (!decimal.TryParse(GetTagValue(s, tag).Replace('.', ','), out result)) result = 0;
+                if (!decimal.TryParse(GetTagValue(s, tag).Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out result)) result = 0;
                 return result;
             }
             catch (Exception)
