@@ -453,6 +453,30 @@ namespace lit.Tests
             Assert.Equal(new[] { "  1:Vijci:10", "  2:Matice:5" }, items.Select(i => i.DeclarationGoodsItemNumber + ":" + i.DescriptionOfGoods + ":" + i.GrossMass));
         }
 
+        /// <summary>I1-INVOICE: the chosen goods catalogue stays when its lookup reads the list again.</summary>
+        [Fact]
+        public void I1_invoice_keeps_its_goods_catalogue_when_the_list_is_read_again()
+        {
+            IObjectSpace os = app.CreateObjectSpace(typeof(HRAIS2I1Invoice));
+            var invoice = os.CreateObject<HRAIS2I1Invoice>();
+            Assert.Empty(invoice.AvailableGoodsCatalogues);
+            invoice.GoodsCatalogue = os.CreateObject<GoodsCatalogue>();
+            Assert.Contains(invoice.GoodsCatalogue, invoice.AvailableGoodsCatalogues);
+            Assert.NotNull(invoice.GoodsCatalogue);
+        }
+
+        /// <summary>I1-INVOICE: a line's net mass follows its quantity again after the quantity was zero.</summary>
+        [Fact]
+        public void I1_invoice_line_net_mass_follows_the_quantity_after_zero()
+        {
+            var line = app.CreateObjectSpace(typeof(HRAIS2I1InvoiceItem)).CreateObject<HRAIS2I1InvoiceItem>();
+            line.InvoicedQuantity = 10;
+            line.NetMass = 5;
+            line.InvoicedQuantity = 0;
+            line.InvoicedQuantity = 4;
+            Assert.Equal(2f, line.NetMass);
+        }
+
         /// <summary>H1H5-TARIC, I1-TARIC: the measures form opens for the goods item's commodity code and (preferential) origin.</summary>
         [Fact]
         public void TARIC_measures_open_for_the_goods_item()

@@ -73,5 +73,15 @@ namespace lit.Tests
             Assert.Single(Deserialisator.DeserializeIE429(new List<byte[]> { ok }));
             Assert.ThrowsAny<System.Exception>(() => Deserialisator.DeserializeIE429(new List<byte[]> { ok, other }));
         }
+
+        /// <summary>I2-RECV: an XML error reply whose error carries an element the reader does not know is still read to its end.</summary>
+        [Fact]
+        public void I2_IE917_error_with_an_unknown_element_is_read()
+        {
+            var xml = "<CC917A xmlns=\"http://www.carina.hr/b2g/CC917A\">\n  <XmlError><ErrorLineNumber>3</ErrorLineNumber><Hint>x</Hint><ErrorReason>Bad</ErrorReason></XmlError>\n</CC917A>";
+            var read = System.Threading.Tasks.Task.Run(() => (lit.Module.BusinessObjects.IE917)lit.Module.Processors.HRAIS2I2MessageProcessor.processG2BMessage("CC917A", Encoding.UTF8.GetBytes(xml)));
+            Assert.True(read.Wait(5000));
+            Assert.Equal("Bad", read.Result.ErrorList.Single().ErrorReason);
+        }
     }
 }
