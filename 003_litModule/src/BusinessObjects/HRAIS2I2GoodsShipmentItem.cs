@@ -24,7 +24,7 @@ namespace lit.Module.BusinessObjects
             , Name = "NP0089", TargetCriteria = "HRAIS2I2Header.DataSet.Code in ('H1', 'H2', 'H3', 'H4', 'H5','I1', 'I2')", UsedProperties = "HRAIS2I2Header.Authorisation"
             , CustomMessageTemplate = "Ako je u polju PE 1109001 Zatraženi postupak unesena šifra =46 ili 48, onda u PE 12 012 002 Vrsta odobrenja mora biti unesena šifra C019 .", SkipNullOrEmptyValues = false, ResultType = ValidationResultType.Warning)]
 
-    [RuleCriteria("HRAIS2I2-NP0090-gdi", DefaultContexts.Save, @"Iif(RequestedProcedure.Code != '51' && PreviousProcedure.Code in ('51', '54'), HRAIS2I2Header.Authorisation[Type.Code = 'C601'].Count() = 1, true)"
+    [RuleCriteria("HRAIS2I2-NP0090-gdi", DefaultContexts.Save, @"Iif(RequestedProcedure.Code = '51' || PreviousProcedure.Code in ('51', '54'), HRAIS2I2Header.Authorisation[Type.Code = 'C601'].Count() = 1, true)"
             , Name = "NP0090", TargetCriteria = "HRAIS2I2Header.DataSet.Code in ('H1', 'H2', 'H3', 'H4', 'H5','I1', 'I2')", UsedProperties = "RequestedProcedure, PreviousProcedure, HRAIS2I2Header.Authorisation"
             , CustomMessageTemplate = "Ako je u PE 1109001 Zatraženi postupak ili u PE 11 09 002 Prethodni postupak unesena šifra = 51, ili ako je u PE 11 09 002 Prethodni postupak unesena šifra = 54,"
             + "onda u PE 12 012 002 Vrsta odobrenja točno JEDNOM šifra C601 za tip odobrenja IPO.", SkipNullOrEmptyValues = false, ResultType = ValidationResultType.Warning)]
