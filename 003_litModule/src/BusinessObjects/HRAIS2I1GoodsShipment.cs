@@ -383,7 +383,7 @@ namespace lit.Module.BusinessObjects
         [DetailViewLayout(LayoutColumnPosition.Left, "LocationOfGoods")]
         [RuleRequiredField("HRAIS2I1-NP0062", DefaultContexts.Save,
             Name = "NP0062", CustomMessageTemplate = "PE 1615 Lokacija robe obavezan je podatak za H1, H2, H3, H4, H5, I1 i I2.",
-            TargetCriteria = "HRAIS2I1Header.DataSet.Code in ('H1','H3','H4','H5','I1','I2')",
+            TargetCriteria = "HRAIS2I1Header.DataSet.Code in ('H1','H2','H3','H4','H5','I1','I2')",
             ResultType = ValidationResultType.Warning
         )]
         public RDTypeOfLocation LocationOfGoodsType
