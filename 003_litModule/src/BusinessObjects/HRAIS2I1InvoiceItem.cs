@@ -627,13 +627,17 @@ namespace lit.Module.BusinessObjects
                         // invoice plus one.
                         _Nr = Invoice.InvoiceLine.Count() + 1;
                     }
-                    // When the item had no previous invoice, the newly assigned invoice is the one
-                    // refreshed instead.
-                    deletedInvoice = deletedInvoice ?? _Invoice;
-                    // Only one invoice is refreshed here: the previous one if there was one,
-                    // otherwise the new one.
-                    deletedInvoice.UpdateItemsCount(true);
-                    deletedInvoice.UpdateLineExtensionAmount(true);
+                    // Both the invoice the item leaves and the one it joins are refreshed.
+                    if (deletedInvoice != null)
+                    {
+                        deletedInvoice.UpdateItemsCount(true);
+                        deletedInvoice.UpdateLineExtensionAmount(true);
+                    }
+                    if (_Invoice != null)
+                    {
+                        _Invoice.UpdateItemsCount(true);
+                        _Invoice.UpdateLineExtensionAmount(true);
+                    }
                 }
             }
         }
