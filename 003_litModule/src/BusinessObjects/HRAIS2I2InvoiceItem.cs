@@ -177,13 +177,17 @@ namespace lit.Module.BusinessObjects {
                 // own setters then recompute those rates from the new values.
                 SetPropertyValue(nameof(InvoicedQuantity), ref _InvoicedQuantity, value);
                 if (!IsLoading && !IsSaving) {
+                    var netMassRate = NetMassFactorRate;
+                    var suRate = SupplementaryUnitFactorRate;
                     // Quantity 4 at rate 2.5 gives NetMass 10. The NetMass setter then computes 10
-                    // / 4 = 2.5 again. With quantity 0 the NetMass setter stores a rate of 0, so
-                    // the earlier rate is lost.
+                    // / 4 = 2.5 again.
                     NetMass = value * NetMassFactorRate;
-                    // Without a supplementary unit, QuantityInSU is 0. Its setter then sets
-                    // SupplementaryUnitFactorRate to 0 as well.
+                    // Without a supplementary unit, QuantityInSU is 0.
                     QuantityInSU = SUMeasureCode != null ? value * SupplementaryUnitFactorRate : 0f;
+                    // The per-unit rates are kept as they were, so a zero quantity does not
+                    // clear them.
+                    NetMassFactorRate = netMassRate;
+                    SupplementaryUnitFactorRate = suRate;
                 }
             }
         }
