@@ -1136,7 +1136,7 @@ namespace lit.Module.Win.Controllers {
 				var itaraddcod = new List<string>();
 				// Deselected TARIC codes are deleted and then removed from the collection. Entries
 				// without a code are removed as well.
-				foreach (var gsiadc in gsi.TARICAdditionalCode.Where(x => !taraddcod.Contains(x.Code.Code))) {
+				foreach (var gsiadc in gsi.TARICAdditionalCode.Where(x => (x.Code == null || !taraddcod.Contains(x.Code.Code))).ToList()) {
 					gsiadc.Delete();
 				}
 				foreach (var gsiadc in gsi.TARICAdditionalCode.Where(x => (x.Code == null || !taraddcod.Contains(x.Code.Code))).ToList()) {
