@@ -171,11 +171,16 @@ namespace lit.Module.BusinessObjects {
             set {
                 SetPropertyValue<float>("InvoicedQuantity", ref _InvoicedQuantity, value);
                 if (!IsLoading && !IsSaving && CatalogueCode != null) {
+                    var netMassRate = NetMassFactorRate;
+                    var suRate = SupplementaryUnitFactorRate;
                     NetMass = value * NetMassFactorRate;
                     // Without a supplementary unit measure, the quantity in supplementary units is
-                    // forced to 0, which in turn resets SupplementaryUnitFactorRate to 0 through
-                    // the QuantityInSU setter.
+                    // forced to 0.
                     QuantityInSU = SUMeasureCode != null ? value * SupplementaryUnitFactorRate : 0;
+                    // The per-unit rates are kept as they were, so a zero quantity does not
+                    // clear them.
+                    NetMassFactorRate = netMassRate;
+                    SupplementaryUnitFactorRate = suRate;
                 }
             }
         }
