@@ -596,9 +596,14 @@ namespace lit.Module.BusinessObjects {
                         _Nr = Invoice.InvoiceLine.Count() + 1;
                     }
 
-                    invoice = invoice ?? _Invoice;
-                    invoice.UpdateItemsCount(true);
-                    invoice.UpdateLineExtensionAmount(true);
+                    if (invoice != null) {
+                        invoice.UpdateItemsCount(true);
+                        invoice.UpdateLineExtensionAmount(true);
+                    }
+                    if (_Invoice != null) {
+                        _Invoice.UpdateItemsCount(true);
+                        _Invoice.UpdateLineExtensionAmount(true);
+                    }
                 }
             }
         }
