@@ -87,10 +87,10 @@ namespace lit.Module.Processors
         private void AddShemas(string msgType, XmlSchemaSet shemas)
         {
             var sXSDFilePath = Directory.GetCurrentDirectory();
-            // A current directory on a UNC share, one starting with \\, is replaced by c:\test, so
-            // the schemas are then loaded from there.
+            // A current directory on a UNC share, one starting with \\, is replaced by the
+            // application's base folder, so the schemas are then loaded from there.
             if (sXSDFilePath.Substring(0, 2) == @"\\")
-                sXSDFilePath = @"c:\test";
+                sXSDFilePath = AppDomain.CurrentDomain.BaseDirectory;
 
             List<KeyValuePair<String, String>> listAdd = new List<KeyValuePair<String, String>>();
             // Every schema is added under the same target namespace.

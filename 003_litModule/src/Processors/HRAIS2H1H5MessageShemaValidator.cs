@@ -86,10 +86,10 @@ namespace lit.Module.Processors {
             // Schema paths depend on the process working directory, not on the assembly location.
             string exeDir = System.IO.Directory.GetCurrentDirectory();
 
-            // For a UNC working directory, a fixed local folder is used instead. Substring throws
+            // For a UNC working directory, the application's base folder is used instead. Substring throws
             // if the path is shorter than two characters.
             if (exeDir.Substring(0, 2) == (@"\\")) {
-                exeDir = @"c:\test";
+                exeDir = System.AppDomain.CurrentDomain.BaseDirectory;
             }
 
             // Shared type schemas are always registered; the message-specific schema is added only

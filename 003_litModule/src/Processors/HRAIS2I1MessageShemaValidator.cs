@@ -76,10 +76,10 @@ namespace lit.Module.Processors {
         private void AddShemas(string msgType, System.Xml.Schema.XmlSchemaSet shemas) {
             string exeDir = System.IO.Directory.GetCurrentDirectory();
 
-            // A UNC working directory is replaced with a fixed local path; a path shorter than two
+            // A UNC working directory is replaced with the application's base folder; a path shorter than two
             // characters throws.
             if (exeDir.Substring(0, 2) == (@"\\")) {
-                exeDir = @"c:\test";
+                exeDir = System.AppDomain.CurrentDomain.BaseDirectory;
             }
 
             Dictionary<string, string> schemaLocations = new Dictionary<string, string> {

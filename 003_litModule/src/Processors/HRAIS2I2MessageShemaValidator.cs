@@ -75,10 +75,10 @@ namespace lit.Module.Processors
         private void AddShemas(string msgType, XmlSchemaSet shemas)
         {
             string currentdirectory = Directory.GetCurrentDirectory();
-            // Under a UNC working directory the schemas are looked up under a fixed local folder
+            // Under a UNC working directory the schemas are looked up under the application's base folder
             // instead. The check reads two characters, so a shorter path would throw.
             if (currentdirectory.Substring(0, 2) == @"\\")
-                currentdirectory = @"c:\test";
+                currentdirectory = System.AppDomain.CurrentDomain.BaseDirectory;
             Dictionary<string, string> pairs = new Dictionary<string, string>();
 
             pairs.Add("http://apisit.hr/b46/hrais2/i2/simpleTypes", Path.Combine(currentdirectory, @".\Resources\XMLShemas\HRAIS2I2\simple-types.xsd"));

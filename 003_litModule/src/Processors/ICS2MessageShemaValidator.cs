@@ -72,10 +72,10 @@ namespace lit.Module.Processors
         private void AddShemas(string msgType, XmlSchemaSet shemas)
         {
             string currentdirectory = Directory.GetCurrentDirectory();
-            // Under a UNC working directory the schemas are looked up under a fixed local folder
+            // Under a UNC working directory the schemas are looked up under the application's base folder
             // instead. A path shorter than two characters would throw.
             if (currentdirectory.Substring(0, 2) == @"\\")
-                currentdirectory = @"c:\test";
+                currentdirectory = System.AppDomain.CurrentDomain.BaseDirectory;
             // A list instead of a dictionary, because several files share one target namespace.
             List<KeyValuePair<string, string>> pairs = new List<KeyValuePair<string, string>>();
             string ns = "urn:wco:datamodel:eu:ics2:3";

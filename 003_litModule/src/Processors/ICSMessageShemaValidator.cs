@@ -59,7 +59,7 @@ namespace lit.Module.Processors
         {
             string currentdirectory = Directory.GetCurrentDirectory();
             if (currentdirectory.Substring(0, 2) == @"\\")
-                currentdirectory = @"c:\test";
+                currentdirectory = System.AppDomain.CurrentDomain.BaseDirectory;
             List<KeyValuePair<string, string>> pairs = new List<KeyValuePair<string, string>>();
             
             string ns = "http://ics.dgtaxud.ec";

@@ -85,11 +85,11 @@ namespace lit.Module.Processors
         private void AddShemas(string msgType, System.Xml.Schema.XmlSchemaSet shemas)
         {
             string curDir = System.IO.Directory.GetCurrentDirectory();
-            // A current directory on a UNC share (starting with two backslashes) is replaced by a
-            // fixed local folder to resolve the schema files.
+            // A current directory on a UNC share (starting with two backslashes) is replaced by the
+            // application's base folder to resolve the schema files.
             if (curDir.Substring(0, 2).Equals("\\\\"))
             {
-                curDir = "c:\\test";
+                curDir = AppDomain.CurrentDomain.BaseDirectory;
             }
 
             Dictionary<string, string> schemaURLs = new Dictionary<string, string>();

@@ -70,9 +70,9 @@ namespace lit.Module.Processors.GSI
         {
             String path = Directory.GetCurrentDirectory();
             // A current directory starting with two backslashes is a network share path; then the
-            // schema is looked up under the fixed local folder instead.
+            // schema is looked up under the application's base folder instead.
             if (path.Substring(0, 2) == "\\\\")
-                path = "c:\\test";
+                path = AppDomain.CurrentDomain.BaseDirectory;
 
             List<KeyValuePair<string, string>> files2 = new List<KeyValuePair<string, string>>();
             files2.Add(new KeyValuePair<string, string>(null, Path.Combine(path, @".\Resources\XMLShemas\GSI\format_diskete.xsd")));
