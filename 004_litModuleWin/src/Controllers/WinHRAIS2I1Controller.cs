@@ -84,7 +84,7 @@ namespace lit.Module.Win.Controllers
                     CaptionHelper.GetLocalizedText("Messages", "UndefinedDeclarantContactPerson"));
                 return false;
             }
-            if (data.declaration.Declarant.EORI.Length == 0)
+            if (string.IsNullOrEmpty(data.declaration.Declarant.EORI))
             {
                 _ = XtraMessageBox.Show(DevExpress.LookAndFeel.UserLookAndFeel.Default,
                     CaptionHelper.GetLocalizedText("Messages", "UndefinedDeclarant"));
@@ -348,7 +348,7 @@ namespace lit.Module.Win.Controllers
                 _ = XtraMessageBox.Show(DevExpress.LookAndFeel.UserLookAndFeel.Default, CaptionHelper.GetLocalizedText("Messages", "UndefinedDeclarantContactPerson"));
                 return;
             }
-            if (data.Declarant.EORI.Length == 0)
+            if (string.IsNullOrEmpty(data.Declarant.EORI))
             {
                 _ = XtraMessageBox.Show(DevExpress.LookAndFeel.UserLookAndFeel.Default, CaptionHelper.GetLocalizedText("Messages", "UndefinedDeclarant"));
                 return;

@@ -175,7 +175,7 @@ namespace lit.Module.Win.Controllers {
                 return false;
             }
 
-            if (data.declaration.Declarant.EORI.Length == 0) {
+            if (string.IsNullOrEmpty(data.declaration.Declarant.EORI)) {
                 XtraMessageBox.Show(DevExpress.LookAndFeel.UserLookAndFeel.Default,
                     CaptionHelper.GetLocalizedText("Messages", "UndefinedDeclarant"));
                 return false;
