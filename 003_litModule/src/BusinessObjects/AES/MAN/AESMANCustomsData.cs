@@ -131,11 +131,11 @@ namespace lit.Module.BusinessObjects.AES.MAN {
                 // The guards keep stored sequence numbers from being overwritten while XPO loads
                 // or saves the object, and detaching (null) leaves the last number as it was.
                 if(!IsLoading && !IsSaving && value != null) { 
-                    // Numbers the item as one more than its live siblings on the manifest item,
-                    // e.g. two undeleted siblings give 3. Deleted rows and this object are left
-                    // out, so reassigning the same parent keeps the count stable. Deleting a
+                    // Numbers the item one past the highest number among its live siblings on the
+                    // manifest item, e.g. siblings 1 and 3 give 4. Deleted rows and this object are
+                    // left out, so reassigning the same parent keeps the number stable. Deleting a
                     // middle row does not renumber the rest, so gaps can appear.
-                    SequenceNumber = value.CustomsData.Where(x => !x.IsDeleted && x != this).Count() + 1;
+                    SequenceNumber = value.CustomsData.Where(x => !x.IsDeleted && x != this).Select(x => x.SequenceNumber).DefaultIfEmpty(0).Max() + 1;
                 }
             }
         }
