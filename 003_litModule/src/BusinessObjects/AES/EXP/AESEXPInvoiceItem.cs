@@ -272,12 +272,20 @@ namespace lit.Module.BusinessObjects.AES.EXP
                 SetPropertyValue("InvoicedQuantity", ref _InvoicedQuantity, value);
                 if (!IsLoading && !IsSaving)
                 {
+                    var netMassRate = NetMassFactorRate;
+                    var suRate = SupplementaryUnitFactorRate;
                     // Rounded to three decimals. For example, 4 units at 0.125 give 0.5. Assigning
                     // NetMass also marks it fixed whenever the result is non-zero.
                     NetMass = Math.Round(value * NetMassFactorRate, 3);
                     // Without a supplementary unit measure, the quantity in SU is always 0. For
                     // example, 10 units at a rate of 2.5 give 25.
                     QuantityInSU = SUMeasureCode != null ? Math.Round(value * SupplementaryUnitFactorRate, 3) : 0;
+                    // A zero quantity keeps the per-unit rates, so it does not clear them.
+                    if (value == 0)
+                    {
+                        NetMassFactorRate = netMassRate;
+                        SupplementaryUnitFactorRate = suRate;
+                    }
                 }
             }
         }
