@@ -825,11 +825,17 @@ namespace lit.Module.BusinessObjects.AES.EXP
                         if (Invoice != null)
                             _Nr = Invoice.InvoiceLine.Count() + 1;
                     }
-                    // When the line had no previous invoice, the new invoice is refreshed instead.
-                    // This path is reached only when old and new invoices differ.
-                    _oldInvoice = _oldInvoice ?? _Invoice;
-                    _oldInvoice.UpdateItemsCount(true);
-                    _oldInvoice.UpdateLineExtensionAmount(true);
+                    // Both the invoice the line leaves and the one it joins are refreshed.
+                    if (_oldInvoice != null)
+                    {
+                        _oldInvoice.UpdateItemsCount(true);
+                        _oldInvoice.UpdateLineExtensionAmount(true);
+                    }
+                    if (_Invoice != null)
+                    {
+                        _Invoice.UpdateItemsCount(true);
+                        _Invoice.UpdateLineExtensionAmount(true);
+                    }
                 }
             }
         }
