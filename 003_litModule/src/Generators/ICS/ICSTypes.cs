@@ -1,6 +1,6 @@
 namespace lit.Module.Generators.ICS
 {
-    // Message parts that the structs in INT2.cs hold: ICS goods item containers (CONNR2) and packages
+    // Message parts that the structs in ICSDeclarationStructs.cs hold: ICS goods item containers (CONNR2) and packages
     // (PACGS2), and the seals and goods references of the transport equipment.
     internal struct CONNR2Type : IStructEmpty
     {
