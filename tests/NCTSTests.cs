@@ -256,7 +256,7 @@ namespace lit.Tests
             IObjectSpace os = app.CreateObjectSpace(typeof(NCTSTRACalculationOfTaxes));
             Window window = app.CreateWindow(TemplateContext.ApplicationWindow, null, true);
             window.SetView(app.CreateDetailView(os, os.CreateObject<NCTSTRACalculationOfTaxes>()));
-            Assert.True(window.GetController<NCTSTRACalculationOfTaxesControler1>().IsActive);
+            Assert.True(window.GetController<NCTSTRACalculationOfTaxesDetailViewControler>().IsActive);
             var create = window.GetController<DevExpress.ExpressApp.SystemModule.NewObjectViewController>().NewObjectAction;
             object created = null;
             create.Executed += (s, e) => created = e.ShowViewParameters.CreatedView.CurrentObject;
@@ -266,7 +266,7 @@ namespace lit.Tests
             IObjectSpace other = app.CreateObjectSpace(typeof(NCTSTRAHeader));
             Window header = app.CreateWindow(TemplateContext.ApplicationWindow, null, true);
             header.SetView(app.CreateDetailView(other, other.GetObjectByKey<NCTSTRAHeader>(Declare())));
-            Assert.False(header.GetController<NCTSTRACalculationOfTaxesControler1>().IsActive);
+            Assert.False(header.GetController<NCTSTRACalculationOfTaxesDetailViewControler>().IsActive);
         }
 
         /// <summary>NCTS-RPT: the disposition lists the declaration with its goods, the unloading remarks report the arrival's remarks.</summary>

@@ -16,11 +16,11 @@ namespace lit.Module.Controllers.NCTS
     /// Detail-view controller for tax calculations; on frame assignment it sets the calculation
     /// parameters of the current object.
     /// </summary>
-    public class NCTSTRACalculationOfTaxesControler1 : ViewController<DetailView>
+    public class NCTSTRACalculationOfTaxesDetailViewControler : ViewController<DetailView>
     {
         private NewObjectViewController controller;
 
-        public NCTSTRACalculationOfTaxesControler1()
+        public NCTSTRACalculationOfTaxesDetailViewControler()
         {
             TargetObjectType = typeof(NCTSTRACalculationOfTaxes);
             TargetViewType = ViewType.DetailView;
