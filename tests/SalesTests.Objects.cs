@@ -136,7 +136,7 @@ namespace lit.Tests
             aos.CommitChanges();
             litModule.CurrentUserBusinessEnvironmentObject.OrganisationalUnit = ou;
 
-            var close = Open(app, aos, register).GetController<lit.Module.Controllers.Sales.CashRegisterViewController1>().Actions.Single();
+            var close = Open(app, aos, register).GetController<lit.Module.Controllers.Sales.CashRegisterConclusionOfDailyTrafficController>().Actions.Single();
             ((DevExpress.ExpressApp.Actions.PopupWindowShowAction)close).DoExecute();
 
             var transaction = (CashRegisterTransaction)app.ShowViewStrategy.Windows.Last().View.CurrentObject;

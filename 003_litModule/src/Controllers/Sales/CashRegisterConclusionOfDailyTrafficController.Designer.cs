@@ -1,6 +1,6 @@
 namespace lit.Module.Controllers.Sales
 {
-    partial class CashRegisterViewController1
+    partial class CashRegisterConclusionOfDailyTrafficController
     {
         /// <summary>
         /// Required designer variable.
@@ -45,7 +45,7 @@ namespace lit.Module.Controllers.Sales
             this.ConclusionOfDailyTraffic.CustomizePopupWindowParams += new DevExpress.ExpressApp.Actions.CustomizePopupWindowParamsEventHandler(this.ConclusionOfDailyTraffic_CustomizePopupWindowParams);
             this.ConclusionOfDailyTraffic.Execute += new DevExpress.ExpressApp.Actions.PopupWindowShowActionExecuteEventHandler(this.ConclusionOfDailyTraffic_Execute);
             // 
-            // CashRegisterViewController1
+            // CashRegisterConclusionOfDailyTrafficController
             // 
             this.Actions.Add(this.ConclusionOfDailyTraffic);
             this.TargetObjectType = typeof(lit.Module.BusinessObjects.Sales.CashRegister);

@@ -41,9 +41,9 @@ namespace lit.Module.Controllers.Sales
         public OurOrganisationalUnit ou { get; set; }
 
     }
-    public partial class CashRegisterViewController1 : ViewController
+    public partial class CashRegisterConclusionOfDailyTrafficController : ViewController
     {
-        public CashRegisterViewController1()
+        public CashRegisterConclusionOfDailyTrafficController()
         {
             InitializeComponent();
         }
