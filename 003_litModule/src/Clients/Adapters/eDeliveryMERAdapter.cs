@@ -146,25 +146,25 @@ namespace lit.Module.Clients.Adapters
                     // and 40.
                     switch (doc.StatusId)
                     {
-                        case 20: //je preuzet
+                        case MerStatus.InValidation: //je preuzet
                             documentStatusResponse.status = DocumentStatusEnum.InValidation;
                             break;
-                        case 30: //provjera dokumenta
+                        case MerStatus.Sent: //provjera dokumenta
                             documentStatusResponse.status = DocumentStatusEnum.Sent;
                             // Status 30 assumes Sent is present. A missing Sent element makes
                             // .Value throw InvalidOperationException.
                             documentStatusResponse.insertedOn = doc.Sent.Value.ToString("O");
                             break;
-                        case 40: //uvezen
+                        case MerStatus.Delivered: //uvezen
                             documentStatusResponse.status = DocumentStatusEnum.Delivered;
                             // Status 40 assumes Delivered is present. A missing Delivered element
                             // makes .Value throw.
                             documentStatusResponse.insertedOn = doc.Delivered.Value.ToString("O");
                             break;
-                        case 50: //za uvoz
+                        case MerStatus.Unsuccessful: //za uvoz
                             documentStatusResponse.status = DocumentStatusEnum.UnsuccessfulDelivery;
                             break;
-                        case 70: //eIzvjestavanje
+                        case MerStatus.EReporting: //eIzvjestavanje
                             documentStatusResponse.status = DocumentStatusEnum.eReporting;
                             break;
                         case 99: //greska
@@ -217,21 +217,21 @@ namespace lit.Module.Clients.Adapters
                     var index = dates.ToList().IndexOf(max);
                     switch (doc.StatusId)
                     {
-                        case 20: //je preuzet
+                        case MerStatus.InValidation: //je preuzet
                             documentStatusResponse.status = DocumentStatusEnum.InValidation;
                             break;
-                        case 30: //provjera dokumenta
+                        case MerStatus.Sent: //provjera dokumenta
                             documentStatusResponse.status = DocumentStatusEnum.Sent;
                             documentStatusResponse.insertedOn = doc.Sent.Value.ToString("O");
                             break;
-                        case 40: //uvezen
+                        case MerStatus.Delivered: //uvezen
                             documentStatusResponse.status = DocumentStatusEnum.Delivered;
                             documentStatusResponse.insertedOn = doc.Delivered.Value.ToString("O");
                             break;
-                        case 50: //za uvoz
+                        case MerStatus.Unsuccessful: //za uvoz
                             documentStatusResponse.status = DocumentStatusEnum.UnsuccessfulDelivery;
                             break;
-                        case 70: //eIzvjestavanje
+                        case MerStatus.EReporting: //eIzvjestavanje
                             documentStatusResponse.status = DocumentStatusEnum.eReporting;
                             break;
                         case 99: //greska
