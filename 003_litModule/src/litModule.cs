@@ -253,7 +253,7 @@ namespace lit.Module
                     return null;
                 }
 
-                if (result > 500)
+                if (result > DB.WarningTreshold)
                 {
                     return null;
                 }
