@@ -136,11 +136,6 @@ namespace lit.Module.Clients.Adapters
                     documentStatusResponse.documentId = doc.DocumentNr;
                     documentStatusResponse.id = doc.ElectronicId;
                     documentStatusResponse.issuedOn = doc.Issued?.ToString("o");
-                    // The most recent of the five timestamps is computed here, but it does not
-                    // feed the status mapping below.
-                    var dates = new DateTimeOffset?[] { doc.Created, doc.Delivered, doc.Issued, doc.Sent, doc.Updated };
-                    var max = dates.Max();
-                    var index = dates.ToList().IndexOf(max);
                     // Maps the service status ids to DocumentStatusEnum. An id not listed leaves
                     // status at its default, and insertedOn stays null for every case except 30
                     // and 40.
@@ -212,9 +207,6 @@ namespace lit.Module.Clients.Adapters
                     documentStatusResponse = new DocumentStatusResponse();
                     documentStatusResponse.documentId = doc.DocumentNr;
                     documentStatusResponse.id = doc.ElectronicId;
-                    var dates = new DateTimeOffset?[] { doc.Created, doc.Delivered, doc.Issued, doc.Sent, doc.Updated };
-                    var max = dates.Max();
-                    var index = dates.ToList().IndexOf(max);
                     switch (doc.StatusId)
                     {
                         case MerStatus.InValidation: //je preuzet
