@@ -49,7 +49,6 @@ namespace lit.Module.Controllers.Sales
             var guids = csh.LinkedRecord.Select(x => x.Id).ToArray();
             
             var os1 = os.GetObjects(typeof(Invoice), new InOperator("Oid", guids));
-            var capasdasd = os1.Count;
             // The transaction is fetched into os so the reference stays in the same session as the
             // invoices.
             CashRegisterTransaction csh1 = os.GetObject(csh);
