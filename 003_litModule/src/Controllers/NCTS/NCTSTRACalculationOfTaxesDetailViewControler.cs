@@ -59,7 +59,6 @@ namespace lit.Module.Controllers.NCTS
             if (e.CreatedObject is NCTSTRACalculationOfTaxes)
             {
                 ((NCTSTRACalculationOfTaxes)(e.CreatedObject)).inDetailView = true;
-                View.GetType();
             }
         }
         protected override void OnDeactivated()
