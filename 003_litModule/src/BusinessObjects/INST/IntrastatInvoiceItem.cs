@@ -441,7 +441,7 @@ namespace lit.Module.BusinessObjects.INST
                     // units gives 0.5. With zero quantity the rate becomes 0. A nonzero weight
                     // marks the value as entered; zero marks it as calculated.
                     NetWeightFactorRate = InvoicedQuantity != 0 ? NetWeight / InvoicedQuantity : 0;
-                    NetWeightIsCalculated = value != 0 ? false : true;
+                    NetWeightIsCalculated = value == 0;
                 }
             }
         }
@@ -526,7 +526,7 @@ namespace lit.Module.BusinessObjects.INST
                 {
                     // A nonzero amount counts as entered by hand; zero puts the item back to being
                     // calculated, which also drives the gray appearance.
-                    ExpenseDomesticIsCalculated = value != 0 ? false : true;
+                    ExpenseDomesticIsCalculated = value == 0;
                 }
             }
         }
@@ -553,7 +553,7 @@ namespace lit.Module.BusinessObjects.INST
                 SetPropertyValue(nameof(ExpenseForeignAmount), ref _ExpenseForeignAmount, value);
                 if (!IsLoading && !IsSaving)
                 {
-                    ExpenseForeignIsCalculated = value != 0 ? false : true;
+                    ExpenseForeignIsCalculated = value == 0;
                 }
             }
         }

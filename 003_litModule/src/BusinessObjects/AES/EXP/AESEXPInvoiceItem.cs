@@ -629,7 +629,7 @@ namespace lit.Module.BusinessObjects.AES.EXP
                         GrossMassFactorRate = InvoicedQuantity != 0 ? value / InvoicedQuantity : 0;
                     }
 
-                    GrossMassIsFixed = value != (double)0 ? true : false;
+                    GrossMassIsFixed = value != 0;
                 }
             }
         }
@@ -672,7 +672,7 @@ namespace lit.Module.BusinessObjects.AES.EXP
                         NetMassFactorRate = InvoicedQuantity != 0 ? value / InvoicedQuantity : 0;
                     }
 
-                    NetMassIsFixed = value != (double)0 ? true : false;
+                    NetMassIsFixed = value != 0;
                 }
             }
         }
