@@ -58,7 +58,7 @@ namespace lit.Module.Validation {
             else
             {
                 // EL and GR both pass, and so do GB and UK.
-                flag = EUCountryCodeList.Contains(countryA2Code) ? true : false ;
+                flag = EUCountryCodeList.Contains(countryA2Code);
             }
             return flag;
 

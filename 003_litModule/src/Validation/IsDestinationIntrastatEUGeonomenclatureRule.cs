@@ -52,7 +52,7 @@ namespace lit.Module.Validation {
             }
             else
             {
-                flag = cty.Contains(countryA2Code) ? true : false;
+                flag = cty.Contains(countryA2Code);
             }
             return flag;
 
