@@ -343,6 +343,18 @@ namespace lit.Tests
             Assert.Equal("125.00", (string)xml.Element(cac + "LegalMonetaryTotal").Element(cbc + "PayableAmount"));
         }
 
+        /// <summary>SAL-EINV-PREP: the P99 profile and due date the user picked stay when the profile info is typed.</summary>
+        [Fact]
+        public void TypedProfileInfoKeepsThePickedProfileAndDueDate()
+        {
+            var inv = TypedInvoice();
+            var p99 = os.CreateObject<UBLProfileID>(); p99.Code = "P99";
+            inv.Profile = p99; inv.Payment.DueDate = inv.IssueDate.AddDays(30);
+            inv.ProfileAdditionalInfo = "Narudžba 42";
+            Assert.Same(p99, inv.Profile);
+            Assert.Equal(inv.IssueDate.AddDays(30), inv.Payment.DueDate);
+        }
+
         /// <summary>SAL-EINV-PREP: a charge under the 25 % tariff is taxed at 25 % in the invoice's totals and in the UBL.</summary>
         [Fact]
         public void ChargeIsTaxedAtItsTariffsRate()

@@ -701,10 +701,6 @@ namespace lit.Module.BusinessObjects.Sales
 			set
 			{
 				SetPropertyValue(nameof(ProfileAdditionalInfo), ref _ProfileAdditionalInfo, value);
-				// Editing the additional profile info also reruns AdjustTypeData, which resets the
-				// payment fields from the type.
-				if (!IsLoading && !IsSaving)
-					AdjustTypeData();
 			}
 		}
 
