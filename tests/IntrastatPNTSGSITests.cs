@@ -137,6 +137,9 @@ namespace lit.Tests
             Assert.Equal(new[] { "12345678901" }, Values(xml, "PSININumber"));
             Assert.Equal(new[] { "84713000", "03024300" }, Values(xml, "CN8Code").OrderByDescending(v => v));
             Assert.Equal(new[] { "2" }, Values(xml, "TotalItems"));
+            var ir001 = XDocument.Load(inst.SerializeToIR001());
+            Assert.Equal(new[] { "ISA.HR" }, Values(ir001, "AppId"));
+            Assert.Single(Values(ir001, "TraderMsgId"));
 
             inst.RemoveAllItems();
             Assert.Equal(0, inst.TotalItems);

@@ -521,10 +521,10 @@ namespace lit.Module.BusinessObjects
           writer.WriteAttributeString("Id", "RequestHeaderId");
           writer.WriteElementString(nsxmlds2, "AppId", b2gNS, "ISA.HR");
           writer.WriteElementString(nsxmlds2, "TraderId", b2gNS, "");
-          writer.WriteElementString(nsxmlds2, "AppId", b2gNS, "CYRILIO d.o.o. - lit ");
+          writer.WriteElementString(nsxmlds2, "TraderAppId", b2gNS, "CYRILIO d.o.o. - lit ");
           // A new GUID is written on every call, so two serializations of the same declaration
           // never produce identical headers.
-          writer.WriteElementString(nsxmlds2, "AppId", b2gNS, Guid.NewGuid().ToString());
+          writer.WriteElementString(nsxmlds2, "TraderMsgId", b2gNS, Guid.NewGuid().ToString());
         };
         writer.WriteEndElement();  //</RequestHeader>
         writer.WriteStartElement(nsxmlds2, "Content", b2gNS);

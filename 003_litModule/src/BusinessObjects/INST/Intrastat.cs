@@ -831,8 +831,8 @@ namespace lit.Module.BusinessObjects.INST
                 writer.WriteAttributeString("Id", "RequestHeaderId");
                 writer.WriteElementString(_b2gNamespacePrefix, "AppId", _b2gNamespace, @"ISA.HR");
                 writer.WriteElementString(_b2gNamespacePrefix, "TraderId", _b2gNamespace, @"");
-                writer.WriteElementString(_b2gNamespacePrefix, "AppId", _b2gNamespace, @"CYRILIO d.o.o. - lit ");
-                writer.WriteElementString(_b2gNamespacePrefix, "AppId", _b2gNamespace, Guid.NewGuid().ToString());
+                writer.WriteElementString(_b2gNamespacePrefix, "TraderAppId", _b2gNamespace, @"CYRILIO d.o.o. - lit ");
+                writer.WriteElementString(_b2gNamespacePrefix, "TraderMsgId", _b2gNamespace, Guid.NewGuid().ToString());
                 writer.WriteEndElement(); // RequestHeader
                 writer.WriteStartElement(_b2gNamespacePrefix, "Content", _b2gNamespace);
                 writer.WriteAttributeString("Id", "ContentId");
