@@ -141,6 +141,11 @@ namespace lit.Tests
             Assert.Equal(new[] { "ISA.HR" }, Values(ir001, "AppId"));
             Assert.Single(Values(ir001, "TraderMsgId"));
 
+            var item = new IntrastatInvoiceItem(s) { InvoicedQuantity = 4, NetWeight = 10 };
+            item.InvoicedQuantity = 0;
+            item.InvoicedQuantity = 2;
+            Assert.Equal(5.0, item.NetWeight);
+
             inst.RemoveAllItems();
             Assert.Equal(0, inst.TotalItems);
             Assert.Empty(new XPCollection<IntrastatItem>(s));

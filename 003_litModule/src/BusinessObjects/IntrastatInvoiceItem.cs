@@ -169,12 +169,18 @@ namespace lit.Module.BusinessObjects
                 SetPropertyValue<float>("InvoicedQuantity", ref _InvoicedQuantity, value);
                 if (!IsLoading && !IsSaving)
                 {
+                    var netWeightRate = NetWeightFactorRate;
+                    var suRate = SupplementaryUnitFactorRate;
                     // Net weight follows quantity times rate. With quantity 10 and rate 0.5 it
                     // becomes 5.
                     NetWeight = (float)(value * NetWeightFactorRate);
                     // Supplementary units are only computed when the commodity code has a
                     // supplementary measure, otherwise they are 0.
                     QuantityInSU = (SUMeasureCode != null) ? (float)(value * SupplementaryUnitFactorRate) : 0;
+                    // The per-unit rates are kept as they were, so a zero quantity does not
+                    // clear them.
+                    NetWeightFactorRate = netWeightRate;
+                    SupplementaryUnitFactorRate = suRate;
                 }
             }
         }

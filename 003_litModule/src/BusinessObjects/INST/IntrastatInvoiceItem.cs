@@ -269,11 +269,17 @@ namespace lit.Module.BusinessObjects.INST
                 SetPropertyValue(nameof(InvoicedQuantity), ref _InvoicedQuantity, value);
                 if (!IsLoading && !IsSaving)
                 {
+                    var netWeightRate = NetWeightFactorRate;
+                    var suRate = SupplementaryUnitFactorRate;
                     // Derived values follow the quantity. Example: 4 units at 0.25 kg each gives
-                    // NetWeight 1. Setting NetWeight here also re-derives the rate and clears
-                    // NetWeightIsCalculated unless the product is 0.
+                    // NetWeight 1. Setting NetWeight here also clears NetWeightIsCalculated
+                    // unless the product is 0.
                     NetWeight = value * NetWeightFactorRate;
                     QuantityInSU = SUMeasureCode != null ? value * SupplementaryUnitFactorRate : 0;
+                    // The per-unit rates are kept as they were, so a zero quantity does not
+                    // clear them.
+                    NetWeightFactorRate = netWeightRate;
+                    SupplementaryUnitFactorRate = suRate;
                 }
             }
         }
