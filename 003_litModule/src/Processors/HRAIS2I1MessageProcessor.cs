@@ -215,10 +215,9 @@ namespace lit.Module.Processors {
 
 
         /// <summary>
-        /// Parses an IE906A error list into a local object that is never returned, so the only
-        /// outcome a caller can observe is a thrown exception.
+        /// Parses an IE906A error list, one entry for each Error element.
         /// </summary>
-        public static void processCC906I1A(byte[] messageXml) {
+        public static IE906 processCC906I1A(byte[] messageXml) {
             var ReferenceTarget1 = new IE906();
             try {
                 using (System.IO.MemoryStream ms = new System.IO.MemoryStream(messageXml)) {
@@ -233,6 +232,7 @@ namespace lit.Module.Processors {
                         // would skip past it.
                         if (!xri.IsEmptyElement) {
                             xri.ReadStartElement("ErrorList", namespaceURI);
+                            xri.MoveToContent();
                             // Only starts the loop when the first child is Error; any other first
                             // child skips the whole list.
                             if (xri.LocalName == "Error") {
@@ -260,6 +260,7 @@ namespace lit.Module.Processors {
                         }
                     }
                 }
+                return ReferenceTarget1;
             } catch (Exception ex) {
                 // The exception is logged and rethrown unchanged, so callers still have to handle
                 // it.
