@@ -205,6 +205,17 @@ namespace lit.Tests
         }
 
         [Fact]
+        public void ICS_ENS_by_air_without_a_crossing_nationality_passes_C024()
+        {
+            using (var s = NewSession())
+            {
+                var ens = Declaration(s);
+                ens.TransportModeAtTheBorder = new RDTransportMode(s) { Code = "4" };
+                Assert.DoesNotContain(Validator.RuleSet.Validate(new[] { ens }, DefaultContexts.Save), r => r.Rule.Properties.Name == "C024" && r.State == ValidationState.Invalid);
+            }
+        }
+
+        [Fact]
         public void ICS2_ENS_without_a_departure_date_breaks_R3035()
         {
             using (var s = NewSession())

@@ -264,11 +264,11 @@ namespace lit.Module.BusinessObjects.ICS
 
         private Country _MeansOfTransportCrossingBorderNationality;
         // C024-1 requires the nationality only when the border mode is 3 and a crossing identity
-        // has been entered.
+        // has been entered; C024-N uses InvertResult, so otherwise the field must stay empty.
         [XafDisplayName("MeansOfTransportCrossingBorderNationality")]
         [ToolTip("Nationality of means of transport crossing border.")]
         [RuleRequiredField("C024-1", DefaultContexts.Save, TargetCriteria = "TransportModeAtTheBorder.Code in ('3') && Not IsNullOrEmpty(MeansOfTransportCrossingBorderIdentity)", Name = "C024", CustomMessageTemplate = "Obavezan unos ako je Vrsta prometa na granici = 3 i upisana je oznaka prijevoznog sredstva koje prelazi granicu.", ResultType = ValidationResultType.Error)]
-        [RuleRequiredField("C024-N", DefaultContexts.Save, TargetCriteria = "Not(TransportModeAtTheBorder.Code in ('3')) || IsNullOrEmpty(MeansOfTransportCrossingBorderIdentity)", Name = "C024", CustomMessageTemplate = "Obavezan unos ako je Vrsta prometa na granici = 3 i upisana je oznaka prijevoznog sredstva koje prelazi granicu, inače se ne koristi.", ResultType = ValidationResultType.Error)]
+        [RuleRequiredField("C024-N", DefaultContexts.Save, TargetCriteria = "Not(TransportModeAtTheBorder.Code in ('3')) || IsNullOrEmpty(MeansOfTransportCrossingBorderIdentity)", InvertResult = true, Name = "C024", CustomMessageTemplate = "Obavezan unos ako je Vrsta prometa na granici = 3 i upisana je oznaka prijevoznog sredstva koje prelazi granicu, inače se ne koristi.", ResultType = ValidationResultType.Error)]
         [DetailViewLayout(LayoutColumnPosition.Left, "Transport", 0)]
         public Country MeansOfTransportCrossingBorderNationality
         {
