@@ -84,13 +84,15 @@ namespace lit.Tests
             Assert.Equal("Bad", read.Result.ErrorList.Single().ErrorReason);
         }
 
-        /// <summary>I1-RECV: an IE906A error reply, as indented by the service, gives each of its errors.</summary>
+        /// <summary>I1/I2/H1H5/AES-RECV: an IE906A error reply, as indented by the service, gives each of its errors.</summary>
         [Fact]
         public void I1_IE906_errors_are_returned()
         {
             var xml = "<IE906A xmlns=\"http://apisit.hr/b28/inst/ed/2011/ir906a\">\n  <ErrorList>\n" + string.Concat(new[] { "R001", "R002" }.Select(c =>
                 "    <Error>\n      <ErrorCode>" + c + "</ErrorCode>\n      <Description>LRN is missing.</Description>\n    </Error>\n")) + "  </ErrorList>\n</IE906A>";
-            Assert.Equal(new[] { "R001", "R002" }, lit.Module.Processors.HRAIS2I1MessageProcessor.processCC906I1A(Encoding.UTF8.GetBytes(xml)).ErrorList.Select(e => e.ErrorCode));
+            foreach (var read in new System.Func<byte[], lit.Module.BusinessObjects.IE906>[] { lit.Module.Processors.HRAIS2I1MessageProcessor.processCC906I1A,
+                lit.Module.Processors.HRAIS2I2MessageProcessor.processCC906I2A, lit.Module.Processors.HRAIS2H1H5MessageProcessor.processCC906H15A, lit.Module.Processors.AESMessageProcessor.processCC906H15A })
+                Assert.Equal(new[] { "R001", "R002" }, read(Encoding.UTF8.GetBytes(xml)).ErrorList.Select(e => e.ErrorCode));
         }
     }
 }

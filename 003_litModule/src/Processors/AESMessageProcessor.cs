@@ -254,10 +254,9 @@ namespace lit.Module.Processors
         }
 
         /// <summary>
-        /// Walks an IE906A error list with a forward-only reader. The list it builds is discarded
-        /// when the method returns.
+        /// Walks an IE906A error list with a forward-only reader and returns the list it builds.
         /// </summary>
-        public static void processCC906H15A(byte[] messageXml)
+        public static IE906 processCC906H15A(byte[] messageXml)
         {
             IE906 ie906 = new IE906();
 
@@ -331,6 +330,7 @@ namespace lit.Module.Processors
                         }
                     }
                 }
+                return ie906;
             } catch (System.Exception e)
             {
                 Tracing.Tracer.LogError(string.Format("processCC906H15A {0}", e));

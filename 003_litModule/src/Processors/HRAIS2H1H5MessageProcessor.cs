@@ -250,9 +250,9 @@ namespace lit.Module.Processors
         }
 
         /// <summary>
-        /// Same IE906A walk as in AESMessageProcessor. The error list built here is also discarded.
+        /// Same IE906A walk as in AESMessageProcessor, returning the error list it builds.
         /// </summary>
-        public static void processCC906H15A(byte[] messageXml)
+        public static IE906 processCC906H15A(byte[] messageXml)
         {
             IE906 ie906 = new IE906();
 
@@ -274,6 +274,7 @@ namespace lit.Module.Processors
                         if (reader.IsEmptyElement != true)
                         {
                             reader.ReadStartElement("ErrorList", appNamespace);
+                            reader.MoveToContent();
 
                             if (reader.LocalName == "Error")
                             {
@@ -314,6 +315,7 @@ namespace lit.Module.Processors
                         }
                     }
                 }
+                return ie906;
             }
             catch (System.Exception e)
             {

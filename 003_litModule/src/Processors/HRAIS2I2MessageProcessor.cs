@@ -195,10 +195,9 @@ namespace lit.Module.Processors {
         }
 
         /// <summary>
-        /// Parses into a local IE906 that is discarded, so only a thrown exception reaches the
-        /// caller.
+        /// Parses an IE906A error list, one entry for each Error element.
         /// </summary>
-        public static void processCC906I2A(byte[] messageXml) {
+        public static IE906 processCC906I2A(byte[] messageXml) {
             var ReferenceTarget1 = new IE906();
             try {
                 using (System.IO.MemoryStream ms = new System.IO.MemoryStream(messageXml)) {
@@ -209,6 +208,7 @@ namespace lit.Module.Processors {
                         xri.ReadToFollowing("ErrorList", namespaceURI);
                         if (!xri.IsEmptyElement) {
                             xri.ReadStartElement("ErrorList", namespaceURI);
+                            xri.MoveToContent();
                             // Any first child other than Error skips the entire list.
                             if (xri.LocalName == "Error") {
                                 do {
@@ -230,6 +230,7 @@ namespace lit.Module.Processors {
                         }
                     }
                 }
+                return ReferenceTarget1;
             } catch (Exception ex) {
                 DevExpress.Persistent.Base.Tracing.Tracer.LogError(String.Format("processCC906I2A {0}", ex));
                 throw;
