@@ -229,6 +229,21 @@ namespace lit.Tests
         }
 
         [Fact]
+        public void ICS2_ENS_routing_from_the_loading_to_the_unloading_country_passes_R3014()
+        {
+            using (var s = NewSession())
+            {
+                var ens = Ens2(s);
+                var (de, hr) = (new Country(s) { a2Code = "DE" }, new Country(s) { a2Code = "HR" });
+                (ens.ConsignmentMasterLevel.PlaceOfLoadingAddressCountry, ens.ConsignmentMasterLevel.PlaceOfUnLoadingAddressCountry) = (de, hr);
+                ens.CountriesOfRoutingOfMeansOfTransport.Add(new ICS2ENSCountriesOfRoutingOfMeansOfTransport(s) { Seq = 1, Country = de });
+                ens.CountriesOfRoutingOfMeansOfTransport.Add(new ICS2ENSCountriesOfRoutingOfMeansOfTransport(s) { Seq = 2, Country = hr });
+                Assert.True(ens.R3013);
+                Assert.True(ens.R3014);
+            }
+        }
+
+        [Fact]
         public void ICS2_ENS_amendment_carries_the_MRN_and_the_invalidation_goes_in_the_G2B_envelope()
         {
             using (var s = NewSession())

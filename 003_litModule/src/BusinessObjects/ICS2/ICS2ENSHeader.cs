@@ -756,9 +756,9 @@ namespace lit.Module.BusinessObjects.ICS2
                 if (cnt == 0) return true;
                 var SeqCnt = CountriesOfRoutingOfMeansOfTransport.FirstOrDefault(x => x.Seq == cnt)?.Country?.a2Code ?? "";
                 if (string.IsNullOrEmpty(SeqCnt)) return true; //nepoznato 
-                // This uses the same place fields and the same UNLOCODE-first order as R3013.
-                var PlU = ConsignmentMasterLevel.PlaceOfLoadingUNLOCODE ??
-                    ConsignmentMasterLevel?.PlaceOfLoadingAddressCountry?.a2Code ?? "";
+                // This uses the place of unloading in the same UNLOCODE-first order as R3013.
+                var PlU = ConsignmentMasterLevel.PlaceOfUnLoadingUNLOCODE ??
+                    ConsignmentMasterLevel?.PlaceOfUnLoadingAddressCountry?.a2Code ?? "";
                 if (string.IsNullOrEmpty(PlU)) return true; //nepoznato
                 return PlU.StartsWith(SeqCnt, StringComparison.Ordinal);
             }
