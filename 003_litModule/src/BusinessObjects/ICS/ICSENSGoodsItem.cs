@@ -418,9 +418,8 @@ namespace lit.Module.BusinessObjects.ICS {
             var counter = 1;
             // Numbers the remaining lines 1, 2, 3… in the collection's current order, so the order
             // of GoodsItem decides the new numbers, not the old GoodsItemNumber values. Lines
-            // already marked deleted are not filtered out here, unlike in the Header setter, so
-            // they still take a number.
-            foreach (var item in Header.GoodsItem.Where(x => x != this))
+            // already marked deleted are skipped, as in the Header setter.
+            foreach (var item in Header.GoodsItem.Where(x => x != this && !x.IsDeleted))
             {
                 item.GoodsItemNumber = counter;
                 counter++;

@@ -31,8 +31,8 @@ public class ICS2ENSCountryOfRoutingOfConsignment : BaseObject, ISeq {
         {
             // Now renumber so that Seq starts from 1 and contains no gaps
             int newSeqNumber = 1;
-            // The row being deleted is excluded, so the others close the gap it leaves.
-            foreach (ISeq p in HouseConsignment.CountriesOfRoutingOfConsignment.Where(x => x != this).OrderBy(x => x.Seq))
+            // The row being deleted and rows already deleted are excluded, so the others close the gap.
+            foreach (ISeq p in HouseConsignment.CountriesOfRoutingOfConsignment.Where(x => x != this && !x.IsDeleted).OrderBy(x => x.Seq))
             {
                 if (p.Seq != newSeqNumber)
                 {

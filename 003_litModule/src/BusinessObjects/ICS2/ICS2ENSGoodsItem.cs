@@ -218,7 +218,7 @@ namespace lit.Module.BusinessObjects.ICS2
             // After this line is deleted, the remaining lines are renumbered from 1 in collection
             // order, keeping the sequence gapless. For example, deleting line 2 of 1, 2, 3 leaves
             // lines numbered 1 and 2.
-            foreach (ICS2ENSGoodsItem o in HouseConsignment.GoodsItem.Where(x => x != this))
+            foreach (ICS2ENSGoodsItem o in HouseConsignment.GoodsItem.Where(x => x != this && !x.IsDeleted))
             {
                 o.GoodsItemNumber = a;
                 a++;
