@@ -81,5 +81,14 @@ namespace lit.Tests
             Assert.Equal("13", error.ErrorCode);
             Assert.Null(Logged(connector.PKIGetOutgoingInvoiceStatus(Supplier, "9-1-1", "2026", ErpId)).B2BOutgoingInvoiceStatus);
         }
+
+        [Fact]
+        public void StatusRequestCarriesADocumentCurrencyCode()
+        {
+            const string xml = "<GetB2BOutgoingInvoiceStatusMsg xmlns=\"http://fina.hr/eracun/b2b/pki/GetB2BOutgoingInvoiceStatus/v0.1\"><Data><B2BOutgoingInvoiceStatus>" +
+                "<SupplierInvoiceID>7-1-1</SupplierInvoiceID><InvoiceYear>2026</InvoiceYear><DocumentCurrencyCode>EUR</DocumentCurrencyCode></B2BOutgoingInvoiceStatus></Data></GetB2BOutgoingInvoiceStatusMsg>";
+            var m = (PKI.GetB2BOutgoingInvoiceStatusMsg)new System.Xml.Serialization.XmlSerializer(typeof(PKI.GetB2BOutgoingInvoiceStatusMsg)).Deserialize(new StringReader(xml));
+            Assert.Equal("EUR", m.Data.B2BOutgoingInvoiceStatus.DocumentCurrencyCode.ToString());
+        }
     }
 }

@@ -35,7 +35,7 @@ namespace Fina.B2B.PKI {
         
         private string invoiceYearField;
         
-        private bool documentCurrencyCodeField;
+        private string documentCurrencyCodeField;
         
         private bool documentCurrencyCodeFieldSpecified;
         
@@ -61,7 +61,7 @@ namespace Fina.B2B.PKI {
         }
         
         /// <remarks/>
-        public bool DocumentCurrencyCode {
+        public string DocumentCurrencyCode {
             get {
                 return this.documentCurrencyCodeField;
             }
