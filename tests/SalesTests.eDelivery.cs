@@ -157,6 +157,17 @@ namespace lit.Tests
 
         eDeliveryClient Fina() => new eDeliveryClient(new eDeliveryFinaAdapter(System.IO.File.ReadAllBytes(TestCertificate.PfxPath), TestCertificate.Password, true));
 
+        /// <summary>A FINA connector setup that failed (certificate not readable yet) is done again on the next call.</summary>
+        [Fact]
+        public void FinaSetsTheConnectorUpAgainAfterAFailedSetup()
+        {
+            var adapter = new eDeliveryFinaAdapter(System.IO.File.ReadAllBytes(TestCertificate.PfxPath), "wrong", true);
+            Assert.ThrowsAny<Exception>(() => adapter.CheckServiceStatus(Seller));
+            adapter.CertPwd = TestCertificate.Password;
+            FINAConnector.Connector.PKIProductionUrl = "http://127.0.0.1:" + LocalServer.FreePort() + "/";   // nothing there: a connector never set up is not in test mode
+            Assert.True(adapter.CheckServiceStatus(Seller));
+        }
+
         /// <summary>SAL-EREPORT through FINA and moj-eRacun: the document goes to e-reporting with its supplier, buyer and number.</summary>
         [Fact]
         public void FinaAndMerRecordADocumentForEReporting()

@@ -60,8 +60,7 @@ namespace lit.Module.Clients.Adapters
 
         /// <summary>
         /// Creates the connector once and caches it for this adapter. A setup failure is logged and
-        /// rethrown, and connector stays assigned, so the next call returns the instance that was
-        /// not set up.
+        /// rethrown, and connector is cleared, so the next call sets up a new one.
         /// </summary>
         private FINAConnector.Connector GetConnector()
         {
@@ -84,6 +83,7 @@ namespace lit.Module.Clients.Adapters
                 catch (Exception ex)
                 {
                     Tracing.Tracer.LogError(string.Format("GetConnector {0}", ex));
+                    connector = null;
                     throw;
                 }
             }
