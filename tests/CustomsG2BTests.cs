@@ -114,6 +114,27 @@ namespace lit.Tests
             Assert.Equal("IR001", Assert.Single(errors).ErrorCode);
         }
 
+        /// <summary>The reply kept with a sent message is read whether it comes as MTOM, as plain multipart or as a bare SOAP body.</summary>
+        [Fact]
+        public void ReplyIsReadFromMtomPlainMultipartAndBareBodies()
+        {
+            string sent = Send(IR001A("2026-11")), head = string.Join("\r\n", con.ResponseHeaders), body = Encoding.UTF8.GetString(con.ResponseBody.ToArray());
+            string soap = body.Substring(body.IndexOf("<?xml"), body.LastIndexOf("\r\n--") - body.IndexOf("<?xml"));
+            con.dosendDocument(new MemoryStream(Encoding.UTF8.GetBytes(IR001A("2026-11"))));
+            string fault = Encoding.UTF8.GetString(con.ResponseBody.ToArray()), plain = "Content-Type: multipart/related; boundary=\"b\"";
+            var session = new DevExpress.Xpo.UnitOfWork(new DevExpress.Xpo.ThreadSafeDataLayer(new DevExpress.Xpo.Metadata.ReflectionDictionary(), DevExpress.Xpo.XpoDefault.GetConnectionProvider("g2b-" + Guid.NewGuid(), DevExpress.Xpo.DB.AutoCreateOption.SchemaAlreadyExists)));
+            lit.Module.BusinessObjects.CustomsG2BMessages Read(string h, string b)
+            {
+                var msg = new lit.Module.BusinessObjects.CustomsG2BMessages(session) { ResponseHeaders = h, ResponseBody = Encoding.UTF8.GetBytes(b) };
+                msg.ProcessResponse();
+                return msg;
+            }
+            Assert.Equal(sent, Read(head, body).DocUuid.ToString());
+            Assert.Equal(sent, Read("HTTP/1.1 200 OK\r\n" + plain, "\r\n--b\r\nContent-Type: application/soap+xml\r\n\r\n" + soap + "\r\n--b--\r\n").DocUuid.ToString());
+            Assert.Equal(sent, Read("HTTP/1.1 200 OK\r\nContent-Type: application/soap+xml", soap).DocUuid.ToString());
+            Assert.Equal(lit.Module.BusinessObjects.RejectionReason.InvalidSignature, Read("HTTP/1.1 400 Bad Request\r\n" + plain, "\r\n--b\r\nContent-Type: application/soap+xml\r\n\r\n" + fault + "\r\n--b--\r\n").RejectionReason);
+        }
+
         [Fact]
         public void TamperedSignatureIsRefused()
         {

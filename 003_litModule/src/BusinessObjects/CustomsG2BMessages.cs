@@ -330,7 +330,7 @@ namespace lit.Module.BusinessObjects
                             if (mtom)
                                 decodedMessage = MIME.DecodeMTOM(resp);
                             else if (multipart)
-                                MIME.GetFirstMessage(resp, NL);
+                                decodedMessage = System.Text.Encoding.UTF8.GetString(MIME.GetMessageBody(MIME.GetFirstMessage(resp, NL)).ToArray());
                             else
                                 decodedMessage = System.Text.Encoding.UTF8.GetString(MIME.GetMessageBody(resp).ToArray());
                             RepairAccepted(decodedMessage);
@@ -343,7 +343,7 @@ namespace lit.Module.BusinessObjects
                             }
                             else if (multipart)
                             {
-                                RepairRejected(MIME.GetFirstMessage(resp, NL));
+                                RepairRejected(MIME.GetMessageBody(MIME.GetFirstMessage(resp, NL)));
                             }
                             else
                             {
@@ -434,7 +434,7 @@ namespace lit.Module.BusinessObjects
         private void RepairAccepted(string decodedMess)
         {
             string outm = null;
-            using (XmlReader reader = XmlReader.Create(new StringReader(decodedMess)))
+            using (XmlReader reader = XmlReader.Create(new StringReader(decodedMess.RemoveUtf8BOM())))
             {
                 while (reader.Read())
                 {
