@@ -313,6 +313,17 @@ namespace lit.Tests
                 Run<lit.Module.Win.Controllers.WinPNTSController>(d, "sendPNTSmsg", item);
             Assert.Equal(new[] { "IETS13", "IETS14", "IETS43", "IETS50" }, Messages(d.Oid).Where(m => m.Status == AcceptanceStatus.Accepted).Select(m => m.Type.Code).Where(c => c != "IETS15P").OrderBy(c => c));
             Assert.Single(Messages(d.Oid), m => m.Type.Code == "IETS15P");
+
+            // The menu lists no PR100A item; one added to it (as the model can) opens the document request dialog, and OK there is taken.
+            Window window = app.CreateWindow(TemplateContext.ApplicationWindow, null, true);
+            ListView list = app.CreateListView(typeof(PNTSHeader), true);
+            window.SetView(list);
+            list.CurrentObject = list.ObjectSpace.GetObject(d);
+            ((SingleChoiceAction)Action<lit.Module.Win.Controllers.WinPNTSController>(window, "sendPNTSmsg")).Items.Add(new ChoiceActionItem("PR100A", null));
+            object dialog = null;
+            popups.Fill = o => dialog = o;
+            Run<lit.Module.Win.Controllers.WinPNTSController>(d, "sendPNTSmsg", "PR100A", window: window);
+            Assert.Equal(Load<PNTSHeader>(d.Oid).MRN, Assert.IsType<PR100Data>(dialog).MRN);
         }
 
         const string GSIAction = "fc857c40-8078-4617-a716-d1cb7d0a4d31";

@@ -398,10 +398,9 @@ namespace lit.Module.Win.Controllers
 
 		void send_PR100Adlg(SingleChoiceActionExecuteEventArgs e, lit.Module.BusinessObjects.PNTS.PNTSHeader declaration)
 		{
-			IObjectSpace os = Application.CreateObjectSpace(typeof(lit.Module.BusinessObjects.PNTS.PNTSIETS50Data));
-			lit.Module.BusinessObjects.PNTS.PNTSIETS50Data data = os.CreateObject<lit.Module.BusinessObjects.PNTS.PNTSIETS50Data>();
+			IObjectSpace os = Application.CreateObjectSpace(typeof(lit.Module.BusinessObjects.PNTS.PR100Data));
+			lit.Module.BusinessObjects.PNTS.PR100Data data = os.CreateObject<lit.Module.BusinessObjects.PNTS.PR100Data>();
 			data.MRN = declaration.MRN;
-			data.SupervisingCustomsOffice = os.GetObject<CustomsOffice>(declaration.SupervisingCustomsOffice);
 			data.declaration = os.GetObject<lit.Module.BusinessObjects.PNTS.PNTSHeader>(declaration);
 			os.CommitChanges();
 			e.ShowViewParameters.CreatedView = Application.CreateDetailView(os, data);
