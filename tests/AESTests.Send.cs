@@ -106,6 +106,25 @@ namespace lit.Tests
         }
 
         [Fact]
+        public void EXP_Additions_and_deductions_cleared_on_the_header_clear_the_items_not_fixed()
+        {
+            var s = NewSession(out var exporter);
+            var decl = new AESEXPHeader(s) { Exporter = exporter };
+            foreach (var kg in new[] { 1.0, 2.0, 3.0 })
+                decl.GoodsShipment.GoodsShipmentItem.Add(new AESEXPGoodsShipmentItem(s) { NetMass = kg });
+            var items = decl.GoodsShipment.GoodsShipmentItem.ToList();
+            decl.StatisticalValueAddDed = 60m;
+            Assert.Equal(new[] { 10m, 20m, 30m }, items.Select(i => i.StatisticalValueAddDed));
+            decl.StatisticalValueAddDed = 0m;
+            Assert.Equal(new[] { 0m, 0m, 0m }, items.Select(i => i.StatisticalValueAddDed));
+            decl.StatisticalValueAddDed = 60m;
+            items[0].StatisticalValueAddDedIsFixed = true;
+            decl.StatisticalValueAddDed = 10m;
+            Assert.Equal(new[] { 10m, 0m, 0m }, items.Select(i => i.StatisticalValueAddDed));
+            Assert.Equal(10m, decl.StatisticalValueAddDedItems);
+        }
+
+        [Fact]
         public void MAN_Send_manifest_becomes_a_CC547C_with_its_items_in_order()
         {
             var s = NewSession(out var carrier);

@@ -1459,8 +1459,7 @@ public class AESEXPHeader : BaseObject, ICustomsDocument, ILRN, lit.Module.Busin
         // gets shared out, and it can be negative.
         AddictionsAndDeductionsFixed = ItemsWithFixedValues.Where(x => x.StatisticalValueAddDedIsFixed).Sum(x => x.StatisticalValueAddDed);
         decimal AddictionsAndDeductionsNotFixed = this.StatisticalValueAddDed - AddictionsAndDeductionsFixed; //ukupna vrijednost dodataka/odbitaka ostalih artikala
-        // With nothing left to share, the items keep their current values untouched.
-        if (AddictionsAndDeductionsNotFixed == 0) cnt = false;
+        // With nothing left to share, the items not fixed are set to zero.
 
         if (cnt)
         {
