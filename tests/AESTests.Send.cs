@@ -125,6 +125,20 @@ namespace lit.Tests
         }
 
         [Fact]
+        public void MAN_Save_manifest_item_number_must_be_above_zero_and_within_the_item_count()
+        {
+            var s = NewSession(out var carrier);
+            var man = new AESMANHeader(s) { ManifestReferenceNumber = "MAN-7", ExitCarrier = carrier };
+            var item = new AESMANManifestItem(s) { GrossMass = 15m };
+            man.ManifestItem.Add(item);
+            foreach (var (number, valid) in new[] { (1, true), (0, false), (-1, false), (2, false) })
+            {
+                item.ManifestItemNumber = number;
+                Assert.Equal(valid, Validator.RuleSet.Validate(new[] { item }, DefaultContexts.Save).Single(r => r.Rule.Id == "AESMAN-R0887-mi").State == ValidationState.Valid);
+            }
+        }
+
+        [Fact]
         public void MAN_Send_manifest_becomes_a_CC547C_with_its_items_in_order()
         {
             var s = NewSession(out var carrier);

@@ -23,7 +23,7 @@ namespace lit.Module.BusinessObjects.AES.MAN
     // GrossMass above zero can pass both the zero check and the equality check at once.
     [XafDisplayName("ConsignmentItem")]
     [DefaultProperty("DeclarationGoodsItemNumber")]
-    [RuleCriteria("AESMAN-R0887-mi", DefaultContexts.Save, "ManifestItemNumber <= Header.ManifestItem.Count()", Name = "R0887", CustomMessageTemplate = "PE Broj stavke manifesta mora biti veći od 0 i manji od ili jednak ukupnom broja stavki na manifestu. U više različitih stavki manifesta se ne smije deklarirati ista vrijednost.", ResultType = ValidationResultType.Error)]
+    [RuleCriteria("AESMAN-R0887-mi", DefaultContexts.Save, "ManifestItemNumber > 0 And ManifestItemNumber <= Header.ManifestItem.Count()", Name = "R0887", CustomMessageTemplate = "PE Broj stavke manifesta mora biti veći od 0 i manji od ili jednak ukupnom broja stavki na manifestu. U više različitih stavki manifesta se ne smije deklarirati ista vrijednost.", ResultType = ValidationResultType.Error)]
     [RuleCriteria("AESMAN-mi-GrossMass", DefaultContexts.Save, "GrossMass > 0 ", Name = "GrossMass", UsedProperties = "GrossMass", CustomMessageTemplate = "Podatak upisan u PE 18 04 Bruto masa mora biti veća od nule.", ResultType = ValidationResultType.Error)]
     [RuleCriteria("AESMAN-R0233-mi-NumberOfPackages", DefaultContexts.Save, "NumberOfPackages >= CustomsData.sum(NumberOfPackages)", UsedProperties = "NumberOfPackages,CustomsData", SkipNullOrEmptyValues = false, CustomMessageTemplate = "Broj pakiranja mora biti jednak ili veći od zbroja podataka unesenih na nivou carinskog podatka.", ResultType = ValidationResultType.Error)]
     [RuleCriteria("AESMAN-NPXXX-mi-NumberOfPackages", DefaultContexts.Save, "NumberOfPackages = CustomsData.sum(NumberOfPackages)", UsedProperties = "NumberOfPackages,CustomsData", SkipNullOrEmptyValues = false, CustomMessageTemplate = "Broj paketa na nivou prijevozne isprave ne odgovara sumi broja paketa svih pripadajućih pošiljki.", ResultType = ValidationResultType.Error)]
@@ -59,8 +59,8 @@ namespace lit.Module.BusinessObjects.AES.MAN
         }
 
         // Assigned when the item is attached to a Header, and excluded from cloning so a copy gets
-        // its own position. R0887 only checks the upper bound against the header's item count at
-        // save.
+        // its own position. R0887 checks at save that it is above zero and within the header's
+        // item count.
         int _ManifestItemNumber;
         [XafDisplayName("ManifestItemNumber")]
         [ToolTip("Manifest Item Number")]
