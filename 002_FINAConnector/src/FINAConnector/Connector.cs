@@ -131,8 +131,14 @@ namespace FINAConnector
         private T WEB<T>(Func<Fina.B2B.Invoice.FinaInvoiceB2BPortTypeClient, T> call) =>
             Call(FinaClientFactoryWEB.Create(GetSetup(testMode ? WEBTestUrl : WEBProductionUrl)), call);
 
+        /// <summary>
+        /// Makes the call without the caller's synchronization context: Mono's HTTP channel finishes a
+        /// request through that context, which a WinForms action's UI thread, blocked here, never runs.
+        /// </summary>
         private static T Call<TClient, T>(TClient client, Func<TClient, T> call) where TClient : ICommunicationObject
         {
+            var context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
             try
             {
                 var result = call(client);
@@ -144,6 +150,7 @@ namespace FINAConnector
                 client.Abort();
                 throw;
             }
+            finally { System.Threading.SynchronizationContext.SetSynchronizationContext(context); }
         }
 
         /// <summary>The root element's name as written (Invoice, CreditNote), which UBLSigner signs.</summary>
