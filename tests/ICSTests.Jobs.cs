@@ -396,6 +396,13 @@ namespace lit.Tests
             Assert.Equal("Vijci", gsi.GSIRequestShipmentItem.Single().DescriptionOfGoods);
             var i1 = (HRAIS2I1Header)make("I1");
             Assert.Equal("Vijci", i1.GoodsShipment.GoodsShipmentItem.Single().DescriptionOfGoods);
+            // Saved twice, the receipts share one "ICS2ENS" document class.
+            IObjectSpace cos = app.CreateObjectSpace(typeof(Currency));
+            cos.CreateObject<Currency>().a3Code = "EUR";
+            cos.CommitChanges();
+            foreach (var item in new[] { "RCP", "RCP" })
+                Run(typeof(lit.Module.Controllers.ICS2.ICS2ENSListViewControler), typeof(ICS2ENSHeader), ens, "CreateICS2F50SupportingDocument", item).ObjectSpace.CommitChanges();
+            Assert.Single(app.CreateObjectSpace(typeof(DocumentClass)).GetObjects<DocumentClass>().Where(c => c.Code == "ICS2ENS"));
         }
 
         /// <summary>An ICS2 goods presentation typed in, for the goods item 2 of an ENS.</summary>

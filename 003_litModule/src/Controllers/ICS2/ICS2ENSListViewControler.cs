@@ -344,12 +344,13 @@ namespace lit.Module.Controllers.ICS2
         }
         /// <summary>
         /// Whichever branch runs, the returned class has Code "ICS2ENS" and Desc "ICS2USSD". A
-        /// record found under "ICS2F50" is modified in the caller's session, and that change is
-        /// written when the session's object space is saved along with the new document.
+        /// record found under "ICS2ENS" or the older "ICS2F50" is modified in the caller's session,
+        /// and that change is written when the session's object space is saved along with the new
+        /// document.
         /// </summary>
         private static DocumentClass SetDocumentClass(Session ses)
         {
-            var documentClass = ses.FindObject<DocumentClass>(new BinaryOperator(nameof(DocumentClass.Code), "ICS2F50"));
+            var documentClass = ses.FindObject<DocumentClass>(new InOperator(nameof(DocumentClass.Code), new[] { "ICS2ENS", "ICS2F50" }));
             if (documentClass == null)
             {
                 // A new DocumentClass is created in the same session as the document that will
