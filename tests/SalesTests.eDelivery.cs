@@ -131,11 +131,15 @@ namespace lit.Tests
             Assert.Empty(Mer("11111111119").GetIncomingDocumentList(null, null, 0, 0, 0));
         }
 
-        /// <summary>SAL-EDEL-SEND and SAL-EDEL-INBOX through FINA (002's Connector): the buyer finds the sent invoice.</summary>
+        /// <summary>SAL-EDEL-SEND, SAL-EDEL-INBOX and SAL-EDEL-VIS through FINA (002's Connector): the buyer finds the sent invoice and its PDF.</summary>
         [Fact]
         public void FinaSendsAndTheBuyerDownloads()
         {
             var doc = Outgoing("6/POS1/1");
+            var pdf = new byte[] { 0x25, 0x50, 0x44, 0x46, 0x2D, 0x31, 0x2E, 0x34, 0x0A, 0x25, 0xE2, 0xE3, 0xCF, 0xD3, 0x0A };   // "%PDF-1.4", then a binary comment line
+            doc.Content.Content = Encoding.UTF8.GetBytes(Ubl("6/POS1/1", Seller, Buyer).Replace("<cac:AccountingSupplierParty>",
+                "<cac:AdditionalDocumentReference><cbc:ID>6/POS1/1</cbc:ID><cac:Attachment><cbc:EmbeddedDocumentBinaryObject mimeCode=\"application/pdf\" filename=\"6-POS1-1.pdf\">" +
+                Convert.ToBase64String(pdf) + "</cbc:EmbeddedDocumentBinaryObject></cac:Attachment></cac:AdditionalDocumentReference><cac:AccountingSupplierParty>"));
             doc.Company = os.CreateObject<lit.Module.BusinessObjects.OurCompany>();
             doc.Company.BasicData = os.CreateObject<lit.Module.BusinessObjects.Party>();
             doc.Company.BasicData.NatId = Seller;
@@ -153,6 +157,11 @@ namespace lit.Tests
             var incoming = os.GetObjects<eDelivery>().Single(x => x.Direction == eDeliveryDirectionType.Incoming);
             Assert.Equal("6/POS1/1", incoming.DocumentId);
             Assert.Equal(eDeliveryStatusCode.Received, incoming.CurrentStatus.Code);
+
+            var (code, view, error) = new eDeliveryFinaAdapter(System.IO.File.ReadAllBytes(TestCertificate.PfxPath), TestCertificate.Password, true)
+                .GetVisualisation1(incoming.ProviderId, "INCOMING", Buyer, Seller);   // as WinViewVisualisationController passes the company OIB, then the party's
+            Assert.True(code == System.Net.HttpStatusCode.OK, error?.error + " " + error?.details);
+            Assert.Equal(pdf, Convert.FromBase64String(view.pdf));
         }
 
         eDeliveryClient Fina() => new eDeliveryClient(new eDeliveryFinaAdapter(System.IO.File.ReadAllBytes(TestCertificate.PfxPath), TestCertificate.Password, true));

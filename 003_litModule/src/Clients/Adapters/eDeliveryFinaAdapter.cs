@@ -460,7 +460,7 @@ namespace lit.Module.Clients.Adapters
             string sender = "9934:" + supplierId.Trim();
             string receiver = "9934:" + buyerId.Trim();
 
-            Fina.B2B.Invoice.GetB2BIncomingInvoiceAckMsg webResponse = GetConnector().WEBgetB2BIncomingInvoice(buyerId, docId);
+            Fina.B2B.Invoice.GetB2BIncomingInvoiceAckMsg webResponse = GetConnector().WEBgetB2BIncomingInvoice(sender, docId);
             XmlSerializerNamespaces xmlns = FinaNs.For<Fina.B2B.Invoice.GetB2BIncomingInvoiceAckMsg>();
             var xml = XmlSerializerHelper.Serialize(webResponse, xmlns);
             switch (webResponse.MessageAck.AckStatusCode)
@@ -471,7 +471,7 @@ namespace lit.Module.Clients.Adapters
                         statusCode = System.Net.HttpStatusCode.OK;
                         response = new DocumentVisualizationResponse();
                         var success = (Fina.B2B.Invoice.GetB2BIncomingInvoiceAckMsgB2BIncomingInvoice)webResponse.Item;
-                        response.pdf = System.Text.Encoding.UTF8.GetString(success.IncomingInvoiceEnvelope.PdfDocument);
+                        response.pdf = Convert.ToBase64String(success.IncomingInvoiceEnvelope.PdfDocument);
                     }
                     catch (Exception ex)
                     {
