@@ -131,7 +131,7 @@ namespace lit.Tests
             Assert.Empty(Mer("11111111119").GetIncomingDocumentList(null, null, 0, 0, 0));
         }
 
-        /// <summary>SAL-EDEL-SEND, SAL-EDEL-INBOX and SAL-EDEL-VIS through FINA (002's Connector): the buyer finds the sent invoice and its PDF.</summary>
+        /// <summary>SAL-EDEL-SEND, SAL-EDEL-STATUS, SAL-EDEL-INBOX and SAL-EDEL-VIS through FINA (002's Connector): the buyer finds the sent invoice and its PDF, the supplier records the payment.</summary>
         [Fact]
         public void FinaSendsAndTheBuyerDownloads()
         {
@@ -162,6 +162,11 @@ namespace lit.Tests
                 .GetVisualisation1(incoming.ProviderId, "INCOMING", Buyer, Seller);   // as WinViewVisualisationController passes the company OIB, then the party's
             Assert.True(code == System.Net.HttpStatusCode.OK, error?.error + " " + error?.details);
             Assert.Equal(pdf, Convert.FromBase64String(view.pdf));
+
+            var today = DateTime.Today;
+            client.SetDocumentStatus(doc, eDeliveryStatusCode.PaidInFull, os);   // the supplier records the payment, dated now
+            Assert.Equal(eDeliveryStatusCode.PaidInFull, doc.CurrentStatus.Code);
+            Assert.InRange(fina.OutgoingStatusChanges.Single(x => x.InvoiceID == doc.ProviderId && x.Status == "PAYMENT_FULFILLED").PayedDate, today, DateTime.Today);
         }
 
         eDeliveryClient Fina() => new eDeliveryClient(new eDeliveryFinaAdapter(System.IO.File.ReadAllBytes(TestCertificate.PfxPath), TestCertificate.Password, true));

@@ -39,6 +39,8 @@ namespace lit.Servers
         }
 
         readonly List<Invoice> invoices = new List<Invoice>();
+        /// <summary>Each outgoing invoice status change taken: the invoice id, the status and the payment date the message carried.</summary>
+        public readonly List<(string InvoiceID, string Status, DateTime PayedDate)> OutgoingStatusChanges = new List<(string, string, DateTime)>();
 
         protected override void Handle(HttpListenerContext ctx)
         {
@@ -203,7 +205,11 @@ namespace lit.Servers
                         var id = s?.Item as string;
                         var i = invoices.FirstOrDefault(x => !x.Reporting && x.Supplier == m.HeaderSupplier?.SupplierID && x.Id.ToString() == id);
                         var ack = new ChangeB2BOutgoingInvoiceStatusAckMsg { MessageAck = Ack(Missing(m.HeaderSupplier?.SupplierID, "SupplierID") ?? Missing(id, "InvoiceID") ?? (i == null ? "Invoice " + id + " not found" : null)) };
-                        if (ack.MessageAck.AckStatusCode == 10) i.Statuses.Add((s.OutgoingInvoiceStatus.StatusCode.ToString(), DateTime.Now));
+                        if (ack.MessageAck.AckStatusCode == 10)
+                        {
+                            i.Statuses.Add((s.OutgoingInvoiceStatus.StatusCode.ToString(), DateTime.Now));
+                            OutgoingStatusChanges.Add((id, s.OutgoingInvoiceStatus.StatusCode.ToString(), s.OutgoingInvoiceStatus.PayedDate));
+                        }
                         return ack;
                     }
                 case "GetReceiverListMsg" when body.Name.NamespaceName == "http://fina.hr/eracun/b2b/sync/GetReceiverList/v0.1":

@@ -833,9 +833,9 @@ namespace lit.Module.Clients.Adapters
                     break;
             }
 
-            // The amount is fixed at zero and the date at DateTime.MinValue, so no payment amount
-            // or date is passed on.
-            Fina.B2B.Invoice.ChangeB2BOutgoingInvoiceStatusAckMsg webResponse = connector.WEBchangeB2BOutgoingInvoiceStatus(sender, id, invoiceStatus, decimal.Zero, DateTime.MinValue);
+            // The given date is sent as the payment date. The amount is fixed at zero, as no
+            // amount reaches this method.
+            Fina.B2B.Invoice.ChangeB2BOutgoingInvoiceStatusAckMsg webResponse = connector.WEBchangeB2BOutgoingInvoiceStatus(sender, id, invoiceStatus, decimal.Zero, date);
             XmlSerializerNamespaces xmlns = FinaNs.For<Fina.B2B.Invoice.ChangeB2BOutgoingInvoiceStatusAckMsg>();
             var xml = XmlSerializerHelper.Serialize(webResponse, xmlns);
             switch (webResponse.MessageAck.AckStatusCode)
