@@ -382,7 +382,7 @@ namespace lit.Tests
             Assert.Single(Run<AESEXPAttachedDocumentListViewController>(typeof(AESEXPAttachedDocument), attached.Oid, "viewAESEXPDocument").OfType<ViewPdfForm>());
         }
 
-        /// <summary>AES-EXP-TARIC: the item's codes go to the measures form; on select, certificate 9100 becomes a supporting document "BB", other codes stay additional references.</summary>
+        /// <summary>AES-EXP-TARIC: the item's codes go to the measures form; on select, certificate 9100 becomes a supporting document "BB", other codes stay additional references; confirming again keeps the document's number.</summary>
         [Fact]
         public void TARIC_selected_certificates_become_supporting_documents()
         {
@@ -394,6 +394,7 @@ namespace lit.Tests
                 var reference = os.CreateObject<AESEXPAdditionalReference>();
                 reference.Code = os.CreateObject<RDAdditionalReference>();
                 reference.Code.Code = code;
+                reference.ReferenceNumber = "R-" + code;
                 item.AdditionalReference.Add(reference);
             }
             os.CreateObject<RDSupportingDocumentType>().Code = "9100";
@@ -402,6 +403,13 @@ namespace lit.Tests
             var synced = (AESEXPGoodsShipmentItem)source.CurrentObject;
             Assert.Equal("Y900", synced.AdditionalReference.Single().Code.Code);
             Assert.Equal("9100 BB", string.Join(";", synced.SupportingDocument.Select(d => d.Type.Code + " " + d.ReferenceNumber)));
+
+            synced.SupportingDocument.Single().ReferenceNumber = "ABC123"; // the document's number typed in, then the form confirmed again
+            source.ObjectSpace.CommitChanges();
+            Run<WinAESEXPController>(typeof(AESEXPGoodsShipmentItem), item.Oid, "AESEXPshowTARICMeasures", detail: true);
+            synced = (AESEXPGoodsShipmentItem)source.CurrentObject;
+            Assert.Equal("Y900", synced.AdditionalReference.Single().Code.Code);
+            Assert.Equal("9100 ABC123", string.Join(";", synced.SupportingDocument.Select(d => d.Type.Code + " " + d.ReferenceNumber)));
         }
 
         /// <summary>AES-EXP-SEND IE583: the information on a non-arrived export (dialog) brings its exit results (IE599).</summary>

@@ -886,6 +886,10 @@ namespace lit.Module.Win.Controllers.AES
 			List<string> tarAddCod;
 			List<string> natAddCod;
 			List<string> cert;
+			// Certificates with these codes are kept as supporting documents, while every
+			// other code is kept as an additional reference. Each sync removes those no longer
+			// chosen and adds the newly chosen by that split.
+			string[] certinsuppdoc = { "2010", "9001", "9010", "9100" };
 			if (item != null)
 			{
 				gnc = item.CommodityCode?.CommodityCode ?? "";
@@ -895,7 +899,8 @@ namespace lit.Module.Win.Controllers.AES
 				pref = "";
 				tarAddCod = item.TARICAdditionalCode.Where(x => x?.Code != null).Select(x => x.Code.Code).ToList();
 				natAddCod = item.NationalAdditionalCode.Where(x => x?.Code != null).Select(x => x.Code.Code).ToList();
-				cert = item.AdditionalReference.Where(x => x?.Code != null).Select(x => x.Code.Code).ToList();
+				cert = item.AdditionalReference.Where(x => x?.Code != null).Select(x => x.Code.Code)
+					.Concat(item.SupportingDocument.Where(x => x?.Type != null && certinsuppdoc.Contains(x.Type.Code)).Select(x => x.Type.Code)).Distinct().ToList();
 				quota = "";
 			}
 			else
@@ -951,10 +956,6 @@ namespace lit.Module.Win.Controllers.AES
 				}
 
 				cert = tmf.cert;
-				// Certificates with these codes are kept as supporting documents, while every
-				// other code is kept as an additional reference. Each sync removes and re-adds
-				// them by that split.
-				string[] certinsuppdoc = { "2010", "9001", "9010", "9100" };
 				foreach (AESEXPAdditionalReference ar in item.AdditionalReference.Where(x => x.Code == null || !cert.Contains(x.Code.Code) || certinsuppdoc.Contains(x.Code.Code)).ToList())
 				{
 					item.AdditionalReference.Remove(ar);
@@ -968,7 +969,7 @@ namespace lit.Module.Win.Controllers.AES
 					ar.ReferenceNumber = "BB";
 					if (ar.Code != null) { item.AdditionalReference.Add(ar); }
 				}
-				foreach (AESEXPGoodsShipmentItemSupportingDocument sd in item.SupportingDocument.Where(x => x.Type == null || certinsuppdoc.Contains(x.Type.Code)).ToList())
+				foreach (AESEXPGoodsShipmentItemSupportingDocument sd in item.SupportingDocument.Where(x => x.Type == null || certinsuppdoc.Contains(x.Type.Code) && !cert.Contains(x.Type.Code)).ToList())
 				{
 					item.SupportingDocument.Remove(sd);
 				}
