@@ -129,9 +129,9 @@ namespace lit.Tests
 
         /// <summary>
         /// Runs the body; the windows it opens are answered: the G2B preview with Send, a dialog
-        /// with OK, the others closed after they are noted.
+        /// with OK, the others closed after they are noted; a window the given answer takes is left to it.
         /// </summary>
-        static List<Form> Answering(Action body)
+        static List<Form> Answering(Action body, Func<Form, bool> answer = null)
         {
             var shown = new List<Form>();
             var timer = new Timer { Interval = 50 };
@@ -140,6 +140,7 @@ namespace lit.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !shown.Contains(f)).ToList())
                 {
                     shown.Add(f);
+                    if (answer != null && answer(f)) continue;
                     var button = f.Controls.OfType<Control>().SelectMany(c => c.Controls.OfType<Control>()).OfType<Button>()
                         .FirstOrDefault(c => c.Text == (f is SendG2bPreviewForm ? "Pošalji" : "OK"));
                     if (button != null) button.PerformClick(); else f.Close();
@@ -477,7 +478,7 @@ namespace lit.Tests
             Assert.Equal(2f, line.NetMass);
         }
 
-        /// <summary>H1H5-TARIC, I1-TARIC: the measures form opens for the goods item's commodity code and (preferential) origin.</summary>
+        /// <summary>H1H5-TARIC, I1-TARIC: the measures form opens for the goods item's commodity code and (preferential) origin; a certificate chosen again on an H1-H5 item gives its supporting document once.</summary>
         [Fact]
         public void TARIC_measures_open_for_the_goods_item()
         {
@@ -502,6 +503,19 @@ namespace lit.Tests
                 f => f is TARICMeasureForm t && t.gnc == "7318150000" && t.cty == "VN" && t.tmc == TradeDirection.Import);
             Assert.Contains(Answering(() => Action<SimpleAction>(typeof(WinHRAIS2I1Controller), typeof(HRAIS2I1GoodsShipmentItem), i1.Oid, "showTARICMeasuresI1", true).DoExecute()),
                 f => f is TARICMeasureForm t && t.gnc == "7318150000" && t.cty == "CN" && t.tmc == TradeDirection.Import);
+
+            // The invoice certificate ticked and the form confirmed, twice on the same item: one supporting document.
+            var taric = Action<SimpleAction>(typeof(WinHRAIS2H1H5Controller), typeof(HRAIS2H1H5GoodsShipmentItem), h1h5.Oid, "showTARICMeasures", true);
+            Func<Form, bool> tick = f =>
+            {
+                if (!(f is TARICMeasureForm t)) return false;
+                t.cert.Add(Invoice); // what ticking its condition in the tree does
+                ((Button)t.Controls.Find("btnSelect", true)[0]).PerformClick();
+                return true;
+            };
+            Answering(taric.DoExecute, tick);
+            Answering(taric.DoExecute, tick);
+            Assert.Equal(Invoice + " BB", string.Join(";", ((HRAIS2H1H5GoodsShipmentItem)taric.Controller.Frame.View.CurrentObject).SupportingDocument.Select(d => d.Type.Code + " " + d.ReferenceNumber)));
         }
 
         /// <summary>H1H5-SUPPDOC: an invoice made from a released declaration carries its MRN and the official duty and VAT.</summary>

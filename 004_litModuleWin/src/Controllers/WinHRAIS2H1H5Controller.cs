@@ -1177,7 +1177,8 @@ namespace lit.Module.Win.Controllers {
 						gsi.AdditionalReference.Add(fadc);
 					}
 				}
-				foreach (var cer in cert.Where(x => !icert.Contains(x) 
+				var idoccert = gsi.SupportingDocument.Select(x => x.Type?.Code).ToList();
+				foreach (var cer in cert.Where(x => !idoccert.Contains(x) 
 																&& suppdoclst.Contains(x))) {
 					var fadc = new HRAIS2H1H5GoodsShipmentItemSupportingDocument(gsi.Session);
 					fadc.Type = (RDSupportingDocumentType)gsi.Session.GetObjectByKey(typeof(RDSupportingDocumentType), cer);
