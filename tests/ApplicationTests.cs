@@ -55,18 +55,21 @@ namespace lit.Tests
             Assert.Same(listed, main.View.CurrentObject);
         }
 
-        /// <summary>COM-DBUPD: the updater's roles, users and reference data; a tariff joins its category and scheme by code.</summary>
+        /// <summary>COM-DBUPD: the updater's roles, users and reference data; a tariff joins its category, scheme and exemption, an invoice type its payment type, by code.</summary>
         [Fact]
         public void DatabaseUpdaterCreatesUsersRolesAndReferenceData()
         {
             var os = CreateApplication().CreateObjectSpace(typeof(AppUser));
             Assert.Contains(os.FindObject<AppUser>(new BinaryOperator("UserName", "User")).Roles, r => r.Name == "Users");
             Assert.True(os.FindObject<PermissionPolicyRole>(new BinaryOperator("Name", "Administrators")).IsAdministrative);
+            Assert.Single(os.GetObjects<PermissionPolicyRole>(new BinaryOperator("Name", "Administrators")));
             Assert.NotNull(os.FindObject<PermissionPolicyRole>(new BinaryOperator("Name", "Default")));
             var vat = os.FindObject<TaxTariff>(new BinaryOperator("Code", "PDV25"));
             Assert.Equal(25m, vat.Rate);
-            Assert.Equal("S", vat.Category.Code);
-            Assert.Equal("VAT", vat.Scheme.Code);
+            Assert.Equal("S", vat.Category?.Code);
+            Assert.Equal("VAT", vat.Scheme?.Code);
+            Assert.Equal("PDV-HR-AE", os.FindObject<TaxTariff>(new BinaryOperator("Code", "PDV-AE")).ExemptionCode?.Code);
+            Assert.Equal("G", os.FindObject<InvoiceType>(new BinaryOperator("Code", "INV01")).PaymentType?.Code);
             Assert.NotNull(os.FindObject<FiscalPaymentType>(new BinaryOperator("Code", "G")));
             Assert.NotNull(os.FindObject<TARICGoodsNomenclature>(new BinaryOperator("SID", "99908700XX")));
         }

@@ -232,7 +232,7 @@ namespace lit.Module.DatabaseUpdate
         /// </summary>
         public void CreateAdminUser(IObjectSpace curobjectSpace)
         {
-            PermissionPolicyRole adminRole = ObjectSpace.FirstOrDefault<PermissionPolicyRole>(role => role.Name == SecurityStrategy.AdministratorRoleName);
+            PermissionPolicyRole adminRole = ObjectSpace.FirstOrDefault<PermissionPolicyRole>(role => role.Name == SecurityStrategy.AdministratorRoleName, true);
             if (adminRole == null)
             {
                 adminRole = ObjectSpace.CreateObject<PermissionPolicyRole>();
@@ -266,7 +266,7 @@ namespace lit.Module.DatabaseUpdate
                     curUser.UserName = iUser.UserName;
                     curUser.SetPassword(iUser.Password);
                 }
-                PermissionPolicyRole curRole = ObjectSpace.FindObject<PermissionPolicyRole>(new BinaryOperator("Name", "Users"));
+                PermissionPolicyRole curRole = ObjectSpace.FindObject<PermissionPolicyRole>(new BinaryOperator("Name", "Users"), true);
                 if (curRole != null)
                 {
                     curUser.Roles.Add(curRole);
@@ -565,14 +565,14 @@ namespace lit.Module.DatabaseUpdate
                     // Category, exemption and scheme are looked up by code among the records
                     // seeded earlier in UpdateDatabaseAfterUpdateSchema; a code with no match
                     // leaves the reference null.
-                    curTaxTariff_data.Category = ObjectSpace.FindObject<TaxCategory>(new BinaryOperator("Code", iTaxTariff_data.Category));
+                    curTaxTariff_data.Category = ObjectSpace.FindObject<TaxCategory>(new BinaryOperator("Code", iTaxTariff_data.Category), true);
                     curTaxTariff_data.Description = iTaxTariff_data.Description;
-                    curTaxTariff_data.ExemptionCode = ObjectSpace.FindObject<VATEX>(new BinaryOperator("Code", iTaxTariff_data.ExemptionCode));
+                    curTaxTariff_data.ExemptionCode = ObjectSpace.FindObject<VATEX>(new BinaryOperator("Code", iTaxTariff_data.ExemptionCode), true);
                     curTaxTariff_data.ExemptionMark = iTaxTariff_data.ExemptionMark;
                     curTaxTariff_data.ExemptionText = iTaxTariff_data.ExemptionText;
                     curTaxTariff_data.Note = iTaxTariff_data.Note;
                     curTaxTariff_data.Rate = iTaxTariff_data.Rate;
-                    curTaxTariff_data.Scheme = ObjectSpace.FindObject<TaxScheme>(new BinaryOperator("Code", iTaxTariff_data.TaxScheme));
+                    curTaxTariff_data.Scheme = ObjectSpace.FindObject<TaxScheme>(new BinaryOperator("Code", iTaxTariff_data.TaxScheme), true);
                 }
             }
         }
@@ -595,7 +595,7 @@ namespace lit.Module.DatabaseUpdate
                     curInvoiceType_data.CreditorReferenceGenExp = iInvoiceType_data.CreditorReferenceGenExp;
                     curInvoiceType_data.DueDay = iInvoiceType_data.DueDay;
                     curInvoiceType_data.Name = iInvoiceType_data.Name;
-                    curInvoiceType_data.PaymentType = ObjectSpace.FindObject<FiscalPaymentType>(new BinaryOperator("Code", iInvoiceType_data.PaymentType));
+                    curInvoiceType_data.PaymentType = ObjectSpace.FindObject<FiscalPaymentType>(new BinaryOperator("Code", iInvoiceType_data.PaymentType), true);
                     curInvoiceType_data.RefNumExp = iInvoiceType_data.RefNumExp;
                     curInvoiceType_data.RefNumExpSep = iInvoiceType_data.RefNumExpSep;
                     // Without a report name no lookup is made and Report keeps its default. A name

@@ -20,12 +20,15 @@ namespace DevExpress.ExpressApp
         object GetObject(object obj);
         T GetObjectByKey<T>(object key);
         object GetObjectByKey(Type type, object key);
+        /// <summary>FindObject and FirstOrDefault search the saved objects only; with inTransaction also the objects created in this space and not yet committed.</summary>
         T FindObject<T>(CriteriaOperator criteria);
+        T FindObject<T>(CriteriaOperator criteria, bool inTransaction);
         object FindObject(Type type, CriteriaOperator criteria);
+        object FindObject(Type type, CriteriaOperator criteria, bool inTransaction);
         IList<T> GetObjects<T>(CriteriaOperator criteria = null);
         IList GetObjects(Type type, CriteriaOperator criteria = null);
         IList CreateCollection(Type type, CriteriaOperator criteria = null);
-        T FirstOrDefault<T>(Expression<Func<T, bool>> criteria);
+        T FirstOrDefault<T>(Expression<Func<T, bool>> criteria, bool inTransaction = false);
         XafDataView CreateDataView(Type type, string expressions, CriteriaOperator criteria, IList sorting);
         object GetKeyValue(object obj);
         bool IsKnownType(Type type);
@@ -63,11 +66,14 @@ namespace DevExpress.ExpressApp
         public T GetObjectByKey<T>(object key) => (T)GetObjectByKey(typeof(T), key);
         public abstract object GetObjectByKey(Type type, object key);
         public T FindObject<T>(CriteriaOperator criteria) => (T)FindObject(typeof(T), criteria);
-        public virtual object FindObject(Type type, CriteriaOperator criteria) => GetObjects(type, criteria).Cast<object>().FirstOrDefault();
+        public T FindObject<T>(CriteriaOperator criteria, bool inTransaction) => (T)FindObject(typeof(T), criteria, inTransaction);
+        public object FindObject(Type type, CriteriaOperator criteria) => FindObject(type, criteria, false);
+        public virtual object FindObject(Type type, CriteriaOperator criteria, bool inTransaction) => GetObjects(type, criteria).Cast<object>().FirstOrDefault(o => inTransaction || !IsNewObject(o));
+        public virtual bool IsNewObject(object obj) => false;
         public IList<T> GetObjects<T>(CriteriaOperator criteria = null) => GetObjects(typeof(T), criteria).Cast<T>().ToList();
         public abstract IList GetObjects(Type type, CriteriaOperator criteria = null);
         public IList CreateCollection(Type type, CriteriaOperator criteria = null) => GetObjects(type, criteria);
-        public T FirstOrDefault<T>(Expression<Func<T, bool>> criteria) => GetObjects<T>().FirstOrDefault(criteria.Compile());
+        public T FirstOrDefault<T>(Expression<Func<T, bool>> criteria, bool inTransaction = false) => GetObjects<T>().Where(o => inTransaction || !IsNewObject(o)).FirstOrDefault(criteria.Compile());
         public XafDataView CreateDataView(Type type, string expressions, CriteriaOperator criteria, IList sorting)
         {
             var names = expressions.Split(';').Select(s => s.Trim()).Where(s => s.Length > 0).ToArray();
@@ -219,7 +225,8 @@ namespace DevExpress.ExpressApp.Xpo
             return Session.GetObjectByKey(obj.GetType(), pb.Session.GetKeyValue(obj));
         }
         public override object GetObjectByKey(Type type, object key) => key == null || !IsKnownType(type) ? null : Session.GetObjectByKey(type, key);
-        public override object FindObject(Type type, CriteriaOperator criteria) => IsKnownType(type) ? Session.FindObject(type, criteria) : null;
+        public override object FindObject(Type type, CriteriaOperator criteria, bool inTransaction) => !IsKnownType(type) ? null : inTransaction ? Session.FindObject(type, criteria) : Session.GetObjects(type, criteria).Cast<object>().FirstOrDefault(o => !IsNewObject(o));
+        public override bool IsNewObject(object obj) => obj is PersistentBase && Session.IsNewObject(obj);
         public override IList GetObjects(Type type, CriteriaOperator criteria = null) => IsKnownType(type) ? new XPCollection(Session, type, criteria) : (IList)new object[0];
         public override object GetKeyValue(object obj) => obj == null ? null : Session.GetKeyValue(obj);
         public override ICollection GetObjectsToSave(bool includeParent) => Uow.GetObjectsToSave();
